@@ -503,10 +503,10 @@ public class CDiscovery : IRCommand, IRRoomRObj, INotifyPropertyChanged
 		    if (value != _Discovery.DeviceType)
 		    {
 		        UInt16 devicetype = value;
-		        if (devicetype > (UInt16) Constants.UINT16_MAX)
-		            devicetype = (UInt16) Constants.UINT16_MAX;
-		        if (devicetype < (UInt16) Constants.UINT16_MIN)
-		            devicetype = (UInt16) Constants.UINT16_MIN;
+		        if (devicetype > Constants.UINT16_MAX)
+		            devicetype = Constants.UINT16_MAX;
+		        if (devicetype < Constants.UINT16_MIN)
+		            devicetype = Constants.UINT16_MIN;
 		        if (IsValidDeviceType(devicetype))
 		        {
 		            _Discovery.DeviceType = devicetype;
@@ -1104,13 +1104,13 @@ public class CDiscovery : IRCommand, IRRoomRObj, INotifyPropertyChanged
 	protected bool IsValidDeviceType(UInt16 devicetype)
 	{
 		bool returnValue = true;
-		if (devicetype < (UInt16) Constants.UINT16_MIN
-				|| devicetype > (UInt16) Constants.UINT16_MAX)
+		if (devicetype < Constants.UINT16_MIN
+				|| devicetype > Constants.UINT16_MAX)
 		{
 			returnValue = false;
 		}
 		else if ((devicetype % 1) != 0
-				&& devicetype != (UInt16) Constants.UINT16_MAX)
+				&& devicetype != Constants.UINT16_MAX)
 		{
 			returnValue = false;
 		}

@@ -54,11 +54,11 @@ namespace DmsProtocol_V1 {
             set {
                 if (value != _AdaptiveVolume.AdaptiveVolumeRatio) {
                     Byte adaptivevolumeratio = value;
-                    if (adaptivevolumeratio > (Byte)3) {
-                        adaptivevolumeratio = (Byte)3;
+                    if (adaptivevolumeratio > 3) {
+                        adaptivevolumeratio = 3;
                     }
-                    if (adaptivevolumeratio < (Byte)0) {
-                        adaptivevolumeratio = (Byte)0;
+                    if (adaptivevolumeratio < 0) {
+                        adaptivevolumeratio = 0;
                     }
                     if (IsValidAdaptiveVolumeRatio(adaptivevolumeratio)) {
                         _AdaptiveVolume.AdaptiveVolumeRatio = adaptivevolumeratio;
@@ -82,8 +82,8 @@ namespace DmsProtocol_V1 {
                     if (id > UInt32.MaxValue) {
                         id = UInt32.MaxValue;
                     }
-                    if (id < (UInt32)0) {
-                        id = (UInt32)0;
+                    if (id < 0) {
+                        id = 0;
                     }
                     if (IsValidID(id)) {
                         _AdaptiveVolume.ID = id;
@@ -106,11 +106,11 @@ namespace DmsProtocol_V1 {
             set {
                 if (value != _AdaptiveVolume.Enable) {
                     Byte enable = value;
-                    if (enable > (Byte)2) {
-                        enable = (Byte)2;
+                    if (enable > 2) {
+                        enable = 2;
                     }
-                    if (enable < (Byte)0) {
-                        enable = (Byte)0;
+                    if (enable < 0) {
+                        enable = 0;
                     }
                     if (IsValidEnable(enable)) {
                         _AdaptiveVolume.Enable = enable;
@@ -191,31 +191,31 @@ namespace DmsProtocol_V1 {
         /// </summary>
         public static Byte AdaptiveVolumeRatio_Max {
             get {
-                return (Byte)3;
+                return 3;
             }
         }
 
         public static Byte AdaptiveVolumeRatio_Min {
             get {
-                return (Byte)0;
+                return 0;
             }
         }
 
         public static Byte AdaptiveVolumeRatio_Default {
             get {
-                return (Byte)0;
+                return 0;
             }
         }
 
         public static Byte AdaptiveVolumeRatio_Increment {
             get {
-                return (Byte)1;
+                return 1;
             }
         }
 
         public static Byte AdaptiveVolumeRatio_Precision {
             get {
-                return (Byte)1;
+                return 1;
             }
         }
 
@@ -227,7 +227,7 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 AdaptiveVolumeRatio_ArrayCount {
             get {
-                return (UInt32)0;
+                return 0;
             }
         }
 
@@ -242,7 +242,7 @@ namespace DmsProtocol_V1 {
         /// </summary>
         public static UInt32 AdaptiveVolumeRatio_PropertyID {
             get {
-                return (UInt32)84;
+                return 84;
             }
         }
 
@@ -254,25 +254,25 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 ID_Min {
             get {
-                return (UInt32)0;
+                return 0;
             }
         }
 
         public static UInt32 ID_Default {
             get {
-                return (UInt32)0;
+                return 0;
             }
         }
 
         public static UInt32 ID_Increment {
             get {
-                return (UInt32)1;
+                return 1;
             }
         }
 
         public static Byte ID_Precision {
             get {
-                return (Byte)1;
+                return 1;
             }
         }
 
@@ -284,7 +284,7 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 ID_ArrayCount {
             get {
-                return (UInt32)0;
+                return 0;
             }
         }
 
@@ -296,37 +296,37 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 ID_PropertyID {
             get {
-                return (UInt32)154;
+                return 154;
             }
         }
 
         public static Byte Enable_Max {
             get {
-                return (Byte)2;
+                return 2;
             }
         }
 
         public static Byte Enable_Min {
             get {
-                return (Byte)0;
+                return 0;
             }
         }
 
         public static Byte Enable_Default {
             get {
-                return (Byte)0;
+                return 0;
             }
         }
 
         public static Byte Enable_Increment {
             get {
-                return (Byte)1;
+                return 1;
             }
         }
 
         public static Byte Enable_Precision {
             get {
-                return (Byte)1;
+                return 1;
             }
         }
 
@@ -338,7 +338,7 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 Enable_ArrayCount {
             get {
-                return (UInt32)0;
+                return 0;
             }
         }
 
@@ -350,7 +350,7 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 Enable_PropertyID {
             get {
-                return (UInt32)178;
+                return 178;
             }
         }
 
@@ -380,7 +380,7 @@ namespace DmsProtocol_V1 {
 
         public static Byte Gain_Precision {
             get {
-                return (Byte)1;
+                return 1;
             }
         }
 
@@ -392,7 +392,7 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 Gain_ArrayCount {
             get {
-                return (UInt32)0;
+                return 0;
             }
         }
 
@@ -404,7 +404,7 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 Gain_PropertyID {
             get {
-                return (UInt32)65613;
+                return 65613;
             }
         }
 
@@ -434,7 +434,7 @@ namespace DmsProtocol_V1 {
 
         public static Byte Threshold_Precision {
             get {
-                return (Byte)1;
+                return 1;
             }
         }
 
@@ -446,7 +446,7 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 Threshold_ArrayCount {
             get {
-                return (UInt32)0;
+                return 0;
             }
         }
 
@@ -458,7 +458,7 @@ namespace DmsProtocol_V1 {
 
         public static UInt32 Threshold_PropertyID {
             get {
-                return (UInt32)65614;
+                return 65614;
             }
         }
 
@@ -467,9 +467,9 @@ namespace DmsProtocol_V1 {
         /// default value.
         /// </summary>
         public virtual void SetDefaultValues() {
-            AdaptiveVolumeRatio = (Byte)0;
+            AdaptiveVolumeRatio = 0;
             ID = 0;
-            Enable = (Byte)0;
+            Enable = 0;
             Gain = 0.000m;
             Threshold = 0.000m;
 

@@ -46,7 +46,7 @@ namespace DmsProtocol_V1
 		}
 		public override int GetHashCode()
 		{
-			return (int)base.GetHashCode();
+			return base.GetHashCode();
 		}
 		public override bool IsValid()
 		{
@@ -67,7 +67,7 @@ namespace DmsProtocol_V1
 				// The base payload is serialized whole, header included, into this payload's body;
 				// SetPayloadData reads it back with ByteArrayToPayload, so the two layouts must
 				// stay matched.
-				C1Packet.PayloadToByteArray(payloadconfig).CopyTo(payload.Payload, (long)size);
+				C1Packet.PayloadToByteArray(payloadconfig).CopyTo(payload.Payload, size);
 				size += payloadconfig.Header.PayloadLength;
 
 				// Recomputes the outer header length from the filled body; without it the header

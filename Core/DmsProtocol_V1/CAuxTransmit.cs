@@ -301,7 +301,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (byte)1;
+            return 1;
         }
     }
     public static bool Name_ReadOnly
@@ -315,7 +315,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static string Name_Description
@@ -364,7 +364,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (byte)1;
+            return 1;
         }
     }
     public static bool ID_ReadOnly
@@ -378,7 +378,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static string ID_Description
@@ -427,7 +427,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (byte)1;
+            return 1;
         }
     }
     public static bool ChannelName_ReadOnly
@@ -442,7 +442,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (uint)0;
+            return 0;
         }
     }
 
@@ -492,7 +492,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (byte)1;
+            return 1;
         }
     }
     public static bool ChannelSecondaryName_ReadOnly
@@ -507,7 +507,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (uint)0;
+            return 0;
         }
     }
 
@@ -529,35 +529,35 @@ public class CAuxTransmit :
     {
         get
         {
-            return (byte)2;
+            return 2;
         }
     }
     public static byte Mute_Min
     {
         get
         {
-            return (byte)0;
+            return 0;
         }
     }
     public static byte Mute_Default
     {
         get
         {
-            return (byte)0;
+            return 0;
         }
     }
     public static byte Mute_Increment
     {
         get
         {
-            return (byte)1;
+            return 1;
         }
     }
     public static byte Mute_Precision
     {
         get
         {
-            return (byte)1;
+            return 1;
         }
     }
     public static bool Mute_ReadOnly
@@ -571,7 +571,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static string Mute_Description
@@ -620,7 +620,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (byte)2;
+            return 2;
         }
     }
     public static bool GainMin_ReadOnly
@@ -634,7 +634,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static string GainMin_Description
@@ -683,7 +683,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (byte)2;
+            return 2;
         }
     }
     public static bool GainMax_ReadOnly
@@ -697,7 +697,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static string GainMax_Description
@@ -746,7 +746,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (byte)1;
+            return 1;
         }
     }
     public static bool ModelID_ReadOnly
@@ -760,7 +760,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static string ModelID_Description
@@ -809,7 +809,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (byte)2;
+            return 2;
         }
     }
     public static bool Gain_ReadOnly
@@ -823,7 +823,7 @@ public class CAuxTransmit :
     {
         get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static string Gain_Description

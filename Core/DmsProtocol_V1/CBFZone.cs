@@ -295,7 +295,7 @@ namespace DmsProtocol_V1
 		public static uint TalkerHeight_PropertyID { get{return 66387;} }
 		public static decimal X_Max { get{return (decimal)7.5;} }
 		public static decimal X_Min { get{return (decimal)(-7.5);} }
-		public static decimal X_Default { get{return (decimal)0;} }
+		public static decimal X_Default { get{return 0;} }
 		public static decimal X_Increment { get{return (decimal)0.01;} }
 		public static byte X_Precision { get{return 2;} }
 		public static bool X_ReadOnly { get{return false;} }
@@ -305,7 +305,7 @@ namespace DmsProtocol_V1
 		public static uint X_PropertyID { get{return 66389;} }
 		public static decimal Y_Max { get{return (decimal)7.5;} }
 		public static decimal Y_Min { get{return (decimal)(-7.5);} }
-		public static decimal Y_Default { get{return (decimal)0;} }
+		public static decimal Y_Default { get{return 0;} }
 		public static decimal Y_Increment { get{return (decimal)0.01;} }
 		public static byte Y_Precision { get{return 2;} }
 		public static bool Y_ReadOnly { get{return false;} }

@@ -1467,7 +1467,7 @@ namespace DmsProtocol_V1
 				node.ObjectID = ID;
 				node.Type = (uint)Constants.EDataType.BeamForm2DeviceProps;
 				CIDNode[] newnodes = new CIDNode[nodes.Length + 1];
-				for (int i = 0; i < (int)nodes.Length; i++)
+				for (int i = 0; i < nodes.Length; i++)
 				{
 					newnodes[i] = nodes[i];
 				}

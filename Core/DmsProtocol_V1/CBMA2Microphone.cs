@@ -3962,7 +3962,7 @@ namespace DmsProtocol_V1
             public void SetMeter(CMeter meter)
             {
                 // Meter types not listed are ignored.
-                switch ((EMeterType)(meter.MeterType))
+                switch (meter.MeterType)
                 {
                     case EMeterType.PreGain:
                         PreGainMeter.Level = meter.Level;

@@ -581,55 +581,55 @@ namespace DmsProtocol_V1
         /// must match the case labels in GetValue and SetValue, and the defaults must match
         /// SetDefaultValues.
         /// </summary>
-        public static uint Name_Max { get { return (uint)256; } }
-		public static uint Name_Min { get { return (uint)0; } }
+        public static uint Name_Max { get { return 256; } }
+		public static uint Name_Min { get { return 0; } }
 		public static string Name_Default { get { return "1"; } }
-		public static uint Name_Increment { get { return (uint)1; } }
+		public static uint Name_Increment { get { return 1; } }
         public static byte Name_Precision { get { return 1; } }
         public static bool Name_ReadOnly { get { return false; } }	
-		public static uint Name_ArrayCount { get { return (uint)0; } }
+		public static uint Name_ArrayCount { get { return 0; } }
 		public static string Name_Description { get { return "Name is the user defined name that will be given to an object."; } }
-		public static uint Name_PropertyID { get { return (uint)0; } }
+		public static uint Name_PropertyID { get { return 0; } }
 
-		public static uint SerialNumber_Max { get { return (uint)20; } }
-		public static uint SerialNumber_Min { get { return (uint)0; } }
+		public static uint SerialNumber_Max { get { return 20; } }
+		public static uint SerialNumber_Min { get { return 0; } }
 		public static string SerialNumber_Default { get { return "0"; } }
-		public static uint SerialNumber_Increment { get { return (uint)1; } }
+		public static uint SerialNumber_Increment { get { return 1; } }
         public static byte SerialNumber_Precision { get { return 1; } }
         public static bool SerialNumber_ReadOnly { get { return true; } }	
-		public static uint SerialNumber_ArrayCount { get { return (uint)0; } }
+		public static uint SerialNumber_ArrayCount { get { return 0; } }
 		public static string SerialNumber_Description { get { return "SerialNumber returns the serial number of the object."; } }
-		public static uint SerialNumber_PropertyID { get { return (uint)108; } }
+		public static uint SerialNumber_PropertyID { get { return 108; } }
 
-		public static uint ID_Max { get { return (uint)4294967295; } }
-		public static uint ID_Min { get { return (uint)0; } }
-		public static uint ID_Default { get { return (uint)0; } }
-		public static uint ID_Increment { get { return (uint)1; } }
+		public static uint ID_Max { get { return 4294967295; } }
+		public static uint ID_Min { get { return 0; } }
+		public static uint ID_Default { get { return 0; } }
+		public static uint ID_Increment { get { return 1; } }
         public static byte ID_Precision { get { return 1; } }
         public static bool ID_ReadOnly { get { return false; } }	
-		public static uint ID_ArrayCount { get { return (uint)0; } }
+		public static uint ID_ArrayCount { get { return 0; } }
 		public static string ID_Description { get { return "ID is a value that will uniquely identify an object."; } }
-		public static uint ID_PropertyID { get { return (uint)154; } }
+		public static uint ID_PropertyID { get { return 154; } }
 
-		public static uint ModelID_Max { get { return (uint)4000000000; } }
-		public static uint ModelID_Min { get { return (uint)0; } }
-		public static uint ModelID_Default { get { return (uint)0; } }
-		public static uint ModelID_Increment { get { return (uint)1; } }
+		public static uint ModelID_Max { get { return 4000000000; } }
+		public static uint ModelID_Min { get { return 0; } }
+		public static uint ModelID_Default { get { return 0; } }
+		public static uint ModelID_Increment { get { return 1; } }
         public static byte ModelID_Precision { get { return 1; } }
         public static bool ModelID_ReadOnly { get { return false; } }	
-		public static uint ModelID_ArrayCount { get { return (uint)0; } }
+		public static uint ModelID_ArrayCount { get { return 0; } }
 		public static string ModelID_Description { get { return "ID of the parent object (logical component for example)"; } }
-		public static uint ModelID_PropertyID { get { return (uint)232; } }
+		public static uint ModelID_PropertyID { get { return 232; } }
 
-        public static byte PLinkOrder_Max { get { return (byte)32; } }
-		public static byte PLinkOrder_Min { get { return (byte)0; } }
-		public static byte PLinkOrder_Default { get { return (byte)0; } }
-		public static byte PLinkOrder_Increment { get { return (byte)1; } }
+        public static byte PLinkOrder_Max { get { return 32; } }
+		public static byte PLinkOrder_Min { get { return 0; } }
+		public static byte PLinkOrder_Default { get { return 0; } }
+		public static byte PLinkOrder_Increment { get { return 1; } }
         public static byte PLinkOrder_Precision { get { return 1; } }
         public static bool PLinkOrder_ReadOnly { get { return false; } }	
-		public static uint PLinkOrder_ArrayCount { get { return (uint)0; } }
+		public static uint PLinkOrder_ArrayCount { get { return 0; } }
 		public static string PLinkOrder_Description { get { return "Physical index of the plink device (connection index)"; } }
-		public static uint PLinkOrder_PropertyID { get { return (uint)238; } }
+		public static uint PLinkOrder_PropertyID { get { return 238; } }
 
         public static bool PoeSwitchError_Max { get { return true; } }
 		public static bool PoeSwitchError_Min { get { return false; } }
@@ -637,9 +637,9 @@ namespace DmsProtocol_V1
 		public static bool PoeSwitchError_Increment { get { return true; } }
         public static byte PoeSwitchError_Precision { get { return 1; } }
         public static bool PoeSwitchError_ReadOnly { get { return false; } }	
-		public static uint PoeSwitchError_ArrayCount { get { return (uint)0; } }
+		public static uint PoeSwitchError_ArrayCount { get { return 0; } }
 		public static string PoeSwitchError_Description { get { return "PoeSwitchError will be true then the user has the CT BFM PoE switch in the wrong position to properly power the unit."; } }
-		public static uint PoeSwitchError_PropertyID { get { return (uint)274; } }
+		public static uint PoeSwitchError_PropertyID { get { return 274; } }
 
         public static bool PoeInjectorError_Max { get { return true; } }
 		public static bool PoeInjectorError_Min { get { return false; } }
@@ -647,32 +647,32 @@ namespace DmsProtocol_V1
 		public static bool PoeInjectorError_Increment { get { return true; } }
         public static byte PoeInjectorError_Precision { get { return 1; } }
         public static bool PoeInjectorError_ReadOnly { get { return false; } }	
-		public static uint PoeInjectorError_ArrayCount { get { return (uint)0; } }
+		public static uint PoeInjectorError_ArrayCount { get { return 0; } }
 		public static string PoeInjectorError_Description { get { return "PoeInjectorError will be true when the PoE injector does not supply enough power."; } }
-		public static uint PoeInjectorError_PropertyID { get { return (uint)275; } }
+		public static uint PoeInjectorError_PropertyID { get { return 275; } }
 
-        public static byte PoeInjectorPower_Max { get { return (byte)255; } }
-		public static byte PoeInjectorPower_Min { get { return (byte)0; } }
-		public static byte PoeInjectorPower_Default { get { return (byte)0; } }
-		public static byte PoeInjectorPower_Increment { get { return (byte)1; } }
+        public static byte PoeInjectorPower_Max { get { return 255; } }
+		public static byte PoeInjectorPower_Min { get { return 0; } }
+		public static byte PoeInjectorPower_Default { get { return 0; } }
+		public static byte PoeInjectorPower_Increment { get { return 1; } }
         public static byte PoeInjectorPower_Precision { get { return 1; } }
         public static bool PoeInjectorPower_ReadOnly { get { return false; } }	
-		public static uint PoeInjectorPower_ArrayCount { get { return (uint)0; } }
+		public static uint PoeInjectorPower_ArrayCount { get { return 0; } }
 		public static string PoeInjectorPower_Description { get { return "PoeInjectorPower will show the current power coming from the PoE Injector."; } }
-		public static uint PoeInjectorPower_PropertyID { get { return (uint)277; } }
+		public static uint PoeInjectorPower_PropertyID { get { return 277; } }
 
         public static uint LocateTimeoutMax { get { return LocateTimeout_Max; } }
-        public static uint LocateTimeout_Max { get { return (uint)60; } }
+        public static uint LocateTimeout_Max { get { return 60; } }
 		public static uint LocateTimeoutMin { get { return LocateTimeout_Min; } }
-		public static uint LocateTimeout_Min { get { return (uint)1; } }
-		public static uint LocateTimeout_Default { get { return (uint)30; } }
+		public static uint LocateTimeout_Min { get { return 1; } }
+		public static uint LocateTimeout_Default { get { return 30; } }
 		public static uint LocateTimeoutIncrement { get { return LocateTimeout_Increment; } }
-		public static uint LocateTimeout_Increment { get { return (uint)1; } }
+		public static uint LocateTimeout_Increment { get { return 1; } }
         public static byte LocateTimeout_Precision { get { return 1; } }
         public static bool LocateTimeout_ReadOnly { get { return false; } }	
-		public static uint LocateTimeout_ArrayCount { get { return (uint)0; } }
+		public static uint LocateTimeout_ArrayCount { get { return 0; } }
 		public static string LocateTimeout_Description { get { return "Property for the Locate command time out"; } }
-		public static uint LocateTimeout_PropertyID { get { return (uint)258; } }
+		public static uint LocateTimeout_PropertyID { get { return 258; } }
 
         public static bool Bridge_Max { get { return true; } }
 		public static bool Bridge_Min { get { return false; } }
@@ -680,49 +680,49 @@ namespace DmsProtocol_V1
 		public static bool Bridge_Increment { get { return true; } }
         public static byte Bridge_Precision { get { return 1; } }
         public static bool Bridge_ReadOnly { get { return false; } }	
-		public static uint Bridge_ArrayCount { get { return (uint)0; } }
+		public static uint Bridge_ArrayCount { get { return 0; } }
 		public static string Bridge_Description { get { return "Bridge will state whether or not the speaker pairs should be bridged."; } }
-		public static uint Bridge_PropertyID { get { return (uint)325; } }
+		public static uint Bridge_PropertyID { get { return 325; } }
 
-        public static byte FWPLinkOrder_Max { get { return (byte)32; } }
-		public static byte FWPLinkOrder_Min { get { return (byte)0; } }
-		public static byte FWPLinkOrder_Default { get { return (byte)0; } }
-		public static byte FWPLinkOrder_Increment { get { return (byte)1; } }
+        public static byte FWPLinkOrder_Max { get { return 32; } }
+		public static byte FWPLinkOrder_Min { get { return 0; } }
+		public static byte FWPLinkOrder_Default { get { return 0; } }
+		public static byte FWPLinkOrder_Increment { get { return 1; } }
         public static byte FWPLinkOrder_Precision { get { return 1; } }
         public static bool FWPLinkOrder_ReadOnly { get { return false; } }	
-		public static uint FWPLinkOrder_ArrayCount { get { return (uint)0; } }
+		public static uint FWPLinkOrder_ArrayCount { get { return 0; } }
 		public static string FWPLinkOrder_Description { get { return "The index of the Plink device in the chain"; } }
-		public static uint FWPLinkOrder_PropertyID { get { return (uint)66328; } }
+		public static uint FWPLinkOrder_PropertyID { get { return 66328; } }
 
-		public static uint PLinkDeviceTypeName_Max { get { return (uint)256; } }
-		public static uint PLinkDeviceTypeName_Min { get { return (uint)0; } }
+		public static uint PLinkDeviceTypeName_Max { get { return 256; } }
+		public static uint PLinkDeviceTypeName_Min { get { return 0; } }
 		public static string PLinkDeviceTypeName_Default { get { return "0"; } }
-		public static uint PLinkDeviceTypeName_Increment { get { return (uint)1; } }
+		public static uint PLinkDeviceTypeName_Increment { get { return 1; } }
         public static byte PLinkDeviceTypeName_Precision { get { return 1; } }
         public static bool PLinkDeviceTypeName_ReadOnly { get { return false; } }	
-		public static uint PLinkDeviceTypeName_ArrayCount { get { return (uint)0; } }
+		public static uint PLinkDeviceTypeName_ArrayCount { get { return 0; } }
 		public static string PLinkDeviceTypeName_Description { get { return "Name of the plink device type.  Carried by convenience"; } }
-		public static uint PLinkDeviceTypeName_PropertyID { get { return (uint)66332; } }
+		public static uint PLinkDeviceTypeName_PropertyID { get { return 66332; } }
 
-        public static ushort VirtualConnectorIndex_Max { get { return (ushort)5000; } }
-        public static ushort VirtualConnectorIndex_Min { get { return (ushort)0; } }
-        public static ushort VirtualConnectorIndex_Default { get { return (ushort)0; } }
-        public static ushort VirtualConnectorIndex_Increment { get { return (ushort)1; } }
+        public static ushort VirtualConnectorIndex_Max { get { return 5000; } }
+        public static ushort VirtualConnectorIndex_Min { get { return 0; } }
+        public static ushort VirtualConnectorIndex_Default { get { return 0; } }
+        public static ushort VirtualConnectorIndex_Increment { get { return 1; } }
         public static byte VirtualConnectorIndex_Precision { get { return 1; } }
         public static bool VirtualConnectorIndex_ReadOnly { get { return false; } }
-        public static uint VirtualConnectorIndex_ArrayCount { get { return (uint)0; } }
+        public static uint VirtualConnectorIndex_ArrayCount { get { return 0; } }
         public static string VirtualConnectorIndex_Description { get { return "Virtual Connector Index of this BF mic on this device"; } }
-        public static uint VirtualConnectorIndex_PropertyID { get { return (uint)66330; } }
+        public static uint VirtualConnectorIndex_PropertyID { get { return 66330; } }
 
-        public static uint OutputRefCustomPropsCount_Max { get { return (uint)4000000000; } }
-        public static uint OutputRefCustomPropsCount_Min { get { return (uint)0; } }
-        public static uint OutputRefCustomPropsCount_Default { get { return (uint)4; } }
-        public static uint OutputRefCustomPropsCount_Increment { get { return (uint)1; } }
+        public static uint OutputRefCustomPropsCount_Max { get { return 4000000000; } }
+        public static uint OutputRefCustomPropsCount_Min { get { return 0; } }
+        public static uint OutputRefCustomPropsCount_Default { get { return 4; } }
+        public static uint OutputRefCustomPropsCount_Increment { get { return 1; } }
         public static byte OutputRefCustomPropsCount_Precision { get { return 1; } }
         public static bool OutputRefCustomPropsCount_ReadOnly { get { return false; } }
-        public static uint OutputRefCustomPropsCount_ArrayCount { get { return (uint)0; } }
+        public static uint OutputRefCustomPropsCount_ArrayCount { get { return 0; } }
         public static string OutputRefCustomPropsCount_Description { get { return "Count holds the number of OutputRefCustomProps"; } }
-        public static uint OutputRefCustomPropsCount_PropertyID { get { return (uint)66365; } }
+        public static uint OutputRefCustomPropsCount_PropertyID { get { return 66365; } }
 
         public string DeviceTypeName
         {
@@ -1504,21 +1504,21 @@ namespace DmsProtocol_V1
                 if (!bSuccess) return bSuccess;
                 bSuccess = LocationID.ToXml(ref localNode, "LocationID");
                 if (!bSuccess) return bSuccess;
-                bSuccess = CT2SpeakerOutput[0].ToXml(ref localNode, "CT2SpeakerOutput", (uint)0);
+                bSuccess = CT2SpeakerOutput[0].ToXml(ref localNode, "CT2SpeakerOutput", 0);
                 if (!bSuccess) return bSuccess;
-                bSuccess = CT2SpeakerOutput[1].ToXml(ref localNode, "CT2SpeakerOutput", (uint)1);
+                bSuccess = CT2SpeakerOutput[1].ToXml(ref localNode, "CT2SpeakerOutput", 1);
                 if (!bSuccess) return bSuccess;
-                bSuccess = CT2SpeakerOutput[2].ToXml(ref localNode, "CT2SpeakerOutput", (uint)2);
+                bSuccess = CT2SpeakerOutput[2].ToXml(ref localNode, "CT2SpeakerOutput", 2);
                 if (!bSuccess) return bSuccess;
-                bSuccess = CT2SpeakerOutput[3].ToXml(ref localNode, "CT2SpeakerOutput", (uint)3);
+                bSuccess = CT2SpeakerOutput[3].ToXml(ref localNode, "CT2SpeakerOutput", 3);
                 if (!bSuccess) return bSuccess;
-                bSuccess = VoiceLift[0].ToXml(ref localNode, "VoiceLift", (uint)0);
+                bSuccess = VoiceLift[0].ToXml(ref localNode, "VoiceLift", 0);
                 if (!bSuccess) return bSuccess;
-                bSuccess = VoiceLift[1].ToXml(ref localNode, "VoiceLift", (uint)1);
+                bSuccess = VoiceLift[1].ToXml(ref localNode, "VoiceLift", 1);
                 if (!bSuccess) return bSuccess;
-                bSuccess = VoiceLift[2].ToXml(ref localNode, "VoiceLift", (uint)2);
+                bSuccess = VoiceLift[2].ToXml(ref localNode, "VoiceLift", 2);
                 if (!bSuccess) return bSuccess;
-                bSuccess = VoiceLift[3].ToXml(ref localNode, "VoiceLift", (uint)3);
+                bSuccess = VoiceLift[3].ToXml(ref localNode, "VoiceLift", 3);
                 if (!bSuccess) return bSuccess;
 
                 //Add any nodes that were not recognized during serialization

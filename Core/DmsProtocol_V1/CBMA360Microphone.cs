@@ -2023,7 +2023,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
                 // removing or resizing a field means changing this sum, the write sequence below
                 // and the read sequence in SetPayloadData together; otherwise every later offset
                 // shifts.
-                uint payloadLength = (uint)(16
+                uint payloadLength = 16
 									+1
 									+1
 									+1
@@ -2083,7 +2083,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 					+BFZone9Payload.Header.PayloadLength
 					+BFZone10Payload.Header.PayloadLength
 					+BFZone11Payload.Header.PayloadLength
-					);
+					;
 				payload.Payload = new byte[payloadLength];
 
 				// A decimal goes on the wire as a 4-byte float at the start of a 16-byte slot. The
@@ -3504,7 +3504,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 		/// </summary>
 		public void SetMeter(CMeter meter)
 		{
-			switch ((EMeterType)meter.MeterType)
+			switch (meter.MeterType)
 			{
 				case EMeterType.PreGain:
 					this.PreGainMeter.Level = meter.Level;

@@ -383,7 +383,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Meter types other than PreGain and LevelOut are ignored.
-            switch ((EMeterType)meter.MeterType)
+            switch (meter.MeterType)
             {
                 case EMeterType.PreGain:
                     PreGainMeter.Level = meter.Level;

@@ -465,7 +465,7 @@ namespace DmsProtocol_V1
 		/// <summary>
 		/// Same value as Gain_Max, written directly instead of in thousandths.
 		/// </summary>
-		public static decimal GainMax_Default { get { return (decimal)20; } }
+		public static decimal GainMax_Default { get { return 20; } }
 		public static decimal GainMax_Increment { get { return (decimal)500 / 1000; } }
 		public static byte GainMax_Precision { get { return 2; } }
 		public static bool GainMax_ReadOnly { get { return false; } }

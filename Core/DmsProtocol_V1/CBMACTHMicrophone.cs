@@ -6173,7 +6173,7 @@ namespace DmsProtocol_V1
         {
             // Each incoming meter level is routed by its type. Levels of types not listed are
             // ignored.
-            switch ((EMeterType)meter.MeterType)
+            switch (meter.MeterType)
             {
                 case EMeterType.PreGain:
                     {

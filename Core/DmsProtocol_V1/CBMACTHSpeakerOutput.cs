@@ -1011,7 +1011,7 @@ namespace DmsProtocol_V1
                 // Each decimal gain field takes 16 bytes on the wire, but only the first 4 hold a
                 // float; the rest stay zero. Fixed fields total 16+1+4+1+16+16+4 = 58 bytes, plus
                 // the two name payloads, the location payload and the four filter payloads.
-                uint iDataLength = (uint) (16 + 1 + 4 +
+                uint iDataLength = 16 + 1 + 4 +
                                            channelname_payload.Header.PayloadLength +
                                            channelsecondaryname_payload.Header.PayloadLength +
                                            1 +
@@ -1022,7 +1022,7 @@ namespace DmsProtocol_V1
                                            filter_payload_1.Header.PayloadLength +
                                            filter_payload_2.Header.PayloadLength +
                                            filter_payload_3.Header.PayloadLength +
-                                           filter_payload_4.Header.PayloadLength);
+                                           filter_payload_4.Header.PayloadLength;
 
                 payload.Payload = new byte[iDataLength];
 
@@ -1088,7 +1088,7 @@ namespace DmsProtocol_V1
                     // shift misaligns every later field and nested payload.
                     this.Gain = (decimal) BitConverter.ToSingle(payload.Payload, (int) index);
                     index += 16;
-                    this.Polarity = (byte) payload.Payload[index++];
+                    this.Polarity = payload.Payload[index++];
                     // With isCopy set, ID, names, ModelID and LocationID keep their current
                     // values, so copying settings never changes this channel's identity. Their
                     // bytes are still consumed to keep the offset aligned.
@@ -1097,10 +1097,10 @@ namespace DmsProtocol_V1
                     // ByteArrayToPayload advances index past the nested payload itself, so no
                     // manual increment follows the string fields.
                     C1Packet.SPayload channelname_payload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
-                    if (!isCopy) this.ChannelName = (string) Encoding.UTF8.GetString(channelname_payload.Payload);
+                    if (!isCopy) this.ChannelName = Encoding.UTF8.GetString(channelname_payload.Payload);
                     C1Packet.SPayload channelsecondaryname_payload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
-                    if (!isCopy) this.ChannelSecondaryName = (string) Encoding.UTF8.GetString(channelsecondaryname_payload.Payload);
-                    this.Mute = (byte) payload.Payload[index++];
+                    if (!isCopy) this.ChannelSecondaryName = Encoding.UTF8.GetString(channelsecondaryname_payload.Payload);
+                    this.Mute = payload.Payload[index++];
                     this.GainMin = (decimal) BitConverter.ToSingle(payload.Payload, (int) index);
                     index += 16;
                     this.GainMax = (decimal) BitConverter.ToSingle(payload.Payload, (int) index);
@@ -2072,7 +2072,7 @@ namespace DmsProtocol_V1
 
         public void SetMeter(CMeter meter)
         {
-            switch ((EMeterType)meter.MeterType)
+            switch (meter.MeterType)
             {
                 case EMeterType.PreGain:
                     PreGainMeter.Level = meter.Level;

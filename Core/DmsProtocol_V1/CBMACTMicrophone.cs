@@ -4028,7 +4028,7 @@ namespace DmsProtocol_V1
                 // RefGain, 2 single bytes, 4 for DeviceID and 1 for UnMuteLedBlinkMode. The string
                 // and child payloads add their own PayloadLength on top. This sum must stay in
                 // step with the write order below and with the read order in SetPayloadData.
-                UInt32 size = (UInt32)(16 + 1 + 1 + 1 + 4 + stringPayload_ChannelName_.Header.PayloadLength + stringPayload_ChannelSecondaryName_.Header.PayloadLength + 1 + 16 + 16 + 4 + 1 + 1 + 1 + 1 + 1 + 1 + 1 + 2 + 1 + 1 + 4 + 1 + payload_Filter.Header.PayloadLength + payload_Filter_1.Header.PayloadLength + payload_Filter_2.Header.PayloadLength + payload_Filter_3.Header.PayloadLength + payload_Gate.Header.PayloadLength + payload_NoiseCancellation.Header.PayloadLength + payload_LocationID.Header.PayloadLength + payload_BFZone.Header.PayloadLength + payload_BFZone_1.Header.PayloadLength + payload_BFZone_2.Header.PayloadLength + payload_BFZone_3.Header.PayloadLength + payload_BFZone_4.Header.PayloadLength + payload_BFZone_5.Header.PayloadLength);
+                UInt32 size = 16 + 1 + 1 + 1 + 4 + stringPayload_ChannelName_.Header.PayloadLength + stringPayload_ChannelSecondaryName_.Header.PayloadLength + 1 + 16 + 16 + 4 + 1 + 1 + 1 + 1 + 1 + 1 + 1 + 2 + 1 + 1 + 4 + 1 + payload_Filter.Header.PayloadLength + payload_Filter_1.Header.PayloadLength + payload_Filter_2.Header.PayloadLength + payload_Filter_3.Header.PayloadLength + payload_Gate.Header.PayloadLength + payload_NoiseCancellation.Header.PayloadLength + payload_LocationID.Header.PayloadLength + payload_BFZone.Header.PayloadLength + payload_BFZone_1.Header.PayloadLength + payload_BFZone_2.Header.PayloadLength + payload_BFZone_3.Header.PayloadLength + payload_BFZone_4.Header.PayloadLength + payload_BFZone_5.Header.PayloadLength;
 
                 payload.Payload = new Byte[size];
 
@@ -6360,7 +6360,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Only the level is copied, chosen by meter type. Unknown types are ignored.
-            switch ((EMeterType)(meter.MeterType))
+            switch (meter.MeterType)
             {
                 case EMeterType.PreGain:
                     this.PreGainMeter.Level = meter.Level;

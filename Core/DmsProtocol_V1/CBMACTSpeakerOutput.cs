@@ -344,7 +344,7 @@ namespace DmsProtocol_V1
 				// items in. A value longer than 4 throws, and a shorter one leaves null entries.
 				// Filters built by ExtInitializer still reference the old items.
 				this._Filter = new CFilter [this._Filter.Length];
-				((CFilter[])value).CopyTo(this._Filter, 0);
+				value.CopyTo(this._Filter, 0);
 			}
 		}
 		public CFilter GetFilter(uint index)
@@ -2225,7 +2225,7 @@ namespace DmsProtocol_V1
 		public void SetMeter(CMeter meter)
 		{
 			// Other meter types are ignored.
-			switch ((EMeterType) meter.MeterType)
+			switch (meter.MeterType)
 			{
 				case EMeterType.PreGain:
 					PreGainMeter.Level = meter.Level;

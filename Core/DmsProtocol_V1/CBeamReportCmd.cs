@@ -327,7 +327,7 @@ namespace DmsProtocol_V1
             }
 
             UInt32 startIndex = 0;
-            UInt32 tempPacketLen = (UInt32)payload0.Header.PayloadLength + 1 + 1 + payload2.Header.PayloadLength + 2 + 2 + 4 + totalpayloadbeamreportlen;
+            UInt32 tempPacketLen = payload0.Header.PayloadLength + 1 + 1 + payload2.Header.PayloadLength + 2 + 2 + 4 + totalpayloadbeamreportlen;
             packet.Payload.Payload = new byte[tempPacketLen];
             C1Packet.PayloadToByteArray(payload0).CopyTo(packet.Payload.Payload, (int)startIndex);
             startIndex += payload0.Header.PayloadLength;

@@ -1977,7 +1977,7 @@ namespace DmsProtocol_V1
     {
       get
       {
-        return (int)this.FWPLinkOrder;
+        return this.FWPLinkOrder;
       }
       set
       {

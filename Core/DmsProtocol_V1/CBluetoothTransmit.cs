@@ -1139,12 +1139,12 @@ namespace DmsProtocol_V1
             // The check scales to thousandths so that the 0.5 step can be tested with whole
             // numbers. For example, -12.5 becomes -12500, and -12500 % 500 = 0, so it is valid.
             // Convert.ToInt64 rounds, so 3.2504 becomes 3250 and is rejected.
-            if (Convert.ToInt64(gain * (decimal)1000) < Convert.ToInt64(((decimal)-65000)) ||
-                Convert.ToInt64(gain * (decimal)1000) > Convert.ToInt64(((decimal)20000)))
+            if (Convert.ToInt64(gain * 1000) < Convert.ToInt64(((decimal)-65000)) ||
+                Convert.ToInt64(gain * 1000) > Convert.ToInt64(((decimal)20000)))
             {
                 valid = false;
             }
-            else if (((Convert.ToInt64(gain * (decimal)1000) % Convert.ToInt64(((decimal)500))) != 0 && (gain != 20)))
+            else if (((Convert.ToInt64(gain * 1000) % Convert.ToInt64(((decimal)500))) != 0 && (gain != 20)))
             {
                 valid = false;
             }
@@ -1156,12 +1156,12 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
 
-            if (Convert.ToInt64(gainmax * (decimal)1000) < Convert.ToInt64(((decimal)-65000)) ||
-                Convert.ToInt64(gainmax * (decimal)1000) > Convert.ToInt64(((decimal)20000)))
+            if (Convert.ToInt64(gainmax * 1000) < Convert.ToInt64(((decimal)-65000)) ||
+                Convert.ToInt64(gainmax * 1000) > Convert.ToInt64(((decimal)20000)))
             {
                 valid = false;
             }
-            else if (((Convert.ToInt64(gainmax * (decimal)1000) % Convert.ToInt64(((decimal)500))) != 0 && (gainmax != 20)))
+            else if (((Convert.ToInt64(gainmax * 1000) % Convert.ToInt64(((decimal)500))) != 0 && (gainmax != 20)))
             {
                 valid = false;
             }
@@ -1173,12 +1173,12 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
 
-            if (Convert.ToInt64(gainmin * (decimal)1000) < Convert.ToInt64(((decimal)-65000)) ||
-                Convert.ToInt64(gainmin * (decimal)1000) > Convert.ToInt64(((decimal)20000)))
+            if (Convert.ToInt64(gainmin * 1000) < Convert.ToInt64(((decimal)-65000)) ||
+                Convert.ToInt64(gainmin * 1000) > Convert.ToInt64(((decimal)20000)))
             {
                 valid = false;
             }
-            else if (((Convert.ToInt64(gainmin * (decimal)1000) % Convert.ToInt64(((decimal)500))) != 0 && (gainmin != 20)))
+            else if (((Convert.ToInt64(gainmin * 1000) % Convert.ToInt64(((decimal)500))) != 0 && (gainmin != 20)))
             {
                 valid = false;
             }

@@ -155,7 +155,7 @@ namespace DmsProtocol_V1
                     // Only the length is checked, 0 to 20 characters, and null is refused. A
                     // refused value leaves the previous address in place, but the notification
                     // still fires.
-                    string tempvalue = (string)value;
+                    string tempvalue = value;
 
                     //Validate 
                     if (IsValidIPAddress(tempvalue))
@@ -182,7 +182,7 @@ namespace DmsProtocol_V1
                 {
                     // Values above 15 are clamped to 15 before validation, so 200 is stored as 15
                     // rather than refused.
-                    byte tempvalue = (byte)value;
+                    byte tempvalue = value;
 
                     //Adjust range if needed
                     if (tempvalue > 15) tempvalue = 15;
@@ -214,7 +214,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _CameraProps.ID)
                 {
-                    uint tempvalue = (uint)value;
+                    uint tempvalue = value;
 
                     //Adjust range if needed
                     if (tempvalue > 4294967295) tempvalue = 4294967295;
@@ -246,7 +246,7 @@ namespace DmsProtocol_V1
                 {
                     // The ceiling is 4,000,000,000, below the uint maximum. For example,
                     // 4,100,000,000 is stored as 4,000,000,000.
-                    uint tempvalue = (uint)value;
+                    uint tempvalue = value;
 
                     //Adjust range if needed
                     if (tempvalue > 4000000000) tempvalue = 4000000000;
@@ -277,7 +277,7 @@ namespace DmsProtocol_V1
                 if (value != _CameraProps.Delay)
                 {
                     // Delay is clamped to 0 to 10 seconds, so 25 is stored as 10.
-                    ushort tempvalue = (ushort)value;
+                    ushort tempvalue = value;
 
                     //Adjust range if needed
                     if (tempvalue > 10) tempvalue = 10;
@@ -307,7 +307,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _CameraProps.IsLornedexCamera)
                 {
-                    bool tempvalue = (bool)value;
+                    bool tempvalue = value;
 
                     //Validate 
                     if (IsValidIsLornedexCamera(tempvalue))
@@ -332,7 +332,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _CameraProps.GatingGroupID)
                 {
-                    uint tempvalue = (uint)value;
+                    uint tempvalue = value;
 
                     //Adjust range if needed
                     if (tempvalue > 4294967295) tempvalue = 4294967295;
@@ -363,7 +363,7 @@ namespace DmsProtocol_V1
                 if (value != _CameraProps.ViscaMode)
                 {
                     // Any value above 1 is stored as 1.
-                    byte tempvalue = (byte)value;
+                    byte tempvalue = value;
 
                     //Adjust range if needed
                     if (tempvalue > 1) tempvalue = 1;
@@ -393,7 +393,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _CameraProps.DeviceID)
                 {
-                    uint tempvalue = (uint)value;
+                    uint tempvalue = value;
 
                     //Adjust range if needed
                     if (tempvalue > 4294967295) tempvalue = 4294967295;
@@ -423,7 +423,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _CameraProps.LastRanPresetID)
                 {
-                    uint tempvalue = (uint)value;
+                    uint tempvalue = value;
 
                     //Adjust range if needed
                     if (tempvalue > 4294967295) tempvalue = 4294967295;
@@ -453,7 +453,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _CameraProps.IsEnabled)
                 {
-                    bool tempvalue = (bool)value;
+                    bool tempvalue = value;
 
                     //Validate 
                     if (IsValidIsEnabled(tempvalue))
@@ -478,7 +478,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _CameraProps.Port)
                 {
-                    ushort tempvalue = (ushort)value;
+                    ushort tempvalue = value;
 
                     //Adjust range if needed
                     if (tempvalue > 65535) tempvalue = 65535;
@@ -770,22 +770,22 @@ namespace DmsProtocol_V1
             // numeric and flag literals here repeat the *_Default values above, so change both
             // together.
             IPAddress = "";
-            ViscaID = (byte)1;
-            ID = (uint)0;
-            ModelID = (uint)0;
-            Delay = (ushort)3;
+            ViscaID = 1;
+            ID = 0;
+            ModelID = 0;
+            Delay = 3;
             IsLornedexCamera = true;
-            GatingGroupID = (uint)0;
-            ViscaMode = (byte)1;
-            DeviceID = (uint)0;
-            LastRanPresetID = (uint)0;
+            GatingGroupID = 0;
+            ViscaMode = 1;
+            DeviceID = 0;
+            LastRanPresetID = 0;
             IsEnabled = false;
-            Port = (ushort)5678;
+            Port = 5678;
 
             LocationID.SetDefaultValues();
             Camera.SetDefaultValues();
             // After a reset, Camera always gets ID 1 and preset i gets ID i, from 0 to 12.
-            Camera.ID = (uint)1;
+            Camera.ID = 1;
 
 
 
@@ -793,79 +793,79 @@ namespace DmsProtocol_V1
             // before it is reset.
             if (_CameraPreset[0] == null) _CameraPreset[0] = new CCameraPreset();
             _CameraPreset[0].SetDefaultValues();
-            CameraPreset[0].ID = (uint)0;
+            CameraPreset[0].ID = 0;
 
 
 
             if (_CameraPreset[1] == null) _CameraPreset[1] = new CCameraPreset();
             _CameraPreset[1].SetDefaultValues();
-            CameraPreset[1].ID = (uint)1;
+            CameraPreset[1].ID = 1;
 
 
 
             if (_CameraPreset[2] == null) _CameraPreset[2] = new CCameraPreset();
             _CameraPreset[2].SetDefaultValues();
-            CameraPreset[2].ID = (uint)2;
+            CameraPreset[2].ID = 2;
 
 
 
             if (_CameraPreset[3] == null) _CameraPreset[3] = new CCameraPreset();
             _CameraPreset[3].SetDefaultValues();
-            CameraPreset[3].ID = (uint)3;
+            CameraPreset[3].ID = 3;
 
 
 
             if (_CameraPreset[4] == null) _CameraPreset[4] = new CCameraPreset();
             _CameraPreset[4].SetDefaultValues();
-            CameraPreset[4].ID = (uint)4;
+            CameraPreset[4].ID = 4;
 
 
 
             if (_CameraPreset[5] == null) _CameraPreset[5] = new CCameraPreset();
             _CameraPreset[5].SetDefaultValues();
-            CameraPreset[5].ID = (uint)5;
+            CameraPreset[5].ID = 5;
 
 
 
             if (_CameraPreset[6] == null) _CameraPreset[6] = new CCameraPreset();
             _CameraPreset[6].SetDefaultValues();
-            CameraPreset[6].ID = (uint)6;
+            CameraPreset[6].ID = 6;
 
 
 
             if (_CameraPreset[7] == null) _CameraPreset[7] = new CCameraPreset();
             _CameraPreset[7].SetDefaultValues();
-            CameraPreset[7].ID = (uint)7;
+            CameraPreset[7].ID = 7;
 
 
 
             if (_CameraPreset[8] == null) _CameraPreset[8] = new CCameraPreset();
             _CameraPreset[8].SetDefaultValues();
-            CameraPreset[8].ID = (uint)8;
+            CameraPreset[8].ID = 8;
 
 
 
             if (_CameraPreset[9] == null) _CameraPreset[9] = new CCameraPreset();
             _CameraPreset[9].SetDefaultValues();
-            CameraPreset[9].ID = (uint)9;
+            CameraPreset[9].ID = 9;
 
 
 
             if (_CameraPreset[10] == null) _CameraPreset[10] = new CCameraPreset();
             _CameraPreset[10].SetDefaultValues();
-            CameraPreset[10].ID = (uint)10;
+            CameraPreset[10].ID = 10;
 
 
 
             if (_CameraPreset[11] == null) _CameraPreset[11] = new CCameraPreset();
             _CameraPreset[11].SetDefaultValues();
-            CameraPreset[11].ID = (uint)11;
+            CameraPreset[11].ID = 11;
 
 
 
             if (_CameraPreset[12] == null) _CameraPreset[12] = new CCameraPreset();
             _CameraPreset[12].SetDefaultValues();
-            CameraPreset[12].ID = (uint)12;
+            CameraPreset[12].ID = 12;
         }
 
         //Set the values from cameraprops to this object
@@ -1049,7 +1049,7 @@ namespace DmsProtocol_V1
                 // IsLornedexCamera 1, GatingGroupID 4, ViscaMode 1, DeviceID 4, LastRanPresetID 4,
                 // IsEnabled 1 and Port 2, which is 28 bytes. The nested address payload is added
                 // to that. For example, a 40-byte address payload gives a fixed size of 68.
-                uint fixedsize = (uint)(IPAddress_Payload.Header.PayloadLength + 1 + 4 + 4 + 2 + 1 + 4 + 1 + 4 + 4 + 1 + 2);
+                uint fixedsize = IPAddress_Payload.Header.PayloadLength + 1 + 4 + 4 + 2 + 1 + 4 + 1 + 4 + 4 + 1 + 2;
 
                 // The buffer size is the local block plus each child's payload length. The copy
                 // offsets below advance by the same lengths. A field added here must be added at
@@ -1060,7 +1060,7 @@ namespace DmsProtocol_V1
                 payload.Payload = new byte[psize];
 
                 //Set the data of the local properties
-                C1Packet.PayloadToByteArray(IPAddress_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(IPAddress_Payload).CopyTo(payload.Payload, index);
                 index += IPAddress_Payload.Header.PayloadLength;
 
                 // Values are written with BitConverter in host byte order, and SetPayloadData
@@ -1090,49 +1090,49 @@ namespace DmsProtocol_V1
                 BitConverter.GetBytes(_CameraProps.Port).CopyTo(payload.Payload, index);
                 index += 2;
 
-                C1Packet.PayloadToByteArray(LocationID_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(LocationID_Payload).CopyTo(payload.Payload, index);
                 index += LocationID_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(Camera_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(Camera_Payload).CopyTo(payload.Payload, index);
                 index += Camera_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset0_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset0_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset0_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset1_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset1_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset1_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset2_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset2_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset2_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset3_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset3_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset3_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset4_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset4_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset4_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset5_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset5_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset5_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset6_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset6_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset6_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset7_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset7_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset7_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset8_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset8_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset8_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset9_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset9_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset9_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset10_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset10_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset10_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset11_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset11_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset11_Payload.Header.PayloadLength;
 
-                C1Packet.PayloadToByteArray(CameraPreset12_Payload).CopyTo(payload.Payload, (long)index);
+                C1Packet.PayloadToByteArray(CameraPreset12_Payload).CopyTo(payload.Payload, index);
                 index += CameraPreset12_Payload.Header.PayloadLength;
 
 
@@ -1307,7 +1307,7 @@ namespace DmsProtocol_V1
                 nodearray[nodearray.Length - 1] = node;//Add the new element in array
 
                 //Update location id and total size
-                LocationID.VersionNumber = (byte)1; //Source code built-in conatraint depends on this value
+                LocationID.VersionNumber = 1; //Source code built-in conatraint depends on this value
                 LocationID.IDNode = nodearray;
 
                 C1Packet.SPayload payload;

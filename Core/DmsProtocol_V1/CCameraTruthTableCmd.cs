@@ -117,7 +117,7 @@ namespace DmsProtocol_V1
                     }
                     if (newID < 0)
                     {
-                        newID = (UInt32)0;
+                        newID = 0;
                     }
 
                     if (IsValidID(newID))
@@ -149,7 +149,7 @@ namespace DmsProtocol_V1
                     }
                     if (newEnable < 0)
                     {
-                        newEnable = (Byte)0;
+                        newEnable = 0;
                     }
 
                     if (IsValidEnable(newEnable))
@@ -369,7 +369,7 @@ namespace DmsProtocol_V1
                     ID = BitConverter.ToUInt32(packet.Payload.Payload, (int)index);
                     index += 4;
                     // A received Enable above 2 is clamped to 2 by the setter.
-                    Enable = (Byte)(packet.Payload.Payload[index++]);
+                    Enable = packet.Payload.Payload[index++];
 
                     SPayload Message_Payload = new SPayload();
                     Message_Payload = ByteArrayToPayload(packet.Payload.Payload, ref index);

@@ -186,14 +186,14 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)256;
+                return 256;
             }
         }
         public static uint Name_Min
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         public static string Name_Default
@@ -208,7 +208,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)1;
+                return 1;
             }
         }
 
@@ -216,7 +216,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (byte)1;
+                return 1;
             }
         }
         public static bool Name_ReadOnly
@@ -230,7 +230,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         public static string Name_Description
@@ -253,14 +253,14 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)20971520;
+                return 20971520;
             }
         }
         public static uint CertificateData_Min
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         public static byte[] CertificateData_Default
@@ -275,7 +275,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)1;
+                return 1;
             }
         }
 
@@ -283,7 +283,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (byte)1;
+                return 1;
             }
         }
         public static bool CertificateData_ReadOnly
@@ -297,7 +297,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         public static string CertificateData_Description
@@ -320,14 +320,14 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)20971520;
+                return 20971520;
             }
         }
         public static uint CertificateDataLength_Min
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         public static uint CertificateDataLength_Default
@@ -342,7 +342,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)1;
+                return 1;
             }
         }
 
@@ -350,7 +350,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (byte)1;
+                return 1;
             }
         }
         public static bool CertificateDataLength_ReadOnly
@@ -364,7 +364,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         public static string CertificateDataLength_Description

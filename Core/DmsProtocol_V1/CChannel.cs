@@ -400,7 +400,7 @@ namespace DmsProtocol_V1
         // is the Mute byte. The two 16s are the GainMin and GainMax slots. Nested string and
         // location payloads add their own PayloadLength. With two empty names and a location
         // payload of length L, the total is 20 + n1 + n2 + 1 + 32 + L.
-        UInt32 totalSize = (UInt32)(20 + tempChannelName.Header.PayloadLength + tempChannelSecondaryName.Header.PayloadLength + 1 + 16 + 16 + tempLocationID.Header.PayloadLength);
+        UInt32 totalSize = 20 + tempChannelName.Header.PayloadLength + tempChannelSecondaryName.Header.PayloadLength + 1 + 16 + 16 + tempLocationID.Header.PayloadLength;
         payload.Payload = new byte[totalSize];
 
         // Gain is written as a 4-byte float, but the cursor moves 16 bytes, so each float field

@@ -116,7 +116,7 @@ namespace DmsProtocol_V1
             // check applies as in the payload constructor, and a mismatch silently leaves the
             // defaults.
             uint index = 0;
-            C1Packet.SPayload payload = (C1Packet.SPayload)C1Packet.ByteArrayToPayload(data, ref index);
+            C1Packet.SPayload payload = C1Packet.ByteArrayToPayload(data, ref index);
             SetPayloadData(payload);
         }
 
@@ -395,9 +395,9 @@ namespace DmsProtocol_V1
                 if(value != _ChannelConnector.HostPlinkDeviceID)
                 {
                     System.UInt32 tmpValue = value;
-                    if(tmpValue > (uint)(1000000000))
+                    if(tmpValue > 1000000000)
                     {
-                        tmpValue = (uint)(1000000000);
+                        tmpValue = 1000000000;
                     }
                     if(tmpValue < System.UInt32.MinValue)
                     {
@@ -449,7 +449,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte Index_Default
         {
-            get { return (byte)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -457,7 +457,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte Index_Increment
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -465,7 +465,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte Index_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -481,7 +481,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 Index_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -498,7 +498,7 @@ namespace DmsProtocol_V1
         public static System.UInt32 Index_PropertyID
         {
             // 153 is the key GetValue and SetValue use for Index.
-            get { return (uint)153; }
+            get { return 153; }
         }
         
                 /// <summary>
@@ -522,7 +522,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 ID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -530,7 +530,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 ID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -538,7 +538,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte ID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -554,7 +554,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 ID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -571,7 +571,7 @@ namespace DmsProtocol_V1
         public static System.UInt32 ID_PropertyID
         {
             // 154 is the key GetValue and SetValue use for ID.
-            get { return (uint)154; }
+            get { return 154; }
         }
         
                 /// <summary>
@@ -595,7 +595,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysRoomID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -603,7 +603,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysRoomID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -611,7 +611,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte PhysRoomID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -627,7 +627,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysRoomID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -643,7 +643,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysRoomID_PropertyID
         {
-            get { return (uint)65783; }
+            get { return 65783; }
         }
         
                 /// <summary>
@@ -667,7 +667,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysComponentID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -675,7 +675,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysComponentID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -683,7 +683,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte PhysComponentID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -699,7 +699,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysComponentID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -715,7 +715,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysComponentID_PropertyID
         {
-            get { return (uint)65784; }
+            get { return 65784; }
         }
         
                 /// <summary>
@@ -739,7 +739,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt16 PhysicalComponentType_Default
         {
-            get { return (ushort)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -747,7 +747,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt16 PhysicalComponentType_Increment
         {
-            get { return (ushort)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -755,7 +755,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte PhysicalComponentType_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -771,7 +771,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysicalComponentType_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -787,7 +787,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 PhysicalComponentType_PropertyID
         {
-            get { return (uint)65785; }
+            get { return 65785; }
         }
         
                 /// <summary>
@@ -811,7 +811,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -819,7 +819,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -827,7 +827,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte DeviceID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -843,7 +843,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -859,7 +859,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceID_PropertyID
         {
-            get { return (uint)65786; }
+            get { return 65786; }
         }
         
                 /// <summary>
@@ -883,7 +883,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt16 DeviceConnectorType_Default
         {
-            get { return (ushort)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -891,7 +891,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt16 DeviceConnectorType_Increment
         {
-            get { return (ushort)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -899,7 +899,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte DeviceConnectorType_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -915,7 +915,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceConnectorType_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -931,7 +931,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceConnectorType_PropertyID
         {
-            get { return (uint)65787; }
+            get { return 65787; }
         }
         
                 /// <summary>
@@ -955,7 +955,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceCardID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -963,7 +963,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceCardID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -971,7 +971,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte DeviceCardID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -987,7 +987,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceCardID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -1003,7 +1003,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 DeviceCardID_PropertyID
         {
-            get { return (uint)65999; }
+            get { return 65999; }
         }
         
                 /// <summary>
@@ -1013,7 +1013,7 @@ namespace DmsProtocol_V1
         {
             // This must agree with the cap in the HostPlinkDeviceID setter and in
             // IsValidHostPlinkDeviceID.
-            get { return (uint)(1000000000); }
+            get { return 1000000000; }
         }
         
                 /// <summary>
@@ -1029,7 +1029,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 HostPlinkDeviceID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -1037,7 +1037,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 HostPlinkDeviceID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -1045,7 +1045,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.Byte HostPlinkDeviceID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         
                 /// <summary>
@@ -1061,7 +1061,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 HostPlinkDeviceID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         
                 /// <summary>
@@ -1077,7 +1077,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static System.UInt32 HostPlinkDeviceID_PropertyID
         {
-            get { return (uint)66157; }
+            get { return 66157; }
         }
         
         #endregion
@@ -1274,7 +1274,7 @@ namespace DmsProtocol_V1
 
                     // The offset is passed by ref and moves past the location payload. At this
                     // point it must be 29, the start of the location written by GetPayloadData.
-                    C1Packet.SPayload sub_payload = (C1Packet.SPayload)(C1Packet.ByteArrayToPayload(payload.Payload, ref payload_index));
+                    C1Packet.SPayload sub_payload = C1Packet.ByteArrayToPayload(payload.Payload, ref payload_index);
                     // For a copy, the object also keeps its own location, so only the plain fields
                     // are taken from the payload.
                     if(!isCopy)

@@ -19,7 +19,7 @@ namespace DmsProtocol_V1
 		{
 			// Computed as long so that an index past the end gives a negative value instead of
 			// wrapping around as unsigned arithmetic would.
-			long remaining = buffer.Length - (long)index;
+			long remaining = buffer.Length - index;
 			if (count < 0 || remaining < 0 || count > remaining)
 				throw new FormatException("Element count exceeds the remaining payload length.");
 		}

@@ -281,7 +281,7 @@ namespace DmsProtocol_V1
                 if (value != this._ChannelTemplate.Name)
                 {
                     // Validate input value
-                    string newValue = (string)value;
+                    string newValue = value;
 
                     if (IsValidName(newValue))
                     {
@@ -403,7 +403,7 @@ namespace DmsProtocol_V1
                 if (value != this._ChannelTemplate.Description)
                 {
                     // Validate input value
-                    string newValue = (string)value;
+                    string newValue = value;
 
                     if (IsValidDescription(newValue))
                     {
@@ -520,7 +520,7 @@ namespace DmsProtocol_V1
                 if (value != this._ChannelTemplate.RoutableType)
                 {
                     // Validate input value
-                    UInt16 newValue = (UInt16)value;
+                    UInt16 newValue = value;
 
                     if (newValue > 65535)
                     {

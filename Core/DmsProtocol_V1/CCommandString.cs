@@ -77,15 +77,15 @@ namespace DmsProtocol_V1
             }
         }
 
-        public static UInt32 ID_Max { get { return (UInt32)(UInt32.MaxValue); } }
-        public static UInt32 ID_Min { get { return (UInt32)(UInt32.MinValue); } }
-        public static UInt32 ID_Default { get { return (UInt32)(0); } }
-        public static UInt32 ID_Increment { get { return (UInt32)(1); } }
+        public static UInt32 ID_Max { get { return UInt32.MaxValue; } }
+        public static UInt32 ID_Min { get { return UInt32.MinValue; } }
+        public static UInt32 ID_Default { get { return 0; } }
+        public static UInt32 ID_Increment { get { return 1; } }
         public static byte ID_Precision { get { return 1; } }
         public static bool ID_ReadOnly { get { return (false); } }
-        public static UInt32 ID_ArrayCount { get { return (UInt32)(0); } }
+        public static UInt32 ID_ArrayCount { get { return 0; } }
         public static string ID_Description { get { return ("ID is a value that will uniquely identify an object."); } }
-        public static UInt32 ID_PropertyID { get { return (UInt32)(154); } }
+        public static UInt32 ID_PropertyID { get { return 154; } }
 
         public string CmdString
         {
@@ -107,15 +107,15 @@ namespace DmsProtocol_V1
         }
 
 
-        public static UInt32 CmdString_Max {get {return (UInt32)(2000);} }
-        public static UInt32 CmdString_Min {get {return (UInt32)(0);}}
+        public static UInt32 CmdString_Max {get {return 2000;} }
+        public static UInt32 CmdString_Min {get {return 0;}}
         public static string CmdString_Default {get {return ("1");} }
-        public static UInt32 CmdString_Increment {get {return (UInt32)(1);}}
+        public static UInt32 CmdString_Increment {get {return 1;}}
         public static byte CmdString_Precision {get {return 1;}}
         public static bool CmdString_ReadOnly {get {return (false);} }
-        public static UInt32 CmdString_ArrayCount {get {return (UInt32)(0);} }
+        public static UInt32 CmdString_ArrayCount {get {return 0;} }
         public static string CmdString_Description {get {return ("Name is the user defined name that will be given to an object.");} }
-        public static UInt32 CmdString_PropertyID {get {return (UInt32)(65814);} }
+        public static UInt32 CmdString_PropertyID {get {return 65814;} }
 
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>

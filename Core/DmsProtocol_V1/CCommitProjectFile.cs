@@ -625,7 +625,7 @@ namespace DmsProtocol_V1
             bool ret = true;
 
             // Validate the length.
-            if (sdfvaluearray.Length > (long)_CommitProjectFile.SDFValueArrayLength || sdfvaluearray.Length > UInt32.MaxValue)
+            if (sdfvaluearray.Length > _CommitProjectFile.SDFValueArrayLength || sdfvaluearray.Length > UInt32.MaxValue)
             {
                 ret = false;
             }

@@ -865,31 +865,31 @@ namespace DmsProtocol_V1
 				switch ( localName )
 				{
 				case "Type":
-					Type = (UInt32)Convert.ToUInt32 (attr.Value);
+					Type = Convert.ToUInt32 (attr.Value);
 					break;
 				 
 				case "Port":
-					Port = (UInt16)Convert.ToUInt16 (attr.Value);
+					Port = Convert.ToUInt16 (attr.Value);
 					break;
 				 
 				case "NetworkPort":
-					NetworkPort = (Byte)Convert.ToByte (attr.Value);
+					NetworkPort = Convert.ToByte (attr.Value);
 					break;
 				 
 				case "Hops":
-					Hops = (Byte)Convert.ToByte (attr.Value);
+					Hops = Convert.ToByte (attr.Value);
 					break;
 				 
 				case "Pings":
-					Pings = (Byte)Convert.ToByte (attr.Value);
+					Pings = Convert.ToByte (attr.Value);
 					break;
 				 
 				case "MaxSeconds":
-					MaxSeconds = (Byte)Convert.ToByte (attr.Value);
+					MaxSeconds = Convert.ToByte (attr.Value);
 					break;
 				 
 				case "NetworkAddress":
-					NetworkAddress = (String)Convert.ToString (attr.Value);
+					NetworkAddress = Convert.ToString (attr.Value);
 					break;
 				 
 				case "XmlArrayIndex":

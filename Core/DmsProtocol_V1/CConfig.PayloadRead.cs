@@ -864,7 +864,7 @@ namespace DmsProtocol_V1
             // example, with a 100-byte buffer and offset 20 after the count, up to 80 is accepted
             // and 81 throws. This caps each array allocation at the bytes left, so a corrupt count
             // cannot request billions of elements.
-            if (count > data.Length - (long)offset)
+            if (count > data.Length - offset)
             {
                 throw new FormatException("Element count exceeds the remaining payload length.");
             }

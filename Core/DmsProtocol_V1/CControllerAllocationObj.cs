@@ -533,16 +533,16 @@ namespace DmsProtocol_V1
                         case 0x9a:  //  ID
                             // Convert.ToUInt32 throws on values it cannot convert or that fall out
                             // of range, and that exception propagates to the caller.
-                            ID = (UInt32)Convert.ToUInt32 (value);
+                            ID = Convert.ToUInt32 (value);
                             break;
                         case 0x1011b:  //  IDofDevice
-                            IDofDevice = (UInt32)Convert.ToUInt32 (value);
+                            IDofDevice = Convert.ToUInt32 (value);
                             break;
                         case 0x1011c:  //  PortIndex
-                            PortIndex = (Byte)Convert.ToByte (value);
+                            PortIndex = Convert.ToByte (value);
                             break;
                         case 0x1011d:  //  PhysRoomID
-                            PhysRoomID = (UInt32)Convert.ToUInt32 (value);
+                            PhysRoomID = Convert.ToUInt32 (value);
                             break;
                     }
 
@@ -615,21 +615,21 @@ namespace DmsProtocol_V1
                 {
                     case "ID":
                         // With isCopy set, the stored ID is kept and the attribute is ignored.
-                        if (!isCopy) { ID = (UInt32)Convert.ToUInt32 (attribute.Value); }
+                        if (!isCopy) { ID = Convert.ToUInt32 (attribute.Value); }
                         break;
                     case "IDofDevice":
-                        IDofDevice = (UInt32)Convert.ToUInt32 (attribute.Value);
+                        IDofDevice = Convert.ToUInt32 (attribute.Value);
                         break;
                     case "PortIndex":
-                        PortIndex = (Byte)Convert.ToByte (attribute.Value);
+                        PortIndex = Convert.ToByte (attribute.Value);
                         break;
                     case "PhysRoomID":
-                        PhysRoomID = (UInt32)Convert.ToUInt32 (attribute.Value);
+                        PhysRoomID = Convert.ToUInt32 (attribute.Value);
                         break;
 					case "XmlArrayIndex":
 						// The array index is parsed but not stored. A non-numeric value still
 						// throws here.
-						uint xmlarrayindex = (UInt32)Convert.ToUInt32 (attribute.Value);
+						uint xmlarrayindex = Convert.ToUInt32 (attribute.Value);
 						break;
                     default:
                         _UnknownAttributes.Add(attribute);

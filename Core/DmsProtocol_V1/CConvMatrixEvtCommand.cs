@@ -430,14 +430,14 @@ namespace DmsProtocol_V1
 
             foreach(var node in rootNode.Elements())
             {
-                switch(((XElement)node).Name.LocalName)
+                switch(node.Name.LocalName)
                 {
                     case "Command":
                     case "Command_Command":
                         {
                             // The nested command always loads with notifications on, whatever the
                             // caller passed.
-                            success = Command.FromXml(((XElement)node), "", false, true);
+                            success = Command.FromXml(node, "", false, true);
                             if(!success)
                             {
                                 return success;
@@ -447,7 +447,7 @@ namespace DmsProtocol_V1
                     default:
                         {
                             // This probably indicates an error in processing the XML
-                            _UnknownNodes.Add((XElement)node);
+                            _UnknownNodes.Add(node);
                             break;
                         }
                 }

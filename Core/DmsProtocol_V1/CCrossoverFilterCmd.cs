@@ -130,13 +130,13 @@ namespace DmsProtocol_V1
                     uint tmp = value;
                     // The upper limit is 655350. The lower check can never trigger for an unsigned
                     // type.
-                    if (tmp > (uint)655350)
+                    if (tmp > 655350)
                     {
-                        tmp = (uint)655350;
+                        tmp = 655350;
                     }
-                    if (tmp < (uint)0)
+                    if (tmp < 0)
                     {
-                        tmp = (uint)0;
+                        tmp = 0;
                     }
 
                     if (IsValidType(tmp))
@@ -182,13 +182,13 @@ namespace DmsProtocol_V1
                 if (value != _CrossoverFilterCmd.ID)
                 {
                     uint tmp = value;
-                    if (tmp > (uint)4294967295)
+                    if (tmp > 4294967295)
                     {
-                        tmp = (uint)4294967295;
+                        tmp = 4294967295;
                     }
-                    if (tmp < (uint)0)
+                    if (tmp < 0)
                     {
-                        tmp = (uint)0;
+                        tmp = 0;
                     }
 
                     if (IsValidID(tmp))
@@ -215,13 +215,13 @@ namespace DmsProtocol_V1
                 {
                     byte tmp = value;
                     // Enable accepts 0, 1 or 2. A larger byte becomes 2.
-                    if (tmp > (byte)2)
+                    if (tmp > 2)
                     {
-                        tmp = (byte)2;
+                        tmp = 2;
                     }
-                    if (tmp < (byte)0)
+                    if (tmp < 0)
                     {
-                        tmp = (byte)0;
+                        tmp = 0;
                     }
 
                     if (IsValidEnable(tmp))
@@ -288,13 +288,13 @@ namespace DmsProtocol_V1
                 if (value != _CrossoverFilterCmd.GroupID)
                 {
                     uint tmp = value;
-                    if (tmp > (uint)4294967295)
+                    if (tmp > 4294967295)
                     {
-                        tmp = (uint)4294967295;
+                        tmp = 4294967295;
                     }
-                    if (tmp < (uint)0)
+                    if (tmp < 0)
                     {
-                        tmp = (uint)0;
+                        tmp = 0;
                     }
 
                     if (IsValidGroupID(tmp))
@@ -317,13 +317,13 @@ namespace DmsProtocol_V1
                 if (value != _CrossoverFilterCmd.GroupType)
                 {
                     uint tmp = value;
-                    if (tmp > (uint)4294967295)
+                    if (tmp > 4294967295)
                     {
-                        tmp = (uint)4294967295;
+                        tmp = 4294967295;
                     }
-                    if (tmp < (uint)0)
+                    if (tmp < 0)
                     {
-                        tmp = (uint)0;
+                        tmp = 0;
                     }
 
                     if (IsValidGroupType(tmp))
@@ -379,13 +379,13 @@ namespace DmsProtocol_V1
                     ushort tmp = value;
                     // The subtype is clamped to 2..3, so 0, 1 or anything above 3 is stored as the
                     // nearest bound.
-                    if (tmp > (ushort)3)
+                    if (tmp > 3)
                     {
-                        tmp = (ushort)3;
+                        tmp = 3;
                     }
-                    if (tmp < (ushort)2)
+                    if (tmp < 2)
                     {
-                        tmp = (ushort)2;
+                        tmp = 2;
                     }
 
                     if (IsValidFilterSubType(tmp))
@@ -419,16 +419,16 @@ namespace DmsProtocol_V1
             // Defaults sit inside every setter's range: 1000 is on the 0.01 grid, 12 is the lowest
             // slope and 2 is the lowest subtype.
             Frequency = (decimal)1000.000;
-            Type = (uint)0;
+            Type = 0;
             SuccessStatus = false;
-            ID = (uint)0;
+            ID = 0;
             Enable = 0;
             Message = "";
             GroupName = "";
-            GroupID = (uint)0;
-            GroupType = (uint)0;
+            GroupID = 0;
+            GroupType = 0;
             Slope = (decimal)12.000;
-            FilterSubType = (ushort)2;
+            FilterSubType = 2;
             LocationID.SetDefaultValues();
         }
 
@@ -500,7 +500,7 @@ namespace DmsProtocol_V1
             C1Packet.SPacket packet;
             // This is a type-10 packet tagged CrossoverFilterCmd. SetPacketData accepts only this
             // payload type.
-            C1Packet.InitPacket(out packet, (ushort)PayloadType, (byte)10);
+            C1Packet.InitPacket(out packet, (ushort)PayloadType, 10);
             C1Packet.SPayload msg = C1Packet.CreateStringPayload(_CrossoverFilterCmd.Message);
             C1Packet.SPayload gName = C1Packet.CreateStringPayload(_CrossoverFilterCmd.GroupName);
             C1Packet.SPayload lId;
@@ -786,11 +786,11 @@ namespace DmsProtocol_V1
         protected bool IsValidType(uint type)
         {
             bool returnVal = true;
-            if (type < 0 || type > (uint)655350)
+            if (type < 0 || type > 655350)
             {
                 returnVal = false;
             }
-            else if (type % 1 != 0 && type != (uint)655350)
+            else if (type % 1 != 0 && type != 655350)
             {
                 returnVal = false;
             }
@@ -805,11 +805,11 @@ namespace DmsProtocol_V1
         protected bool IsValidID(uint id)
         {
             bool returnVal = true;
-            if (id < 0 || id > (uint)4294967295)
+            if (id < 0 || id > 4294967295)
             {
                 returnVal = false;
             }
-            else if (id % 1 != 0 && id != (uint)4294967295)
+            else if (id % 1 != 0 && id != 4294967295)
             {
                 returnVal = false;
             }
@@ -819,11 +819,11 @@ namespace DmsProtocol_V1
         protected bool IsValidEnable(byte enable)
         {
             bool returnVal = true;
-            if (enable < 0 || enable > (byte)2)
+            if (enable < 0 || enable > 2)
             {
                 returnVal = false;
             }
-            else if (enable % 1 != 0 && enable != (byte)2)
+            else if (enable % 1 != 0 && enable != 2)
             {
                 returnVal = false;
             }
@@ -857,11 +857,11 @@ namespace DmsProtocol_V1
         protected bool IsValidGroupID(uint groupid)
         {
             bool returnVal = true;
-            if (groupid < 0 || groupid > (uint)4294967295)
+            if (groupid < 0 || groupid > 4294967295)
             {
                 returnVal = false;
             }
-            else if (groupid % 1 != 0 && groupid != (uint)4294967295)
+            else if (groupid % 1 != 0 && groupid != 4294967295)
             {
                 returnVal = false;
             }
@@ -871,11 +871,11 @@ namespace DmsProtocol_V1
         protected bool IsValidGroupType(uint grouptype)
         {
             bool returnVal = true;
-            if (grouptype < 0 || grouptype > (uint)4294967295)
+            if (grouptype < 0 || grouptype > 4294967295)
             {
                 returnVal = false;
             }
-            else if (grouptype % 1 != 0 && grouptype != (uint)4294967295)
+            else if (grouptype % 1 != 0 && grouptype != 4294967295)
             {
                 returnVal = false;
             }
@@ -906,11 +906,11 @@ namespace DmsProtocol_V1
         protected bool IsValidFilterSubType(ushort filtersubtype)
         {
             bool returnVal = true;
-            if (filtersubtype < 2 || filtersubtype > (ushort)3)
+            if (filtersubtype < 2 || filtersubtype > 3)
             {
                 returnVal = false;
             }
-            else if ((filtersubtype - 2) % 1 != 0 && filtersubtype != (ushort)3)
+            else if ((filtersubtype - 2) % 1 != 0 && filtersubtype != 3)
             {
                 returnVal = false;
             }

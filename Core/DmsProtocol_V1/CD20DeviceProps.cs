@@ -1505,13 +1505,13 @@ namespace DmsProtocol_V1
                 C1Packet.PayloadToByteArray(tempName).CopyTo(payload.Payload, dataStart);
                 dataStart = dataStart + tempName.Header.PayloadLength;
 
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.PLinkOrder);
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.RFBandMode);
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.PLinkOrder;
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.RFBandMode;
                 C1Packet.PayloadToByteArray(tempSerialNumber).CopyTo(payload.Payload, dataStart);
                 dataStart = dataStart + tempSerialNumber.Header.PayloadLength;
                 BitConverter.GetBytes(_Dialog20DeviceProps.LocateTimeout).CopyTo(payload.Payload, dataStart);
                 dataStart += sizeof(UInt32);
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.FWPLinkOrder);
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.FWPLinkOrder;
                 C1Packet.PayloadToByteArray(tempPLinkDeviceTypeName).CopyTo(payload.Payload, dataStart);
                 dataStart = dataStart + tempPLinkDeviceTypeName.Header.PayloadLength;
                 BitConverter.GetBytes(_Dialog20DeviceProps.VirtualConnectorIndex).CopyTo(payload.Payload, dataStart);
@@ -1523,11 +1523,11 @@ namespace DmsProtocol_V1
                 C1Packet.PayloadToByteArray(tempSlot2Name).CopyTo(payload.Payload, dataStart);
                 dataStart = dataStart + tempSlot2Name.Header.PayloadLength;
 
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.OLEDDisplayMode);
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.OLEDDisplayMode;
                 BitConverter.GetBytes(_Dialog20DeviceProps.MixedOutputLevel).CopyTo(payload.Payload, dataStart);
                 dataStart += sizeof(Int16);
 
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.MixedOutputMute);
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.MixedOutputMute;
                 // A bool takes one byte on the wire, matching sizeof(bool) in the length sum.
                 BitConverter.GetBytes(_Dialog20DeviceProps.GPIOInputPin1State).CopyTo(payload.Payload, dataStart);
                 dataStart += 1;
@@ -1537,24 +1537,24 @@ namespace DmsProtocol_V1
                 dataStart += 1;
                 BitConverter.GetBytes(_Dialog20DeviceProps.GPIOOutputPin2State).CopyTo(payload.Payload, dataStart);
                 dataStart += 1;
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.Slot1ChannelNumber);
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.Slot2ChannelNumber);
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.Slot1ChannelNumber;
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.Slot2ChannelNumber;
                 BitConverter.GetBytes(_Dialog20DeviceProps.Slot1TransmitterOutputLevel).CopyTo(payload.Payload, dataStart);
                 dataStart += sizeof(Int16);
                 BitConverter.GetBytes(_Dialog20DeviceProps.Slot2TransmitterOutputLevel).CopyTo(payload.Payload, dataStart);
                 dataStart += sizeof(Int16);
 
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.Slot1TransmitterOutputMute);
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.Slot2TransmitterOutputMute);
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.Slot1TourMode);
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.Slot2TourMode);
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.Slot1TransmitterOutputMute;
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.Slot2TransmitterOutputMute;
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.Slot1TourMode;
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.Slot2TourMode;
                 C1Packet.PayloadToByteArray(tempSlot1TourModeKey).CopyTo(payload.Payload, dataStart);
                 dataStart = dataStart + tempSlot1TourModeKey.Header.PayloadLength;
                 C1Packet.PayloadToByteArray(tempSlot2TourModeKey).CopyTo(payload.Payload, dataStart);
                 dataStart = dataStart + tempSlot2TourModeKey.Header.PayloadLength;
 
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.LEDMode);
-                payload.Payload[dataStart++] = (Byte)(_Dialog20DeviceProps.OLEDTimeout);
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.LEDMode;
+                payload.Payload[dataStart++] = _Dialog20DeviceProps.OLEDTimeout;
                 BitConverter.GetBytes(_Dialog20DeviceProps.RedundancyMode).CopyTo(payload.Payload, dataStart);
                 dataStart += 1;
                 // Child payloads go last, in the order location, microphone 0, microphone 1,

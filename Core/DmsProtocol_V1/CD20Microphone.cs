@@ -605,7 +605,7 @@ namespace DmsProtocol_V1
                 // The length must match the writes below field for field. A field added here
                 // without a matching write, or the reverse, shifts every later offset or overflows
                 // the array. Gain counts 16 bytes even though only 4 are written.
-                UInt32 DialogMicrophonePayloadLength = (UInt32)(sizeof(UInt32) + // ID
+                UInt32 DialogMicrophonePayloadLength = sizeof(UInt32) + // ID
                     ChannelName_payload.Header.PayloadLength + // ChannelName
                     ChannelSecondaryName_payload.Header.PayloadLength + // ChannelSecondaryName
                     sizeof(Byte) + // Mute
@@ -614,7 +614,7 @@ namespace DmsProtocol_V1
                     sizeof(Byte) + // HardwareMuteStatus
 
                     LocationID_payload.Header.PayloadLength +
-                    Gate_payload.Header.PayloadLength);
+                    Gate_payload.Header.PayloadLength;
 
                 payload.Payload = new Byte[DialogMicrophonePayloadLength];
 

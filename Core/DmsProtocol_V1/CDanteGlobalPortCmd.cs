@@ -131,7 +131,7 @@ public class CDanteGlobalPortCmd : IRCommand, IRRoomRObj, System.ComponentModel.
 	     // These go through the property setters, so each assignment raises a change notification
 	     // unless notifications are switched off.
 	     this.SuccessStatus = false;
-	     this.ID = (UInt32)0;
+	     this.ID = 0;
 	     this.Message = "";
     }
 
@@ -177,11 +177,11 @@ public class CDanteGlobalPortCmd : IRCommand, IRRoomRObj, System.ComponentModel.
 	    C1Packet.SPacket Packet;
 		 UInt32 index = 0;
 	     // The payload type byte 21 must match the value that SetPacketData checks.
-	     C1Packet.InitPacket(out Packet, (byte)21, (byte)10);
+	     C1Packet.InitPacket(out Packet, 21, 10);
 
-		 C1Packet.SPayload payloadMessage = C1Packet.CreateStringPayload(_DanteGlobalPortCmd.Message, (byte)0);
+		 C1Packet.SPayload payloadMessage = C1Packet.CreateStringPayload(_DanteGlobalPortCmd.Message, 0);
         // Calculate the size of the DanteGlobalPortCmd, and allocate them in the payload
-        UInt32 Size = (UInt32)(1 + sizeof(UInt32) + payloadMessage.Header.PayloadLength);
+        UInt32 Size = 1 + sizeof(UInt32) + payloadMessage.Header.PayloadLength;
         Packet.Payload.Payload = new byte[Size];
         // Set the SuccessStatus bytes in the payload array
 
@@ -195,7 +195,7 @@ public class CDanteGlobalPortCmd : IRCommand, IRRoomRObj, System.ComponentModel.
         index += 4;
 
         C1Packet.PayloadToByteArray(payloadMessage).CopyTo(Packet.Payload.Payload, index);
-        index += (UInt32)payloadMessage.Header.PayloadLength;
+        index += payloadMessage.Header.PayloadLength;
         // Must run after the payload is filled in, so the packet length matches the final payload
         // size.
         C1Packet.CalculatePacketLength(ref Packet);

@@ -275,7 +275,7 @@ namespace DmsProtocol_V1
         #endregion
 
         #region Packet Members
-        public Constants.EPayloadType PayloadType { get { return (Constants.EPayloadType)(Constants.EPayloadType.DeleteFiles); } }
+        public Constants.EPayloadType PayloadType { get { return Constants.EPayloadType.DeleteFiles; } }
 
 		public virtual C1Packet.SPacket GetPacketData()
 		{
@@ -285,13 +285,13 @@ namespace DmsProtocol_V1
 			// Payload type 22 must match the check in SetPacketData.
 			C1Packet.InitPacket(out packet, 22, 10);
 
-			C1Packet.SPayload _MessagePayload = C1Packet.CreateStringPayload(_DeleteFiles.Message, (byte)0);
-			C1Packet.SPayload _FileNamePayload = C1Packet.CreateStringPayload(_DeleteFiles.FileName, (byte)0);
+			C1Packet.SPayload _MessagePayload = C1Packet.CreateStringPayload(_DeleteFiles.Message, 0);
+			C1Packet.SPayload _FileNamePayload = C1Packet.CreateStringPayload(_DeleteFiles.FileName, 0);
 			uint index = 0;
             // The 6 fixed bytes are 1 byte of bool, 4 of ID and 1 of CommandType. The two nested
             // string payloads follow. For example, if the two string payloads report lengths 12
             // and 20, the buffer is 6 + 12 + 20 = 38 bytes.
-            uint size = (uint)(6 + _MessagePayload.Header.PayloadLength + _FileNamePayload.Header.PayloadLength);
+            uint size = 6 + _MessagePayload.Header.PayloadLength + _FileNamePayload.Header.PayloadLength;
 
             packet.Payload.Payload = new byte[size];
 

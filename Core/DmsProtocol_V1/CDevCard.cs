@@ -115,13 +115,13 @@ namespace DmsProtocol_V1
 		/// </summary>
 		public static uint ID_Max { get { return UInt32.MaxValue; } }
 		public static uint ID_Min { get { return 0; } }
-		public static uint ID_Default { get { return (uint)(0); } }
-		public static uint ID_Increment { get { return (uint)(1); } }
-		public static byte ID_Precision { get { return (byte)(1); } }
+		public static uint ID_Default { get { return 0; } }
+		public static uint ID_Increment { get { return 1; } }
+		public static byte ID_Precision { get { return 1; } }
 		public static bool ID_ReadOnly { get { return false; } }
-		public static uint ID_ArrayCount { get { return (uint)(0); } }
+		public static uint ID_ArrayCount { get { return 0; } }
 		public static string ID_Description { get { return @"ID is a value that will uniquely identify an object."; } }
-		public static uint ID_PropertyID { get { return (uint)(154); } }
+		public static uint ID_PropertyID { get { return 154; } }
 
 
 
@@ -151,13 +151,13 @@ namespace DmsProtocol_V1
 
 		public static uint IDofDevice_Max { get { return UInt32.MaxValue; } }
 		public static uint IDofDevice_Min { get { return 0; } }
-		public static uint IDofDevice_Default { get { return (uint)(0); } }
-		public static uint IDofDevice_Increment { get { return (uint)(1); } }
-		public static byte IDofDevice_Precision { get { return (byte)(1); } }
+		public static uint IDofDevice_Default { get { return 0; } }
+		public static uint IDofDevice_Increment { get { return 1; } }
+		public static byte IDofDevice_Precision { get { return 1; } }
 		public static bool IDofDevice_ReadOnly { get { return false; } }
-		public static uint IDofDevice_ArrayCount { get { return (uint)(0); } }
+		public static uint IDofDevice_ArrayCount { get { return 0; } }
 		public static string IDofDevice_Description { get { return @"ID of the device the card is plugged into"; } }
-		public static uint IDofDevice_PropertyID { get { return (uint)(65910); } }
+		public static uint IDofDevice_PropertyID { get { return 65910; } }
 
 		public ushort DeviceSlot
 		{
@@ -186,13 +186,13 @@ namespace DmsProtocol_V1
 
 		public static ushort DeviceSlot_Max { get { return 65535; } }
 		public static ushort DeviceSlot_Min { get { return 0; } }
-		public static ushort DeviceSlot_Default { get { return (ushort)(0); } }
-		public static ushort DeviceSlot_Increment { get { return (ushort)(1); } }
-		public static byte DeviceSlot_Precision { get { return (byte)(1); } }
+		public static ushort DeviceSlot_Default { get { return 0; } }
+		public static ushort DeviceSlot_Increment { get { return 1; } }
+		public static byte DeviceSlot_Precision { get { return 1; } }
 		public static bool DeviceSlot_ReadOnly { get { return false; } }
-		public static uint DeviceSlot_ArrayCount { get { return (uint)(0); } }
+		public static uint DeviceSlot_ArrayCount { get { return 0; } }
 		public static string DeviceSlot_Description { get { return @"Number of the slot the devCard is plugged into"; } }
-		public static uint DeviceSlot_PropertyID { get { return (uint)(65911); } }
+		public static uint DeviceSlot_PropertyID { get { return 65911; } }
 
 		public ushort DevCardType
 		{
@@ -220,13 +220,13 @@ namespace DmsProtocol_V1
 
 		public static ushort DevCardType_Max { get { return 65535; } }
 		public static ushort DevCardType_Min { get { return 0; } }
-		public static ushort DevCardType_Default { get { return (ushort)(0); } }
-		public static ushort DevCardType_Increment { get { return (ushort)(1); } }
-		public static byte DevCardType_Precision { get { return (byte)(1); } }
+		public static ushort DevCardType_Default { get { return 0; } }
+		public static ushort DevCardType_Increment { get { return 1; } }
+		public static byte DevCardType_Precision { get { return 1; } }
 		public static bool DevCardType_ReadOnly { get { return false; } }
-		public static uint DevCardType_ArrayCount { get { return (uint)(0); } }
+		public static uint DevCardType_ArrayCount { get { return 0; } }
 		public static string DevCardType_Description { get { return @"Type of the DevCard.  An enumeration found in DeviceCardInfo"; } }
-		public static uint DevCardType_PropertyID { get { return (uint)(65912); } }
+		public static uint DevCardType_PropertyID { get { return 65912; } }
 
 		public ushort DanteChannelCount
 		{
@@ -257,13 +257,13 @@ namespace DmsProtocol_V1
 
 		public static ushort DanteChannelCount_Max { get { return 1024; } }
 		public static ushort DanteChannelCount_Min { get { return 0; } }
-		public static ushort DanteChannelCount_Default { get { return (ushort)(0); } }
-		public static ushort DanteChannelCount_Increment { get { return (ushort)(1); } }
-		public static byte DanteChannelCount_Precision { get { return (byte)(1); } }
+		public static ushort DanteChannelCount_Default { get { return 0; } }
+		public static ushort DanteChannelCount_Increment { get { return 1; } }
+		public static byte DanteChannelCount_Precision { get { return 1; } }
 		public static bool DanteChannelCount_ReadOnly { get { return false; } }
-		public static uint DanteChannelCount_ArrayCount { get { return (uint)(0); } }
+		public static uint DanteChannelCount_ArrayCount { get { return 0; } }
 		public static string DanteChannelCount_Description { get { return @"ChannelCount will state the number of channels that a specific object contains."; } }
-		public static uint DanteChannelCount_PropertyID { get { return (uint)(65913); } }
+		public static uint DanteChannelCount_PropertyID { get { return 65913; } }
 
 		#endregion
 

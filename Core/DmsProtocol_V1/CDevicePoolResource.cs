@@ -109,7 +109,7 @@ namespace DmsProtocol_V1
 						newValue = UInt32.MaxValue;
 					}
 					
-					if (newValue < (UInt32)0)
+					if (newValue < 0)
 					{
 						newValue = 0;
 					}
@@ -138,7 +138,7 @@ namespace DmsProtocol_V1
 						newValue = UInt32.MaxValue;
 					}
 					
-					if (newValue < (UInt32)0)
+					if (newValue < 0)
 					{
 						newValue = 0;
 					}
@@ -167,7 +167,7 @@ namespace DmsProtocol_V1
 						newValue = UInt32.MaxValue;
 					}
 					
-					if (newValue < (UInt32)0)
+					if (newValue < 0)
 					{
 						newValue = 0;
 					}

@@ -1504,7 +1504,7 @@ namespace DmsProtocol_V1
                 newList[newList.Length - 1] = obj;
                 // TotalSize is taken from a fresh serialisation, done after IDNode is replaced, so
                 // it matches the new node list.
-                LocationID.VersionNumber = (byte)1;
+                LocationID.VersionNumber = 1;
                 LocationID.IDNode = newList;
                 SPayload payload;
                 LocationID.GetPayloadData(out payload);

@@ -573,7 +573,7 @@ namespace DmsProtocol_V1
             {
                 // Every entry is checked before anything is stored, so a single null entry or an
                 // entry over 64 characters throws and leaves the old array unchanged.
-                for (int i = 0; i < (int)(value.Length); i++)
+                for (int i = 0; i < value.Length; i++)
                 {
                     if (!IsValidSlot1Alerts(value[i]))
                     {
@@ -624,7 +624,7 @@ namespace DmsProtocol_V1
             }
             set
             {
-                for (int i = 0; i < (int)(value.Length); i++)
+                for (int i = 0; i < value.Length; i++)
                 {
                     if (!IsValidSlot2Alerts(value[i]))
                     {
@@ -1291,7 +1291,7 @@ namespace DmsProtocol_V1
                 node.Type = 1143;
                 // A new, longer array is built so that the caller's array is left unchanged.
                 CIDNode[] newNodes = new CIDNode[nodes.Length + 1];
-                for (Int32 i_Keep = 0; i_Keep < (int)(nodes.Length); i_Keep++)
+                for (Int32 i_Keep = 0; i_Keep < nodes.Length; i_Keep++)
                 {
                     newNodes[i_Keep] = nodes[i_Keep];
                 }
@@ -1408,66 +1408,66 @@ namespace DmsProtocol_V1
                 {
                     switch (propertyid)
                     {
-                        case (UInt32)66221:
-                            value = (dynamic)this.SerialNumber;
+                        case 66221:
+                            value = this.SerialNumber;
                             break;
-                        case (UInt32)66222:
-                            value = (dynamic)this.MasterFWVersion;
+                        case 66222:
+                            value = this.MasterFWVersion;
                             break;
-                        case (UInt32)66223:
-                            value = (dynamic)this.SlaveFWVersion;
+                        case 66223:
+                            value = this.SlaveFWVersion;
                             break;
-                        case (UInt32)66224:
-                            value = (dynamic)this.MUXVersion;
+                        case 66224:
+                            value = this.MUXVersion;
                             break;
-                        case (UInt32)66225:
-                            value = (dynamic)this.PCB;
+                        case 66225:
+                            value = this.PCB;
                             break;
-                        case (UInt32)66226:
-                            value = (dynamic)this.Temperature;
+                        case 66226:
+                            value = this.Temperature;
                             break;
-                        case (UInt32)66227:
-                            value = (dynamic)this.ReceiverStatus;
+                        case 66227:
+                            value = this.ReceiverStatus;
                             break;
-                        case (UInt32)66228:
-                            value = (dynamic)this.ReceiverAlert;
+                        case 66228:
+                            value = this.ReceiverAlert;
                             break;
-                        case (UInt32)66229:
-                            value = (dynamic)this.Slot1Model;
+                        case 66229:
+                            value = this.Slot1Model;
                             break;
-                        case (UInt32)66230:
-                            value = (dynamic)this.Slot2Model;
+                        case 66230:
+                            value = this.Slot2Model;
                             break;
-                        case (UInt32)66231:
-                            value = (dynamic)this.Slot1FWVersion;
+                        case 66231:
+                            value = this.Slot1FWVersion;
                             break;
-                        case (UInt32)66232:
-                            value = (dynamic)this.Slot2FWVersion;
+                        case 66232:
+                            value = this.Slot2FWVersion;
                             break;
-                        case (UInt32)66233:
-                            value = (dynamic)this.Slot1PCBVersion;
+                        case 66233:
+                            value = this.Slot1PCBVersion;
                             break;
-                        case (UInt32)66234:
-                            value = (dynamic)this.Slot2PCBVersion;
+                        case 66234:
+                            value = this.Slot2PCBVersion;
                             break;
-                        case (UInt32)66235:
-                            value = (dynamic)this.Slot1SerialNumber;
+                        case 66235:
+                            value = this.Slot1SerialNumber;
                             break;
-                        case (UInt32)66236:
-                            value = (dynamic)this.Slot2SerialNumber;
+                        case 66236:
+                            value = this.Slot2SerialNumber;
                             break;
-                        case (UInt32)66237:
-                            value = (dynamic)this.Slot1SyncStatus;
+                        case 66237:
+                            value = this.Slot1SyncStatus;
                             break;
-                        case (UInt32)66238:
-                            value = (dynamic)this.Slot2SyncStatus;
+                        case 66238:
+                            value = this.Slot2SyncStatus;
                             break;
-                        case (UInt32)66239:
+                        case 66239:
                             // Returns the internal alert array rather than a copy.
-                            value = (dynamic)this.Slot1Alerts;
+                            value = this.Slot1Alerts;
                             break;
-                        case (UInt32)66240:
-                            value = (dynamic)this.Slot2Alerts;
+                        case 66240:
+                            value = this.Slot2Alerts;
                             break;
                     } // end switch
                 }
@@ -1496,64 +1496,64 @@ namespace DmsProtocol_V1
                 {
                     switch (propertyid)
                     {
-                        case (UInt32)66221:
+                        case 66221:
                             SerialNumber = Convert.ToString(value);
                             break;
-                        case (UInt32)66222:
+                        case 66222:
                             MasterFWVersion = Convert.ToString(value);
                             break;
-                        case (UInt32)66223:
+                        case 66223:
                             SlaveFWVersion = Convert.ToString(value);
                             break;
-                        case (UInt32)66224:
+                        case 66224:
                             MUXVersion = Convert.ToString(value);
                             break;
-                        case (UInt32)66225:
+                        case 66225:
                             PCB = Convert.ToString(value);
                             break;
-                        case (UInt32)66226:
+                        case 66226:
                             Temperature = Convert.ToString(value);
                             break;
-                        case (UInt32)66227:
+                        case 66227:
                             ReceiverStatus = Convert.ToString(value);
                             break;
-                        case (UInt32)66228:
+                        case 66228:
                             ReceiverAlert = Convert.ToString(value);
                             break;
-                        case (UInt32)66229:
+                        case 66229:
                             Slot1Model = Convert.ToString(value);
                             break;
-                        case (UInt32)66230:
+                        case 66230:
                             Slot2Model = Convert.ToString(value);
                             break;
-                        case (UInt32)66231:
+                        case 66231:
                             Slot1FWVersion = Convert.ToString(value);
                             break;
-                        case (UInt32)66232:
+                        case 66232:
                             Slot2FWVersion = Convert.ToString(value);
                             break;
-                        case (UInt32)66233:
+                        case 66233:
                             Slot1PCBVersion = Convert.ToString(value);
                             break;
-                        case (UInt32)66234:
+                        case 66234:
                             Slot2PCBVersion = Convert.ToString(value);
                             break;
-                        case (UInt32)66235:
+                        case 66235:
                             Slot1SerialNumber = Convert.ToString(value);
                             break;
-                        case (UInt32)66236:
+                        case 66236:
                             Slot2SerialNumber = Convert.ToString(value);
                             break;
-                        case (UInt32)66237:
+                        case 66237:
                             Slot1SyncStatus = Convert.ToString(value);
                             break;
-                        case (UInt32)66238:
+                        case 66238:
                             Slot2SyncStatus = Convert.ToString(value);
                             break;
-                        case (UInt32)66239:
+                        case 66239:
                             Slot1Alerts = (String[])value;
                             break;
-                        case (UInt32)66240:
+                        case 66240:
                             Slot2Alerts = (String[])value;
                             break;
                     } // end switch

@@ -520,7 +520,7 @@ namespace DmsProtocol_V1
 
                 // value is read directly, so a null array throws NullReferenceException here
                 // before anything is stored.
-                string[] newValue = (string[])value;
+                string[] newValue = value;
 
                 
                 for (int i = 0; i < value.Length; i++)
@@ -3905,7 +3905,7 @@ namespace DmsProtocol_V1
                 // reads in SetPayloadData must name the same fields in the same order; a field
                 // added or moved in one place only shifts everything after it.
                 arraylength = 
-                (uint)(Name_Payload.Header.PayloadLength +
+                Name_Payload.Header.PayloadLength +
                 SerialNumber_Payload.Header.PayloadLength +
                 1 +
                 4 + //ErrorLogMask
@@ -3938,7 +3938,7 @@ namespace DmsProtocol_V1
                 EthernetValues_4_Payload.Header.PayloadLength +
                 EthernetValues_5_Payload.Header.PayloadLength +
                 LocationID_Payload.Header.PayloadLength +
-                CommunicationTestProps_Payload.Header.PayloadLength);
+                CommunicationTestProps_Payload.Header.PayloadLength;
 
                 //  Make the array
                 payload.Payload = new byte[arraylength];

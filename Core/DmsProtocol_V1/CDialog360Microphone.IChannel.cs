@@ -731,7 +731,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public void SetMeter(CMeter meter)
         {
-            switch ((EMeterType)meter.MeterType)
+            switch (meter.MeterType)
             {
                 case EMeterType.PreGain:
                     {

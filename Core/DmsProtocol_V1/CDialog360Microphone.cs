@@ -1317,158 +1317,158 @@ namespace DmsProtocol_V1
         /// 1000 is a multiple of 500.
         /// </summary>
         public static decimal Gain_Increment { get => 0.500m; }
-        public static byte Gain_Precision { get => (byte)2; }
+        public static byte Gain_Precision { get => 2; }
         public static bool Gain_ReadOnly { get => false; }
-        public static UInt32 Gain_ArrayCount { get => (UInt32)0; }
+        public static UInt32 Gain_ArrayCount { get => 0; }
         public static string Gain_Description { get => "Gain will control the volume level of the audio within the object."; }
-        public static UInt32 Gain_PropertyID { get => (UInt32)2; }
-        public static UInt32 ID_Max { get => (UInt32)4294967295; }
-        public static UInt32 ID_Min { get => (UInt32)0; }
-        public static UInt32 ID_Default { get => (UInt32)0; }
-        public static UInt32 ID_Increment { get => (UInt32)1; }
-        public static byte ID_Precision { get => (byte)1; }
+        public static UInt32 Gain_PropertyID { get => 2; }
+        public static UInt32 ID_Max { get => 4294967295; }
+        public static UInt32 ID_Min { get => 0; }
+        public static UInt32 ID_Default { get => 0; }
+        public static UInt32 ID_Increment { get => 1; }
+        public static byte ID_Precision { get => 1; }
         public static bool ID_ReadOnly { get => false; }
-        public static UInt32 ID_ArrayCount { get => (UInt32)0; }
+        public static UInt32 ID_ArrayCount { get => 0; }
         public static string ID_Description { get => "ID is a value that will uniquely identify an object."; }
-        public static UInt32 ID_PropertyID { get => (UInt32)154; }
+        public static UInt32 ID_PropertyID { get => 154; }
         /// <summary>
         /// For strings, Max and Min are limits on character length, not on value.
         /// </summary>
-        public static UInt32 ChannelName_Max { get => (UInt32)64; }
-        public static UInt32 ChannelName_Min { get => (UInt32)0; }
+        public static UInt32 ChannelName_Max { get => 64; }
+        public static UInt32 ChannelName_Min { get => 0; }
         public static string ChannelName_Default { get => "0"; }
-        public static UInt32 ChannelName_Increment { get => (UInt32)0; }
-        public static byte ChannelName_Precision { get => (byte)1; }
+        public static UInt32 ChannelName_Increment { get => 0; }
+        public static byte ChannelName_Precision { get => 1; }
         public static bool ChannelName_ReadOnly { get => false; }
-        public static UInt32 ChannelName_ArrayCount { get => (UInt32)0; }
+        public static UInt32 ChannelName_ArrayCount { get => 0; }
         public static string ChannelName_Description { get => "Channel name property with max len 64"; }
-        public static UInt32 ChannelName_PropertyID { get => (UInt32)195; }
-        public static UInt32 ChannelSecondaryName_Max { get => (UInt32)64; }
-        public static UInt32 ChannelSecondaryName_Min { get => (UInt32)0; }
+        public static UInt32 ChannelName_PropertyID { get => 195; }
+        public static UInt32 ChannelSecondaryName_Max { get => 64; }
+        public static UInt32 ChannelSecondaryName_Min { get => 0; }
         public static string ChannelSecondaryName_Default { get => "0"; }
-        public static UInt32 ChannelSecondaryName_Increment { get => (UInt32)0; }
-        public static byte ChannelSecondaryName_Precision { get => (byte)1; }
+        public static UInt32 ChannelSecondaryName_Increment { get => 0; }
+        public static byte ChannelSecondaryName_Precision { get => 1; }
         public static bool ChannelSecondaryName_ReadOnly { get => false; }
-        public static UInt32 ChannelSecondaryName_ArrayCount { get => (UInt32)0; }
+        public static UInt32 ChannelSecondaryName_ArrayCount { get => 0; }
         public static string ChannelSecondaryName_Description { get => "Secondary name of a channel"; }
-        public static UInt32 ChannelSecondaryName_PropertyID { get => (UInt32)196; }
-        public static byte Mute_Max { get => (byte)2; }
-        public static byte Mute_Min { get => (byte)0; }
-        public static byte Mute_Default { get => (byte)0; }
-        public static byte Mute_Increment { get => (byte)1; }
-        public static byte Mute_Precision { get => (byte)1; }
+        public static UInt32 ChannelSecondaryName_PropertyID { get => 196; }
+        public static byte Mute_Max { get => 2; }
+        public static byte Mute_Min { get => 0; }
+        public static byte Mute_Default { get => 0; }
+        public static byte Mute_Increment { get => 1; }
+        public static byte Mute_Precision { get => 1; }
         public static bool Mute_ReadOnly { get => false; }
-        public static UInt32 Mute_ArrayCount { get => (UInt32)0; }
+        public static UInt32 Mute_ArrayCount { get => 0; }
         public static string Mute_Description { get => "0 = off and 1 = on"; }
-        public static UInt32 Mute_PropertyID { get => (UInt32)197; }
+        public static UInt32 Mute_PropertyID { get => 197; }
         public static decimal GainMin_Max { get => 20.000m; }
         public static decimal GainMin_Min { get => -65.000m; }
         public static decimal GainMin_Default { get => -65.000m; }
         public static decimal GainMin_Increment { get => 0.500m; }
-        public static byte GainMin_Precision { get => (byte)2; }
+        public static byte GainMin_Precision { get => 2; }
         public static bool GainMin_ReadOnly { get => false; }
-        public static UInt32 GainMin_ArrayCount { get => (UInt32)0; }
+        public static UInt32 GainMin_ArrayCount { get => 0; }
         public static string GainMin_Description { get => "User specified minimum gain"; }
-        public static UInt32 GainMin_PropertyID { get => (UInt32)198; }
+        public static UInt32 GainMin_PropertyID { get => 198; }
         public static decimal GainMax_Max { get => 20.000m; }
         public static decimal GainMax_Min { get => -65.000m; }
-        public static decimal GainMax_Default { get => (decimal)20; }
+        public static decimal GainMax_Default { get => 20; }
         public static decimal GainMax_Increment { get => 0.500m; }
-        public static byte GainMax_Precision { get => (byte)2; }
+        public static byte GainMax_Precision { get => 2; }
         public static bool GainMax_ReadOnly { get => false; }
-        public static UInt32 GainMax_ArrayCount { get => (UInt32)0; }
+        public static UInt32 GainMax_ArrayCount { get => 0; }
         public static string GainMax_Description { get => "User specified max gain"; }
-        public static UInt32 GainMax_PropertyID { get => (UInt32)199; }
-        public static UInt32 ModelID_Max { get => (UInt32)4000000000; }
-        public static UInt32 ModelID_Min { get => (UInt32)0; }
-        public static UInt32 ModelID_Default { get => (UInt32)0; }
-        public static UInt32 ModelID_Increment { get => (UInt32)1; }
-        public static byte ModelID_Precision { get => (byte)1; }
+        public static UInt32 GainMax_PropertyID { get => 199; }
+        public static UInt32 ModelID_Max { get => 4000000000; }
+        public static UInt32 ModelID_Min { get => 0; }
+        public static UInt32 ModelID_Default { get => 0; }
+        public static UInt32 ModelID_Increment { get => 1; }
+        public static byte ModelID_Precision { get => 1; }
         public static bool ModelID_ReadOnly { get => false; }
-        public static UInt32 ModelID_ArrayCount { get => (UInt32)0; }
+        public static UInt32 ModelID_ArrayCount { get => 0; }
         public static string ModelID_Description { get => "ID of the parent object (logical component for example)"; }
-        public static UInt32 ModelID_PropertyID { get => (UInt32)232; }
-        public static byte MuteColor_Max { get => (byte)8; }
-        public static byte MuteColor_Min { get => (byte)1; }
-        public static byte MuteColor_Default { get => (byte)1; }
-        public static byte MuteColor_Increment { get => (byte)1; }
-        public static byte MuteColor_Precision { get => (byte)1; }
+        public static UInt32 ModelID_PropertyID { get => 232; }
+        public static byte MuteColor_Max { get => 8; }
+        public static byte MuteColor_Min { get => 1; }
+        public static byte MuteColor_Default { get => 1; }
+        public static byte MuteColor_Increment { get => 1; }
+        public static byte MuteColor_Precision { get => 1; }
         public static bool MuteColor_ReadOnly { get => false; }
-        public static UInt32 MuteColor_ArrayCount { get => (UInt32)0; }
+        public static UInt32 MuteColor_ArrayCount { get => 0; }
         public static string MuteColor_Description { get => "MuteColor will specify an enumeration of the color used when mute is on."; }
-        public static UInt32 MuteColor_PropertyID { get => (UInt32)266; }
-        public static byte UnmuteColor_Max { get => (byte)8; }
-        public static byte UnmuteColor_Min { get => (byte)1; }
-        public static byte UnmuteColor_Default { get => (byte)5; }
-        public static byte UnmuteColor_Increment { get => (byte)1; }
-        public static byte UnmuteColor_Precision { get => (byte)1; }
+        public static UInt32 MuteColor_PropertyID { get => 266; }
+        public static byte UnmuteColor_Max { get => 8; }
+        public static byte UnmuteColor_Min { get => 1; }
+        public static byte UnmuteColor_Default { get => 5; }
+        public static byte UnmuteColor_Increment { get => 1; }
+        public static byte UnmuteColor_Precision { get => 1; }
         public static bool UnmuteColor_ReadOnly { get => false; }
-        public static UInt32 UnmuteColor_ArrayCount { get => (UInt32)0; }
+        public static UInt32 UnmuteColor_ArrayCount { get => 0; }
         public static string UnmuteColor_Description { get => "UnmuteColor will state the RGB color used when mute is off."; }
-        public static UInt32 UnmuteColor_PropertyID { get => (UInt32)267; }
-        public static byte PoeSwitchPosition_Max { get => (byte)1; }
-        public static byte PoeSwitchPosition_Min { get => (byte)0; }
-        public static byte PoeSwitchPosition_Default { get => (byte)0; }
-        public static byte PoeSwitchPosition_Increment { get => (byte)1; }
-        public static byte PoeSwitchPosition_Precision { get => (byte)1; }
+        public static UInt32 UnmuteColor_PropertyID { get => 267; }
+        public static byte PoeSwitchPosition_Max { get => 1; }
+        public static byte PoeSwitchPosition_Min { get => 0; }
+        public static byte PoeSwitchPosition_Default { get => 0; }
+        public static byte PoeSwitchPosition_Increment { get => 1; }
+        public static byte PoeSwitchPosition_Precision { get => 1; }
         public static bool PoeSwitchPosition_ReadOnly { get => false; }
-        public static UInt32 PoeSwitchPosition_ArrayCount { get => (UInt32)0; }
+        public static UInt32 PoeSwitchPosition_ArrayCount { get => 0; }
         public static string PoeSwitchPosition_Description { get => "PoeSwitchPosition will state whether the switch is in the PoE position or in the PLink position"; }
-        public static UInt32 PoeSwitchPosition_PropertyID { get => (UInt32)268; }
-        public static byte MuteBrightness_Max { get => (byte)3; }
-        public static byte MuteBrightness_Min { get => (byte)0; }
-        public static byte MuteBrightness_Default { get => (byte)1; }
-        public static byte MuteBrightness_Increment { get => (byte)1; }
-        public static byte MuteBrightness_Precision { get => (byte)1; }
+        public static UInt32 PoeSwitchPosition_PropertyID { get => 268; }
+        public static byte MuteBrightness_Max { get => 3; }
+        public static byte MuteBrightness_Min { get => 0; }
+        public static byte MuteBrightness_Default { get => 1; }
+        public static byte MuteBrightness_Increment { get => 1; }
+        public static byte MuteBrightness_Precision { get => 1; }
         public static bool MuteBrightness_ReadOnly { get => false; }
-        public static UInt32 MuteBrightness_ArrayCount { get => (UInt32)0; }
+        public static UInt32 MuteBrightness_ArrayCount { get => 0; }
         public static string MuteBrightness_Description { get => "Brightness is an enumeration of how bright an LED can be. 0 = off; 1 = high; 2 = medium; 3 = low"; }
-        public static UInt32 MuteBrightness_PropertyID { get => (UInt32)270; }
-        public static byte UnMuteBrightness_Max { get => (byte)3; }
-        public static byte UnMuteBrightness_Min { get => (byte)0; }
-        public static byte UnMuteBrightness_Default { get => (byte)1; }
-        public static byte UnMuteBrightness_Increment { get => (byte)1; }
-        public static byte UnMuteBrightness_Precision { get => (byte)1; }
+        public static UInt32 MuteBrightness_PropertyID { get => 270; }
+        public static byte UnMuteBrightness_Max { get => 3; }
+        public static byte UnMuteBrightness_Min { get => 0; }
+        public static byte UnMuteBrightness_Default { get => 1; }
+        public static byte UnMuteBrightness_Increment { get => 1; }
+        public static byte UnMuteBrightness_Precision { get => 1; }
         public static bool UnMuteBrightness_ReadOnly { get => false; }
-        public static UInt32 UnMuteBrightness_ArrayCount { get => (UInt32)0; }
+        public static UInt32 UnMuteBrightness_ArrayCount { get => 0; }
         public static string UnMuteBrightness_Description { get => "Brightness is an enumeration of how bright an LED can be. 0 = off; 1 = high; 2 = medium; 3 = low"; }
-        public static UInt32 UnMuteBrightness_PropertyID { get => (UInt32)271; }
-        public static byte MuteLedBlinkMode_Max { get => (byte)1; }
-        public static byte MuteLedBlinkMode_Min { get => (byte)0; }
-        public static byte MuteLedBlinkMode_Default { get => (byte)0; }
-        public static byte MuteLedBlinkMode_Increment { get => (byte)1; }
-        public static byte MuteLedBlinkMode_Precision { get => (byte)1; }
+        public static UInt32 UnMuteBrightness_PropertyID { get => 271; }
+        public static byte MuteLedBlinkMode_Max { get => 1; }
+        public static byte MuteLedBlinkMode_Min { get => 0; }
+        public static byte MuteLedBlinkMode_Default { get => 0; }
+        public static byte MuteLedBlinkMode_Increment { get => 1; }
+        public static byte MuteLedBlinkMode_Precision { get => 1; }
         public static bool MuteLedBlinkMode_ReadOnly { get => false; }
-        public static UInt32 MuteLedBlinkMode_ArrayCount { get => (UInt32)0; }
+        public static UInt32 MuteLedBlinkMode_ArrayCount { get => 0; }
         public static string MuteLedBlinkMode_Description { get => "MuteLedBlinkMode will set the mode of the LED light. 0 = off, 1 = on."; }
-        public static UInt32 MuteLedBlinkMode_PropertyID { get => (UInt32)272; }
-        public static UInt16 BeamPattern_Max { get => (UInt16)10000; }
-        public static UInt16 BeamPattern_Min { get => (UInt16)0; }
-        public static UInt16 BeamPattern_Default { get => (UInt16)0; }
-        public static UInt16 BeamPattern_Increment { get => (UInt16)1; }
-        public static byte BeamPattern_Precision { get => (byte)1; }
+        public static UInt32 MuteLedBlinkMode_PropertyID { get => 272; }
+        public static UInt16 BeamPattern_Max { get => 10000; }
+        public static UInt16 BeamPattern_Min { get => 0; }
+        public static UInt16 BeamPattern_Default { get => 0; }
+        public static UInt16 BeamPattern_Increment { get => 1; }
+        public static byte BeamPattern_Precision { get => 1; }
         public static bool BeamPattern_ReadOnly { get => false; }
-        public static UInt32 BeamPattern_ArrayCount { get => (UInt32)0; }
+        public static UInt32 BeamPattern_ArrayCount { get => 0; }
         public static string BeamPattern_Description { get => "BeamPattern will hold the ID of the beam pattern."; }
-        public static UInt32 BeamPattern_PropertyID { get => (UInt32)323; }
-        public static UInt16 CoveragePattern_Max { get => (UInt16)65535; }
-        public static UInt16 CoveragePattern_Min { get => (UInt16)0; }
-        public static UInt16 CoveragePattern_Default { get => (UInt16)101; }
-        public static UInt16 CoveragePattern_Increment { get => (UInt16)1; }
-        public static byte CoveragePattern_Precision { get => (byte)1; }
+        public static UInt32 BeamPattern_PropertyID { get => 323; }
+        public static UInt16 CoveragePattern_Max { get => 65535; }
+        public static UInt16 CoveragePattern_Min { get => 0; }
+        public static UInt16 CoveragePattern_Default { get => 101; }
+        public static UInt16 CoveragePattern_Increment { get => 1; }
+        public static byte CoveragePattern_Precision { get => 1; }
         public static bool CoveragePattern_ReadOnly { get => false; }
-        public static UInt32 CoveragePattern_ArrayCount { get => (UInt32)0; }
+        public static UInt32 CoveragePattern_ArrayCount { get => 0; }
         public static string CoveragePattern_Description { get => "CoveragePattern will hold the coverage pattern for the CT2."; }
-        public static UInt32 CoveragePattern_PropertyID { get => (UInt32)315; }
-        public static byte CoverageSize_Max { get => (byte)255; }
-        public static byte CoverageSize_Min { get => (byte)0; }
-        public static byte CoverageSize_Default { get => (byte)1; }
-        public static byte CoverageSize_Increment { get => (byte)1; }
-        public static byte CoverageSize_Precision { get => (byte)1; }
+        public static UInt32 CoveragePattern_PropertyID { get => 315; }
+        public static byte CoverageSize_Max { get => 255; }
+        public static byte CoverageSize_Min { get => 0; }
+        public static byte CoverageSize_Default { get => 1; }
+        public static byte CoverageSize_Increment { get => 1; }
+        public static byte CoverageSize_Precision { get => 1; }
         public static bool CoverageSize_ReadOnly { get => false; }
-        public static UInt32 CoverageSize_ArrayCount { get => (UInt32)0; }
+        public static UInt32 CoverageSize_ArrayCount { get => 0; }
         public static string CoverageSize_Description { get => "CoverageSize will hold the coverage size of the CT2."; }
-        public static UInt32 CoverageSize_PropertyID { get => (UInt32)316; }
+        public static UInt32 CoverageSize_PropertyID { get => 316; }
         public static decimal CeilingHeight_Max { get => 20.000m; }
         public static decimal CeilingHeight_Min { get => 7.000m; }
         public static decimal CeilingHeight_Default { get => 10.00m; }
@@ -1476,135 +1476,135 @@ namespace DmsProtocol_V1
         /// In thousandths this step is 10, so heights need a whole number of hundredths.
         /// </summary>
         public static decimal CeilingHeight_Increment { get => 0.010m; }
-        public static byte CeilingHeight_Precision { get => (byte)1; }
+        public static byte CeilingHeight_Precision { get => 1; }
         public static bool CeilingHeight_ReadOnly { get => false; }
-        public static UInt32 CeilingHeight_ArrayCount { get => (UInt32)0; }
+        public static UInt32 CeilingHeight_ArrayCount { get => 0; }
         public static string CeilingHeight_Description { get => "CeilingHeight will store the height of the ceiling."; }
-        public static UInt32 CeilingHeight_PropertyID { get => (UInt32)317; }
-        public static Int16 BeamRotation_Max { get => (Int16)180; }
-        public static Int16 BeamRotation_Min { get => (Int16)(-180); }
-        public static Int16 BeamRotation_Default { get => (Int16)0; }
-        public static Int16 BeamRotation_Increment { get => (Int16)1; }
-        public static byte BeamRotation_Precision { get => (byte)1; }
+        public static UInt32 CeilingHeight_PropertyID { get => 317; }
+        public static Int16 BeamRotation_Max { get => 180; }
+        public static Int16 BeamRotation_Min { get => -180; }
+        public static Int16 BeamRotation_Default { get => 0; }
+        public static Int16 BeamRotation_Increment { get => 1; }
+        public static byte BeamRotation_Precision { get => 1; }
         public static bool BeamRotation_ReadOnly { get => false; }
-        public static UInt32 BeamRotation_ArrayCount { get => (UInt32)0; }
+        public static UInt32 BeamRotation_ArrayCount { get => 0; }
         public static string BeamRotation_Description { get => "BeamRotation will state the rotation of the beams"; }
-        public static UInt32 BeamRotation_PropertyID { get => (UInt32)318; }
-        public static byte MeasurementUnits_Max { get => (byte)1; }
-        public static byte MeasurementUnits_Min { get => (byte)0; }
-        public static byte MeasurementUnits_Default { get => (byte)0; }
-        public static byte MeasurementUnits_Increment { get => (byte)1; }
-        public static byte MeasurementUnits_Precision { get => (byte)1; }
+        public static UInt32 BeamRotation_PropertyID { get => 318; }
+        public static byte MeasurementUnits_Max { get => 1; }
+        public static byte MeasurementUnits_Min { get => 0; }
+        public static byte MeasurementUnits_Default { get => 0; }
+        public static byte MeasurementUnits_Increment { get => 1; }
+        public static byte MeasurementUnits_Precision { get => 1; }
         public static bool MeasurementUnits_ReadOnly { get => false; }
-        public static UInt32 MeasurementUnits_ArrayCount { get => (UInt32)0; }
+        public static UInt32 MeasurementUnits_ArrayCount { get => 0; }
         public static string MeasurementUnits_Description { get => "MeasurementUnits will hold the type of measurements. 0=feet, 1=meters."; }
-        public static UInt32 MeasurementUnits_PropertyID { get => (UInt32)319; }
-        public static Int16 RefGain_Max { get => (Int16)12; }
-        public static Int16 RefGain_Min { get => (Int16)(-12); }
-        public static Int16 RefGain_Default { get => (Int16)0; }
-        public static Int16 RefGain_Increment { get => (Int16)1; }
-        public static byte RefGain_Precision { get => (byte)1; }
+        public static UInt32 MeasurementUnits_PropertyID { get => 319; }
+        public static Int16 RefGain_Max { get => 12; }
+        public static Int16 RefGain_Min { get => -12; }
+        public static Int16 RefGain_Default { get => 0; }
+        public static Int16 RefGain_Increment { get => 1; }
+        public static byte RefGain_Precision { get => 1; }
         public static bool RefGain_ReadOnly { get => false; }
-        public static UInt32 RefGain_ArrayCount { get => (UInt32)0; }
+        public static UInt32 RefGain_ArrayCount { get => 0; }
         public static string RefGain_Description { get => "RefGain will adjust the gain level of a reference signal."; }
-        public static UInt32 RefGain_PropertyID { get => (UInt32)324; }
-        public static byte Sensitivity_Max { get => (byte)10; }
-        public static byte Sensitivity_Min { get => (byte)0; }
-        public static byte Sensitivity_Default { get => (byte)5; }
-        public static byte Sensitivity_Increment { get => (byte)1; }
-        public static byte Sensitivity_Precision { get => (byte)1; }
+        public static UInt32 RefGain_PropertyID { get => 324; }
+        public static byte Sensitivity_Max { get => 10; }
+        public static byte Sensitivity_Min { get => 0; }
+        public static byte Sensitivity_Default { get => 5; }
+        public static byte Sensitivity_Increment { get => 1; }
+        public static byte Sensitivity_Precision { get => 1; }
         public static bool Sensitivity_ReadOnly { get => false; }
-        public static UInt32 Sensitivity_ArrayCount { get => (UInt32)0; }
+        public static UInt32 Sensitivity_ArrayCount { get => 0; }
         public static string Sensitivity_Description { get => "Sensitivity will state the sensitivity of the audio processing"; }
-        public static UInt32 Sensitivity_PropertyID { get => (UInt32)328; }
+        public static UInt32 Sensitivity_PropertyID { get => 328; }
         /// <summary>
         /// IsValidHoldTime counts steps from this minimum rather than from zero.
         /// </summary>
-        public static UInt16 HoldTime_Max { get => (UInt16)2000; }
-        public static UInt16 HoldTime_Min { get => (UInt16)10; }
-        public static UInt16 HoldTime_Default { get => (UInt16)500; }
-        public static UInt16 HoldTime_Increment { get => (UInt16)1; }
-        public static byte HoldTime_Precision { get => (byte)1; }
+        public static UInt16 HoldTime_Max { get => 2000; }
+        public static UInt16 HoldTime_Min { get => 10; }
+        public static UInt16 HoldTime_Default { get => 500; }
+        public static UInt16 HoldTime_Increment { get => 1; }
+        public static byte HoldTime_Precision { get => 1; }
         public static bool HoldTime_ReadOnly { get => false; }
-        public static UInt32 HoldTime_ArrayCount { get => (UInt32)0; }
+        public static UInt32 HoldTime_ArrayCount { get => 0; }
         public static string HoldTime_Description { get => "HoldTime will specify the amount of time in ms that the processing will hold."; }
-        public static UInt32 HoldTime_PropertyID { get => (UInt32)329; }
-        public static byte SetHighPass_Max { get => (byte)2; }
-        public static byte SetHighPass_Min { get => (byte)0; }
-        public static byte SetHighPass_Default { get => (byte)0; }
-        public static byte SetHighPass_Increment { get => (byte)1; }
-        public static byte SetHighPass_Precision { get => (byte)1; }
+        public static UInt32 HoldTime_PropertyID { get => 329; }
+        public static byte SetHighPass_Max { get => 2; }
+        public static byte SetHighPass_Min { get => 0; }
+        public static byte SetHighPass_Default { get => 0; }
+        public static byte SetHighPass_Increment { get => 1; }
+        public static byte SetHighPass_Precision { get => 1; }
         public static bool SetHighPass_ReadOnly { get => false; }
-        public static UInt32 SetHighPass_ArrayCount { get => (UInt32)0; }
+        public static UInt32 SetHighPass_ArrayCount { get => 0; }
         public static string SetHighPass_Description { get => "SetHighPass will turn on or off a high pass filter at set values. 0=off, 1=200Hz, 2=300Hz"; }
-        public static UInt32 SetHighPass_PropertyID { get => (UInt32)330; }
-        public static byte SetLowPass_Max { get => (byte)2; }
-        public static byte SetLowPass_Min { get => (byte)0; }
-        public static byte SetLowPass_Default { get => (byte)0; }
-        public static byte SetLowPass_Increment { get => (byte)1; }
-        public static byte SetLowPass_Precision { get => (byte)1; }
+        public static UInt32 SetHighPass_PropertyID { get => 330; }
+        public static byte SetLowPass_Max { get => 2; }
+        public static byte SetLowPass_Min { get => 0; }
+        public static byte SetLowPass_Default { get => 0; }
+        public static byte SetLowPass_Increment { get => 1; }
+        public static byte SetLowPass_Precision { get => 1; }
         public static bool SetLowPass_ReadOnly { get => false; }
-        public static UInt32 SetLowPass_ArrayCount { get => (UInt32)0; }
+        public static UInt32 SetLowPass_ArrayCount { get => 0; }
         public static string SetLowPass_Description { get => "SetLowPass will turn on or off a low pass filter at set values. 0=off, 1=12kHz, 2=8kHz."; }
-        public static UInt32 SetLowPass_PropertyID { get => (UInt32)331; }
-        public static byte SetHumFilter_Max { get => (byte)2; }
-        public static byte SetHumFilter_Min { get => (byte)0; }
-        public static byte SetHumFilter_Default { get => (byte)0; }
-        public static byte SetHumFilter_Increment { get => (byte)1; }
-        public static byte SetHumFilter_Precision { get => (byte)1; }
+        public static UInt32 SetLowPass_PropertyID { get => 331; }
+        public static byte SetHumFilter_Max { get => 2; }
+        public static byte SetHumFilter_Min { get => 0; }
+        public static byte SetHumFilter_Default { get => 0; }
+        public static byte SetHumFilter_Increment { get => 1; }
+        public static byte SetHumFilter_Precision { get => 1; }
         public static bool SetHumFilter_ReadOnly { get => false; }
-        public static UInt32 SetHumFilter_ArrayCount { get => (UInt32)0; }
+        public static UInt32 SetHumFilter_ArrayCount { get => 0; }
         public static string SetHumFilter_Description { get => "SetHumFilter will set a hum filter at specific values. 0=off, 1=50Hz, 2=60Hz"; }
-        public static UInt32 SetHumFilter_PropertyID { get => (UInt32)332; }
-        public static byte MaxActiveBeams_Max { get => (byte)2; }
-        public static byte MaxActiveBeams_Min { get => (byte)1; }
-        public static byte MaxActiveBeams_Default { get => (byte)1; }
-        public static byte MaxActiveBeams_Increment { get => (byte)1; }
-        public static byte MaxActiveBeams_Precision { get => (byte)1; }
+        public static UInt32 SetHumFilter_PropertyID { get => 332; }
+        public static byte MaxActiveBeams_Max { get => 2; }
+        public static byte MaxActiveBeams_Min { get => 1; }
+        public static byte MaxActiveBeams_Default { get => 1; }
+        public static byte MaxActiveBeams_Increment { get => 1; }
+        public static byte MaxActiveBeams_Precision { get => 1; }
         public static bool MaxActiveBeams_ReadOnly { get => false; }
-        public static UInt32 MaxActiveBeams_ArrayCount { get => (UInt32)0; }
+        public static UInt32 MaxActiveBeams_ArrayCount { get => 0; }
         public static string MaxActiveBeams_Description { get => "MaxActiveBeams will tell how many beams will be active at the same time."; }
-        public static UInt32 MaxActiveBeams_PropertyID { get => (UInt32)337; }
+        public static UInt32 MaxActiveBeams_PropertyID { get => 337; }
         public static bool LastBeamOn_Max { get => true; }
         public static bool LastBeamOn_Min { get => false; }
         public static bool LastBeamOn_Default { get => false; }
         public static bool LastBeamOn_Increment { get => true; }
-        public static byte LastBeamOn_Precision { get => (byte)1; }
+        public static byte LastBeamOn_Precision { get => 1; }
         public static bool LastBeamOn_ReadOnly { get => false; }
-        public static UInt32 LastBeamOn_ArrayCount { get => (UInt32)0; }
+        public static UInt32 LastBeamOn_ArrayCount { get => 0; }
         public static string LastBeamOn_Description { get => "LastBeamOn will state whether or not to keep the last active beam on or turn it off"; }
-        public static UInt32 LastBeamOn_PropertyID { get => (UInt32)338; }
-        public static UInt32 DeviceID_Max { get => (UInt32)4294967295; }
-        public static UInt32 DeviceID_Min { get => (UInt32)0; }
-        public static UInt32 DeviceID_Default { get => (UInt32)0; }
-        public static UInt32 DeviceID_Increment { get => (UInt32)1; }
-        public static byte DeviceID_Precision { get => (byte)1; }
+        public static UInt32 LastBeamOn_PropertyID { get => 338; }
+        public static UInt32 DeviceID_Max { get => 4294967295; }
+        public static UInt32 DeviceID_Min { get => 0; }
+        public static UInt32 DeviceID_Default { get => 0; }
+        public static UInt32 DeviceID_Increment { get => 1; }
+        public static byte DeviceID_Precision { get => 1; }
         public static bool DeviceID_ReadOnly { get => false; }
-        public static UInt32 DeviceID_ArrayCount { get => (UInt32)0; }
+        public static UInt32 DeviceID_ArrayCount { get => 0; }
         public static string DeviceID_Description { get => "ID is a value that will uniquely identify an object."; }
-        public static UInt32 DeviceID_PropertyID { get => (UInt32)66304; }
-        public static byte UnMuteLedBlinkMode_Max { get => (byte)1; }
-        public static byte UnMuteLedBlinkMode_Min { get => (byte)0; }
-        public static byte UnMuteLedBlinkMode_Default { get => (byte)0; }
-        public static byte UnMuteLedBlinkMode_Increment { get => (byte)1; }
-        public static byte UnMuteLedBlinkMode_Precision { get => (byte)1; }
+        public static UInt32 DeviceID_PropertyID { get => 66304; }
+        public static byte UnMuteLedBlinkMode_Max { get => 1; }
+        public static byte UnMuteLedBlinkMode_Min { get => 0; }
+        public static byte UnMuteLedBlinkMode_Default { get => 0; }
+        public static byte UnMuteLedBlinkMode_Increment { get => 1; }
+        public static byte UnMuteLedBlinkMode_Precision { get => 1; }
         public static bool UnMuteLedBlinkMode_ReadOnly { get => false; }
-        public static UInt32 UnMuteLedBlinkMode_ArrayCount { get => (UInt32)0; }
+        public static UInt32 UnMuteLedBlinkMode_ArrayCount { get => 0; }
         public static string UnMuteLedBlinkMode_Description { get => "UnMuteLedBlinkMode will set the mode of the LED light. 0 = off, 1 = on, 2 = blink."; }
-        public static UInt32 UnMuteLedBlinkMode_PropertyID { get => (UInt32)66305; }
+        public static UInt32 UnMuteLedBlinkMode_PropertyID { get => 66305; }
         /// <summary>
         /// Max is the value nearest zero. The clamp order in the setter relies on Max being greater
         /// than Min.
         /// </summary>
         public static decimal OffAttenuation_Max { get => -12.000m; }
         public static decimal OffAttenuation_Min { get => -100.000m; }
-        public static decimal OffAttenuation_Default { get => (decimal)(-100); }
+        public static decimal OffAttenuation_Default { get => -100; }
         public static decimal OffAttenuation_Increment { get => 0.500m; }
-        public static byte OffAttenuation_Precision { get => (byte)1; }
+        public static byte OffAttenuation_Precision { get => 1; }
         public static bool OffAttenuation_ReadOnly { get => false; }
-        public static UInt32 OffAttenuation_ArrayCount { get => (UInt32)0; }
+        public static UInt32 OffAttenuation_ArrayCount { get => 0; }
         public static string OffAttenuation_Description { get => "OffAttenuation will set the off attenuation value."; }
-        public static UInt32 OffAttenuation_PropertyID { get => (UInt32)66311; }
+        public static UInt32 OffAttenuation_PropertyID { get => 66311; }
         #endregion  // Property Attributes
 
         #region Utility
@@ -1614,36 +1614,36 @@ namespace DmsProtocol_V1
             // Assigned through the setters, so each default is clamped, validated and raises
             // PropertyChanged when notifications are on.
             Gain = 0.000m;
-            ID = (UInt32)0;
+            ID = 0;
             ChannelName = "";
             ChannelSecondaryName = "";
-            Mute = (byte)0;
+            Mute = 0;
             GainMin = -65.000m;
-            GainMax = (decimal)20;
-            ModelID = (UInt32)0;
-            MuteColor = (byte)1;
-            UnmuteColor = (byte)5;
-            PoeSwitchPosition = (byte)0;
-            MuteBrightness = (byte)1;
-            UnMuteBrightness = (byte)1;
-            MuteLedBlinkMode = (byte)0;
-            BeamPattern = (UInt16)0;
-            CoveragePattern = (UInt16)101;
-            CoverageSize = (byte)1;
+            GainMax = 20;
+            ModelID = 0;
+            MuteColor = 1;
+            UnmuteColor = 5;
+            PoeSwitchPosition = 0;
+            MuteBrightness = 1;
+            UnMuteBrightness = 1;
+            MuteLedBlinkMode = 0;
+            BeamPattern = 0;
+            CoveragePattern = 101;
+            CoverageSize = 1;
             CeilingHeight = 10.00m;
-            BeamRotation = (Int16)0;
-            MeasurementUnits = (byte)0;
-            RefGain = (Int16)0;
-            Sensitivity = (byte)5;
-            HoldTime = (UInt16)500;
-            SetHighPass = (byte)0;
-            SetLowPass = (byte)0;
-            SetHumFilter = (byte)0;
-            MaxActiveBeams = (byte)1;
+            BeamRotation = 0;
+            MeasurementUnits = 0;
+            RefGain = 0;
+            Sensitivity = 5;
+            HoldTime = 500;
+            SetHighPass = 0;
+            SetLowPass = 0;
+            SetHumFilter = 0;
+            MaxActiveBeams = 1;
             LastBeamOn = false;
-            DeviceID = (UInt32)0;
-            UnMuteLedBlinkMode = (byte)0;
-            OffAttenuation = (decimal)(-100);
+            DeviceID = 0;
+            UnMuteLedBlinkMode = 0;
+            OffAttenuation = -100;
 
             // A slot emptied through SetFilter(index, null) is recreated. Each filter's ID is then
             // reset to its slot index, so filter N always has ID N.
@@ -1652,28 +1652,28 @@ namespace DmsProtocol_V1
                 _Filter[0] = new CFilter();
             }
             _Filter[0].SetDefaultValues();
-            Filter[0].ID = (UInt32)0;
+            Filter[0].ID = 0;
 
             if (_Filter[1] == null)
             {
                 _Filter[1] = new CFilter();
             }
             _Filter[1].SetDefaultValues();
-            Filter[1].ID = (UInt32)1;
+            Filter[1].ID = 1;
 
             if (_Filter[2] == null)
             {
                 _Filter[2] = new CFilter();
             }
             _Filter[2].SetDefaultValues();
-            Filter[2].ID = (UInt32)2;
+            Filter[2].ID = 2;
 
             if (_Filter[3] == null)
             {
                 _Filter[3] = new CFilter();
             }
             _Filter[3].SetDefaultValues();
-            Filter[3].ID = (UInt32)3;
+            Filter[3].ID = 3;
 
             // LocationID is reset in place rather than replaced.
             LocationID.SetDefaultValues();
@@ -1685,84 +1685,84 @@ namespace DmsProtocol_V1
                 _BFZone[0] = new CBFZone();
             }
             _BFZone[0].SetDefaultValues();
-            BFZone[0].ID = (UInt32)0;
+            BFZone[0].ID = 0;
 
             if (_BFZone[1] == null)
             {
                 _BFZone[1] = new CBFZone();
             }
             _BFZone[1].SetDefaultValues();
-            BFZone[1].ID = (UInt32)1;
+            BFZone[1].ID = 1;
 
             if (_BFZone[2] == null)
             {
                 _BFZone[2] = new CBFZone();
             }
             _BFZone[2].SetDefaultValues();
-            BFZone[2].ID = (UInt32)2;
+            BFZone[2].ID = 2;
 
             if (_BFZone[3] == null)
             {
                 _BFZone[3] = new CBFZone();
             }
             _BFZone[3].SetDefaultValues();
-            BFZone[3].ID = (UInt32)3;
+            BFZone[3].ID = 3;
 
             if (_BFZone[4] == null)
             {
                 _BFZone[4] = new CBFZone();
             }
             _BFZone[4].SetDefaultValues();
-            BFZone[4].ID = (UInt32)4;
+            BFZone[4].ID = 4;
 
             if (_BFZone[5] == null)
             {
                 _BFZone[5] = new CBFZone();
             }
             _BFZone[5].SetDefaultValues();
-            BFZone[5].ID = (UInt32)5;
+            BFZone[5].ID = 5;
 
             if (_BFZone[6] == null)
             {
                 _BFZone[6] = new CBFZone();
             }
             _BFZone[6].SetDefaultValues();
-            BFZone[6].ID = (UInt32)6;
+            BFZone[6].ID = 6;
 
             if (_BFZone[7] == null)
             {
                 _BFZone[7] = new CBFZone();
             }
             _BFZone[7].SetDefaultValues();
-            BFZone[7].ID = (UInt32)7;
+            BFZone[7].ID = 7;
 
             if (_BFZone[8] == null)
             {
                 _BFZone[8] = new CBFZone();
             }
             _BFZone[8].SetDefaultValues();
-            BFZone[8].ID = (UInt32)8;
+            BFZone[8].ID = 8;
 
             if (_BFZone[9] == null)
             {
                 _BFZone[9] = new CBFZone();
             }
             _BFZone[9].SetDefaultValues();
-            BFZone[9].ID = (UInt32)9;
+            BFZone[9].ID = 9;
 
             if (_BFZone[10] == null)
             {
                 _BFZone[10] = new CBFZone();
             }
             _BFZone[10].SetDefaultValues();
-            BFZone[10].ID = (UInt32)10;
+            BFZone[10].ID = 10;
 
             if (_BFZone[11] == null)
             {
                 _BFZone[11] = new CBFZone();
             }
             _BFZone[11].SetDefaultValues();
-            BFZone[11].ID = (UInt32)11;
+            BFZone[11].ID = 11;
         }
 
         /// <summary>
@@ -1942,14 +1942,14 @@ namespace DmsProtocol_V1
 
             // The data type written here is the tag SetPayloadData checks before decoding
             // anything.
-            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.Dialog360Microphone, (UInt16)10);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.Dialog360Microphone, 10);
 
             try
             {
                 // Each name becomes a complete sub-payload, so a reader learns its length from
                 // that payload's own header.
-                C1Packet.SPayload tmpChannelName = C1Packet.CreateStringPayload(_Dialog360Microphone.ChannelName, (UInt16)0);
-                C1Packet.SPayload tmpChannelSecondaryName = C1Packet.CreateStringPayload(_Dialog360Microphone.ChannelSecondaryName, (UInt16)0);
+                C1Packet.SPayload tmpChannelName = C1Packet.CreateStringPayload(_Dialog360Microphone.ChannelName, 0);
+                C1Packet.SPayload tmpChannelSecondaryName = C1Packet.CreateStringPayload(_Dialog360Microphone.ChannelSecondaryName, 0);
                 // Child payloads are built first because their lengths are needed to size the
                 // buffer.
                 C1Packet.SPayload tmp001;

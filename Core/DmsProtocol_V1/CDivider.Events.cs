@@ -12,11 +12,11 @@ public partial class CDivider : IRRoomRObj, INotifyPropertyChanged
 
         // The UInt32 range is 0 to 4294967295, so only values above 4000000000 fail here; the
         // lower-bound test never fails.
-        if ((subroomstoright < (UInt32)0) || (subroomstoright > (UInt32)4000000000))
+        if ((subroomstoright < 0) || (subroomstoright > 4000000000))
         {
             isValid = false;
         }
-        else if (((subroomstoright % 1) != 0) && (subroomstoright != (UInt32)4000000000))
+        else if (((subroomstoright % 1) != 0) && (subroomstoright != 4000000000))
         {
             isValid = false;
         }

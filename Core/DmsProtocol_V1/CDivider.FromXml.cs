@@ -64,16 +64,16 @@ namespace DmsProtocol_V1
                         // The fixed en-US culture makes "12.5" parse as twelve and a half on any
                         // machine locale. With a comma-decimal locale it would read differently or
                         // fail.
-                        Left = Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
+                        Left = Convert.ToDecimal(attr.Value, new CultureInfo("en-US"));
                         break;
                     case "Right":
-                        Right = Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
+                        Right = Convert.ToDecimal(attr.Value, new CultureInfo("en-US"));
                         break;
                     case "Top":
-                        Top = Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
+                        Top = Convert.ToDecimal(attr.Value, new CultureInfo("en-US"));
                         break;
                     case "Bottom":
-                        Bottom = Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
+                        Bottom = Convert.ToDecimal(attr.Value, new CultureInfo("en-US"));
                         break;
                     case "GPIOPinID":
                         // No range check is applied here; any value that fits a uint is stored.
@@ -790,7 +790,7 @@ namespace DmsProtocol_V1
             bool retValue = true;
 
             // The range checked here is the full uint range, 0 to 4294967295 inclusive.
-            if ((id < (uint)0) || (id > UInt32.MaxValue))
+            if ((id < 0) || (id > UInt32.MaxValue))
             {
                 retValue = false;
             }
@@ -843,7 +843,7 @@ namespace DmsProtocol_V1
             {
                 retValue = false;
             }
-            else if (((int)left % 1 != 0) && ((decimal)(int)left != (decimal)50000.000))
+            else if (((int)left % 1 != 0) && ((int)left != (decimal)50000.000))
             {
                 retValue = false;
             }
@@ -867,7 +867,7 @@ namespace DmsProtocol_V1
             {
                 retValue = false;
             }
-            else if (((int)right % 1 != 0) && ((decimal)(int)right != (decimal)50000.000))
+            else if (((int)right % 1 != 0) && ((int)right != (decimal)50000.000))
             {
                 retValue = false;
             }
@@ -890,7 +890,7 @@ namespace DmsProtocol_V1
             {
                 retValue = false;
             }
-            else if (((int)top % 1 != 0) && ((decimal)(int)top != (decimal)50000.000))
+            else if (((int)top % 1 != 0) && ((int)top != (decimal)50000.000))
             {
                 retValue = false;
             }
@@ -913,7 +913,7 @@ namespace DmsProtocol_V1
             {
                 retValue = false;
             }
-            else if (((int)bottom % 1 != 0) && ((decimal)(int)bottom != (decimal)50000.000))
+            else if (((int)bottom % 1 != 0) && ((int)bottom != (decimal)50000.000))
             {
                 retValue = false;
             }
@@ -933,7 +933,7 @@ namespace DmsProtocol_V1
 
             // The range checked here is the full uint range, so the bounds test alone never
             // rejects a pin number.
-            if ((gpiopinid < (uint)0) || (gpiopinid > UInt32.MaxValue))
+            if ((gpiopinid < 0) || (gpiopinid > UInt32.MaxValue))
             {
                 retValue = false;
             }
@@ -971,11 +971,11 @@ namespace DmsProtocol_V1
 
             // The upper bound is inclusive and lower than uint.MaxValue: 4000000000 passes and
             // 4000000001 fails.
-            if ((subroomstoleft < (uint)0) || (subroomstoleft > (uint)4000000000))
+            if ((subroomstoleft < 0) || (subroomstoleft > 4000000000))
             {
                 retValue = false;
             }
-            else if ((subroomstoleft % 1 != 0) && (subroomstoleft != (uint)4000000000))
+            else if ((subroomstoleft % 1 != 0) && (subroomstoleft != 4000000000))
             {
                 retValue = false;
             }

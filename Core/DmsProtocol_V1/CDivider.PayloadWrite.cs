@@ -27,9 +27,9 @@ namespace DmsProtocol_V1
                 uint nIndex = 0;
                 // Must match the writes below. For example, a 10-byte name and 6-byte location
                 // give 10+4+1+1+64+4+1+800+6 = 891 bytes.
-                uint buffersize = (uint)(DividerName.Header.PayloadLength + sizeof(uint) + sizeof(byte) +
+                uint buffersize = DividerName.Header.PayloadLength + sizeof(uint) + sizeof(byte) +
                     sizeof(byte) + 4*sizeof(decimal) + sizeof(uint) + sizeof(byte) +
-                       2 * 100 * sizeof(uint) + LocationID.Header.PayloadLength);
+                       2 * 100 * sizeof(uint) + LocationID.Header.PayloadLength;
                 payload.Payload = new byte[buffersize];
                 C1Packet.PayloadToByteArray(DividerName).CopyTo(payload.Payload, nIndex);
                 nIndex += DividerName.Header.PayloadLength;

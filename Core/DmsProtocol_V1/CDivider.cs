@@ -98,7 +98,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _Divider.Name)
                 {
-                    var name = (string)value;
+                    var name = value;
                     if (IsValidName(name)) _Divider.Name = name;
                 }
                 // The notification fires whenever notifications are on, even when the value was
@@ -116,7 +116,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _Divider.ID)
                 {
-                    uint id = (uint)value;
+                    uint id = value;
                     if (id > UInt32.MaxValue) id = UInt32.MaxValue;
                     else if (id < 0) id = 0;
                     if (IsValidID(id)) _Divider.ID = id;
@@ -133,7 +133,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _Divider.FixedState)
                 {
-                    bool fixedstate = (bool)value;
+                    bool fixedstate = value;
                     if (IsValidFixedState(fixedstate)) _Divider.FixedState = fixedstate;
                 }
                 if (_SendNotification) OnPropertyChanged("FixedState");
@@ -147,7 +147,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _Divider.DefaultClosed)
                 {
-                    bool defaultclosed = (bool)value;
+                    bool defaultclosed = value;
                     if (IsValidDefaultClosed(defaultclosed)) _Divider.DefaultClosed = defaultclosed;
                 }
                 if (_SendNotification) OnPropertyChanged("DefaultClosed");
@@ -163,7 +163,7 @@ namespace DmsProtocol_V1
                 // stores 0.000, as long as IsValidLeft accepts the clamped value.
                 if (value != _Divider.Left)
                 {
-                    decimal left = (decimal)value;
+                    decimal left = value;
                     if (left > 50000.000M) left = 50000.000M;
                     else if (left < 0.000M) left = 0.000M;
                     if (IsValidLeft(left)) _Divider.Left = left;
@@ -182,7 +182,7 @@ namespace DmsProtocol_V1
                 // Clamped to 0.000 to 50000.000 before validation, the same as Left.
                 if (value != _Divider.Right)
                 {
-                    decimal right = (decimal)value;
+                    decimal right = value;
                     if (right > 50000.000M) right = 50000.000M;
                     else if (right < 0.000M) right = 0.000M;
                     if (IsValidRight(right)) _Divider.Right = right;
@@ -199,7 +199,7 @@ namespace DmsProtocol_V1
                 // Clamped to 0.000 to 50000.000 before validation, the same as Left.
                 if (value != _Divider.Top)
                 {
-                    decimal top = (decimal)value;
+                    decimal top = value;
                     if (top > 50000.000M) top = 50000.000M;
                     else if (top < 0.000M) top = 0.000M;
                     if (IsValidTop(top)) _Divider.Top = top;
@@ -216,7 +216,7 @@ namespace DmsProtocol_V1
                 // Clamped to 0.000 to 50000.000 before validation, the same as Left.
                 if (value != _Divider.Bottom)
                 {
-                    decimal bottom = (decimal)value;
+                    decimal bottom = value;
                     if (bottom > 50000.000M) bottom = 50000.000M;
                     else if (bottom < 0.000M) bottom = 0.000M;
                     if (IsValidBottom(bottom)) _Divider.Bottom = bottom;
@@ -232,7 +232,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _Divider.GPIOPinID)
                 {
-                    uint gpiopinid = (uint)value;
+                    uint gpiopinid = value;
                     if (gpiopinid > UInt32.MaxValue) gpiopinid = UInt32.MaxValue;
                     else if (gpiopinid < 0) gpiopinid = 0;
                     if (IsValidGPIOPinID(gpiopinid)) _Divider.GPIOPinID = gpiopinid;
@@ -261,7 +261,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _Divider.DividerOpenOnHigh)
                 {
-                    bool divideropenonhigh = (bool)value;
+                    bool divideropenonhigh = value;
                     if (IsValidDividerOpenOnHigh(divideropenonhigh)) _Divider.DividerOpenOnHigh = divideropenonhigh;
                 }
                 if (_SendNotification) OnPropertyChanged("DividerOpenOnHigh");
@@ -279,7 +279,7 @@ namespace DmsProtocol_V1
             // old contents untouched. A null value throws on value.Length.
             set
             {
-                var subroomstoleft = (uint[])value;
+                var subroomstoleft = value;
                 for (int i = 0; i < value.Length; i++)
                 {
                     if (IsValidSubroomsToLeft(subroomstoleft[i]) == false) throw new ArgumentOutOfRangeException($"value[{i}]", "value is out of range");
@@ -331,7 +331,7 @@ namespace DmsProtocol_V1
             // array changes. A null value throws on value.Length.
             set
             {
-                var subroomstoright = (uint[])value;
+                var subroomstoright = value;
                 for (int i = 0; i < value.Length; i++)
                 {
                     if (IsValidSubroomsToRight(subroomstoright[i]) == false) throw new ArgumentOutOfRangeException($"value[{i}]", "value is out of range");

@@ -139,7 +139,7 @@ namespace DmsProtocol_V1
                 // The body length is the four byte fields plus each nested PayloadLength. If the
                 // five strings report 6 each, LocationID 20 and the three certificates 10 each,
                 // len = 4 + 30 + 20 + 30 = 84.
-                uint len = (uint)(4
+                uint len = 4
                     + PRV_AnonymousIdentity.Header.PayloadLength
                     + PRV_Identity.Header.PayloadLength
                     + PRV_Password.Header.PayloadLength
@@ -149,7 +149,7 @@ namespace DmsProtocol_V1
                     + PRV_CaCert.Header.PayloadLength
                     + PRV_ClientCert.Header.PayloadLength
                     + PRV_PrivateKey.Header.PayloadLength
-                    );
+                    ;
                 payload.Payload = new byte[len];
 
                 // These byte positions (0 to 3) are fixed, and SetPayloadData reads them
@@ -697,12 +697,12 @@ namespace DmsProtocol_V1
         protected bool IsValidEnable(byte enable)
         {
             bool retVal = true;
-            if (((enable < ((byte)Enable_Min))) ||
-                ((enable > ((byte)Enable_Max))))
+            if (((enable < Enable_Min)) ||
+                ((enable > Enable_Max)))
             {
                 retVal = false;
             }
-            else if ((enable % 1) != 0 && (enable != ((byte)Enable_Max)))
+            else if ((enable % 1) != 0 && (enable != Enable_Max))
             {
                 retVal = false;
             }
@@ -715,12 +715,12 @@ namespace DmsProtocol_V1
         protected bool IsValidDotOneXAuthType(byte dotonexauthtype)
         {
             bool retVal = true;
-            if (((dotonexauthtype < ((byte)DotOneXAuthType_Min))) ||
-                ((dotonexauthtype > ((byte)DotOneXAuthType_Max))))
+            if (((dotonexauthtype < DotOneXAuthType_Min)) ||
+                ((dotonexauthtype > DotOneXAuthType_Max)))
             {
                 retVal = false;
             }
-            else if ((dotonexauthtype % 1) != 0 && (dotonexauthtype != ((byte)DotOneXAuthType_Max)))
+            else if ((dotonexauthtype % 1) != 0 && (dotonexauthtype != DotOneXAuthType_Max))
             {
                 retVal = false;
             }
@@ -733,12 +733,12 @@ namespace DmsProtocol_V1
         protected bool IsValidPEAPVersion(byte peapversion)
         {
             bool retVal = true;
-            if (((peapversion < ((byte)PEAPVersion_Min))) ||
-                ((peapversion > ((byte)PEAPVersion_Max))))
+            if (((peapversion < PEAPVersion_Min)) ||
+                ((peapversion > PEAPVersion_Max)))
             {
                 retVal = false;
             }
-            else if ((peapversion % 1) != 0 && (peapversion != ((byte)PEAPVersion_Max)))
+            else if ((peapversion % 1) != 0 && (peapversion != PEAPVersion_Max))
             {
                 retVal = false;
             }
@@ -751,12 +751,12 @@ namespace DmsProtocol_V1
         protected bool IsValidInnerAuthentication(byte innerauthentication)
         {
             bool retVal = true;
-            if (((innerauthentication < ((byte)InnerAuthentication_Min))) ||
-                ((innerauthentication > ((byte)InnerAuthentication_Max))))
+            if (((innerauthentication < InnerAuthentication_Min)) ||
+                ((innerauthentication > InnerAuthentication_Max)))
             {
                 retVal = false;
             }
-            else if ((innerauthentication % 1) != 0 && (innerauthentication != ((byte)InnerAuthentication_Max)))
+            else if ((innerauthentication % 1) != 0 && (innerauthentication != InnerAuthentication_Max))
             {
                 retVal = false;
             }

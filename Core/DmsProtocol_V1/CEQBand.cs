@@ -321,7 +321,7 @@ namespace DmsProtocol_V1
 				// Layout is a 16-byte gain slot, a 4-byte ID, then the full serialized location
 				// payload. For example, a location payload of 24 bytes gives 16 + 4 + 24 = 44
 				// bytes.
-				uint payloadSize = (uint)(sizeof(decimal) + sizeof(uint) + tempLocPayload.Header.PayloadLength);
+				uint payloadSize = sizeof(decimal) + sizeof(uint) + tempLocPayload.Header.PayloadLength;
 				// Handle payload encoding serialization
 				payload.Payload = new byte[payloadSize];
 				// The gain is written as a 4-byte float into a 16-byte decimal-sized slot, so the

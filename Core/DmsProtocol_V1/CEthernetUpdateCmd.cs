@@ -62,7 +62,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _EthernetUpdateCmd.SuccessStatus)
                 {
-                    bool successstatus = (bool)value;
+                    bool successstatus = value;
 
                     // Every bool passes this check, so the assignment depends only on the value
                     // differing.
@@ -91,7 +91,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _EthernetUpdateCmd.Message)
                 {
-                    string message = (string)value;
+                    string message = value;
 
                     // A null or over-256-character message is silently ignored and the previous
                     // value is kept, so longer text is never stored or sent.
@@ -188,7 +188,7 @@ namespace DmsProtocol_V1
             // BitConverter writes a bool as exactly one byte, which matches the single byte
             // reserved above.
             System.BitConverter.GetBytes(_EthernetUpdateCmd.SuccessStatus).CopyTo(packet.Payload.Payload, index);
-            index += (uint)1;
+            index += 1;
 
             C1Packet.PayloadToByteArray(Message).CopyTo(packet.Payload.Payload, index);
             index += Message.Header.PayloadLength;

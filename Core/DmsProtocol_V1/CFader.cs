@@ -884,20 +884,20 @@ namespace DmsProtocol_V1
             C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Fader, 10);
             try
             {
-                C1Packet.SPayload   payload_ChannelName = C1Packet.CreateStringPayload(this._Fader.ChannelName, (ushort)0);
-                C1Packet.SPayload   payload_ChannelSecondaryName = C1Packet.CreateStringPayload(this._Fader.ChannelSecondaryName, (ushort)0);
+                C1Packet.SPayload   payload_ChannelName = C1Packet.CreateStringPayload(this._Fader.ChannelName, 0);
+                C1Packet.SPayload   payload_ChannelSecondaryName = C1Packet.CreateStringPayload(this._Fader.ChannelSecondaryName, 0);
                 C1Packet.SPayload   payload_LocationID;
                 
                 this._LocationID.GetPayloadData(out payload_LocationID);
 
-                UInt32          payloadIndex = (UInt32)0;
+                UInt32          payloadIndex = 0;
                 // The binary layout is Gain slot (16) + ID (4) = 20, then both name sub-payloads,
                 // Mute (1), GainMin slot (16), GainMax slot (16), ModelID (4), then the location
                 // sub-payload. Each gain value is written as a 4-byte Single but reserves a
                 // 16-byte slot, so the last 12 bytes of each slot stay zero. With two empty names
                 // and no location bytes this is 20 + 1 + 16 + 16 + 4 = 57 bytes plus the
                 // sub-payload lengths.
-                UInt32          newLength = (UInt32)(20 + payload_ChannelName.Header.PayloadLength + payload_ChannelSecondaryName.Header.PayloadLength + 1 + 16 + 16 + 4 + payload_LocationID.Header.PayloadLength);
+                UInt32          newLength = 20 + payload_ChannelName.Header.PayloadLength + payload_ChannelSecondaryName.Header.PayloadLength + 1 + 16 + 16 + 4 + payload_LocationID.Header.PayloadLength;
 
                 payload.Payload = new byte[newLength];
 
@@ -907,10 +907,10 @@ namespace DmsProtocol_V1
                 BitConverter.GetBytes((Single)this._Fader.Gain).CopyTo(payload.Payload, (int)payloadIndex);
                 // The read side in SetPayloadData advances by the same 16 bytes. Both offsets must
                 // change together or every later field shifts.
-                payloadIndex += (UInt32)16;
+                payloadIndex += 16;
 
                 BitConverter.GetBytes(this._Fader.ID).CopyTo(payload.Payload, (int)payloadIndex);
-                payloadIndex += (UInt32)4;
+                payloadIndex += 4;
 
                 C1Packet.PayloadToByteArray(payload_ChannelName).CopyTo(payload.Payload, (int)payloadIndex);
                 payloadIndex += payload_ChannelName.Header.PayloadLength;
@@ -921,13 +921,13 @@ namespace DmsProtocol_V1
                 payload.Payload[payloadIndex++] = this._Fader.Mute;
 
                 BitConverter.GetBytes((Single)this._Fader.GainMin).CopyTo(payload.Payload, (int)payloadIndex);
-                payloadIndex += (UInt32)16;
+                payloadIndex += 16;
 
                 BitConverter.GetBytes((Single)this._Fader.GainMax).CopyTo(payload.Payload, (int)payloadIndex);
-                payloadIndex += (UInt32)16;
+                payloadIndex += 16;
 
                 BitConverter.GetBytes(this._Fader.ModelID).CopyTo(payload.Payload, (int)payloadIndex);
-                payloadIndex += (UInt32)4;
+                payloadIndex += 4;
 
                 C1Packet.PayloadToByteArray(payload_LocationID).CopyTo(payload.Payload, (int)payloadIndex);
                 payloadIndex += payload_LocationID.Header.PayloadLength;
@@ -960,11 +960,11 @@ namespace DmsProtocol_V1
                     // audio commands together.
                     if (!sendNotifications)
                         _SendNotification = false;
-                    UInt32 payloadIndex = (UInt32)0;
+                    UInt32 payloadIndex = 0;
                     // Read order and slot widths here mirror GetPayloadData exactly. Reordering
                     // one side breaks all fields that follow.
                     Gain = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadIndex);
-                    payloadIndex += (UInt32)16;
+                    payloadIndex += 16;
                     // A copy keeps this object's identity (ID, names, ModelID, location) and takes
                     // only the audio values. The index still advances past skipped fields so the
                     // later offsets stay aligned.
@@ -972,7 +972,7 @@ namespace DmsProtocol_V1
                     {
                         ID = BitConverter.ToUInt32(payload.Payload, (int)payloadIndex);
                     }
-                    payloadIndex += (UInt32)4;
+                    payloadIndex += 4;
                     C1Packet.SPayload payload_ChannelName = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadIndex);
                     if (!isCopy)
                     {
@@ -984,16 +984,16 @@ namespace DmsProtocol_V1
                         ChannelSecondaryName = Encoding.UTF8.GetString(payload_ChannelSecondaryName.Payload);
                     }
                     // Mute is a single byte with no padding, unlike the 16-byte gain slots.
-                    Mute = (byte)payload.Payload[payloadIndex++];
+                    Mute = payload.Payload[payloadIndex++];
                     GainMin = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadIndex);
-                    payloadIndex += (UInt32)16;
+                    payloadIndex += 16;
                     GainMax = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadIndex);
-                    payloadIndex += (UInt32)16;
+                    payloadIndex += 16;
                     if (!isCopy)
                     {
                         ModelID = BitConverter.ToUInt32(payload.Payload, (int)payloadIndex);
                     }
-                    payloadIndex += (UInt32)4;
+                    payloadIndex += 4;
                     C1Packet.SPayload payload_LocationID = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadIndex);
                     if (!isCopy)
                     {

@@ -314,8 +314,8 @@ namespace DmsProtocol_V1
 					byte tmpFeedbackSetupComplete;
 
 					tmpFeedbackSetupComplete = value;
-					if (tmpFeedbackSetupComplete > (byte)2) tmpFeedbackSetupComplete = (byte)2;
-					if (tmpFeedbackSetupComplete < (byte)0) tmpFeedbackSetupComplete = (byte)0;
+					if (tmpFeedbackSetupComplete > 2) tmpFeedbackSetupComplete = 2;
+					if (tmpFeedbackSetupComplete < 0) tmpFeedbackSetupComplete = 0;
 
 					if (IsValidFeedbackSetupComplete(tmpFeedbackSetupComplete))
 					{

@@ -238,7 +238,7 @@ namespace DmsProtocol_V1
 				uint payloadLength = 1 + 1 + subpayload.Header.PayloadLength;
 				payload.Payload = new byte[payloadLength];
 
-				tmpByte = (byte)( _FeedbackNotch.Index );
+				tmpByte = _FeedbackNotch.Index;
 				payload.Payload[index++] = tmpByte;
 				// BitConverter writes a bool as a single byte, 1 or 0.
 				BitConverter.GetBytes( _FeedbackNotch.FixedNode ).CopyTo( payload.Payload, index );
@@ -272,7 +272,7 @@ namespace DmsProtocol_V1
 						_SendNotification = false;
 						}
 					uint index = 0;
-					Index = (byte)( payload.Payload[index] );
+					Index = payload.Payload[index];
 					index += 1;
 					FixedNode = BitConverter.ToBoolean( payload.Payload, (int)index );
 					index += 1;

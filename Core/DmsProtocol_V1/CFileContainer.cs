@@ -209,9 +209,9 @@ namespace DmsProtocol_V1
 			packet.Payload.Payload = new byte[payloadLength];
 
 			if ( _FileContainer.SuccessStatus )
-				tmpByte = (byte)1;
+				tmpByte = 1;
 			else
-				tmpByte = (byte)0;
+				tmpByte = 0;
 			packet.Payload.Payload[index] = tmpByte;
 			index += 1;
 			// BitConverter uses host byte order, which is little-endian on usual .NET platforms.

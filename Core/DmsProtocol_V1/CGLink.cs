@@ -202,7 +202,7 @@ public class CGLink : IRRoomRObj, INotifyPropertyChanged
 
     	// Type 1040 identifies GLink and is the same value SetPayloadData checks and
     	// SetLocationNodes stamps into the node.
-    	C1Packet.InitPayload(out payload, (ushort)1040, (ushort)10);
+    	C1Packet.InitPayload(out payload, 1040, 10);
 
         try
         {

@@ -1750,17 +1750,17 @@ namespace DmsProtocol_V1
 
             foreach (var node in rootNode.Elements())
             {
-                var tmp = ((XElement)node).Name.LocalName;
+                var tmp = node.Name.LocalName;
                 switch (tmp)
                 {
                     case "LocationID":
                     // Both element names are accepted for the location.
                     case "LocationID_LocationID":
-                        status = LocationID.FromXml((XElement)node, "", false);
+                        status = LocationID.FromXml(node, "", false);
                         if (!status) return status;
                         continue;
                 }
-                _UnknownNodes.Add((XElement)node);
+                _UnknownNodes.Add(node);
             }
 
 

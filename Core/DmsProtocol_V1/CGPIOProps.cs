@@ -413,15 +413,15 @@ namespace DmsProtocol_V1
                 // example, nested lengths of 20, 20, 40, 40 and 30 give 4 + 150 = 154 bytes. Each
                 // PayloadToByteArray result is copied at the running offset, so its length has to
                 // match the header's PayloadLength or the copies overflow or leave gaps.
-                size = (uint) (sizeof(uint) + 
+                size = sizeof(uint) + 
                     localPayloaAnsi.Header.PayloadLength + localPayloaAnsi2.Header.PayloadLength +
-                    highBinaryPayload.Header.PayloadLength + lowBinaryPayload.Header.PayloadLength + locationPayload.Header.PayloadLength );
+                    highBinaryPayload.Header.PayloadLength + lowBinaryPayload.Header.PayloadLength + locationPayload.Header.PayloadLength;
                 payload.Payload = new byte[size];
 
                 // The ID is written with BitConverter, so the byte order is the host's.
                 // SetPayloadData reads it back the same way.
                 BitConverter.GetBytes(_GPIOProps.ID).CopyTo(payload.Payload, offset);
-                offset += (uint) sizeof(uint);
+                offset += sizeof(uint);
 
                 PayloadToByteArray(localPayloaAnsi).CopyTo(payload.Payload, offset);
                 offset += localPayloaAnsi.Header.PayloadLength;

@@ -1030,11 +1030,11 @@ namespace DmsProtocol_V1
             if (_DanteCardInfo[0] == null)
                 _DanteCardInfo[0] = new CDanteCardInfo();
             _DanteCardInfo[0].SetDefaultValues();
-            DanteCardInfo[0].ID = (uint)0;
+            DanteCardInfo[0].ID = 0;
             if (_DanteCardInfo[1] == null)
                 _DanteCardInfo[1] = new CDanteCardInfo();
             _DanteCardInfo[1].SetDefaultValues();
-            DanteCardInfo[1].ID = (uint)1;
+            DanteCardInfo[1].ID = 1;
             RedundantDevInfo.SetDefaultValues();
         }
 

@@ -853,7 +853,7 @@ namespace DmsProtocol_V1
                 // 55 bytes covers the fixed fields up to and including ID: 1 + 1 + 16 + 16 + 1 +
                 // 16 + 4 = 55. The extra 3 are the flag bytes, and the nested LocationID payload
                 // follows them.
-                UInt32 payloadLength = (UInt32)(55 + LocationIDPayload.Header.PayloadLength + 3);
+                UInt32 payloadLength = 55 + LocationIDPayload.Header.PayloadLength + 3;
                 payload.Payload = new Byte[payloadLength];
 
                 payload.Payload[startIndex++] = _Gate.GateRatio;

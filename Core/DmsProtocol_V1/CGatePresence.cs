@@ -364,7 +364,7 @@ namespace DmsProtocol_V1
                 // The fixed part is 5 bytes, 4 for the uint ID and 1 for PresenceValue, followed
                 // by the serialized location. For example, a 20-byte location payload gives a
                 // 25-byte array.
-                uint sizeOfArray = (uint)(5 + tempPayload1.Header.PayloadLength);
+                uint sizeOfArray = 5 + tempPayload1.Header.PayloadLength;
                 payload.Payload = new byte[sizeOfArray];
 
                 BitConverter.GetBytes(_GatePresence.ID).CopyTo(payload.Payload, fillLocation);

@@ -291,10 +291,10 @@ namespace DmsProtocol_V1
                     // Each assignment goes through its property, so out-of-range values such as an
                     // over-long Message are dropped, not stored.
                     GroupID = System.BitConverter.ToUInt32(packet.Payload.Payload, ((int)index));
-                    index += ((UInt32)sizeof(UInt32));
+                    index += sizeof(UInt32);
 
                     ID = System.BitConverter.ToUInt32(packet.Payload.Payload, ((int)index));
-                    index += ((UInt32)sizeof(UInt32));
+                    index += sizeof(UInt32);
 
                     // Reads the nested payload's header and advances index past the whole nested
                     // block. The boolean reads that follow depend on this.
@@ -302,9 +302,9 @@ namespace DmsProtocol_V1
                     // The message bytes are decoded as UTF-8.
                     Message = System.Text.Encoding.UTF8.GetString(payloadMessage.Payload);
                     SuccessStatus = System.BitConverter.ToBoolean(packet.Payload.Payload, ((int)index));
-                    index += ((UInt32)sizeof(bool));
+                    index += sizeof(bool);
                     AddToList = System.BitConverter.ToBoolean(packet.Payload.Payload, ((int)index));
-                    index += ((UInt32)sizeof(bool));
+                    index += sizeof(bool);
 
                     C1Packet.SPayload payloadLocationID = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
                     // A nested payload that runs past the end of the buffer throws, and the catch
@@ -420,12 +420,12 @@ namespace DmsProtocol_V1
 
             foreach (var node in rootNode.Elements())
             {
-                localName = ((System.Xml.Linq.XElement)node).Name.LocalName;
+                localName = node.Name.LocalName;
                 // The child element is accepted under either name for the location.
                 if ((localName == "LocationID") || (localName == "LocationID_LocationID"))
                 {
                     // Any failure inside the location aborts the whole read and returns false.
-                    success = LocationID.FromXml(((System.Xml.Linq.XElement)node), "", false, true);
+                    success = LocationID.FromXml(node, "", false, true);
 
                     if (!success)
                     {
@@ -435,7 +435,7 @@ namespace DmsProtocol_V1
                 }
                 else
                 {
-                    _UnknownNodes.Add(((System.Xml.Linq.XElement)node));
+                    _UnknownNodes.Add(node);
                 }
 
             }

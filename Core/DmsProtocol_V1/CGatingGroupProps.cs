@@ -1103,10 +1103,10 @@ namespace DmsProtocol_V1
                 // MaxMics, mode, ID, ducker enable, attenuation slot, first-mic priority, group
                 // ID, NOM, index). The location payload, the 4-byte mic count and every mic
                 // payload follow it.
-                uint dataSize = (uint)(35 +
+                uint dataSize = 35 +
                      _LocationIDPayload.Header.PayloadLength +
                      sizeof(uint) +
-                     _MicIDsTotalSize);
+                     _MicIDsTotalSize;
 
 
                 payload.Payload = new byte[dataSize];

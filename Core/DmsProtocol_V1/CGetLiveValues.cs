@@ -355,10 +355,10 @@ namespace DmsProtocol_V1
 			// The total is the three string payload lengths as reported by their headers, plus 1
 			// byte for each bool and 4 for the uint. For example, string payloads of 10, 8 and 12
 			// bytes give 10 + 1 + 8 + 4 + 12 + 1 = 36 bytes.
-			UInt32 len = (UInt32)(namePayload.Header.PayloadLength + 1 +
+			UInt32 len = namePayload.Header.PayloadLength + 1 +
 								  binaryfilenamePayload.Header.PayloadLength +
 								  4 +
-								  messagePayload.Header.PayloadLength + 1);
+								  messagePayload.Header.PayloadLength + 1;
 
 			retPacket.Payload.Payload = new byte[len];
 			//Fill data with payloaddata of member _Name

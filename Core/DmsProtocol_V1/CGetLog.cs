@@ -404,11 +404,11 @@ namespace DmsProtocol_V1
 			UInt32 retdataIndex = 0;
 			// As in GetLiveValues, plus the log sub-payload. For example, payloads of 10, 1000, 8
 			// and 12 bytes give 10 + 1 + 1000 + 8 + 4 + 12 + 1 = 1036 bytes.
-			UInt32 len = (UInt32)(namePayload.Header.PayloadLength + 1 +
+			UInt32 len = namePayload.Header.PayloadLength + 1 +
 								  systemlogPayload.Header.PayloadLength +
 								  binaryfilenamePayload.Header.PayloadLength +
 								  4 +
-								  messagePayload.Header.PayloadLength + 1);
+								  messagePayload.Header.PayloadLength + 1;
 
 			retPacket.Payload.Payload = new byte[len];
 			//Fill data with payloaddata of member _Name

@@ -113,7 +113,7 @@ namespace DmsProtocol_V1
                     case "SNMP":
                     case "SNMP_SNMPSettings":
                         {
-                            retVal = this.SNMP.FromXml((XElement)(nodes), "", false, true);
+                            retVal = this.SNMP.FromXml(nodes, "", false, true);
                             if (retVal == false)
                             {
                                 if (sendNotifications == false) _SendNotification = true;
@@ -126,7 +126,7 @@ namespace DmsProtocol_V1
                         {
                             // Each command element must carry XmlArrayIndex. Without it,
                             // FirstOrDefault yields null and reading Value throws.
-                            index = Convert.ToUInt32((((XElement)(nodes)).Attributes("XmlArrayIndex").FirstOrDefault()).Value);
+                            index = Convert.ToUInt32((nodes.Attributes("XmlArrayIndex").FirstOrDefault()).Value);
                             // An index past the end stops the whole parse with false. For example,
                             // with 255 entries, index 255 is rejected and 254 is the last slot
                             // accepted.
@@ -135,7 +135,7 @@ namespace DmsProtocol_V1
                                 if (sendNotifications == false) _SendNotification = true;
                                 return false;
                             }
-                            retVal = this.CommandList[index].FromXml((XElement)(nodes), "", false, true);
+                            retVal = this.CommandList[index].FromXml(nodes, "", false, true);
                             if (retVal == false)
                             {
                                 if (sendNotifications == false) _SendNotification = true;
@@ -146,7 +146,7 @@ namespace DmsProtocol_V1
                     case "LocationID":
                     case "LocationID_LocationID":
                         {
-                            retVal = this.LocationID.FromXml((XElement)(nodes), "", false, true);
+                            retVal = this.LocationID.FromXml(nodes, "", false, true);
                             if (retVal == false)
                             {
                                 if (sendNotifications == false) _SendNotification = true;

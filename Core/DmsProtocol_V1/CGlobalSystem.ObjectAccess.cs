@@ -18,7 +18,7 @@ namespace DmsProtocol_V1
             {
                 CIDNode node = new CIDNode();
                 node.ObjectID = this.ID;
-                node.Type = (uint)1033;
+                node.Type = 1033;
 
                 // Copies into a new array one longer than the parent path, so the caller's array
                 // is never changed. A parent path of 2 nodes gives a path of 3, with this object's

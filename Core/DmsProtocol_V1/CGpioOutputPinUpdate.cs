@@ -197,9 +197,9 @@ namespace DmsProtocol_V1
             // Defaults are assigned through the setters, so each assignment raises a notification
             // unless notifications are suppressed.
             SuccessStatus = false;
-            OutputConnector = (byte)0;
-            OutputPinNumber = (byte)0;
-            OutputPinState = (byte)0;
+            OutputConnector = 0;
+            OutputPinNumber = 0;
+            OutputPinState = 0;
             Message = "";
         }
 
@@ -300,9 +300,9 @@ namespace DmsProtocol_V1
                     // field shifts.
                     SuccessStatus = BitConverter.ToBoolean(packet.Payload.Payload, (int)index);
                     index += 1;
-                    OutputConnector = (byte)(packet.Payload.Payload[index++]);
-                    OutputPinNumber = (byte)(packet.Payload.Payload[index++]);
-                    OutputPinState = (byte)(packet.Payload.Payload[index++]);
+                    OutputConnector = packet.Payload.Payload[index++];
+                    OutputPinNumber = packet.Payload.Payload[index++];
+                    OutputPinState = packet.Payload.Payload[index++];
                     C1Packet.SPayload popayload_message = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
                     // The message bytes are decoded as UTF-8.
                     this.Message = System.Text.Encoding.UTF8.GetString(popayload_message.Payload);

@@ -194,7 +194,7 @@ namespace DmsProtocol_V1
 			C1Packet.SPayload payloadMessage = C1Packet.CreateStringPayload(_HeartBeat.Message);
 			// Example: a one-character message gives 1 status byte + 4 ID bytes + the string
 			// payload's encoded length.
-			uint packetSize = (uint)(sizeof(byte) + sizeof(uint) + (payloadMessage.Header.PayloadLength));
+			uint packetSize = sizeof(byte) + sizeof(uint) + (payloadMessage.Header.PayloadLength);
 			uint offset = 0;
 			packet.Payload.Payload = new byte[packetSize];
 			// BitConverter writes the bool as one byte and the uint in machine byte order;

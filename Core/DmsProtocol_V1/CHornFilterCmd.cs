@@ -359,7 +359,7 @@ namespace DmsProtocol_V1
 			_LocationID.GetPayloadData(out payloadLocationID);
 			// The frequency field takes 16 bytes (four float widths) even though only one 4-byte
 			// float is written; the rest stay zero.
-			uint packetSize = (uint)(sizeof(float) * 4 + sizeof(byte) + sizeof(uint) + sizeof(byte) + (payloadMessage.Header.PayloadLength) + (payloadGroupName.Header.PayloadLength) + sizeof(uint) + sizeof(uint) + (payloadLocationID.Header.PayloadLength));
+			uint packetSize = sizeof(float) * 4 + sizeof(byte) + sizeof(uint) + sizeof(byte) + (payloadMessage.Header.PayloadLength) + (payloadGroupName.Header.PayloadLength) + sizeof(uint) + sizeof(uint) + (payloadLocationID.Header.PayloadLength);
 			uint offset = 0;
 			packet.Payload.Payload = new byte[packetSize];
 			// Frequency is narrowed from decimal to float, so reading it back can give a slightly

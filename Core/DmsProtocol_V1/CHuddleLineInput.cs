@@ -377,7 +377,7 @@ namespace DmsProtocol_V1
 		{
 			get
 			{
-				return (UInt32)2;
+				return 2;
 			}
 		}
 
@@ -441,7 +441,7 @@ namespace DmsProtocol_V1
 		{
 			get
 			{
-				return (UInt32)154;
+				return 154;
 			}
 		}
 
@@ -505,7 +505,7 @@ namespace DmsProtocol_V1
 		{
 			get
 			{
-				return (UInt32)195;
+				return 195;
 			}
 		}
 
@@ -569,7 +569,7 @@ namespace DmsProtocol_V1
 		{
 			get
 			{
-				return (UInt32)196;
+				return 196;
 			}
 		}
 
@@ -633,7 +633,7 @@ namespace DmsProtocol_V1
 		{
 			get
 			{
-				return (UInt32)197;
+				return 197;
 			}
 		}
 
@@ -697,7 +697,7 @@ namespace DmsProtocol_V1
 		{
 			get
 			{
-				return (UInt32)198;
+				return 198;
 			}
 		}
 
@@ -761,7 +761,7 @@ namespace DmsProtocol_V1
 		{
 			get
 			{
-				return (UInt32)199;
+				return 199;
 			}
 		}
 
@@ -825,7 +825,7 @@ namespace DmsProtocol_V1
 		{
 			get
 			{
-				return (UInt32)232;
+				return 232;
 			}
 		}
 
@@ -1130,14 +1130,14 @@ namespace DmsProtocol_V1
 				{
 					switch (propertyid)
 					{
-						case (UInt32)2: result = Gain; break;
-						case (UInt32)154: result = ID; break;
-						case (UInt32)195: result = ChannelName; break;
-						case (UInt32)196: result = ChannelSecondaryName; break;
-						case (UInt32)197: result = Mute; break;
-						case (UInt32)198: result = GainMin; break;
-						case (UInt32)199: result = GainMax; break;
-						case (UInt32)232: result = ModelID; break;
+						case 2: result = Gain; break;
+						case 154: result = ID; break;
+						case 195: result = ChannelName; break;
+						case 196: result = ChannelSecondaryName; break;
+						case 197: result = Mute; break;
+						case 198: result = GainMin; break;
+						case 199: result = GainMax; break;
+						case 232: result = ModelID; break;
 					}
 				}
 				else
@@ -1159,14 +1159,14 @@ namespace DmsProtocol_V1
 				{
 					switch (propertyid)
 					{
-						case (UInt32)2:	Gain = Convert.ToDecimal(value); break;
-						case (UInt32)154:	ID = Convert.ToUInt32(value); break;
-						case (UInt32)195:	ChannelName = Convert.ToString(value); break;
-						case (UInt32)196:	ChannelSecondaryName = Convert.ToString(value); break;
-						case (UInt32)197:	Mute = Convert.ToByte(value); break;
-						case (UInt32)198:	GainMin = Convert.ToDecimal(value); break;
-						case (UInt32)199:	GainMax = Convert.ToDecimal(value); break;
-						case (UInt32)232:	ModelID = Convert.ToUInt32(value); break;
+						case 2:	Gain = Convert.ToDecimal(value); break;
+						case 154:	ID = Convert.ToUInt32(value); break;
+						case 195:	ChannelName = Convert.ToString(value); break;
+						case 196:	ChannelSecondaryName = Convert.ToString(value); break;
+						case 197:	Mute = Convert.ToByte(value); break;
+						case 198:	GainMin = Convert.ToDecimal(value); break;
+						case 199:	GainMax = Convert.ToDecimal(value); break;
+						case 232:	ModelID = Convert.ToUInt32(value); break;
 					}
 					// This returns true even for an unknown property ID, because the switch has no
 					// default case. Convert throws on a value that cannot be converted.

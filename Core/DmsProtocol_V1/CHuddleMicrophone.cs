@@ -2728,22 +2728,22 @@ namespace DmsProtocol_V1
 
         // Every meter starts at -99 until the device reports a level. MeterManager is null until a
         // CommandConsumer is set.
-        PreGainMeter = new CMeter(LocationID, EMeterType.PreGain, MeterManager) { Level = ((decimal)-99) };
+        PreGainMeter = new CMeter(LocationID, EMeterType.PreGain, MeterManager) { Level = -99 };
         PreGainMeter.PropertyChanged += PreGainMeter_PropertyChanged;
-        PostGainMeter = new CMeter(LocationID, EMeterType.PostGain, MeterManager) { Level = ((decimal)-99) };
+        PostGainMeter = new CMeter(LocationID, EMeterType.PostGain, MeterManager) { Level = -99 };
         PostGainMeter.PropertyChanged += PostGainMeter_PropertyChanged;
-        PostProcessMeter = new CMeter(LocationID, EMeterType.PostProcess, MeterManager) { Level = ((decimal)-99) };
+        PostProcessMeter = new CMeter(LocationID, EMeterType.PostProcess, MeterManager) { Level = -99 };
         PostProcessMeter.PropertyChanged += PostProcessMeter_PropertyChanged;
-        PostGateMeter = new CMeter(LocationID, EMeterType.PostGate, MeterManager) { Level = ((decimal)-99) };
+        PostGateMeter = new CMeter(LocationID, EMeterType.PostGate, MeterManager) { Level = -99 };
         PostGateMeter.PropertyChanged += PostGateMeter_PropertyChanged;
-        ERLMeter = new CMeter(LocationID, EMeterType.ERL, MeterManager) { Level = ((decimal)-99) };
+        ERLMeter = new CMeter(LocationID, EMeterType.ERL, MeterManager) { Level = -99 };
         ERLMeter.PropertyChanged += ERLMeter_PropertyChanged;
-        ERLEMeter = new CMeter(LocationID, EMeterType.ERLE, MeterManager) { Level = ((decimal)-99) };
+        ERLEMeter = new CMeter(LocationID, EMeterType.ERLE, MeterManager) { Level = -99 };
         ERLEMeter.PropertyChanged += ERLEMeter_PropertyChanged;
         
         // PTTPreGainMeter is also a PreGain meter on the same path. SetMeter feeds both from one
         // reading.
-        PTTPreGainMeter = new CMeter(LocationID, EMeterType.PreGain, MeterManager) { Level = ((decimal)-99) };
+        PTTPreGainMeter = new CMeter(LocationID, EMeterType.PreGain, MeterManager) { Level = -99 };
         PTTPreGainMeter.PropertyChanged += PTTPreGainMeter_PropertyChanged;
         
         // Presence values start at 0 until reported.
@@ -3254,7 +3254,7 @@ namespace DmsProtocol_V1
     public void SetMeter(CMeter meter)
     {
         // Readings are routed by meter type. Types not listed here are ignored.
-        switch ((EMeterType)meter.MeterType)
+        switch (meter.MeterType)
         {
             case EMeterType.PreGain:
                 // One PreGain reading drives both the normal meter and the PTT meter.

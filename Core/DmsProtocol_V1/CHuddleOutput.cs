@@ -958,7 +958,7 @@ namespace DmsProtocol_V1;
 		        // the three nested object payloads add their own lengths. For example, with
 		        // strings of 10 and 12 bytes and nested payloads of 200, 40 and 30 bytes, the
 		        // buffer is 354 bytes. The order of the terms mirrors the write order below.
-		        uint totalpayloadlength = (uint)(
+		        uint totalpayloadlength =
 		            sizeof(decimal) + 
 		            sizeof(byte) + 
 		            sizeof(uint) + 
@@ -972,7 +972,7 @@ namespace DmsProtocol_V1;
 		            GraphicEqualizer_Payload.Header.PayloadLength + 
 		            Limiter_Payload.Header.PayloadLength + 
 		            LocationID_Payload.Header.PayloadLength + 
-		            0);
+		            0;
 		        payload.Payload = new byte[totalpayloadlength];
 
 		        // Each gain slot reserves sizeof(decimal), 16 bytes, but only a 4-byte float is
@@ -1056,7 +1056,7 @@ namespace DmsProtocol_V1;
 
 		            Gain = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadindex);
 		            payloadindex += sizeof(decimal);
-		            Polarity = (byte)payload.Payload[payloadindex];
+		            Polarity = payload.Payload[payloadindex];
 		            payloadindex += sizeof(byte);
 		            // With isCopy set, the identity fields (ID, both names, ModelID,
 		            // ChannelDeliveryID and LocationID) keep their current values. The index still
@@ -1074,7 +1074,7 @@ namespace DmsProtocol_V1;
                     C1Packet.SPayload ChannelSecondaryName_Payload = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadindex);
                     if (!isCopy) ChannelSecondaryName = Encoding.UTF8.GetString(ChannelSecondaryName_Payload.Payload);
 
-		            Mute = (byte)payload.Payload[payloadindex];
+		            Mute = payload.Payload[payloadindex];
 		            payloadindex += sizeof(byte);
 
 		            GainMin = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadindex);
@@ -2128,7 +2128,7 @@ AudioPresence.MeterConsumer = _commandConsumer.MeterMgr;
 		public void SetMeter(CMeter meter) 
 		{ 
 			// Meter types other than the three handled here are ignored.
-			switch ((EMeterType)meter.MeterType) 
+			switch (meter.MeterType) 
 			{ 
 			case (EMeterType.PreGain): this.PreGainMeter.Level = meter.Level; break; 
 			case (EMeterType.PostGain): this.PostGainMeter.Level = meter.Level; break; 

@@ -1995,7 +1995,7 @@ namespace DmsProtocol_V1
 		{
 			bool retBool = true;
 
-			if ((channelname == null) || (channelname.Length < (Int32)0) || (channelname.Length > (Int32)64))
+			if ((channelname == null) || (channelname.Length < 0) || (channelname.Length > 64))
 			{
 				retBool = false;
 			}
@@ -2008,7 +2008,7 @@ namespace DmsProtocol_V1
 		{
 			bool retBool = true;
 
-			if ((channelsecondaryname == null) || (channelsecondaryname.Length < (Int32)0) || (channelsecondaryname.Length > (Int32)64))
+			if ((channelsecondaryname == null) || (channelsecondaryname.Length < 0) || (channelsecondaryname.Length > 64))
 			{
 				retBool = false;
 			}

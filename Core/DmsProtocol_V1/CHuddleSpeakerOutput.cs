@@ -2047,7 +2047,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Meter types other than PreGain, PostGain and PostProcess are ignored.
-            switch ((EMeterType)meter.MeterType)
+            switch (meter.MeterType)
             {
                 case EMeterType.None:
                     break;

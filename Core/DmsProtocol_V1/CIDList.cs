@@ -602,14 +602,14 @@ namespace DmsProtocol_V1
             {
                 // Only element children are visited. Text and comment nodes are skipped and
                 // are not kept.
-                string nodeName = ((XElement)node).Name.LocalName;
+                string nodeName = node.Name.LocalName;
                 switch (nodeName)
                 {
                     case "LocationID":
                     case "LocationID_LocationID":
                         // The child location is always read with isCopy false and notifications
                         // on, whatever arguments this call was given.
-                        success = LocationID.FromXml((XElement)node, "", false, true);
+                        success = LocationID.FromXml(node, "", false, true);
                         if (success == false)
                         {
                             // An early return here leaves _SendNotification false when

@@ -395,7 +395,7 @@ namespace DmsProtocol_V1
             foreach (var node in rootNode.Elements())
             {
                 // Every child element is kept as unknown content. Non-element nodes are skipped.
-                string nodeName = ((XElement)node).Name.LocalName;
+                string nodeName = node.Name.LocalName;
                 switch (nodeName)
                 {
                     default:

@@ -124,7 +124,7 @@ namespace DmsProtocol_V1
         {
             // This is below uint.MaxValue (4294967295), so the setter's upper clamp can change a
             // value taken from a payload or XML.
-            get { return (uint)4000000000; }
+            get { return 4000000000; }
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint ID_One_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint ID_One_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint ID_One_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static byte ID_One_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint ID_One_ArrayCount
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)(66086);
+                return 66086;
             }
         }
 
@@ -244,7 +244,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint ID_Two_Max
         {
-            get { return (uint)4000000000; }
+            get { return 4000000000; }
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint ID_Two_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint ID_Two_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint ID_Two_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static byte ID_Two_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint ID_Two_ArrayCount
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         /// <summary>
@@ -324,7 +324,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (uint)(66087);
+                return 66087;
             }
         }
 

@@ -136,7 +136,7 @@ namespace DmsProtocol_V1
 
         public CTimpDeviceProps [] NewTimpDeviceProps
         {
-          get { return (CTimpDeviceProps []) _NewTimpDeviceProps; }
+          get { return _NewTimpDeviceProps; }
           set
           {
             _NewTimpDeviceProps = value;
@@ -146,7 +146,7 @@ namespace DmsProtocol_V1
 
         public CTimpDeviceProps [] OldTimpDeviceProps
         {
-          get { return (CTimpDeviceProps []) _OldTimpDeviceProps; }
+          get { return _OldTimpDeviceProps; }
           set
           {
             _OldTimpDeviceProps = value;
@@ -239,7 +239,7 @@ namespace DmsProtocol_V1
           for (int i = 0; i < _OldTimpDeviceProps.Length; i++) { _OldTimpDeviceProps[i].GetPayloadData(out payloadOldTimpDeviceProps[i]); _OldTimpDeviceProps_length += payloadOldTimpDeviceProps[i].Header.PayloadLength; }
 
           UInt32 index = 0;
-          UInt32 length = (UInt32) 1 +
+          UInt32 length = 1 +
                           payloadMessage.Header.PayloadLength +
                           4 +
                           4 +
@@ -284,7 +284,7 @@ namespace DmsProtocol_V1
               SuccessStatus = System.BitConverter.ToBoolean(packet.Payload.Payload, (int) payloadIndex); payloadIndex += 1;
               C1Packet.SPayload payloadMessage = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref payloadIndex);
               Message = System.Text.Encoding.UTF8.GetString(payloadMessage.Payload);
-              System.UInt32 newTimpDevicePropsCount = (System.UInt32) System.BitConverter.ToUInt32(packet.Payload.Payload, (int) payloadIndex); payloadIndex += 4;
+              System.UInt32 newTimpDevicePropsCount = System.BitConverter.ToUInt32(packet.Payload.Payload, (int) payloadIndex); payloadIndex += 4;
               // Every array element occupies at least one byte of the remaining payload.
               if (newTimpDevicePropsCount > packet.Payload.Payload.Length - payloadIndex) { return false; }
               _NewTimpDevicePropsCount = newTimpDevicePropsCount;
@@ -295,7 +295,7 @@ namespace DmsProtocol_V1
                 NewTimpDeviceProps[i] = new CTimpDeviceProps();
                 if (!NewTimpDeviceProps[i].SetPayloadData(payloadNewTimpDeviceProps, false, true)) { setValues = false; break; }
               }
-              System.UInt32 oldTimpDevicePropsCount = (System.UInt32) System.BitConverter.ToUInt32(packet.Payload.Payload, (int) payloadIndex); payloadIndex += 4;
+              System.UInt32 oldTimpDevicePropsCount = System.BitConverter.ToUInt32(packet.Payload.Payload, (int) payloadIndex); payloadIndex += 4;
               // Every array element occupies at least one byte of the remaining payload.
               if (oldTimpDevicePropsCount > packet.Payload.Payload.Length - payloadIndex) { return false; }
               _OldTimpDevicePropsCount = oldTimpDevicePropsCount;

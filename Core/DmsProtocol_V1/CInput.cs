@@ -2295,7 +2295,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Meter types other than the three handled here are ignored.
-            switch ((EMeterType)meter.MeterType)
+            switch (meter.MeterType)
             {
                 case EMeterType.PreGain:
                     PreGainMeter.Level = meter.Level;

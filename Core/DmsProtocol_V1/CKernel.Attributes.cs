@@ -17,20 +17,20 @@ namespace DmsProtocol_V1
         }
         static public uint ID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint ID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint ID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte ID_Precision
         {
             // Precision is 1 and Increment is 1 for every setting here, so steps are whole units.
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool ID_ReadOnly
         {
@@ -41,7 +41,7 @@ namespace DmsProtocol_V1
         static public uint ID_ArrayCount
         {
             // ArrayCount is 0 for every setting in this class.
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string ID_Description
         {
@@ -52,7 +52,7 @@ namespace DmsProtocol_V1
             // Property IDs are the identifiers used when building device messages, so each must
             // stay unique within this class and unchanged once shipped. Renumbering one would make
             // messages name a different setting.
-            get { return (uint)154; }
+            get { return 154; }
         }
 
         // OperationMode
@@ -65,20 +65,20 @@ namespace DmsProtocol_V1
         }
         static public ulong OperationMode_Min
         {
-            get { return (ulong)0; }
+            get { return 0; }
         }
         static public ulong OperationMode_Default
         {
             // Default 1 is the "simpleRoom" code from the description; 0 would mean unknown.
-            get { return (ulong)1; }
+            get { return 1; }
         }
         static public ulong OperationMode_Increment
         {
-            get { return (ulong)1; }
+            get { return 1; }
         }
         static public byte OperationMode_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool OperationMode_ReadOnly
         {
@@ -86,7 +86,7 @@ namespace DmsProtocol_V1
         }
         static public uint OperationMode_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string OperationMode_Description
         {
@@ -97,7 +97,7 @@ namespace DmsProtocol_V1
         public static uint OperationModePropertyID { get { return OperationMode_PropertyID; } }
         static public uint OperationMode_PropertyID
         {
-            get { return (uint)280; }
+            get { return 280; }
         }
 
         // AuditRan
@@ -106,24 +106,24 @@ namespace DmsProtocol_V1
         {
             // Max 3 matches the last code in the description ("ran with warnings"), so the range
             // 0..3 covers exactly the four listed states.
-            get { return (byte)3; }
+            get { return 3; }
         }
         static public byte AuditRan_Min
         {
-            get { return (byte)0; }
+            get { return 0; }
         }
         static public byte AuditRan_Default
         {
             // Default 0 means "not run", so a new project starts out unaudited.
-            get { return (byte)0; }
+            get { return 0; }
         }
         static public byte AuditRan_Increment
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public byte AuditRan_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool AuditRan_ReadOnly
         {
@@ -131,7 +131,7 @@ namespace DmsProtocol_V1
         }
         static public uint AuditRan_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string AuditRan_Description
         {
@@ -141,7 +141,7 @@ namespace DmsProtocol_V1
         }
         static public uint AuditRan_PropertyID
         {
-            get { return (uint)322; }
+            get { return 322; }
         }
 
         // Date
@@ -150,11 +150,11 @@ namespace DmsProtocol_V1
         {
             // The help text asks for a date in the form "mm/dd/yyyy hh:mm:ss am", which is 22
             // characters. A bound of 25 therefore admits that full form.
-            get { return (uint)25; }
+            get { return 25; }
         }
         static public uint Date_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string Date_Default
         {
@@ -164,11 +164,11 @@ namespace DmsProtocol_V1
         }
         static public uint Date_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte Date_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool Date_ReadOnly
         {
@@ -176,7 +176,7 @@ namespace DmsProtocol_V1
         }
         static public uint Date_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string Date_Description
         {
@@ -186,7 +186,7 @@ namespace DmsProtocol_V1
         }
         static public uint Date_PropertyID
         {
-            get { return (uint)321; }
+            get { return 321; }
         }
 
         // StackName
@@ -195,11 +195,11 @@ namespace DmsProtocol_V1
         {
             // Here the bound is a uint while the value is text, as with Date. Keep Min at 0 so an
             // empty name stays allowed.
-            get { return (uint)32; }
+            get { return 32; }
         }
         static public uint StackName_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string StackName_Default
         {
@@ -209,11 +209,11 @@ namespace DmsProtocol_V1
         }
         static public uint StackName_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte StackName_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool StackName_ReadOnly
         {
@@ -221,7 +221,7 @@ namespace DmsProtocol_V1
         }
         static public uint StackName_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string StackName_Description
         {
@@ -232,18 +232,18 @@ namespace DmsProtocol_V1
             // StackName, SolutionName, Description, Author, MajorVersion, MinorVersion and the
             // Next*ID counters take consecutive IDs from 65765 to 65776. A new setting should not
             // reuse a number in that run.
-            get { return (uint)65765; }
+            get { return 65765; }
         }
 
         // SolutionName
 
         static public uint SolutionName_Max
         {
-            get { return (uint)32; }
+            get { return 32; }
         }
         static public uint SolutionName_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string SolutionName_Default
         {
@@ -251,11 +251,11 @@ namespace DmsProtocol_V1
         }
         static public uint SolutionName_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte SolutionName_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool SolutionName_ReadOnly
         {
@@ -263,7 +263,7 @@ namespace DmsProtocol_V1
         }
         static public uint SolutionName_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string SolutionName_Description
         {
@@ -271,7 +271,7 @@ namespace DmsProtocol_V1
         }
         static public uint SolutionName_PropertyID
         {
-            get { return (uint)65766; }
+            get { return 65766; }
         }
 
         // Description
@@ -280,11 +280,11 @@ namespace DmsProtocol_V1
         {
             // This bound is larger than the other text settings (180 against 32), so checks must
             // read each setting's own Max rather than share one limit.
-            get { return (uint)180; }
+            get { return 180; }
         }
         static public uint Description_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string Description_Default
         {
@@ -292,11 +292,11 @@ namespace DmsProtocol_V1
         }
         static public uint Description_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte Description_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool Description_ReadOnly
         {
@@ -304,7 +304,7 @@ namespace DmsProtocol_V1
         }
         static public uint Description_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string Description_Description
         {
@@ -312,18 +312,18 @@ namespace DmsProtocol_V1
         }
         static public uint Description_PropertyID
         {
-            get { return (uint)65767; }
+            get { return 65767; }
         }
 
         // Author
 
         static public uint Author_Max
         {
-            get { return (uint)32; }
+            get { return 32; }
         }
         static public uint Author_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string Author_Default
         {
@@ -331,11 +331,11 @@ namespace DmsProtocol_V1
         }
         static public uint Author_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte Author_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool Author_ReadOnly
         {
@@ -343,7 +343,7 @@ namespace DmsProtocol_V1
         }
         static public uint Author_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string Author_Description
         {
@@ -351,18 +351,18 @@ namespace DmsProtocol_V1
         }
         static public uint Author_PropertyID
         {
-            get { return (uint)65768; }
+            get { return 65768; }
         }
 
         // MajorVersion
 
         static public uint MajorVersion_Max
         {
-            get { return (uint)10; }
+            get { return 10; }
         }
         static public uint MajorVersion_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string MajorVersion_Default
         {
@@ -372,11 +372,11 @@ namespace DmsProtocol_V1
         }
         static public uint MajorVersion_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte MajorVersion_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool MajorVersion_ReadOnly
         {
@@ -384,7 +384,7 @@ namespace DmsProtocol_V1
         }
         static public uint MajorVersion_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string MajorVersion_Description
         {
@@ -394,18 +394,18 @@ namespace DmsProtocol_V1
         }
         static public uint MajorVersion_PropertyID
         {
-            get { return (uint)65769; }
+            get { return 65769; }
         }
 
         // MinorVersion
 
         static public uint MinorVersion_Max
         {
-            get { return (uint)10; }
+            get { return 10; }
         }
         static public uint MinorVersion_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string MinorVersion_Default
         {
@@ -413,11 +413,11 @@ namespace DmsProtocol_V1
         }
         static public uint MinorVersion_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte MinorVersion_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool MinorVersion_ReadOnly
         {
@@ -425,7 +425,7 @@ namespace DmsProtocol_V1
         }
         static public uint MinorVersion_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string MinorVersion_Description
         {
@@ -433,7 +433,7 @@ namespace DmsProtocol_V1
         }
         static public uint MinorVersion_PropertyID
         {
-            get { return (uint)65770; }
+            get { return 65770; }
         }
 
         // NextPhysRoomID
@@ -446,19 +446,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextPhysRoomID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextPhysRoomID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextPhysRoomID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextPhysRoomID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextPhysRoomID_ReadOnly
         {
@@ -466,7 +466,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextPhysRoomID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextPhysRoomID_Description
         {
@@ -474,7 +474,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextPhysRoomID_PropertyID
         {
-            get { return (uint)65771; }
+            get { return 65771; }
         }
 
         // NextNewDeviceID
@@ -485,19 +485,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextNewDeviceID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextNewDeviceID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextNewDeviceID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextNewDeviceID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextNewDeviceID_ReadOnly
         {
@@ -505,7 +505,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextNewDeviceID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextNewDeviceID_Description
         {
@@ -513,7 +513,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextNewDeviceID_PropertyID
         {
-            get { return (uint)65772; }
+            get { return 65772; }
         }
 
         // NextKernelRoomChannelID
@@ -524,19 +524,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextKernelRoomChannelID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextKernelRoomChannelID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextKernelRoomChannelID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextKernelRoomChannelID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextKernelRoomChannelID_ReadOnly
         {
@@ -544,7 +544,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextKernelRoomChannelID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextKernelRoomChannelID_Description
         {
@@ -552,7 +552,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextKernelRoomChannelID_PropertyID
         {
-            get { return (uint)65773; }
+            get { return 65773; }
         }
 
         // NextBeamForm2DevicePropsID
@@ -563,19 +563,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextBeamForm2DevicePropsID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextBeamForm2DevicePropsID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextBeamForm2DevicePropsID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextBeamForm2DevicePropsID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextBeamForm2DevicePropsID_ReadOnly
         {
@@ -583,7 +583,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextBeamForm2DevicePropsID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextBeamForm2DevicePropsID_Description
         {
@@ -591,7 +591,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextBeamForm2DevicePropsID_PropertyID
         {
-            get { return (uint)65774; }
+            get { return 65774; }
         }
 
         // NextGPIOPinID
@@ -602,19 +602,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextGPIOPinID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextGPIOPinID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextGPIOPinID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextGPIOPinID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextGPIOPinID_ReadOnly
         {
@@ -622,7 +622,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextGPIOPinID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextGPIOPinID_Description
         {
@@ -630,7 +630,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextGPIOPinID_PropertyID
         {
-            get { return (uint)65775; }
+            get { return 65775; }
         }
 
         // NextDevicePoolResourceID
@@ -641,19 +641,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextDevicePoolResourceID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextDevicePoolResourceID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextDevicePoolResourceID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextDevicePoolResourceID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextDevicePoolResourceID_ReadOnly
         {
@@ -661,7 +661,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextDevicePoolResourceID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextDevicePoolResourceID_Description
         {
@@ -669,7 +669,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextDevicePoolResourceID_PropertyID
         {
-            get { return (uint)65776; }
+            get { return 65776; }
         }
 
         // NextSystemPoolResourceID
@@ -682,19 +682,19 @@ namespace DmsProtocol_V1
         {
             // Min and Default are both 1 here, unlike most counters. Zero is outside the allowed
             // range, so a range check rejects it.
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public uint NextSystemPoolResourceID_Default
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public uint NextSystemPoolResourceID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextSystemPoolResourceID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextSystemPoolResourceID_ReadOnly
         {
@@ -702,7 +702,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextSystemPoolResourceID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextSystemPoolResourceID_Description
         {
@@ -712,7 +712,7 @@ namespace DmsProtocol_V1
         {
             // This ID and the ones after it are not consecutive with the earlier run. Pick new IDs
             // by checking every PropertyID here rather than by adding one to the last.
-            get { return (uint)65994; }
+            get { return 65994; }
         }
 
         // NextUserDefinedProjectPropID
@@ -724,19 +724,19 @@ namespace DmsProtocol_V1
         static public uint NextUserDefinedProjectPropID_Min
         {
             // As with the system pool counter, 0 is out of range and the first ID handed out is 1.
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public uint NextUserDefinedProjectPropID_Default
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public uint NextUserDefinedProjectPropID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextUserDefinedProjectPropID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextUserDefinedProjectPropID_ReadOnly
         {
@@ -744,7 +744,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextUserDefinedProjectPropID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextUserDefinedProjectPropID_Description
         {
@@ -752,7 +752,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextUserDefinedProjectPropID_PropertyID
         {
-            get { return (uint)66055; }
+            get { return 66055; }
         }
 
         // NextProjectNoteID
@@ -764,19 +764,19 @@ namespace DmsProtocol_V1
         static public uint NextProjectNoteID_Min
         {
             // Same rule: project note IDs start at 1 and 0 fails the range check.
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public uint NextProjectNoteID_Default
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public uint NextProjectNoteID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextProjectNoteID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextProjectNoteID_ReadOnly
         {
@@ -784,7 +784,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextProjectNoteID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextProjectNoteID_Description
         {
@@ -792,7 +792,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextProjectNoteID_PropertyID
         {
-            get { return (uint)66056; }
+            get { return 66056; }
         }
 
         // NextCardID
@@ -805,19 +805,19 @@ namespace DmsProtocol_V1
         {
             // Min is 0 but Default is 1. A fresh project starts at 1, yet a stored 0 still passes
             // validation.
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextCardID_Default
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public uint NextCardID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextCardID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextCardID_ReadOnly
         {
@@ -825,7 +825,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextCardID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextCardID_Description
         {
@@ -833,7 +833,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextCardID_PropertyID
         {
-            get { return (uint)66057; }
+            get { return 66057; }
         }
 
         // NextOutputRefCustomTrackerID
@@ -844,19 +844,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextOutputRefCustomTrackerID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextOutputRefCustomTrackerID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextOutputRefCustomTrackerID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextOutputRefCustomTrackerID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextOutputRefCustomTrackerID_ReadOnly
         {
@@ -864,7 +864,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextOutputRefCustomTrackerID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextOutputRefCustomTrackerID_Description
         {
@@ -872,7 +872,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextOutputRefCustomTrackerID_PropertyID
         {
-            get { return (uint)66083; }
+            get { return 66083; }
         }
 
         // LocateTimeout
@@ -881,25 +881,25 @@ namespace DmsProtocol_V1
         {
             // The allowed range is 1..60 with default 30, so a zero timeout is rejected. The unit
             // is not given here.
-            get { return (uint)60; }
+            get { return 60; }
         }
         static public uint LocateTimeout_Min
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public uint LocateTimeout_Default
         {
             // Default 30 lies inside 1..60. Keep it inside if either bound changes, or filling in
             // defaults would produce a value that fails validation.
-            get { return (uint)30; }
+            get { return 30; }
         }
         static public uint LocateTimeout_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte LocateTimeout_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool LocateTimeout_ReadOnly
         {
@@ -907,7 +907,7 @@ namespace DmsProtocol_V1
         }
         static public uint LocateTimeout_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string LocateTimeout_Description
         {
@@ -915,7 +915,7 @@ namespace DmsProtocol_V1
         }
         static public uint LocateTimeout_PropertyID
         {
-            get { return (uint)66289; }
+            get { return 66289; }
         }
 
         // NextCTBeamForm2DevicePropsID
@@ -926,19 +926,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextCTBeamForm2DevicePropsID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextCTBeamForm2DevicePropsID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextCTBeamForm2DevicePropsID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextCTBeamForm2DevicePropsID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextCTBeamForm2DevicePropsID_ReadOnly
         {
@@ -946,7 +946,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextCTBeamForm2DevicePropsID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextCTBeamForm2DevicePropsID_Description
         {
@@ -956,7 +956,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextCTBeamForm2DevicePropsID_PropertyID
         {
-            get { return (uint)66297; }
+            get { return 66297; }
         }
 
         // NextCTDanteBeamForm2DevicePropsID
@@ -967,19 +967,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextCTDanteBeamForm2DevicePropsID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextCTDanteBeamForm2DevicePropsID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextCTDanteBeamForm2DevicePropsID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextCTDanteBeamForm2DevicePropsID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextCTDanteBeamForm2DevicePropsID_ReadOnly
         {
@@ -987,7 +987,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextCTDanteBeamForm2DevicePropsID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextCTDanteBeamForm2DevicePropsID_Description
         {
@@ -995,7 +995,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextCTDanteBeamForm2DevicePropsID_PropertyID
         {
-            get { return (uint)66307; }
+            get { return 66307; }
         }
 
         // NextBluetoothDevicePropsID
@@ -1006,19 +1006,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextBluetoothDevicePropsID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextBluetoothDevicePropsID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextBluetoothDevicePropsID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextBluetoothDevicePropsID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextBluetoothDevicePropsID_ReadOnly
         {
@@ -1026,7 +1026,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextBluetoothDevicePropsID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextBluetoothDevicePropsID_Description
         {
@@ -1036,7 +1036,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextBluetoothDevicePropsID_PropertyID
         {
-            get { return (uint)66308; }
+            get { return 66308; }
         }
 
         // NextCameraID
@@ -1047,19 +1047,19 @@ namespace DmsProtocol_V1
         }
         static public uint NextCameraID_Min
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextCameraID_Default
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public uint NextCameraID_Increment
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         static public byte NextCameraID_Precision
         {
-            get { return (byte)1; }
+            get { return 1; }
         }
         static public bool NextCameraID_ReadOnly
         {
@@ -1067,7 +1067,7 @@ namespace DmsProtocol_V1
         }
         static public uint NextCameraID_ArrayCount
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         static public string NextCameraID_Description
         {
@@ -1077,7 +1077,7 @@ namespace DmsProtocol_V1
         {
             // This is the highest PropertyID in the class. A new setting added after it must still
             // use an unused number.
-            get { return (uint)66392; }
+            get { return 66392; }
         }
 
     }

@@ -54,7 +54,7 @@ namespace DmsProtocol_V1
                     OperationMode = System.BitConverter.ToUInt64(payload.Payload, (int)arrIndex);
                     arrIndex += 8;
                     // A single byte; the postfix ++ moves the cursor past it.
-                    AuditRan = (byte)payload.Payload[arrIndex++];
+                    AuditRan = payload.Payload[arrIndex++];
                     // Each text field is a nested payload decoded as UTF-8. ByteArrayToPayload
                     // moves arrIndex past the whole nested block.
                     C1Packet.SPayload newDatePayload = C1Packet.ByteArrayToPayload(payload.Payload, ref arrIndex);
@@ -633,7 +633,7 @@ namespace DmsProtocol_V1
         private static void CheckElementCount(UInt32 count, byte[] data, UInt32 arrIndex)
         {
             // Every element occupies at least one byte of the remaining payload.
-            if ((long)count > (long)data.Length - arrIndex)
+            if (count > data.Length - arrIndex)
             {
                 throw new FormatException("Element count exceeds the remaining payload length.");
             }

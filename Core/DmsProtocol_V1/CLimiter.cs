@@ -624,11 +624,11 @@ namespace DmsProtocol_V1
                 uint offset = 0;
                 // Fixed part: 4 + 1 + 16 + 1 = 22 bytes. With a 30-byte location payload, for
                 // example, the total is 52 bytes.
-                uint length = (uint)(sizeof(uint) +
+                uint length = sizeof(uint) +
                     sizeof(byte) +
                     sizeof(decimal) +
                     sizeof(byte) +
-                    p.Header.PayloadLength);
+                    p.Header.PayloadLength;
 
                 payload.Payload = new byte[length];
 

@@ -384,7 +384,7 @@ namespace DmsProtocol_V1
 
                     //IDNode Payload
                     var temp_IDNodeCount = (System.BitConverter.ToUInt32(payload.Payload, (int)temp_index));
-                    temp_index += (UInt32)(4);
+                    temp_index += 4;
                     //every IDNode takes at least one byte of the remaining payload
                     if (temp_IDNodeCount > (UInt32)payload.Payload.Length - temp_index)
                     {

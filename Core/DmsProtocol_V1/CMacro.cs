@@ -135,7 +135,7 @@ namespace DmsProtocol_V1
                 {
                     var tmpValue = value;
                     if (IsValidName(tmpValue))
-                        _Macro.Name = (string)tmpValue;
+                        _Macro.Name = tmpValue;
                 }
 
                 if (_SendNotification)
@@ -166,7 +166,7 @@ namespace DmsProtocol_V1
                         tmpValue = 0;
 
                     if (IsValidID(tmpValue))
-                        _Macro.ID = (uint)tmpValue;
+                        _Macro.ID = tmpValue;
                 }
 
                 if (_SendNotification)
@@ -193,7 +193,7 @@ namespace DmsProtocol_V1
                         tmpValue = 0;
 
                     if (IsValidSubroomID(tmpValue))
-                        _Macro.SubroomID = (uint)tmpValue;
+                        _Macro.SubroomID = tmpValue;
                 }
 
                 if (_SendNotification)
@@ -217,7 +217,7 @@ namespace DmsProtocol_V1
                     // An empty description is rejected (the minimum length is 1), so assigning ""
                     // keeps the previous text. This includes the "" assigned by SetDefaultValues.
                     if (IsValidDescription(tmpValue))
-                        _Macro.Description = (string)tmpValue;
+                        _Macro.Description = tmpValue;
                 }
 
                 if (_SendNotification)
@@ -482,7 +482,7 @@ namespace DmsProtocol_V1
                     // The old command array is replaced even if an element fails later. A break
                     // therefore leaves null entries after the failing index.
                     _BinaryCommands = new CCommand[_BinaryCommandsCount];
-                    for (int i = 0; i < (long)_BinaryCommandsCount; i++)
+                    for (int i = 0; i < _BinaryCommandsCount; i++)
                     {
                         C1Packet.SPayload binaryCommands_ValPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref _curInt);
                         BinaryCommands[i] = new CCommand();
@@ -507,7 +507,7 @@ namespace DmsProtocol_V1
                     _CommandStringsCount = commandStringsCount;
 
                     _CommandStrings = new CCommandString[_CommandStringsCount];
-                    for (int i = 0; i < (long)_CommandStringsCount; i++)
+                    for (int i = 0; i < _CommandStringsCount; i++)
                     {
                         C1Packet.SPayload commandStrings_ValPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref _curInt);
                         CommandStrings[i] = new CCommandString();

@@ -382,7 +382,7 @@ namespace DmsProtocol_V1
             // Accepts 0 to 5000 inclusive. The property setter clamps to this same range before
             // calling here.
             if ((delaytime < 0.000M)||(delaytime > 5000.000M)) validData &= false;
-            else if(((int)(delaytime) % 1 != 0) && (((decimal)(int)delaytime) != 5000.000M)) validData &= false;
+            else if(((int)(delaytime) % 1 != 0) && ((int)delaytime != 5000.000M)) validData &= false;
             return validData;
         }
         protected Boolean IsValidSuccessStatus(Boolean successstatus)

@@ -350,7 +350,7 @@ namespace DmsProtocol_V1 {
             packet.Payload.Payload[packetindex++] = _ManualCameraCmd.CameraControlEnum;
             packet.Payload.Payload[packetindex++] = _ManualCameraCmd.Number;
             C1Packet.PayloadToByteArray(stringpayload0).CopyTo(packet.Payload.Payload, packetindex);
-            packetindex += (uint)stringpayload0.Header.PayloadLength;
+            packetindex += stringpayload0.Header.PayloadLength;
             // BitConverter writes a bool as 1 byte and a uint as 4 bytes in the machine's byte
             // order. SetPacketData reads them back with the same converter.
             BitConverter.GetBytes(_ManualCameraCmd.SuccessStatus).CopyTo(packet.Payload.Payload, packetindex);
@@ -358,9 +358,9 @@ namespace DmsProtocol_V1 {
             BitConverter.GetBytes(_ManualCameraCmd.ID).CopyTo(packet.Payload.Payload, packetindex);
             packetindex += 4;
             C1Packet.PayloadToByteArray(stringpayload2).CopyTo(packet.Payload.Payload, packetindex);
-            packetindex += (uint)stringpayload2.Header.PayloadLength;
+            packetindex += stringpayload2.Header.PayloadLength;
             C1Packet.PayloadToByteArray(locationidpayload7).CopyTo(packet.Payload.Payload, packetindex);
-            packetindex += (uint)locationidpayload7.Header.PayloadLength;
+            packetindex += locationidpayload7.Header.PayloadLength;
 
             C1Packet.CalculatePacketLength(ref packet);
 
@@ -441,7 +441,7 @@ namespace DmsProtocol_V1 {
                     thisnode.SetAttributeValue(att.Name, att.Value);
                 }
                 bool success7;
-                success7 = LocationID.ToXml(ref thisnode, "LocationID", (uint)0);
+                success7 = LocationID.ToXml(ref thisnode, "LocationID", 0);
                 // Returning here happens before thisnode is attached, so rootNode stays unchanged
                 // when LocationID fails.
                 if (success7 == false)
@@ -567,7 +567,7 @@ namespace DmsProtocol_V1 {
             {
                 retval = false;
             }
-            else if (((cameracontrolenum % 1 != 0) && cameracontrolenum != (byte)255))
+            else if (((cameracontrolenum % 1 != 0) && cameracontrolenum != 255))
             {
                 retval = false;
             }
@@ -581,7 +581,7 @@ namespace DmsProtocol_V1 {
             {
                 retval = false;
             }
-            else if (((number % 1 != 0) && number != (byte)255))
+            else if (((number % 1 != 0) && number != 255))
             {
                 retval = false;
             }
@@ -614,7 +614,7 @@ namespace DmsProtocol_V1 {
             {
                 retval = false;
             }
-            else if (((id % 1 != 0) && id != (uint)4294967295))
+            else if (((id % 1 != 0) && id != 4294967295))
             {
                 retval = false;
             }

@@ -428,7 +428,7 @@ namespace DmsProtocol_V1
         public virtual void SetDefaultValues()
         {
             SuccessStatus = false;
-            ID = (UInt32)0;
+            ID = 0;
             Query = false;
             // UseAttenuation and UseMute default to true, while the other flags default to false.
             UseAttenuation = true;
@@ -436,11 +436,11 @@ namespace DmsProtocol_V1
             UseMute = true;
             InputGroupName = "";
             OutputGroupName = "";
-            InputGroupID = (UInt32)0;
-            InputGroupType = (UInt32)0;
-            OutputGroupID = (UInt32)0;
-            OutputGroupType = (UInt32)0;
-            MatrixCmdType = (byte)0;
+            InputGroupID = 0;
+            InputGroupType = 0;
+            OutputGroupID = 0;
+            OutputGroupType = 0;
+            MatrixCmdType = 0;
 
             // Crosspoint.ID is set to 1 after its own defaults. A default command therefore does
             // not carry a default crosspoint, and Equals against a plain new CCrosspoint-based
@@ -524,7 +524,7 @@ namespace DmsProtocol_V1
         }
 
         // IRCommand methods
-        public Constants.EPayloadType PayloadType { get { return (Constants.EPayloadType)Constants.EPayloadType.MatrixCmd; } }
+        public Constants.EPayloadType PayloadType { get { return Constants.EPayloadType.MatrixCmd; } }
 
         public virtual C1Packet.SPacket GetPacketData()
         {

@@ -193,23 +193,23 @@ namespace DmsProtocol_V1 {
         #region Static_Properties
         public static uint ID_Max 
         { 
-            get { return (uint)4294967295; } 
+            get { return 4294967295; } 
         }
         public static uint ID_Min 
         { 
-            get { return (uint)0; } 
+            get { return 0; } 
         }
         public static uint ID_Default 
         { 
-            get { return (uint)0; } 
+            get { return 0; } 
         }
         public static uint ID_Increment 
         { 
-            get { return (uint)1; } 
+            get { return 1; } 
         }
         public static byte ID_Precision 
         { 
-            get { return (byte)1; } 
+            get { return 1; } 
         }
         public static bool ID_ReadOnly 
         { 
@@ -217,7 +217,7 @@ namespace DmsProtocol_V1 {
         }
         public static uint ID_ArrayCount 
         { 
-            get { return (uint)0; } 
+            get { return 0; } 
         }
         public static string ID_Description 
         { 
@@ -225,27 +225,27 @@ namespace DmsProtocol_V1 {
         }
         public static uint ID_PropertyID 
         { 
-            get { return (uint)154; } 
+            get { return 154; } 
         }
         public static byte Enable_Max 
         { 
-            get { return (byte)2; } 
+            get { return 2; } 
         }
         public static byte Enable_Min 
         { 
-            get { return (byte)0; } 
+            get { return 0; } 
         }
         public static byte Enable_Default 
         { 
-            get { return (byte)0; } 
+            get { return 0; } 
         }
         public static byte Enable_Increment 
         { 
-            get { return (byte)1; } 
+            get { return 1; } 
         }
         public static byte Enable_Precision 
         { 
-            get { return (byte)1; } 
+            get { return 1; } 
         }
         public static bool Enable_ReadOnly 
         { 
@@ -253,7 +253,7 @@ namespace DmsProtocol_V1 {
         }
         public static uint Enable_ArrayCount 
         { 
-            get { return (uint)0; } 
+            get { return 0; } 
         }
         public static string Enable_Description 
         { 
@@ -262,19 +262,19 @@ namespace DmsProtocol_V1 {
         public static uint EnablePropertyID { get { return Enable_PropertyID; } }
         public static uint Enable_PropertyID 
         { 
-            get { return (uint)178; } 
+            get { return 178; } 
         }
         public static decimal DelayTiming_Max 
         { 
-            get { return (decimal)10000; } 
+            get { return 10000; } 
         }
         public static decimal DelayTiming_Min 
         { 
-            get { return (decimal)0; } 
+            get { return 0; } 
         }
         public static decimal DelayTiming_Default 
         { 
-            get { return (decimal)0; } 
+            get { return 0; } 
         }
         public static decimal DelayTiming_Increment 
         { 
@@ -282,7 +282,7 @@ namespace DmsProtocol_V1 {
         }
         public static byte DelayTiming_Precision 
         { 
-            get { return (byte)1; } 
+            get { return 1; } 
         }
         public static bool DelayTiming_ReadOnly 
         { 
@@ -290,7 +290,7 @@ namespace DmsProtocol_V1 {
         }
         public static uint DelayTiming_ArrayCount 
         { 
-            get { return (uint)0; } 
+            get { return 0; } 
         }
         public static string DelayTiming_Description 
         { 
@@ -298,7 +298,7 @@ namespace DmsProtocol_V1 {
         }
         public static uint DelayTiming_PropertyID 
         { 
-            get { return (uint)66302; } 
+            get { return 66302; } 
         }
         public static uint DelayTimePropertyID { get { return DelayTiming_PropertyID; } }
         #endregion

@@ -78,7 +78,7 @@ namespace DmsProtocol_V1
             // still raised whether the value changed, was rejected or was equal.
             set { if (value != _MixerBlock.ChannelName)
                 {
-                    string tmp = (string)value;
+                    string tmp = value;
                     if (IsValidChannelName(tmp))
                     {
                         _MixerBlock.ChannelName = tmp;
@@ -94,11 +94,11 @@ namespace DmsProtocol_V1
             get { return _MixerBlock.ModelID;}
             set { if (value != _MixerBlock.ModelID)
                 {
-                    uint tmp = (uint)value;
+                    uint tmp = value;
                     // Values above 4000000000 are clamped to 4000000000 before validation, so
                     // 4100000000 is stored as 4000000000 rather than rejected.
-                    if (tmp > 4000000000) tmp = (uint)4000000000;
-                    if (tmp < (uint)0) tmp = (uint)0;
+                    if (tmp > 4000000000) tmp = 4000000000;
+                    if (tmp < 0) tmp = 0;
 
                     if (IsValidModelID(tmp))
                     {
@@ -134,11 +134,11 @@ namespace DmsProtocol_V1
             get { return _MixerBlock.ID;}
             set { if (value != _MixerBlock.ID)
                 {
-                    uint tmp = (uint)value;
+                    uint tmp = value;
                     // The upper bound equals uint.MaxValue, so every uint passes through
                     // unchanged.
-                    if (tmp > 4294967295) tmp = (uint)4294967295;
-                    if (tmp < (uint)0) tmp = (uint)0;
+                    if (tmp > 4294967295) tmp = 4294967295;
+                    if (tmp < 0) tmp = 0;
 
                     if (IsValidID(tmp))
                     {
@@ -196,7 +196,7 @@ namespace DmsProtocol_V1
         public CLocationID LocationID
         {
             get { return _LocationID; }
-            set { _LocationID = (CLocationID)value; }
+            set { _LocationID = value; }
         }
         #endregion Property Definitions
 
@@ -401,7 +401,7 @@ namespace DmsProtocol_V1
                 CIDNode[] tmp = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; ++i)
                 {
-                    tmp[i] = (CIDNode)nodes[i];
+                    tmp[i] = nodes[i];
                 }
                 tmp[(tmp.Length - 1)] = thisnode;
 

@@ -649,7 +649,7 @@ namespace DmsProtocol_V1
                 nodesArray[nodesArray.Length - 1] = node;
                 // TotalSize is computed from the payload after IDNode is set, so it covers the new
                 // node list.
-                LocationID.VersionNumber = (byte)1;
+                LocationID.VersionNumber = 1;
                 LocationID.IDNode = nodesArray;
                 PelreTix.C1Packet.SPayload tempPayload;
                 LocationID.GetPayloadData(out tempPayload);

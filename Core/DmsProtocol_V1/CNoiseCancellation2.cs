@@ -215,7 +215,7 @@ namespace DmsProtocol_V1
                 // Byte layout is 4 bytes ID, 1 byte Enable, 1 byte NoiseCancellationLevel, then
                 // the serialized LocationID. The sizes are listed in a different order but sum the
                 // same: with a 20-byte LocationID payload the buffer is 26 bytes.
-                UInt32 PayloadSize = (UInt32)(1 + 1 + 4 + locationidpayload.Header.PayloadLength);
+                UInt32 PayloadSize = 1 + 1 + 4 + locationidpayload.Header.PayloadLength;
                 payload.Payload = new byte[PayloadSize];
                 //ID
                 (BitConverter.GetBytes(_NoiseCancellation2.ID)).CopyTo(payload.Payload, PayloadOffset);

@@ -684,7 +684,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (decimal)0.000M;
+                return 0.000M;
             }
         }
 
@@ -692,7 +692,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (decimal)-100000.000M;
+                return -100000.000M;
             }
         }
 
@@ -700,7 +700,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (decimal)0.000M;
+                return 0.000M;
             }
         }
 
@@ -708,7 +708,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (decimal)0.500M;
+                return 0.500M;
             }
         }
 

@@ -565,9 +565,9 @@ namespace DmsProtocol_V1
 			// Checks in thousandths of a hertz: 20 Hz to 20 kHz, in steps of 0.01 Hz. For example,
 			// 1000.015 becomes 1000015, which is not a multiple of 10, so it is rejected.
 			// Convert.ToInt64 rounds to even before the check.
-			if (Convert.ToInt64(frequency * (decimal)1000) < Convert.ToInt64(20000m) || Convert.ToInt64(frequency * (decimal)1000) > Convert.ToInt64(20000000m))
+			if (Convert.ToInt64(frequency * 1000) < Convert.ToInt64(20000m) || Convert.ToInt64(frequency * 1000) > Convert.ToInt64(20000000m))
 				success = false;
-			else if (Convert.ToInt64(frequency * (decimal)1000) % Convert.ToInt64(10m) != 0 && frequency != 20000m)
+			else if (Convert.ToInt64(frequency * 1000) % Convert.ToInt64(10m) != 0 && frequency != 20000m)
 				success = false;
 			
 			return success;
@@ -579,9 +579,9 @@ namespace DmsProtocol_V1
 			
 			// Checks in thousandths: 0.05 to 5. Convert.ToInt64 has already rounded to a whole
 			// number, so the modulo by 1 passes any value in that range.
-			if (Convert.ToInt64(bandwidth * (decimal)1000) < Convert.ToInt64(50m) || Convert.ToInt64(bandwidth * (decimal)1000) > Convert.ToInt64(5000m))
+			if (Convert.ToInt64(bandwidth * 1000) < Convert.ToInt64(50m) || Convert.ToInt64(bandwidth * 1000) > Convert.ToInt64(5000m))
 				success = false;
-			else if (Convert.ToInt64(bandwidth * (decimal)1000) % Convert.ToInt64(1m) != 0 && bandwidth != 5m)
+			else if (Convert.ToInt64(bandwidth * 1000) % Convert.ToInt64(1m) != 0 && bandwidth != 5m)
 				success = false;
 			
 			return success;

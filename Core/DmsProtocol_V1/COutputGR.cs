@@ -2099,9 +2099,9 @@ namespace DmsProtocol_V1
            // Filters must exist before AllowSendingCommands and GroupName are assigned below,
            // because their setters loop over it. It holds the same CFilter instances as the array.
            Filters = new ObservableCollection<CFilter>();
-           for (int i = 0; i < ((COutputGR) this).Filter.Length; i++)
+           for (int i = 0; i < this.Filter.Length; i++)
            {
-               Filters.Add(((COutputGR) this).Filter[i]);
+               Filters.Add(this.Filter[i]);
 
             }
            // Subscribing the object to its own change event is what turns property changes into
@@ -2112,25 +2112,25 @@ namespace DmsProtocol_V1
            // Meters start at -99 as the no-signal level. MeterManager is still null here unless a
            // command consumer is already set, and the CommandConsumer setter fills in
            // MeterConsumer later.
-           PreGainMeter = new CMeter(((COutputGR)this).LocationID, EMeterType.PreGain, MeterManager)
+           PreGainMeter = new CMeter(this.LocationID, EMeterType.PreGain, MeterManager)
            {
                Level = -99M
            };
 
             PreGainMeter.PropertyChanged += PreGainMeter_PropertyChanged;
-            PostGainMeter = new CMeter(((COutputGR)this).LocationID, EMeterType.PostGain, MeterManager)
+            PostGainMeter = new CMeter(this.LocationID, EMeterType.PostGain, MeterManager)
             {
                 Level = -99M
             };
 
             PostGainMeter.PropertyChanged += PostGainMeter_PropertyChanged;
-            PostProcessMeter = new CMeter(((COutputGR)this).LocationID, EMeterType.PostProcess, MeterManager)
+            PostProcessMeter = new CMeter(this.LocationID, EMeterType.PostProcess, MeterManager)
             {
                 Level = -99M
             };
 
             PostProcessMeter.PropertyChanged += PostProcessMeter_PropertyChanged;
-            AudioPresence = new CAudioPresence(((COutputGR)this).LocationID, MeterManager)
+            AudioPresence = new CAudioPresence(this.LocationID, MeterManager)
             {
                 PresenceValue = 0
             };
@@ -2587,7 +2587,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Meter types other than the three listed are ignored.
-            switch ((EMeterType)meter.MeterType)
+            switch (meter.MeterType)
             {
                 case EMeterType.PreGain:
                     PreGainMeter.Level = meter.Level;

@@ -232,7 +232,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static UInt32 ID_Max { get { return UInt32.MaxValue; } }
         public static UInt32 ID_Min { get { return 0; } }
-        public static UInt32 ID_Default { get { return (UInt32)0; } }
+        public static UInt32 ID_Default { get { return 0; } }
         public static UInt32 ID_Increment { get { return 1; } }
         public static byte ID_Precision { get { return 1; } }
         public static Boolean ID_ReadOnly { get { return false; } }
@@ -242,7 +242,7 @@ namespace DmsProtocol_V1
 
         public static UInt32 OutputRefID_Max { get { return UInt32.MaxValue; } }
         public static UInt32 OutputRefID_Min { get { return 0; } }
-        public static UInt32 OutputRefID_Default { get { return (UInt32)0; } }
+        public static UInt32 OutputRefID_Default { get { return 0; } }
         public static UInt32 OutputRefID_Increment { get { return 1; } }
         public static byte OutputRefID_Precision { get { return 1; } }
         public static Boolean OutputRefID_ReadOnly { get { return false; } }
@@ -271,8 +271,8 @@ namespace DmsProtocol_V1
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            ID = (UInt32)0;
-            OutputRefID = (UInt32)0;
+            ID = 0;
+            OutputRefID = 0;
             Name = "";
 
             LocationID.SetDefaultValues();
@@ -367,7 +367,7 @@ namespace DmsProtocol_V1
                 for (int i = 0; i < _ExclusionOutputRefCpts.Length; ++i)
                 {
                     _ExclusionOutputRefCpts[i].GetPayloadData(out arrayPayloadExclusionOutputRefCpts[i]);
-                    arrayPayloadSizeExclusionOutputRefCpts += (UInt32)(arrayPayloadExclusionOutputRefCpts[i].Header.PayloadLength);
+                    arrayPayloadSizeExclusionOutputRefCpts += arrayPayloadExclusionOutputRefCpts[i].Header.PayloadLength;
                 }
 
                 UInt32 arrayPayloadSizeMicRefOutputRefCpts = 0;
@@ -375,7 +375,7 @@ namespace DmsProtocol_V1
                 for (int i = 0; i < _MicRefOutputRefCpts.Length; ++i)
                 {
                     _MicRefOutputRefCpts[i].GetPayloadData(out arrayPayloadMicRefOutputRefCpts[i]);
-                    arrayPayloadSizeMicRefOutputRefCpts += (UInt32)(arrayPayloadMicRefOutputRefCpts[i].Header.PayloadLength);
+                    arrayPayloadSizeMicRefOutputRefCpts += arrayPayloadMicRefOutputRefCpts[i].Header.PayloadLength;
                 }
 
                 UInt32 dataIndex = 0;

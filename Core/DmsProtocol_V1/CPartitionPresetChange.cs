@@ -481,37 +481,37 @@ namespace DmsProtocol_V1{
             System.UInt32 writeIndex = 0;
             // The fixed-size fields add 1 (status) + 2 + 2 + 2 (the three IDs) + 1 (active), which
             // is 8 bytes. The rest of the length comes from the four string sub-payloads.
-            System.UInt32 vPayloadLength = (System.UInt32)(1); //sizeof(SPartitionPresetChange.SuccessStatus);
-            vPayloadLength += (System.UInt32)messagePayload.Header.PayloadLength;
-            vPayloadLength += (System.UInt32)partitionNamePayload.Header.PayloadLength;
-            vPayloadLength += (System.UInt32)(2); //sizeof(SPartitionPresetChange.PartitionID);
-            vPayloadLength += (System.UInt32)presetNamePayload.Header.PayloadLength;
-            vPayloadLength += (System.UInt32)(2); //sizeof(SPartitionPresetChange.PresetID);
-            vPayloadLength += (System.UInt32)roomNamePayload.Header.PayloadLength;
-            vPayloadLength += (System.UInt32)(2); //sizeof(SPartitionPresetChange.RoomID);
-            vPayloadLength += (System.UInt32)(1); //sizeof(SPartitionPresetChange.PartitionActive);
+            System.UInt32 vPayloadLength = 1; //sizeof(SPartitionPresetChange.SuccessStatus);
+            vPayloadLength += messagePayload.Header.PayloadLength;
+            vPayloadLength += partitionNamePayload.Header.PayloadLength;
+            vPayloadLength += 2; //sizeof(SPartitionPresetChange.PartitionID);
+            vPayloadLength += presetNamePayload.Header.PayloadLength;
+            vPayloadLength += 2; //sizeof(SPartitionPresetChange.PresetID);
+            vPayloadLength += roomNamePayload.Header.PayloadLength;
+            vPayloadLength += 2; //sizeof(SPartitionPresetChange.RoomID);
+            vPayloadLength += 1; //sizeof(SPartitionPresetChange.PartitionActive);
             vPacket.Payload.Payload = new byte[vPayloadLength];
             // BitConverter writes one byte for a bool, and two bytes in the machine's byte order
             // for each UInt16. The reader uses BitConverter too, so both ends must share that byte
             // order.
             System.BitConverter.GetBytes(_PartitionPresetChange.SuccessStatus).CopyTo(vPacket.Payload.Payload, (int)writeIndex);
-            writeIndex += (System.UInt32)(1); //PartitionPresetChange.SuccessStatus;
+            writeIndex += 1; //PartitionPresetChange.SuccessStatus;
             C1Packet.PayloadToByteArray(messagePayload).CopyTo(vPacket.Payload.Payload, (int)writeIndex);
-            writeIndex += (System.UInt32)messagePayload.Header.PayloadLength;
+            writeIndex += messagePayload.Header.PayloadLength;
             C1Packet.PayloadToByteArray(partitionNamePayload).CopyTo(vPacket.Payload.Payload, (int)writeIndex);
-            writeIndex += (System.UInt32)partitionNamePayload.Header.PayloadLength;
+            writeIndex += partitionNamePayload.Header.PayloadLength;
             System.BitConverter.GetBytes(_PartitionPresetChange.PartitionID).CopyTo(vPacket.Payload.Payload, (int)writeIndex);
-            writeIndex += (System.UInt32)2; //System.UInt16 bytes length;
+            writeIndex += 2; //System.UInt16 bytes length;
             C1Packet.PayloadToByteArray(presetNamePayload).CopyTo(vPacket.Payload.Payload, (int)writeIndex);
-            writeIndex += (System.UInt32)presetNamePayload.Header.PayloadLength;
+            writeIndex += presetNamePayload.Header.PayloadLength;
             System.BitConverter.GetBytes(_PartitionPresetChange.PresetID).CopyTo(vPacket.Payload.Payload, (int)writeIndex);
-            writeIndex += (System.UInt32)2; //System.UInt16 bytes length;
+            writeIndex += 2; //System.UInt16 bytes length;
             C1Packet.PayloadToByteArray(roomNamePayload).CopyTo(vPacket.Payload.Payload, (int)writeIndex);
-            writeIndex += (System.UInt32)roomNamePayload.Header.PayloadLength;
+            writeIndex += roomNamePayload.Header.PayloadLength;
             System.BitConverter.GetBytes(_PartitionPresetChange.RoomID).CopyTo(vPacket.Payload.Payload, (int)writeIndex);
-            writeIndex += (System.UInt32)2; //System.UInt16 bytes length;
+            writeIndex += 2; //System.UInt16 bytes length;
             vPacket.Payload.Payload[(int)writeIndex] = _PartitionPresetChange.PartitionActive;
-            writeIndex += (System.UInt32)1; //byte length;
+            writeIndex += 1; //byte length;
             // The outer packet length is worked out only after the payload buffer is complete, so
             // this call must stay last.
             C1Packet.CalculatePacketLength(ref vPacket);
@@ -560,8 +560,8 @@ namespace DmsProtocol_V1{
                     RoomID = System.BitConverter.ToUInt16(packet.Payload.Payload, (int)readIndex);
                     readIndex += 2;
                     // The setter clamps any nonzero byte above 1 down to 1.
-                    PartitionActive = (byte)packet.Payload.Payload[(int)readIndex];
-                    readIndex += (System.UInt32)1; //byte length;
+                    PartitionActive = packet.Payload.Payload[(int)readIndex];
+                    readIndex += 1; //byte length;
                 }
                 catch
                 {

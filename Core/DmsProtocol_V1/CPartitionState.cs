@@ -80,7 +80,7 @@ namespace DmsProtocol_V1
                 // An unchanged value is not stored again, but the notification below still fires.
                 if (value != _PartitionState.Name)
                 {
-                    string newValue = (string)(value);
+                    string newValue = value;
                     
                     // A null name or one longer than 256 characters is ignored without error, and
                     // the old value stays.
@@ -110,7 +110,7 @@ namespace DmsProtocol_V1
             {           
                 if (value != _PartitionState.ID)
                 {
-                    UInt32 newValue = (UInt32)(value);
+                    UInt32 newValue = value;
                     
                     // Out-of-range values are clamped to the bounds rather than rejected.
                     if (newValue > ID_Max)
@@ -147,7 +147,7 @@ namespace DmsProtocol_V1
             {           
                 if (value != _PartitionState.CurrentState)
                 {
-                    UInt32 newValue = (UInt32)(value);
+                    UInt32 newValue = value;
                     
                     if (newValue > CurrentState_Max)
                     {
@@ -183,7 +183,7 @@ namespace DmsProtocol_V1
             {           
                 if (value != _PartitionState.LastAudioConfigID)
                 {
-                    UInt32 newValue = (UInt32)(value);
+                    UInt32 newValue = value;
                     
                     if (newValue > LastAudioConfigID_Max)
                     {
@@ -219,7 +219,7 @@ namespace DmsProtocol_V1
             {           
                 if (value != _PartitionState.LastAudioConfigName)
                 {
-                    string newValue = (string)(value);
+                    string newValue = value;
                     
                     // The same rule as Name applies: null or longer than 256 characters is ignored
                     // and the old value kept.
@@ -244,7 +244,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 256;
+                return 256;
             }
         }
         
@@ -252,7 +252,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
 
@@ -268,7 +268,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 1;
+                return 1;
             }
         }
         
@@ -276,7 +276,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (Byte) 1;
+                return 1;
             }
         }
         
@@ -292,7 +292,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
         
@@ -308,7 +308,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
         
@@ -316,7 +316,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) UInt32.MaxValue;
+                return UInt32.MaxValue;
             }
         }
         
@@ -324,7 +324,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
 
@@ -332,7 +332,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
         
@@ -340,7 +340,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 1;
+                return 1;
             }
         }
         
@@ -348,7 +348,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (Byte) 1;
+                return 1;
             }
         }
         
@@ -364,7 +364,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
         
@@ -380,7 +380,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 154;
+                return 154;
             }
         }
         
@@ -388,7 +388,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) UInt32.MaxValue;
+                return UInt32.MaxValue;
             }
         }
         
@@ -396,7 +396,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
 
@@ -404,7 +404,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
         
@@ -412,7 +412,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 1;
+                return 1;
             }
         }
         
@@ -420,7 +420,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (Byte) 1;
+                return 1;
             }
         }
         
@@ -436,7 +436,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
         
@@ -452,7 +452,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 200;
+                return 200;
             }
         }
         
@@ -460,7 +460,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) UInt32.MaxValue;
+                return UInt32.MaxValue;
             }
         }
         
@@ -468,7 +468,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
 
@@ -476,7 +476,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
         
@@ -484,7 +484,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 1;
+                return 1;
             }
         }
         
@@ -492,7 +492,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (Byte) 1;
+                return 1;
             }
         }
         
@@ -508,7 +508,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
         
@@ -524,7 +524,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 201;
+                return 201;
             }
         }
         
@@ -535,7 +535,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 256;
+                return 256;
             }
         }
         
@@ -543,7 +543,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
 
@@ -559,7 +559,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 1;
+                return 1;
             }
         }
         
@@ -567,7 +567,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (Byte) 1;
+                return 1;
             }
         }
         
@@ -583,7 +583,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 0;
+                return 0;
             }
         }
         
@@ -599,7 +599,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (UInt32) 66000;
+                return 66000;
             }
         }
 
@@ -610,9 +610,9 @@ namespace DmsProtocol_V1
         public virtual void SetDefaultValues()
         {
             Name = "";
-            ID = (uint) 0;
-            CurrentState = (uint) 0;
-            LastAudioConfigID = (uint) 0;
+            ID = 0;
+            CurrentState = 0;
+            LastAudioConfigID = 0;
             LastAudioConfigName = "";
         }
 
@@ -665,31 +665,31 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             Boolean ret_val = true;
-            C1Packet.InitPayload(out payload, (ushort)0x457, (ushort)0xa);
+            C1Packet.InitPayload(out payload, 0x457, 0xa);
 
             try
             {
-                C1Packet.SPayload Name_Prop = C1Packet.CreateStringPayload(_PartitionState.Name, (ushort)0);
-                C1Packet.SPayload LastAudioConfigName_Prop = C1Packet.CreateStringPayload(_PartitionState.LastAudioConfigName, (ushort)0);
+                C1Packet.SPayload Name_Prop = C1Packet.CreateStringPayload(_PartitionState.Name, 0);
+                C1Packet.SPayload LastAudioConfigName_Prop = C1Packet.CreateStringPayload(_PartitionState.LastAudioConfigName, 0);
                 UInt32 buff_index = 0;
                 // The buffer is sized from the two string payload lengths plus 4 bytes each for
                 // ID, CurrentState and LastAudioConfigID. For example, with lengths 5 and 3 this
                 // gives (5 + 4) + 4 + 4 + 3 = 20 bytes.
-                UInt32 buff_size = (UInt32)((Name_Prop.Header.PayloadLength + 4) + 4 + 4 + LastAudioConfigName_Prop.Header.PayloadLength);
+                UInt32 buff_size = (Name_Prop.Header.PayloadLength + 4) + 4 + 4 + LastAudioConfigName_Prop.Header.PayloadLength;
                 payload.Payload = new Byte[buff_size];
                 // Fields are written in the order Name, ID, CurrentState, LastAudioConfigID,
                 // LastAudioConfigName. SetPayloadData reads them back in that exact order, so both
                 // methods must change together.
                 C1Packet.PayloadToByteArray(Name_Prop).CopyTo(payload.Payload, buff_index);
-                buff_index += (UInt32)Name_Prop.Header.PayloadLength;
+                buff_index += Name_Prop.Header.PayloadLength;
                 BitConverter.GetBytes(_PartitionState.ID).CopyTo(payload.Payload, buff_index);
-                buff_index += (UInt32)4;
+                buff_index += 4;
                 BitConverter.GetBytes(_PartitionState.CurrentState).CopyTo(payload.Payload, buff_index);
-                buff_index += (UInt32)4;
+                buff_index += 4;
                 BitConverter.GetBytes(_PartitionState.LastAudioConfigID).CopyTo(payload.Payload, buff_index);
-                buff_index += (UInt32)4;
+                buff_index += 4;
                 C1Packet.PayloadToByteArray(LastAudioConfigName_Prop).CopyTo(payload.Payload, buff_index);
-                buff_index += (UInt32)LastAudioConfigName_Prop.Header.PayloadLength;
+                buff_index += LastAudioConfigName_Prop.Header.PayloadLength;
                 // The length is recalculated once the body is filled, so the header matches the
                 // bytes actually written.
                 C1Packet.CalculatePayloadLength(ref payload);
@@ -738,11 +738,11 @@ namespace DmsProtocol_V1
                     }
                     // The index moves past ID even when ID was skipped; otherwise every later
                     // field would be read 4 bytes early.
-                    buff_index += (UInt32)4;
+                    buff_index += 4;
                     CurrentState = BitConverter.ToUInt32(payload.Payload, (int)buff_index);
-                    buff_index += (UInt32)4;
+                    buff_index += 4;
                     LastAudioConfigID = BitConverter.ToUInt32(payload.Payload, (int)buff_index);
-                    buff_index += (UInt32)4;
+                    buff_index += 4;
                     C1Packet.SPayload LastAudioConfigName_Prop = C1Packet.ByteArrayToPayload(payload.Payload, ref buff_index);
                     LastAudioConfigName = System.Text.Encoding.UTF8.GetString(LastAudioConfigName_Prop.Payload);
                     

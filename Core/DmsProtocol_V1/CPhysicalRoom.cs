@@ -884,7 +884,7 @@ namespace DmsProtocol_V1
             offset += 4;
             // Converting to long keeps the subtraction from wrapping if offset is past the end of
             // the array.
-            if (count > data.Length - (long)offset)
+            if (count > data.Length - offset)
             {
                 throw new ArgumentOutOfRangeException(nameof(data));
             }

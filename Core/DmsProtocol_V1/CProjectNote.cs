@@ -284,18 +284,18 @@ public class CProjectNote : IRRoomRObj, INotifyPropertyChanged
             // Layout is a 4-byte ID followed by three nested string payloads (Author, NoteText,
             // NoteDateTime). Each nested payload's own PayloadLength is what gets counted and
             // skipped here. Example: ID plus nested lengths 10, 20 and 30 gives 64 bytes.
-            uint payloadLength = (uint)4 + tempPayload.Header.PayloadLength + tempPayload2.Header.PayloadLength + tempPayload3.Header.PayloadLength;
+            uint payloadLength = 4 + tempPayload.Header.PayloadLength + tempPayload2.Header.PayloadLength + tempPayload3.Header.PayloadLength;
             payload.Payload = new byte[payloadLength];
             // BitConverter writes in machine byte order, which is little-endian on the usual .NET
             // platforms.
             BitConverter.GetBytes(_ProjectNote.ID).CopyTo(payload.Payload, index);
-            index += (uint)4;
+            index += 4;
             C1Packet.PayloadToByteArray(tempPayload).CopyTo(payload.Payload, index);
-            index += (uint)tempPayload.Header.PayloadLength;
+            index += tempPayload.Header.PayloadLength;
             C1Packet.PayloadToByteArray(tempPayload2).CopyTo(payload.Payload, index);
-            index += (uint)tempPayload2.Header.PayloadLength;
+            index += tempPayload2.Header.PayloadLength;
             C1Packet.PayloadToByteArray(tempPayload3).CopyTo(payload.Payload, index);
-            index += (uint)tempPayload3.Header.PayloadLength;
+            index += tempPayload3.Header.PayloadLength;
             // Recomputes the outer header length from the filled byte array, so it must run last.
             C1Packet.CalculatePayloadLength(ref payload);
         }

@@ -146,13 +146,13 @@ namespace DmsProtocol_V1
                     // stores 2.
                     if (tmp > 2)
                     {
-                        tmp = (byte)2;     // Force upper limit
+                        tmp = 2;     // Force upper limit
                     }
 
                     // Force lower limit
                     if (tmp < 0)
                     {
-                        tmp = (byte)0;
+                        tmp = 0;
                     }
 
                     // This check runs on the value after clamping.

@@ -359,28 +359,28 @@ public class CRamp : IRCommand, IRRoomRObj, INotifyPropertyChanged
         // Field order in the packet: 1 byte status, 4 byte ID, Message and GroupName sub-payloads,
         // 4 byte GroupID, 4 byte GroupType, RampRate, TargetGain, then the LocationID sub-payload.
         // SetPacketData reads in this same order.
-        uint payloadLength = (uint)1
+        uint payloadLength = 1
                             + (uint)4
                             + tempPayload.Header.PayloadLength
                             + tempPayload2.Header.PayloadLength
-                            + (uint)4
-                            + (uint)4
+                            + 4
+                            + 4
                             + (uint)Marshal.SizeOf(_Ramp.RampRate)
                             + (uint)Marshal.SizeOf(_Ramp.TargetGain)
                             + tempPayload3.Header.PayloadLength;
         packet.Payload.Payload = new byte[payloadLength];
         BitConverter.GetBytes(_Ramp.SuccessStatus).CopyTo(packet.Payload.Payload, index);
-        index += (uint)1;
+        index += 1;
         BitConverter.GetBytes(_Ramp.ID).CopyTo(packet.Payload.Payload, index);
-        index += (uint)4;
+        index += 4;
         C1Packet.PayloadToByteArray(tempPayload).CopyTo(packet.Payload.Payload, index);
-        index += (uint)tempPayload.Header.PayloadLength;
+        index += tempPayload.Header.PayloadLength;
         C1Packet.PayloadToByteArray(tempPayload2).CopyTo(packet.Payload.Payload, index);
-        index += (uint)tempPayload2.Header.PayloadLength;
+        index += tempPayload2.Header.PayloadLength;
         BitConverter.GetBytes(_Ramp.GroupID).CopyTo(packet.Payload.Payload, index);
-        index += (uint)4;
+        index += 4;
         BitConverter.GetBytes(_Ramp.GroupType).CopyTo(packet.Payload.Payload, index);
-        index += (uint)4;
+        index += 4;
         // The value is narrowed to a float on the wire. Values on the 0.5 grid, such as 1.5,
         // survive the float round trip exactly.
         BitConverter.GetBytes((float)(_Ramp.RampRate)).CopyTo(packet.Payload.Payload, index);
@@ -388,7 +388,7 @@ public class CRamp : IRCommand, IRRoomRObj, INotifyPropertyChanged
         BitConverter.GetBytes((float)(_Ramp.TargetGain)).CopyTo(packet.Payload.Payload, index);
         index += (uint)Marshal.SizeOf(_Ramp.TargetGain);
         C1Packet.PayloadToByteArray(tempPayload3).CopyTo(packet.Payload.Payload, index);
-        index += (uint)tempPayload3.Header.PayloadLength;
+        index += tempPayload3.Header.PayloadLength;
         // Must run after the payload array is complete, so that the header length matches it.
         C1Packet.CalculatePacketLength(ref packet);
         return packet;

@@ -82,7 +82,7 @@ namespace DmsProtocol_V1
     {
       EthernetValues.SetDefaultValues();
       // The ID is forced to 1 after the EthernetValues defaults are applied.
-      EthernetValues.ID = (uint)1;
+      EthernetValues.ID = 1;
     }
 
     /// <summary>
@@ -145,7 +145,7 @@ namespace DmsProtocol_V1
         // This payload's body is only the serialized EthernetValues payload, so the buffer is
         // sized to that length and filled from offset 0.
         payload.Payload = new byte[ (int)ethernetvaluespayloadlength ];
-        C1Packet.PayloadToByteArray( ethernetvaluespayload ).CopyTo( payload.Payload, (long)payloadlength );
+        C1Packet.PayloadToByteArray( ethernetvaluespayload ).CopyTo( payload.Payload, payloadlength );
         payloadlength += ethernetvaluespayload.Header.PayloadLength;
 
 

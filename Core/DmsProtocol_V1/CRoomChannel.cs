@@ -845,7 +845,7 @@ namespace DmsProtocol_V1
 			{
 				bRet = false;
 			}
-			else if (((double)((double)id % (double)ID_Increment) != 0) && (id != UInt32.MaxValue))
+			else if (((double)(id % (double)ID_Increment) != 0) && (id != UInt32.MaxValue))
 			{
 				bRet = false;
 			}
@@ -866,7 +866,7 @@ namespace DmsProtocol_V1
 			{
 				bRet = false;
 			}
-			else if (((double)((double)propertyid % (double)PropertyID_Increment) != 0) && (propertyid != UInt32.MaxValue))
+			else if (((double)(propertyid % (double)PropertyID_Increment) != 0) && (propertyid != UInt32.MaxValue))
 			{
 				bRet = false;
 			}
@@ -900,7 +900,7 @@ namespace DmsProtocol_V1
 			{
 				bRet = false;
 			}
-			else if (((double)((double)kernelchannelid % (double)KernelChannelID_Increment) != 0) && (kernelchannelid != UInt32.MaxValue))
+			else if (((double)(kernelchannelid % (double)KernelChannelID_Increment) != 0) && (kernelchannelid != UInt32.MaxValue))
 			{
 				bRet = false;
 			}
@@ -921,7 +921,7 @@ namespace DmsProtocol_V1
 			{
 				bRet = false;
 			}
-			else if (((double)((double)roomchanneltype % (double)RoomChannelType_Increment) != 0) && (roomchanneltype != UInt16.MaxValue))
+			else if (((double)(roomchanneltype % (double)RoomChannelType_Increment) != 0) && (roomchanneltype != UInt16.MaxValue))
 			{
 				bRet = false;
 			}

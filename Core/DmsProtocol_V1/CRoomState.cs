@@ -588,12 +588,12 @@ namespace DmsProtocol_V1
         {
             Boolean isValid = true;
             // The type number 1108 is the one SetPayloadData requires on input.
-            C1Packet.InitPayload(out payload, (ushort)1108, (ushort)10);
+            C1Packet.InitPayload(out payload, 1108, 10);
 
             try
             {
 
-                 C1Packet.SPayload namePayload = C1Packet.CreateStringPayload(_RoomState.Name, (ushort)0);
+                 C1Packet.SPayload namePayload = C1Packet.CreateStringPayload(_RoomState.Name, 0);
                 UInt32 partitionstateCombinedLength = 0;
                 C1Packet.SPayload[] partitionstatePayload = new C1Packet.SPayload[_PartitionState.Length];
                 for(int i = 0; i < _PartitionState.Length; ++i)

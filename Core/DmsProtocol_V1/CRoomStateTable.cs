@@ -58,7 +58,7 @@ namespace DmsProtocol_V1
             // Name is set here before SetDefaultValues runs. Its setter compares against the
             // current value, so this gives it a string to compare with.
             _RoomStateTable.Name = string.Empty;
-			_RoomStateCount = (uint) 0;
+			_RoomStateCount = 0;
 			_RoomState = new CRoomState[_RoomStateCount];
             SetDefaultValues();
         }
@@ -201,7 +201,7 @@ namespace DmsProtocol_V1
 			Name = "";
 			Status = 0;
 			Count = 0;
-			_RoomStateCount = (uint)0;
+			_RoomStateCount = 0;
 			// The count is 0, so the loop below does not run. SetDefaultValues leaves an empty
 			// RoomState array.
 			RoomState = new CRoomState[_RoomStateCount];
@@ -285,20 +285,20 @@ namespace DmsProtocol_V1
                 uint index = 0;
                 // For example, a 10-byte name payload and two 20-byte children give 10 + 4 + 2 + 4
                 // + 40 = 60 bytes.
-                uint payloadLength = (uint)(nameStringPayload.Header.PayloadLength + sizeof(uint) + sizeof(ushort) + sizeof(uint) + roomstateLength);
+                uint payloadLength = nameStringPayload.Header.PayloadLength + sizeof(uint) + sizeof(ushort) + sizeof(uint) + roomstateLength;
                 payload.Payload = new byte[payloadLength];
-                C1Packet.PayloadToByteArray(nameStringPayload).CopyTo(payload.Payload, (long)(index));
+                C1Packet.PayloadToByteArray(nameStringPayload).CopyTo(payload.Payload, index);
                 index += nameStringPayload.Header.PayloadLength;
-                BitConverter.GetBytes(_RoomStateTable.Status).CopyTo(payload.Payload, (long)(index));
+                BitConverter.GetBytes(_RoomStateTable.Status).CopyTo(payload.Payload, index);
                 index += sizeof(uint);
-                BitConverter.GetBytes(_RoomStateTable.Count).CopyTo(payload.Payload, (long)(index));
+                BitConverter.GetBytes(_RoomStateTable.Count).CopyTo(payload.Payload, index);
                 index += sizeof(ushort);
 
-                BitConverter.GetBytes(_RoomStateCount).CopyTo(payload.Payload, (long)(index));
+                BitConverter.GetBytes(_RoomStateCount).CopyTo(payload.Payload, index);
                 index += sizeof(uint);
                 for (int roomstateIndex = 0;roomstateIndex < roomstatePayloads.Length;++roomstateIndex)
                 {
-                    C1Packet.PayloadToByteArray(roomstatePayloads[roomstateIndex]).CopyTo(payload.Payload, (long)(index));
+                    C1Packet.PayloadToByteArray(roomstatePayloads[roomstateIndex]).CopyTo(payload.Payload, index);
                     index += roomstatePayloads[roomstateIndex].Header.PayloadLength;
                 }
                 // Any exception while building the payload makes the method return false. The

@@ -241,20 +241,20 @@ namespace DmsProtocol_V1
             uint index = 0;
             // For example, nested string payloads of 12 and 9 bytes give 1 + 4 + 1 + 12 + 9 = 27
             // bytes.
-            uint payloadLength = (uint)(sizeof(bool) + sizeof(uint) + sizeof(byte) + MessageStringPayload.Header.PayloadLength + CommandNameStringPayload.Header.PayloadLength);
+            uint payloadLength = sizeof(bool) + sizeof(uint) + sizeof(byte) + MessageStringPayload.Header.PayloadLength + CommandNameStringPayload.Header.PayloadLength;
 
             packet.Payload.Payload = new byte[payloadLength];
 
-            BitConverter.GetBytes(_RunCommand.SuccessStatus).CopyTo(packet.Payload.Payload, (long)(index));
+            BitConverter.GetBytes(_RunCommand.SuccessStatus).CopyTo(packet.Payload.Payload, index);
             index += sizeof(bool);
-            BitConverter.GetBytes(_RunCommand.ID).CopyTo(packet.Payload.Payload, (long)(index));
+            BitConverter.GetBytes(_RunCommand.ID).CopyTo(packet.Payload.Payload, index);
             index += sizeof(uint);
             packet.Payload.Payload[index++] = _RunCommand.CommandType;
 
-            C1Packet.PayloadToByteArray(MessageStringPayload).CopyTo(packet.Payload.Payload, (long)(index));
+            C1Packet.PayloadToByteArray(MessageStringPayload).CopyTo(packet.Payload.Payload, index);
             index += MessageStringPayload.Header.PayloadLength;
 
-            C1Packet.PayloadToByteArray(CommandNameStringPayload).CopyTo(packet.Payload.Payload, (long)(index));
+            C1Packet.PayloadToByteArray(CommandNameStringPayload).CopyTo(packet.Payload.Payload, index);
             index += CommandNameStringPayload.Header.PayloadLength;
 
             C1Packet.CalculatePacketLength(ref packet);

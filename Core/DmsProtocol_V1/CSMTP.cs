@@ -100,7 +100,7 @@ namespace DmsProtocol_V1
                 // silently, and the old value stays.
                 if (value != _SMTP.EmailGroup)
                 {
-                    string val = (string)value;
+                    string val = value;
                     if (IsValidEmailGroup(val))
                     {
                         _SMTP.EmailGroup = val;
@@ -123,7 +123,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _SMTP.EmailRoute)
                 {
-                    string val = (string)value;
+                    string val = value;
                     if (IsValidEmailRoute(val))
                     {
                         _SMTP.EmailRoute = val;
@@ -144,7 +144,7 @@ namespace DmsProtocol_V1
             {
                 if (value != _SMTP.UseSMTP)
                 {
-                    bool val = (bool)value;
+                    bool val = value;
                     if (IsValidUseSMTP(val))
                     {
                         _SMTP.UseSMTP = val;

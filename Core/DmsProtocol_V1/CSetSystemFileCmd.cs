@@ -303,9 +303,9 @@ namespace DmsProtocol_V1
                     {
                         SDFValueArrayLength = UInt32.MaxValue;
                     }
-                    if (SDFValueArrayLength < ((uint)0))
+                    if (SDFValueArrayLength < 0)
                     {
-                        SDFValueArrayLength = (uint)0;
+                        SDFValueArrayLength = 0;
                     }
                     if (IsValidSDFValueArrayLength(SDFValueArrayLength))
                     {
@@ -748,7 +748,7 @@ namespace DmsProtocol_V1
         protected bool IsValidSDFValueArray(byte[] sdfvaluearray)
         {
             bool bValid = true;
-            if(sdfvaluearray.Length > (long)_SetSystemFileCmd.SDFValueArrayLength ||
+            if(sdfvaluearray.Length > _SetSystemFileCmd.SDFValueArrayLength ||
                 (sdfvaluearray.Length > UInt32.MaxValue))
             {
                 bValid = false;

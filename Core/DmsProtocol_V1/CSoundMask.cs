@@ -300,13 +300,13 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
     public static uint Enable_PropertyID { get { return 178; } }
 
     //  Max
-    public static decimal Level_Max { get { return /* 20 */ new decimal(20000, 0, 0, false, (byte)3); } }
+    public static decimal Level_Max { get { return /* 20 */ new decimal(20000, 0, 0, false, 3); } }
     //  Min
-    public static decimal Level_Min { get { return /* -65 */ new decimal(65000, 0, 0, true, (byte)3); } }
+    public static decimal Level_Min { get { return /* -65 */ new decimal(65000, 0, 0, true, 3); } }
     //  Default
-    public static decimal Level_Default { get { return /* 0 */ new decimal(0, 0, 0, false, (byte)3); } }
+    public static decimal Level_Default { get { return /* 0 */ new decimal(0, 0, 0, false, 3); } }
     //  Increment
-    public static decimal Level_Increment { get { return /* 0.5 */ new decimal(500, 0, 0, false, (byte)3); } }
+    public static decimal Level_Increment { get { return /* 0.5 */ new decimal(500, 0, 0, false, 3); } }
     //  Precision
     public static byte Level_Precision { get { return 1; } }
     //  ReadOnly
@@ -391,15 +391,15 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
         
             payload.Payload[index++] = _SoundMask.SoundMaskMode;
             // BitConverter uses the machine's byte order, so both ends must agree on endianness.
-            System.BitConverter.GetBytes(_SoundMask.SoundMaskTimer).CopyTo(payload.Payload, index); index += (uint)2;
+            System.BitConverter.GetBytes(_SoundMask.SoundMaskTimer).CopyTo(payload.Payload, index); index += 2;
 
-            System.BitConverter.GetBytes(_SoundMask.ID).CopyTo(payload.Payload, index); index += (uint)4;
+            System.BitConverter.GetBytes(_SoundMask.ID).CopyTo(payload.Payload, index); index += 4;
 
             payload.Payload[index++] = _SoundMask.Enable;
 
             // Level is written as a 4-byte Single. The index still advances by 16, so the last 12
             // bytes of its slot stay zero. SetPayloadData reads it back the same way.
-            System.BitConverter.GetBytes((Single)_SoundMask.Level).CopyTo(payload.Payload, index); index += (uint)16;
+            System.BitConverter.GetBytes((Single)_SoundMask.Level).CopyTo(payload.Payload, index); index += 16;
 
 
             // LocationID goes last, at offset 24, as a full packet with its header. SetPayloadData
@@ -433,16 +433,16 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
                 
                 uint index = 0;
                 SoundMaskMode = payload.Payload[index++];
-                SoundMaskTimer = System.BitConverter.ToUInt16(payload.Payload, (int)index); index += (uint)2;
+                SoundMaskTimer = System.BitConverter.ToUInt16(payload.Payload, (int)index); index += 2;
                 if (!isCopy)
                     ID = System.BitConverter.ToUInt32(payload.Payload, (int)index);
                 // The index advances past the ID even when the ID is skipped, so the later offsets
                 // stay aligned.
-                index += (uint)4;
+                index += 4;
                 Enable = payload.Payload[index++];
                 // Going from Single to decimal can add float rounding. The setter then drops any
                 // result that is off the 0.5 grid.
-                Level = (decimal)System.BitConverter.ToSingle(payload.Payload, (int)index); index += (uint)16;
+                Level = (decimal)System.BitConverter.ToSingle(payload.Payload, (int)index); index += 16;
 
             
                 C1Packet.SPayload LocationID_Payload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);

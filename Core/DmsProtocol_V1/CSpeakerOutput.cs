@@ -483,17 +483,17 @@ namespace DmsProtocol_V1
 		public static decimal Gain_Min { get { return -65.000m; } }
 		public static decimal Gain_Default { get { return 0.000m; } }
 		public static decimal Gain_Increment {get{  return (decimal) 0.5; }}
-		public static byte Gain_Precision {get{  return (byte) 2; }}
+		public static byte Gain_Precision {get{  return 2; }}
 		public static bool Gain_ReadOnly {get{ return false;}}
 		public static UInt32 Gain_ArrayCount {get{ return 0;}}
 		public static string Gain_Description {get{ return "Gain will control the volume level of the audio within the object."; }}
 		public static UInt32 Gain_PropertyID {get{ return 2; }}
 
-		public static byte Polarity_Max { get { return (byte) 2; } }
-		public static byte Polarity_Min { get { return (byte) 0; } }
-		public static byte Polarity_Default { get { return (byte) 0; } }
-		public static byte Polarity_Increment {get{  return (byte) 1; }}
-		public static byte Polarity_Precision {get{  return (byte) 1; }}
+		public static byte Polarity_Max { get { return 2; } }
+		public static byte Polarity_Min { get { return 0; } }
+		public static byte Polarity_Default { get { return 0; } }
+		public static byte Polarity_Increment {get{  return 1; }}
+		public static byte Polarity_Precision {get{  return 1; }}
 		public static bool Polarity_ReadOnly {get{ return false;}}
 		public static UInt32 Polarity_ArrayCount {get{ return 0;}}
 		public static string Polarity_Description {get{ return "Polarity changes the audio signal polarity. 0 = normal, 1 = reverse, 2 = toggle (used in commands only)."; }}
@@ -501,10 +501,10 @@ namespace DmsProtocol_V1
 		public static UInt32 Polarity_PropertyID {get{ return 95; }}
 
 		public static UInt32 ID_Max { get { return UInt32.MaxValue; } }
-		public static UInt32 ID_Min { get { return (UInt32) 0; } }
-		public static UInt32 ID_Default { get { return (UInt32) 0; } }
-		public static UInt32 ID_Increment {get{  return (UInt32) 1; }}
-		public static byte ID_Precision {get{  return (byte) 1; }}
+		public static UInt32 ID_Min { get { return 0; } }
+		public static UInt32 ID_Default { get { return 0; } }
+		public static UInt32 ID_Increment {get{  return 1; }}
+		public static byte ID_Precision {get{  return 1; }}
 		public static bool ID_ReadOnly {get{ return false;}}
 		public static UInt32 ID_ArrayCount {get{ return 0;}}
 		public static string ID_Description {get{ return "ID is a value that will uniquely identify an object."; }}
@@ -513,8 +513,8 @@ namespace DmsProtocol_V1
 		public static UInt32 ChannelName_Max { get { return 64; } }
 		public static UInt32 ChannelName_Min { get { return 0; } }
 		public static string ChannelName_Default { get { return "0"; } }
-		public static UInt32 ChannelName_Increment {get{  return (UInt32) 0; }}
-		public static byte ChannelName_Precision {get{  return (byte) 1; }}
+		public static UInt32 ChannelName_Increment {get{  return 0; }}
+		public static byte ChannelName_Precision {get{  return 1; }}
 		public static bool ChannelName_ReadOnly {get{ return false;}}
 		public static UInt32 ChannelName_ArrayCount {get{ return 0;}}
 		public static string ChannelName_Description {get{ return "Channel name property with max len 64"; }}
@@ -523,18 +523,18 @@ namespace DmsProtocol_V1
 		public static UInt32 ChannelSecondaryName_Max { get { return 64; } }
 		public static UInt32 ChannelSecondaryName_Min { get { return 0; } }
 		public static string ChannelSecondaryName_Default { get { return "0"; } }
-		public static UInt32 ChannelSecondaryName_Increment {get{  return (UInt32) 0; }}
-		public static byte ChannelSecondaryName_Precision {get{  return (byte) 1; }}
+		public static UInt32 ChannelSecondaryName_Increment {get{  return 0; }}
+		public static byte ChannelSecondaryName_Precision {get{  return 1; }}
 		public static bool ChannelSecondaryName_ReadOnly {get{ return false;}}
 		public static UInt32 ChannelSecondaryName_ArrayCount {get{ return 0;}}
 		public static string ChannelSecondaryName_Description {get{ return "Secondary name of a channel"; }}
 		public static UInt32 ChannelSecondaryName_PropertyID {get{ return 196; }}
 
-		public static byte Mute_Max { get { return (byte) 2; } }
-		public static byte Mute_Min { get { return (byte) 0; } }
-		public static byte Mute_Default { get { return (byte) 0; } }
-		public static byte Mute_Increment {get{  return (byte) 1; }}
-		public static byte Mute_Precision {get{  return (byte) 1; }}
+		public static byte Mute_Max { get { return 2; } }
+		public static byte Mute_Min { get { return 0; } }
+		public static byte Mute_Default { get { return 0; } }
+		public static byte Mute_Increment {get{  return 1; }}
+		public static byte Mute_Precision {get{  return 1; }}
 		public static bool Mute_ReadOnly {get{ return false;}}
 		public static UInt32 Mute_ArrayCount {get{ return 0;}}
 		public static string Mute_Description {get{ return "0 = off and 1 = on"; }}
@@ -544,7 +544,7 @@ namespace DmsProtocol_V1
 		public static decimal GainMin_Min { get { return -65.000m; } }
 		public static decimal GainMin_Default { get { return -65.000m; } }
 		public static decimal GainMin_Increment {get{  return (decimal) 0.5; }}
-		public static byte GainMin_Precision {get{  return (byte) 2; }}
+		public static byte GainMin_Precision {get{  return 2; }}
 		public static bool GainMin_ReadOnly {get{ return false;}}
 		public static UInt32 GainMin_ArrayCount {get{ return 0;}}
 		public static string GainMin_Description {get{ return "User specified minimum gain"; }}
@@ -552,19 +552,19 @@ namespace DmsProtocol_V1
 
 		public static decimal GainMax_Max { get { return 20.000m; } }
 		public static decimal GainMax_Min { get { return -65.000m; } }
-		public static decimal GainMax_Default { get { return (decimal) 20; } }
+		public static decimal GainMax_Default { get { return 20; } }
 		public static decimal GainMax_Increment {get{  return (decimal) 0.5; }}
-		public static byte GainMax_Precision {get{  return (byte) 2; }}
+		public static byte GainMax_Precision {get{  return 2; }}
 		public static bool GainMax_ReadOnly {get{ return false;}}
 		public static UInt32 GainMax_ArrayCount {get{ return 0;}}
 		public static string GainMax_Description {get{ return "User specified max gain"; }}
 		public static UInt32 GainMax_PropertyID {get{ return 199; }}
 
-		public static UInt32 ModelID_Max { get { return (UInt32) 4000000000; } }
-		public static UInt32 ModelID_Min { get { return (UInt32) 0; } }
-		public static UInt32 ModelID_Default { get { return (UInt32) 0; } }
-		public static UInt32 ModelID_Increment {get{  return (UInt32) 1; }}
-		public static byte ModelID_Precision {get{  return (byte) 1; }}
+		public static UInt32 ModelID_Max { get { return 4000000000; } }
+		public static UInt32 ModelID_Min { get { return 0; } }
+		public static UInt32 ModelID_Default { get { return 0; } }
+		public static UInt32 ModelID_Increment {get{  return 1; }}
+		public static byte ModelID_Precision {get{  return 1; }}
 		public static bool ModelID_ReadOnly {get{ return false;}}
 		public static UInt32 ModelID_ArrayCount {get{ return 0;}}
 		public static string ModelID_Description {get{ return "ID of the parent object (logical component for example)"; }}
@@ -706,7 +706,7 @@ namespace DmsProtocol_V1
 		{
 			bool status = true;
 
-			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.SpeakerOutput, (UInt16) 10); // The payload structure should be initialised here
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.SpeakerOutput, 10); // The payload structure should be initialised here
 
 			try
 			{
@@ -2133,7 +2133,7 @@ namespace DmsProtocol_V1
 		public void SetMeter(CMeter meter)
 		{
 			// Meter types other than PreGain, PostGain and PostProcess are ignored.
-			EMeterType type = (EMeterType)meter.MeterType;
+			EMeterType type = meter.MeterType;
 
 			switch (type)
 			{

@@ -290,7 +290,7 @@ namespace DmsProtocol_V1
             // message payload, then 1 byte event, then the location payload. For example, a
             // 10-byte message payload and a 12-byte location payload give 7 + 10 + 1 + 12 = 30
             // bytes.
-            uint TYPELength = (uint)(7 + Message_TYPEMessage.Header.PayloadLength + 1 + locationPayload.Header.PayloadLength);
+            uint TYPELength = 7 + Message_TYPEMessage.Header.PayloadLength + 1 + locationPayload.Header.PayloadLength;
             packet.Payload.Payload = new byte[TYPELength];
             // BitConverter writes in machine byte order, so the wire format follows the host's
             // endianness. The reader uses BitConverter as well.

@@ -209,7 +209,7 @@ namespace DmsProtocol_V1
             uint index = 0;
             // Layout is 8 bytes Time + 1 byte SuccessStatus + 1 byte ToDevice = 10, followed by
             // the framed message. For example, a 6-byte message payload gives 16 bytes.
-            uint TYPELength = (uint)(10 + Message_TYPEMessage.Header.PayloadLength);
+            uint TYPELength = 10 + Message_TYPEMessage.Header.PayloadLength;
             packet.Payload.Payload = new byte[TYPELength];
             // The byte order is the host's, through BitConverter on both the write and the read
             // side.

@@ -1014,186 +1014,186 @@ namespace DmsProtocol_V1
 		public static decimal Gain_Min { get { return (decimal)(-65000) / 1000; } }	
 		public static decimal Gain_Default { get { return (decimal)0 / 1000; } }	
 		public static decimal Gain_Increment { get { return (decimal)500 / 1000; } }	
-		public static byte Gain_Precision { get { return (byte)2; } }	
+		public static byte Gain_Precision { get { return 2; } }	
 		public static bool Gain_ReadOnly { get { return false; } }	
-		public static uint Gain_ArrayCount { get { return (uint)0; } }	
+		public static uint Gain_ArrayCount { get { return 0; } }	
 		public static string Gain_Description { get { return "Gain will control the volume level of the audio within the object."; } }	
 		/// <summary>
 		/// The *_PropertyID values are the keys GetValue and SetValue switch on, and the IDs sent
 		/// with each device command. The case labels in those switches repeat these numbers and
 		/// must change with them.
 		/// </summary>
-		public static uint Gain_PropertyID { get { return (uint)2; } }	
+		public static uint Gain_PropertyID { get { return 2; } }	
 
-		public static byte MixerSelection_Max { get { return (byte)10; } }	
-		public static byte MixerSelection_Min { get { return (byte)1; } }	
-		public static byte MixerSelection_Default { get { return (byte)1; } }	
-		public static byte MixerSelection_Increment { get { return (byte)1; } }	
-		public static byte MixerSelection_Precision { get { return (byte)1; } }	
+		public static byte MixerSelection_Max { get { return 10; } }	
+		public static byte MixerSelection_Min { get { return 1; } }	
+		public static byte MixerSelection_Default { get { return 1; } }	
+		public static byte MixerSelection_Increment { get { return 1; } }	
+		public static byte MixerSelection_Precision { get { return 1; } }	
 		public static bool MixerSelection_ReadOnly { get { return false; } }	
-		public static uint MixerSelection_ArrayCount { get { return (uint)0; } }	
+		public static uint MixerSelection_ArrayCount { get { return 0; } }	
 		public static string MixerSelection_Description { get { return "The range of this property is the number of gating objects in the device."; } }	
-		public static uint MixerSelection_PropertyID { get { return (uint)13; } }	
+		public static uint MixerSelection_PropertyID { get { return 13; } }	
 
-		public static byte ReferenceSelectionChannel_Max { get { return (byte)20; } }	
-		public static byte ReferenceSelectionChannel_Min { get { return (byte)1; } }	
-		public static byte ReferenceSelectionChannel_Default { get { return (byte)1; } }	
-		public static byte ReferenceSelectionChannel_Increment { get { return (byte)1; } }	
-		public static byte ReferenceSelectionChannel_Precision { get { return (byte)1; } }	
+		public static byte ReferenceSelectionChannel_Max { get { return 20; } }	
+		public static byte ReferenceSelectionChannel_Min { get { return 1; } }	
+		public static byte ReferenceSelectionChannel_Default { get { return 1; } }	
+		public static byte ReferenceSelectionChannel_Increment { get { return 1; } }	
+		public static byte ReferenceSelectionChannel_Precision { get { return 1; } }	
 		public static bool ReferenceSelectionChannel_ReadOnly { get { return false; } }	
-		public static uint ReferenceSelectionChannel_ArrayCount { get { return (uint)0; } }	
+		public static uint ReferenceSelectionChannel_ArrayCount { get { return 0; } }	
 		public static string ReferenceSelectionChannel_Description { get { return "ReferenceSelectionChannel will select the output channel used for echo cancellation."; } }	
-		public static uint ReferenceSelectionChannel_PropertyID { get { return (uint)15; } }	
+		public static uint ReferenceSelectionChannel_PropertyID { get { return 15; } }	
 
-		public static byte ReferenceSelectionObject_Max { get { return (byte)255; } }	
-		public static byte ReferenceSelectionObject_Min { get { return (byte)0; } }	
-		public static byte ReferenceSelectionObject_Default { get { return (byte)0; } }	
-		public static byte ReferenceSelectionObject_Increment { get { return (byte)1; } }	
-		public static byte ReferenceSelectionObject_Precision { get { return (byte)1; } }	
+		public static byte ReferenceSelectionObject_Max { get { return 255; } }	
+		public static byte ReferenceSelectionObject_Min { get { return 0; } }	
+		public static byte ReferenceSelectionObject_Default { get { return 0; } }	
+		public static byte ReferenceSelectionObject_Increment { get { return 1; } }	
+		public static byte ReferenceSelectionObject_Precision { get { return 1; } }	
 		public static bool ReferenceSelectionObject_ReadOnly { get { return false; } }	
-		public static uint ReferenceSelectionObject_ArrayCount { get { return (uint)0; } }	
+		public static uint ReferenceSelectionObject_ArrayCount { get { return 0; } }	
 		public static string ReferenceSelectionObject_Description { get { return "ReferenceSelectionObject will select the output object used for echo cancellation."; } }	
-		public static uint ReferenceSelectionObject_PropertyID { get { return (uint)16; } }	
+		public static uint ReferenceSelectionObject_PropertyID { get { return 16; } }	
 
-		public static uint ID_Max { get { return (uint)4294967295; } }	
-		public static uint ID_Min { get { return (uint)0; } }	
-		public static uint ID_Default { get { return (uint)0; } }	
-		public static uint ID_Increment { get { return (uint)1; } }	
-		public static byte ID_Precision { get { return (byte)1; } }	
+		public static uint ID_Max { get { return 4294967295; } }	
+		public static uint ID_Min { get { return 0; } }	
+		public static uint ID_Default { get { return 0; } }	
+		public static uint ID_Increment { get { return 1; } }	
+		public static byte ID_Precision { get { return 1; } }	
 		public static bool ID_ReadOnly { get { return false; } }	
-		public static uint ID_ArrayCount { get { return (uint)0; } }	
+		public static uint ID_ArrayCount { get { return 0; } }	
 		public static string ID_Description { get { return "ID is a value that will uniquely identify an object."; } }	
-		public static uint ID_PropertyID { get { return (uint)154; } }	
+		public static uint ID_PropertyID { get { return 154; } }	
 
-		public static uint ChannelName_Max { get { return (uint)64; } }	
-		public static uint ChannelName_Min { get { return (uint)0; } }	
+		public static uint ChannelName_Max { get { return 64; } }	
+		public static uint ChannelName_Min { get { return 0; } }	
 		public static string ChannelName_Default { get { return "0"; } }	
-		public static uint ChannelName_Increment { get { return (uint)0; } }	
-		public static byte ChannelName_Precision { get { return (byte)1; } }	
+		public static uint ChannelName_Increment { get { return 0; } }	
+		public static byte ChannelName_Precision { get { return 1; } }	
 		public static bool ChannelName_ReadOnly { get { return false; } }	
-		public static uint ChannelName_ArrayCount { get { return (uint)0; } }	
+		public static uint ChannelName_ArrayCount { get { return 0; } }	
 		public static string ChannelName_Description { get { return "Channel name property with max len 64"; } }	
-		public static uint ChannelName_PropertyID { get { return (uint)195; } }	
+		public static uint ChannelName_PropertyID { get { return 195; } }	
 
-		public static uint ChannelSecondaryName_Max { get { return (uint)64; } }	
-		public static uint ChannelSecondaryName_Min { get { return (uint)0; } }	
+		public static uint ChannelSecondaryName_Max { get { return 64; } }	
+		public static uint ChannelSecondaryName_Min { get { return 0; } }	
 		public static string ChannelSecondaryName_Default { get { return "0"; } }	
-		public static uint ChannelSecondaryName_Increment { get { return (uint)0; } }	
-		public static byte ChannelSecondaryName_Precision { get { return (byte)1; } }	
+		public static uint ChannelSecondaryName_Increment { get { return 0; } }	
+		public static byte ChannelSecondaryName_Precision { get { return 1; } }	
 		public static bool ChannelSecondaryName_ReadOnly { get { return false; } }	
-		public static uint ChannelSecondaryName_ArrayCount { get { return (uint)0; } }	
+		public static uint ChannelSecondaryName_ArrayCount { get { return 0; } }	
 		public static string ChannelSecondaryName_Description { get { return "Secondary name of a channel"; } }	
-		public static uint ChannelSecondaryName_PropertyID { get { return (uint)196; } }	
+		public static uint ChannelSecondaryName_PropertyID { get { return 196; } }	
 
-		public static byte Mute_Max { get { return (byte)2; } }	
-		public static byte Mute_Min { get { return (byte)0; } }	
-		public static byte Mute_Default { get { return (byte)0; } }	
-		public static byte Mute_Increment { get { return (byte)1; } }	
-		public static byte Mute_Precision { get { return (byte)1; } }	
+		public static byte Mute_Max { get { return 2; } }	
+		public static byte Mute_Min { get { return 0; } }	
+		public static byte Mute_Default { get { return 0; } }	
+		public static byte Mute_Increment { get { return 1; } }	
+		public static byte Mute_Precision { get { return 1; } }	
 		public static bool Mute_ReadOnly { get { return false; } }	
-		public static uint Mute_ArrayCount { get { return (uint)0; } }	
+		public static uint Mute_ArrayCount { get { return 0; } }	
 		public static string Mute_Description { get { return "0 = off and 1 = on"; } }	
-		public static uint Mute_PropertyID { get { return (uint)197; } }	
+		public static uint Mute_PropertyID { get { return 197; } }	
 
 		public static decimal GainMin_Max { get { return (decimal)20000 / 1000; } }	
 		public static decimal GainMin_Min { get { return (decimal)(-65000) / 1000; } }	
 		public static decimal GainMin_Default { get { return (decimal)(-65000) / 1000; } }	
 		public static decimal GainMin_Increment { get { return (decimal)500 / 1000; } }	
-		public static byte GainMin_Precision { get { return (byte)2; } }	
+		public static byte GainMin_Precision { get { return 2; } }	
 		public static bool GainMin_ReadOnly { get { return false; } }	
-		public static uint GainMin_ArrayCount { get { return (uint)0; } }	
+		public static uint GainMin_ArrayCount { get { return 0; } }	
 		public static string GainMin_Description { get { return "User specified minimum gain"; } }	
-		public static uint GainMin_PropertyID { get { return (uint)198; } }	
+		public static uint GainMin_PropertyID { get { return 198; } }	
 
 		public static decimal GainMax_Max { get { return (decimal)20000 / 1000; } }	
 		public static decimal GainMax_Min { get { return (decimal)(-65000) / 1000; } }	
-		public static decimal GainMax_Default { get { return (decimal)(20); } }	
+		public static decimal GainMax_Default { get { return 20; } }	
 		public static decimal GainMax_Increment { get { return (decimal)500 / 1000; } }	
-		public static byte GainMax_Precision { get { return (byte)2; } }	
+		public static byte GainMax_Precision { get { return 2; } }	
 		public static bool GainMax_ReadOnly { get { return false; } }	
-		public static uint GainMax_ArrayCount { get { return (uint)0; } }	
+		public static uint GainMax_ArrayCount { get { return 0; } }	
 		public static string GainMax_Description { get { return "User specified max gain"; } }	
-		public static uint GainMax_PropertyID { get { return (uint)199; } }	
+		public static uint GainMax_PropertyID { get { return 199; } }	
 
-		public static byte CoarseGain_Max { get { return (byte)56; } }	
-		public static byte CoarseGain_Min { get { return (byte)0; } }	
+		public static byte CoarseGain_Max { get { return 56; } }	
+		public static byte CoarseGain_Min { get { return 0; } }	
 		public static byte CoarseGainDefault { get { return CoarseGain_Default; } }
-		public static byte CoarseGain_Default { get { return (byte)0; } }	
-		public static byte CoarseGain_Increment { get { return (byte)1; } }	
-		public static byte CoarseGain_Precision { get { return (byte)1; } }	
+		public static byte CoarseGain_Default { get { return 0; } }	
+		public static byte CoarseGain_Increment { get { return 1; } }	
+		public static byte CoarseGain_Precision { get { return 1; } }	
 		public static bool CoarseGain_ReadOnly { get { return false; } }	
-		public static uint CoarseGain_ArrayCount { get { return (uint)0; } }	
+		public static uint CoarseGain_ArrayCount { get { return 0; } }	
 		public static string CoarseGain_Description { get { return "CoarseGain will set the gain to increments of 7"; } }	
 		public static uint CoarseGainPropertyID { get { return CoarseGain_PropertyID; } }
-		public static uint CoarseGain_PropertyID { get { return (uint)231; } }	
+		public static uint CoarseGain_PropertyID { get { return 231; } }	
 		/// <summary>
 		/// ModelID and ChannelSourceID both stop at 4000000000, while ID allows the full uint
 		/// range.
 		/// </summary>
-		public static uint ModelID_Max { get { return (uint)4000000000; } }	
-		public static uint ModelID_Min { get { return (uint)0; } }	
-		public static uint ModelID_Default { get { return (uint)0; } }	
-		public static uint ModelID_Increment { get { return (uint)1; } }	
-		public static byte ModelID_Precision { get { return (byte)1; } }	
+		public static uint ModelID_Max { get { return 4000000000; } }	
+		public static uint ModelID_Min { get { return 0; } }	
+		public static uint ModelID_Default { get { return 0; } }	
+		public static uint ModelID_Increment { get { return 1; } }	
+		public static byte ModelID_Precision { get { return 1; } }	
 		public static bool ModelID_ReadOnly { get { return false; } }	
-		public static uint ModelID_ArrayCount { get { return (uint)0; } }	
+		public static uint ModelID_ArrayCount { get { return 0; } }	
 		public static string ModelID_Description { get { return "ID of the parent object (logical component for example)"; } }	
-		public static uint ModelID_PropertyID { get { return (uint)232; } }	
+		public static uint ModelID_PropertyID { get { return 232; } }	
 
-		public static uint ChannelSourceID_Max { get { return (uint)4000000000; } }	
-		public static uint ChannelSourceID_Min { get { return (uint)0; } }	
-		public static uint ChannelSourceID_Default { get { return (uint)0; } }	
-		public static uint ChannelSourceID_Increment { get { return (uint)1; } }	
-		public static byte ChannelSourceID_Precision { get { return (byte)1; } }	
+		public static uint ChannelSourceID_Max { get { return 4000000000; } }	
+		public static uint ChannelSourceID_Min { get { return 0; } }	
+		public static uint ChannelSourceID_Default { get { return 0; } }	
+		public static uint ChannelSourceID_Increment { get { return 1; } }	
+		public static byte ChannelSourceID_Precision { get { return 1; } }	
 		public static bool ChannelSourceID_ReadOnly { get { return false; } }	
-		public static uint ChannelSourceID_ArrayCount { get { return (uint)0; } }	
+		public static uint ChannelSourceID_ArrayCount { get { return 0; } }	
 		public static string ChannelSourceID_Description { get { return "Logical Component ID of the Channel Source (Dante or Plink device) being fed into this microphone"; } }	
-		public static uint ChannelSourceID_PropertyID { get { return (uint)233; } }	
+		public static uint ChannelSourceID_PropertyID { get { return 233; } }	
 
 		public static bool LineInput_Max { get { return true; } }	
 		public static bool LineInput_Min { get { return false; } }	
 		public static bool LineInput_Default { get { return false; } }	
 		public static bool LineInput_Increment { get { return true; } }	
-		public static byte LineInput_Precision { get { return (byte)1; } }	
+		public static byte LineInput_Precision { get { return 1; } }	
 		public static bool LineInput_ReadOnly { get { return false; } }	
-		public static uint LineInput_ArrayCount { get { return (uint)0; } }	
+		public static uint LineInput_ArrayCount { get { return 0; } }	
 		public static string LineInput_Description { get { return "LineInput will flag the channel to be a line input or a microphone."; } }	
 		public static uint LineInputPropertyID { get { return LineInput_PropertyID; } }
-		public static uint LineInput_PropertyID { get { return (uint)282; } }	
+		public static uint LineInput_PropertyID { get { return 282; } }	
 
-		public static byte PowerAmpAdaptiveModeEnable_Max { get { return (byte)2; } }	
-		public static byte PowerAmpAdaptiveModeEnable_Min { get { return (byte)0; } }	
-		public static byte PowerAmpAdaptiveModeEnable_Default { get { return (byte)1; } }	
-		public static byte PowerAmpAdaptiveModeEnable_Increment { get { return (byte)1; } }	
-		public static byte PowerAmpAdaptiveModeEnable_Precision { get { return (byte)1; } }	
+		public static byte PowerAmpAdaptiveModeEnable_Max { get { return 2; } }	
+		public static byte PowerAmpAdaptiveModeEnable_Min { get { return 0; } }	
+		public static byte PowerAmpAdaptiveModeEnable_Default { get { return 1; } }	
+		public static byte PowerAmpAdaptiveModeEnable_Increment { get { return 1; } }	
+		public static byte PowerAmpAdaptiveModeEnable_Precision { get { return 1; } }	
 		public static bool PowerAmpAdaptiveModeEnable_ReadOnly { get { return false; } }	
-		public static uint PowerAmpAdaptiveModeEnable_ArrayCount { get { return (uint)0; } }	
+		public static uint PowerAmpAdaptiveModeEnable_ArrayCount { get { return 0; } }	
 		public static string PowerAmpAdaptiveModeEnable_Description { get { return "PowerAmpAdaptiveModeEnable will enable the adaptive ambient level adjustment on a power amp device."; } }	
-		public static uint PowerAmpAdaptiveModeEnable_PropertyID { get { return (uint)66070; } }	
+		public static uint PowerAmpAdaptiveModeEnable_PropertyID { get { return 66070; } }	
 
-        public static byte PhantomPowerEnable_Max { get { return (byte)2; } }
-        public static byte PhantomPowerEnable_Min { get { return (byte)0; } }
+        public static byte PhantomPowerEnable_Max { get { return 2; } }
+        public static byte PhantomPowerEnable_Min { get { return 0; } }
         public static byte PhantomPowerEnableDefault { get { return PhantomPowerEnable_Default; } }
-        public static byte PhantomPowerEnable_Default { get { return (byte)0; } }
-        public static byte PhantomPowerEnable_Increment { get { return (byte)1; } }
-        public static byte PhantomPowerEnable_Precision { get { return (byte)1; } }
+        public static byte PhantomPowerEnable_Default { get { return 0; } }
+        public static byte PhantomPowerEnable_Increment { get { return 1; } }
+        public static byte PhantomPowerEnable_Precision { get { return 1; } }
         public static bool PhantomPowerEnable_ReadOnly { get { return false; } }
-        public static uint PhantomPowerEnable_ArrayCount { get { return (uint)0; } }
+        public static uint PhantomPowerEnable_ArrayCount { get { return 0; } }
         public static string PhantomPowerEnable_Description { get { return "PhantomPowerEnable will turn on or off power for the microphone"; } }
         public static uint PhantomPowerEnablePropertyID { get { return PhantomPowerEnable_PropertyID; } }
-        public static uint PhantomPowerEnable_PropertyID { get { return (uint)66073; } }
+        public static uint PhantomPowerEnable_PropertyID { get { return 66073; } }
 
-        public static byte AgcAlcMode_Max { get { return (byte)2; } }
-        public static byte AgcAlcMode_Min { get { return (byte)0; } }
+        public static byte AgcAlcMode_Max { get { return 2; } }
+        public static byte AgcAlcMode_Min { get { return 0; } }
         public static byte AgcAlcModeDefault { get { return AgcAlcMode_Default; } }
-        public static byte AgcAlcMode_Default { get { return (byte)0; } }
-        public static byte AgcAlcMode_Increment { get { return (byte)1; } }
-        public static byte AgcAlcMode_Precision { get { return (byte)1; } }
+        public static byte AgcAlcMode_Default { get { return 0; } }
+        public static byte AgcAlcMode_Increment { get { return 1; } }
+        public static byte AgcAlcMode_Precision { get { return 1; } }
         public static bool AgcAlcMode_ReadOnly { get { return false; } }
-        public static uint AgcAlcMode_ArrayCount { get { return (uint)0; } }
+        public static uint AgcAlcMode_ArrayCount { get { return 0; } }
         public static string AgcAlcMode_Description { get { return "Mode for AGC / ALC: 0=off, 1=AGC, 2=ALC"; } }
         public static uint AgcAlcModePropertyID { get { return AgcAlcMode_PropertyID; } }
-        public static uint AgcAlcMode_PropertyID { get { return (uint)66074; } }
+        public static uint AgcAlcMode_PropertyID { get { return 66074; } }
 
         
       /// <summary>
@@ -1213,7 +1213,7 @@ namespace DmsProtocol_V1
             this.ChannelSecondaryName = "";
             this.Mute = 0;
             this.GainMin = (decimal)(-65000) / 1000;
-            this.GainMax = (decimal)(20);
+            this.GainMax = 20;
             this.CoarseGain = 0;
             this.ModelID = 0;
             this.ChannelSourceID = 0;
@@ -3433,7 +3433,7 @@ namespace DmsProtocol_V1
       /// </summary>
       public void SetMeter(CMeter meter)
         {
-            switch ((EMeterType)meter.MeterType)
+            switch (meter.MeterType)
             {
                 case EMeterType.PreGain:
                     this.PreGainMeter.Level = meter.Level;

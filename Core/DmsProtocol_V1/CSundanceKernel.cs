@@ -1277,7 +1277,7 @@ namespace DmsProtocol_V1
             UInt32 count = BitConverter.ToUInt32(data, (int)startIndex);
             startIndex += 4;
             // Every element occupies at least one byte of the remaining payload.
-            if (count > data.Length - (long)startIndex)
+            if (count > data.Length - startIndex)
             {
                 throw new ArgumentOutOfRangeException(nameof(data));
             }

@@ -277,7 +277,7 @@ namespace DmsProtocol_V1
             uint offset = 0;
             // The fixed part is 5 bytes: 1 for the bool and 4 for the uint. For example, with a
             // nested payload length of 12 the buffer is 17 bytes.
-            uint payloadLen = (uint)(5 + stringStringMessage.Header.PayloadLength);
+            uint payloadLen = 5 + stringStringMessage.Header.PayloadLength;
             packet.Payload.Payload = new byte[payloadLen];
             // BitConverter writes in the machine's byte order. Both ends must use the same
             // endianness, because nothing converts it.

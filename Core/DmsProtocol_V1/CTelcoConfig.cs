@@ -1171,7 +1171,7 @@ namespace DmsProtocol_V1
                 // AutoAnswerEnable, then three pairs of a 16-byte level slot and a 1-byte flag
                 // (4+2+4+4+1+16+1+16+1+16 = 65). Any field added or moved here must change this
                 // sum, the write order below and the read order in SetPayloadData together.
-                uint size = (uint)65 + LocalNumberPayload.Header.PayloadLength + 16 + 16 + LocationIDPayload.Header.PayloadLength;
+                uint size = 65 + LocalNumberPayload.Header.PayloadLength + 16 + 16 + LocationIDPayload.Header.PayloadLength;
                 payload.Payload = new byte[size];
                 payload.Payload[index++] = _TelcoConfig.TelcoAdaptMode;
                 payload.Payload[index++] = _TelcoConfig.AutoAnswerRings;
@@ -1950,7 +1950,7 @@ namespace DmsProtocol_V1
             {
                 result = false;
             }
-            else if (((int)dialtonelevel - -12) % 1 != 0 && (decimal)(int)dialtonelevel != 12.000M)
+            else if (((int)dialtonelevel - -12) % 1 != 0 && (int)dialtonelevel != 12.000M)
             {
                 result = false;
             }

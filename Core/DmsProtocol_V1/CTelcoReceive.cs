@@ -2003,7 +2003,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Only pre- and post-gain readings are stored; other meter types are ignored.
-            switch ((EMeterType)meter.MeterType)
+            switch (meter.MeterType)
             {
                 case EMeterType.PreGain:
                     _preGainMeter.Level = meter.Level;

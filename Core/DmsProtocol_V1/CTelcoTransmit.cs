@@ -455,7 +455,7 @@ namespace DmsProtocol_V1
 				// payloads, 1 byte for Mute, two 16-byte slots for GainMin and GainMax, 4 bytes
 				// for ModelID, and the LocationID payload. For example, 8-byte name payloads and a
 				// 12-byte location give 20+8+8+1+32+4+12 = 85.
-				var totalLength = (UInt32)20 + tempChannelName.Header.PayloadLength + tempChannelSecondaryName.Header.PayloadLength + (UInt32)1 + 16 + 16 + (UInt32)4 + tempLocationID.Header.PayloadLength;
+				var totalLength = 20 + tempChannelName.Header.PayloadLength + tempChannelSecondaryName.Header.PayloadLength + 1 + 16 + 16 + 4 + tempLocationID.Header.PayloadLength;
 
 				payload.Payload = new Byte[totalLength];
 
@@ -617,7 +617,7 @@ namespace DmsProtocol_V1
 				// IDNode is replaced before TotalSize is computed, because TotalSize is taken from
 				// the serialised length of the new node list. Reversing the order would store the
 				// old size.
-				LocationID.VersionNumber = (byte)1;
+				LocationID.VersionNumber = 1;
 				LocationID.IDNode = NewNodeArray;
 				C1Packet.SPayload TempLocationID;
 				LocationID.GetPayloadData(out TempLocationID);
@@ -1326,7 +1326,7 @@ namespace DmsProtocol_V1
 	    public void SetMeter(CMeter meter)
 	    {
 	        // A PostLimiter reading from the device drives the output meter.
-	        switch ((EMeterType) meter.MeterType)
+	        switch (meter.MeterType)
 	        {
 	            case EMeterType.PostGain:
 	                _postGainMeter.Level = meter.Level;

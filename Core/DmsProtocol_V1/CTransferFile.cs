@@ -96,7 +96,7 @@ namespace DmsProtocol_V1
                 // repeated notifications.
                 if (value != this._TransferFile.Name)
                 {
-                    String x = (String)value;
+                    String x = value;
                     // A value that fails validation is silently dropped, and the previous value is
                     // kept.
                     if (this.IsValidName(x))
@@ -116,7 +116,7 @@ namespace DmsProtocol_V1
             {
                 if (value != this._TransferFile.SuccessStatus)
                 {
-                    Boolean x = (Boolean)value;
+                    Boolean x = value;
                     if (this.IsValidSuccessStatus(x))
                     { this._TransferFile.SuccessStatus = x; }
                 }
@@ -133,7 +133,7 @@ namespace DmsProtocol_V1
             {
                 if (value != this._TransferFile.BinaryFilename)
                 {
-                    String x = (String)value;
+                    String x = value;
                     if (this.IsValidBinaryFilename(x))
                     {
                         this._TransferFile.BinaryFilename = x;
@@ -151,7 +151,7 @@ namespace DmsProtocol_V1
             {
                 if (value != this._TransferFile.ToDevice)
                 {
-                    Boolean x = (Boolean)value;
+                    Boolean x = value;
                     if (this.IsValidToDevice(x))
                     { this._TransferFile.ToDevice = x; }
                 }
@@ -172,7 +172,7 @@ namespace DmsProtocol_V1
             {
                 if (value != this._TransferFile.FileType)
                 {
-                    Byte val = (Byte)value;
+                    Byte val = value;
                     if (val > Byte.MaxValue) { val = Byte.MaxValue; }
                     if (val < Byte.MinValue) { val = Byte.MinValue; }
                     if (this.IsValidFileType(val))
@@ -190,7 +190,7 @@ namespace DmsProtocol_V1
             {
                 if (value != this._TransferFile.Message)
                 {
-                    String x = (String)value;
+                    String x = value;
                     if (this.IsValidMessage(x))
                     {
                         this._TransferFile.Message = x;
@@ -208,7 +208,7 @@ namespace DmsProtocol_V1
             {
                 if (value != this._TransferFile.UseFTP)
                 {
-                    Boolean x = (Boolean)value;
+                    Boolean x = value;
                     if (this.IsValidUseFTP(x))
                     { this._TransferFile.UseFTP = x; }
                 }
@@ -550,7 +550,7 @@ namespace DmsProtocol_V1
         protected Boolean IsValidFileType(Byte filetype)
         {
             Boolean ret = true;
-            if (((Int32)filetype < Byte.MinValue) || ((Int32)filetype > Byte.MaxValue))
+            if ((filetype < Byte.MinValue) || (filetype > Byte.MaxValue))
             { ret = false; }
             else if (((filetype) % 1 != 0) && ((filetype) != 0xFF/* all */))
             { ret = false; }

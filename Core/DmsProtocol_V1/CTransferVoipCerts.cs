@@ -312,7 +312,7 @@ namespace DmsProtocol_V1
 			// Each string payload counts with its own PayloadLength. Each flag adds one byte,
 			// since BitConverter.GetBytes of a bool gives a single byte. Example: string payloads
 			// totalling 900 bytes give a 903-byte buffer.
-			UInt32 totalPayloadLength = SipPrivateCert_Payload.Header.PayloadLength + SipPublicCert_Payload.Header.PayloadLength + SipCACerts_0_Payload.Header.PayloadLength + SipCACerts_1_Payload.Header.PayloadLength + SipCACerts_2_Payload.Header.PayloadLength + SipCACerts_3_Payload.Header.PayloadLength + SipCACerts_4_Payload.Header.PayloadLength + Message_Payload.Header.PayloadLength + (UInt32)1 + (UInt32)1 + (UInt32)1;
+			UInt32 totalPayloadLength = SipPrivateCert_Payload.Header.PayloadLength + SipPublicCert_Payload.Header.PayloadLength + SipCACerts_0_Payload.Header.PayloadLength + SipCACerts_1_Payload.Header.PayloadLength + SipCACerts_2_Payload.Header.PayloadLength + SipCACerts_3_Payload.Header.PayloadLength + SipCACerts_4_Payload.Header.PayloadLength + Message_Payload.Header.PayloadLength + 1 + 1 + 1;
 			result.Payload.Payload = new byte[totalPayloadLength];
 			//copy the payload data:
 			C1Packet.PayloadToByteArray(SipPrivateCert_Payload).CopyTo(result.Payload.Payload, dataOffset);

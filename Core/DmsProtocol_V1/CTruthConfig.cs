@@ -188,11 +188,11 @@ namespace DmsProtocol_V1
 				// The layout is the 2-byte state followed by the two nested payloads, each counted
 				// with its own PayloadLength. Example: nested payloads of 20 and 24 bytes give a
 				// 46-byte buffer.
-				UInt32 totalPayloadLength = (UInt32)sizeof(System.Int16) + controllerLocationID_Payload.Header.PayloadLength + cameraPresetLocationID_Payload.Header.PayloadLength;
+				UInt32 totalPayloadLength = sizeof(System.Int16) + controllerLocationID_Payload.Header.PayloadLength + cameraPresetLocationID_Payload.Header.PayloadLength;
 				payload.Payload = new byte[totalPayloadLength];
 				//copy the data to the payload field:
 				BitConverter.GetBytes(_TruthConfig.TruthConfigState).CopyTo(payload.Payload, dataOffset);
-				dataOffset += (UInt32)sizeof(System.Int16);
+				dataOffset += sizeof(System.Int16);
 				C1Packet.PayloadToByteArray(controllerLocationID_Payload).CopyTo(payload.Payload, dataOffset);
 				dataOffset += controllerLocationID_Payload.Header.PayloadLength;
 				C1Packet.PayloadToByteArray(cameraPresetLocationID_Payload).CopyTo(payload.Payload, dataOffset);
@@ -222,7 +222,7 @@ namespace DmsProtocol_V1
 					// A state read from the wire is clamped by the setter, so a value outside the
 					// range becomes 0 or 2 instead of failing the read.
 					TruthConfigState = BitConverter.ToInt16(payload.Payload, (int)dataOffset);
-					dataOffset += (UInt32)sizeof(System.Int16);
+					dataOffset += sizeof(System.Int16);
 					C1Packet.SPayload controllerLocationID_Payload = C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
 					// sendNotifications is passed on so the location objects stay silent during
 					// the parse too.

@@ -1121,110 +1121,110 @@ namespace DmsProtocol_V1
             SerialNumber = @"";
             ID = 0;
             ModelID = 0;
-            PLinkOrder = (byte)0;
+            PLinkOrder = 0;
             LocateTimeout = 30;
-            FWPLinkOrder = (byte)0;
+            FWPLinkOrder = 0;
             PLinkDeviceTypeName = @"";
-            VirtualConnectorIndex = (ushort)0;
+            VirtualConnectorIndex = 0;
             LocationID.SetDefaultValues();
             SerialPort.SetDefaultValues();
-            SerialPort.ID = (uint)1;
+            SerialPort.ID = 1;
             if (_UsbReceiveExp[0] == null)
             {
                 _UsbReceiveExp[0] = new CUsbReceiveExp(new CUsbReceiveExp());
             }
             _UsbReceiveExp[0].SetDefaultValues();
-            UsbReceiveExp[0].ID = (uint)0;
+            UsbReceiveExp[0].ID = 0;
             if (_UsbReceiveExp[1] == null)
             {
                 _UsbReceiveExp[1] = new CUsbReceiveExp(new CUsbReceiveExp());
             }
             _UsbReceiveExp[1].SetDefaultValues();
-            UsbReceiveExp[1].ID = (uint)1;
+            UsbReceiveExp[1].ID = 1;
             if (_UsbReceiveExp[2] == null)
             {
                 _UsbReceiveExp[2] = new CUsbReceiveExp(new CUsbReceiveExp());
             }
             _UsbReceiveExp[2].SetDefaultValues();
-            UsbReceiveExp[2].ID = (uint)2;
+            UsbReceiveExp[2].ID = 2;
             if (_UsbReceiveExp[3] == null)
             {
                 _UsbReceiveExp[3] = new CUsbReceiveExp(new CUsbReceiveExp());
             }
             _UsbReceiveExp[3].SetDefaultValues();
-            UsbReceiveExp[3].ID = (uint)3;
+            UsbReceiveExp[3].ID = 3;
             if (_UsbReceiveExp[4] == null)
             {
                 _UsbReceiveExp[4] = new CUsbReceiveExp(new CUsbReceiveExp());
             }
             _UsbReceiveExp[4].SetDefaultValues();
-            UsbReceiveExp[4].ID = (uint)4;
+            UsbReceiveExp[4].ID = 4;
             if (_UsbReceiveExp[5] == null)
             {
                 _UsbReceiveExp[5] = new CUsbReceiveExp(new CUsbReceiveExp());
             }
             _UsbReceiveExp[5].SetDefaultValues();
-            UsbReceiveExp[5].ID = (uint)5;
+            UsbReceiveExp[5].ID = 5;
             if (_UsbReceiveExp[6] == null)
             {
                 _UsbReceiveExp[6] = new CUsbReceiveExp(new CUsbReceiveExp());
             }
             _UsbReceiveExp[6].SetDefaultValues();
-            UsbReceiveExp[6].ID = (uint)6;
+            UsbReceiveExp[6].ID = 6;
             if (_UsbReceiveExp[7] == null)
             {
                 _UsbReceiveExp[7] = new CUsbReceiveExp(new CUsbReceiveExp());
             }
             _UsbReceiveExp[7].SetDefaultValues();
-            UsbReceiveExp[7].ID = (uint)7;
+            UsbReceiveExp[7].ID = 7;
             if (_UsbTransmitExp[0] == null)
             {
                 _UsbTransmitExp[0] = new CUsbTransmitExp(new CUsbTransmitExp());
             }
             _UsbTransmitExp[0].SetDefaultValues();
-            UsbTransmitExp[0].ID = (uint)0;
+            UsbTransmitExp[0].ID = 0;
             if (_UsbTransmitExp[1] == null)
             {
                 _UsbTransmitExp[1] = new CUsbTransmitExp(new CUsbTransmitExp());
             }
             _UsbTransmitExp[1].SetDefaultValues();
-            UsbTransmitExp[1].ID = (uint)1;
+            UsbTransmitExp[1].ID = 1;
             if (_UsbTransmitExp[2] == null)
             {
                 _UsbTransmitExp[2] = new CUsbTransmitExp(new CUsbTransmitExp());
             }
             _UsbTransmitExp[2].SetDefaultValues();
-            UsbTransmitExp[2].ID = (uint)2;
+            UsbTransmitExp[2].ID = 2;
             if (_UsbTransmitExp[3] == null)
             {
                 _UsbTransmitExp[3] = new CUsbTransmitExp(new CUsbTransmitExp());
             }
             _UsbTransmitExp[3].SetDefaultValues();
-            UsbTransmitExp[3].ID = (uint)3;
+            UsbTransmitExp[3].ID = 3;
             if (_UsbTransmitExp[4] == null)
             {
                 _UsbTransmitExp[4] = new CUsbTransmitExp(new CUsbTransmitExp());
             }
             _UsbTransmitExp[4].SetDefaultValues();
-            UsbTransmitExp[4].ID = (uint)4;
+            UsbTransmitExp[4].ID = 4;
             if (_UsbTransmitExp[5] == null)
             {
                 _UsbTransmitExp[5] = new CUsbTransmitExp(new CUsbTransmitExp());
             }
             _UsbTransmitExp[5].SetDefaultValues();
-            UsbTransmitExp[5].ID = (uint)5;
+            UsbTransmitExp[5].ID = 5;
             if (_UsbTransmitExp[6] == null)
             {
                 _UsbTransmitExp[6] = new CUsbTransmitExp(new CUsbTransmitExp());
             }
             _UsbTransmitExp[6].SetDefaultValues();
-            UsbTransmitExp[6].ID = (uint)6;
+            UsbTransmitExp[6].ID = 6;
             if (_UsbTransmitExp[7] == null)
             {
                 _UsbTransmitExp[7] = new CUsbTransmitExp(new CUsbTransmitExp());
             }
             _UsbTransmitExp[7].SetDefaultValues();
-            UsbTransmitExp[7].ID = (uint)7;
+            UsbTransmitExp[7].ID = 7;
         }
         /// <summary>
         /// Scalars go through the setters, so clamping, validation and notifications apply.

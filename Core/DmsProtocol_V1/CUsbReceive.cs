@@ -2320,14 +2320,14 @@ namespace DmsProtocol_V1
             bool result = true;
 
             // Check range - convert decimal to long for exact comparison
-            if ((Convert.ToInt64( gain * (Decimal)1000 ) < Convert.ToInt64( Gain_Min * (Decimal)1000 )) ||
-                (Convert.ToInt64( gain * (Decimal)1000 ) > Convert.ToInt64( Gain_Max * (Decimal)1000 ))) 
+            if ((Convert.ToInt64( gain * 1000 ) < Convert.ToInt64( Gain_Min * 1000 )) ||
+                (Convert.ToInt64( gain * 1000 ) > Convert.ToInt64( Gain_Max * 1000 ))) 
             {
                 result = false;
             }
             // Check increment - make sure the difference from the min 
             // value is an increment of the increment value
-            else if ((Convert.ToInt64( gain * (Decimal)1000) % Convert.ToInt64( Gain_Increment * (Decimal)1000)) != 0 && 
+            else if ((Convert.ToInt64( gain * 1000) % Convert.ToInt64( Gain_Increment * 1000)) != 0 && 
                      gain != Gain_Max )
             {
                 result = false;
@@ -2341,14 +2341,14 @@ namespace DmsProtocol_V1
             bool result = true;
 
             // Check range - convert decimal to long for exact comparison
-            if ((Convert.ToInt64( gainmax * (Decimal)1000 ) < Convert.ToInt64( GainMax_Min * (Decimal)1000 )) ||
-                (Convert.ToInt64( gainmax * (Decimal)1000 ) > Convert.ToInt64( GainMax_Max * (Decimal)1000 ))) 
+            if ((Convert.ToInt64( gainmax * 1000 ) < Convert.ToInt64( GainMax_Min * 1000 )) ||
+                (Convert.ToInt64( gainmax * 1000 ) > Convert.ToInt64( GainMax_Max * 1000 ))) 
             {
                 result = false;
             }
             // Check increment - make sure the difference from the min 
             // value is an increment of the increment value
-            else if ((Convert.ToInt64( gainmax * (Decimal)1000) % Convert.ToInt64( GainMax_Increment * (Decimal)1000)) != 0 && 
+            else if ((Convert.ToInt64( gainmax * 1000) % Convert.ToInt64( GainMax_Increment * 1000)) != 0 && 
                      gainmax != GainMax_Max )
             {
                 result = false;
@@ -2362,14 +2362,14 @@ namespace DmsProtocol_V1
             bool result = true;
 
             // Check range - convert decimal to long for exact comparison
-            if ((Convert.ToInt64( gainmin * (Decimal)1000 ) < Convert.ToInt64( GainMin_Min * (Decimal)1000 )) ||
-                (Convert.ToInt64( gainmin * (Decimal)1000 ) > Convert.ToInt64( GainMin_Max * (Decimal)1000 ))) 
+            if ((Convert.ToInt64( gainmin * 1000 ) < Convert.ToInt64( GainMin_Min * 1000 )) ||
+                (Convert.ToInt64( gainmin * 1000 ) > Convert.ToInt64( GainMin_Max * 1000 ))) 
             {
                 result = false;
             }
             // Check increment - make sure the difference from the min 
             // value is an increment of the increment value
-            else if ((Convert.ToInt64( gainmin * (Decimal)1000) % Convert.ToInt64( GainMin_Increment * (Decimal)1000)) != 0 && 
+            else if ((Convert.ToInt64( gainmin * 1000) % Convert.ToInt64( GainMin_Increment * 1000)) != 0 && 
                      gainmin != GainMin_Max )
             {
                 result = false;

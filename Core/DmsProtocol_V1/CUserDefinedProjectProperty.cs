@@ -231,47 +231,47 @@ namespace DmsProtocol_V1
             return true;
         }
 
-        public static uint ID_Max { get { return (uint)4294967295; } }
-        public static uint ID_Min { get { return (uint)0; } }
-        public static uint ID_Default { get { return (uint)0; } }
-        public static uint ID_Increment { get { return (uint)1; } }
-        public static byte ID_Precision { get { return (byte)1; } }
+        public static uint ID_Max { get { return 4294967295; } }
+        public static uint ID_Min { get { return 0; } }
+        public static uint ID_Default { get { return 0; } }
+        public static uint ID_Increment { get { return 1; } }
+        public static byte ID_Precision { get { return 1; } }
         public static bool ID_ReadOnly { get { return false; } }
-        public static uint ID_ArrayCount { get { return (uint)0; } }
+        public static uint ID_ArrayCount { get { return 0; } }
         public static string ID_Description { get { return "ID is a value that will uniquely identify an object."; } }
-        public static uint ID_PropertyID { get { return (uint)154; } }
+        public static uint ID_PropertyID { get { return 154; } }
         
-        public static Int16 Index_Max { get { return (Int16)30000; } }
-        public static Int16 Index_Min { get { return (Int16)0; } }
-        public static Int16 Index_Default { get { return (Int16)0; } }
-        public static Int16 Index_Increment { get { return (Int16)1; } }
-        public static byte Index_Precision { get { return (byte)1; } }
+        public static Int16 Index_Max { get { return 30000; } }
+        public static Int16 Index_Min { get { return 0; } }
+        public static Int16 Index_Default { get { return 0; } }
+        public static Int16 Index_Increment { get { return 1; } }
+        public static byte Index_Precision { get { return 1; } }
         public static bool Index_ReadOnly { get { return false; } }
-        public static uint Index_ArrayCount { get { return (uint)0; } }
+        public static uint Index_ArrayCount { get { return 0; } }
         public static string Index_Description { get { return "Index of the property"; } }
-        public static uint Index_PropertyID { get { return (uint)66048; } }
+        public static uint Index_PropertyID { get { return 66048; } }
         
-        public static uint PropertyName_Max { get { return (uint)64; } }
-        public static uint PropertyName_Min { get { return (uint)0; } }
+        public static uint PropertyName_Max { get { return 64; } }
+        public static uint PropertyName_Min { get { return 0; } }
         public static string PropertyName_Default { get { return "0"; } }
-        public static uint PropertyName_Increment { get { return (uint)1; } }
-        public static byte PropertyName_Precision { get { return (byte)1; } }
+        public static uint PropertyName_Increment { get { return 1; } }
+        public static byte PropertyName_Precision { get { return 1; } }
         public static bool PropertyName_ReadOnly { get { return false; } }
-        public static uint PropertyName_ArrayCount { get { return (uint)0; } }
+        public static uint PropertyName_ArrayCount { get { return 0; } }
         public static string PropertyName_Description { get { return "Name of the user defined property"; } }
-        public static uint PropertyName_PropertyID { get { return (uint)66049; } }
+        public static uint PropertyName_PropertyID { get { return 66049; } }
         public static uint NamePropertyID { get { return PropertyName_PropertyID; } }
         
-        public static uint PropertyValue_Max { get { return (uint)10000; } }
-        public static uint PropertyValue_Min { get { return (uint)0; } }
+        public static uint PropertyValue_Max { get { return 10000; } }
+        public static uint PropertyValue_Min { get { return 0; } }
         public static string PropertyValue_Default { get { return "0"; } }
-        public static uint PropertyValue_Increment { get { return (uint)1; } }
-        public static byte PropertyValue_Precision { get { return (byte)1; } }
+        public static uint PropertyValue_Increment { get { return 1; } }
+        public static byte PropertyValue_Precision { get { return 1; } }
         public static bool PropertyValue_ReadOnly { get { return false; } }
-        public static uint PropertyValue_ArrayCount { get { return (uint)0; } }
+        public static uint PropertyValue_ArrayCount { get { return 0; } }
         public static string PropertyValue_Description { get { return "Value of the custom property"; } }
         public static uint PropertyValuePropertyID { get { return PropertyValue_PropertyID; } }
-        public static uint PropertyValue_PropertyID { get { return (uint)66050; } }
+        public static uint PropertyValue_PropertyID { get { return 66050; } }
         
 
         public virtual void SetDefaultValues()

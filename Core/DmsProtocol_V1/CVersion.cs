@@ -301,7 +301,7 @@ namespace DmsProtocol_V1
 				uint payloadlength = 8 + child_LocationID.Header.PayloadLength;
 				payload.Payload = new byte[payloadlength];
 
-				BitConverter.GetBytes(_Version.ID).CopyTo(payload.Payload, (long)payloadDataIndex);
+				BitConverter.GetBytes(_Version.ID).CopyTo(payload.Payload, payloadDataIndex);
 				payloadDataIndex += sizeof(uint);
 				payload.Payload[payloadDataIndex] = _Version.Major;
 				payloadDataIndex += sizeof(byte);
@@ -311,7 +311,7 @@ namespace DmsProtocol_V1
 				payloadDataIndex += sizeof(byte);
 				payload.Payload[payloadDataIndex] = _Version.Build;
 				payloadDataIndex += sizeof(byte);
-				C1Packet.PayloadToByteArray(child_LocationID).CopyTo(payload.Payload, (long)payloadDataIndex);
+				C1Packet.PayloadToByteArray(child_LocationID).CopyTo(payload.Payload, payloadDataIndex);
 				payloadDataIndex += child_LocationID.Header.PayloadLength;
 				C1Packet.CalculatePayloadLength(ref payload);
 			}

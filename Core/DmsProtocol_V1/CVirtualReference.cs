@@ -256,7 +256,7 @@ namespace DmsProtocol_V1
 				uint PayloadIndex = 0;
 				// Example: a name sub-payload of 9 bytes and a LocationID sub-payload of 20 bytes
 				// give 9 + 1 + 4 + 20 = 34 bytes.
-				uint PayloadLength = (uint)(NamePayload.Header.PayloadLength + 1 + 4 + LocationIDPayload.Header.PayloadLength);
+				uint PayloadLength = NamePayload.Header.PayloadLength + 1 + 4 + LocationIDPayload.Header.PayloadLength;
 				payload.Payload = new byte[PayloadLength];
 				C1Packet.PayloadToByteArray(NamePayload).CopyTo(payload.Payload, PayloadIndex);
 				PayloadIndex += NamePayload.Header.PayloadLength;

@@ -516,7 +516,7 @@ namespace DmsProtocol_V1
                 uint index = 0;
                 // Example with two empty names and their header-only sub-payloads:
                 // 16+4+n1+n2+1+16+16+4+loc bytes.
-                uint len = (uint)(16 /*Gain*/ + 
+                uint len = 16 /*Gain*/ + 
 					 4 /*ID*/ + 
 					 pl_ChannelName.Header.PayloadLength /* string Overhead and data ChannelName*/ + 
 					 pl_ChannelSecondaryName.Header.PayloadLength /* string Overhead and data ChannelSecondaryName*/ + 
@@ -524,7 +524,7 @@ namespace DmsProtocol_V1
 					 16 /*GainMin*/ + 
 					 16 /*GainMax*/ + 
 					 4 /*ModelID*/ + 
-					 pl_LocationID.Header.PayloadLength /* complex object overhead and data LocationID*/);
+					 pl_LocationID.Header.PayloadLength /* complex object overhead and data LocationID*/;
 
                 payload.Payload = new byte[len];
 

@@ -275,85 +275,85 @@ namespace DmsProtocol_V1
         /// number used by GetValue and SetValue. The PropertyID values must match the case labels
         /// in those switches.
         /// </summary>
-        public static UInt32 Name_Max { get { return (UInt32)(256); } }
-        public static UInt32 Name_Min { get { return (UInt32)(0); } }
-        public static string Name_Default { get { return (String)("1"); } }
-        public static UInt32 Name_Increment { get { return (UInt32)(1); } }
-        public static byte Name_Precision { get { return (byte)(1); } }    
-        public static bool Name_ReadOnly { get { return (bool)(false); } }
-        public static UInt32 Name_ArrayCount { get { return (UInt32)(0); } }
-        public static string Name_Description { get { return (String)("Name is the user defined name that will be given to an object."); } }
-        public static UInt32 Name_PropertyID { get { return (UInt32)0x0; } }
+        public static UInt32 Name_Max { get { return 256; } }
+        public static UInt32 Name_Min { get { return 0; } }
+        public static string Name_Default { get { return "1"; } }
+        public static UInt32 Name_Increment { get { return 1; } }
+        public static byte Name_Precision { get { return 1; } }    
+        public static bool Name_ReadOnly { get { return false; } }
+        public static UInt32 Name_ArrayCount { get { return 0; } }
+        public static string Name_Description { get { return "Name is the user defined name that will be given to an object."; } }
+        public static UInt32 Name_PropertyID { get { return 0x0; } }
 
-        public static UInt32 ID_Max { get { return (UInt32)(4294967295); } }
-        public static UInt32 ID_Min { get { return (UInt32)(0); } }
-        public static UInt32 ID_Default { get { return (UInt32)(0); } }
-        public static UInt32 ID_Increment { get { return (UInt32)(1); } }
-        public static byte ID_Precision { get { return (byte)(1); } }    
-        public static bool ID_ReadOnly { get { return (bool)(false); } }
-        public static UInt32 ID_ArrayCount { get { return (UInt32)(0); } }
-        public static string ID_Description { get { return (String)("ID is a value that will uniquely identify an object."); } }
-        public static UInt32 ID_PropertyID { get { return (UInt32)0x9a; } }
+        public static UInt32 ID_Max { get { return 4294967295; } }
+        public static UInt32 ID_Min { get { return 0; } }
+        public static UInt32 ID_Default { get { return 0; } }
+        public static UInt32 ID_Increment { get { return 1; } }
+        public static byte ID_Precision { get { return 1; } }    
+        public static bool ID_ReadOnly { get { return false; } }
+        public static UInt32 ID_ArrayCount { get { return 0; } }
+        public static string ID_Description { get { return "ID is a value that will uniquely identify an object."; } }
+        public static UInt32 ID_PropertyID { get { return 0x9a; } }
 
-        public static byte AutoAnswerEnable_Max { get { return (byte)2; } }
-        public static byte AutoAnswerEnable_Min { get { return (byte)0; } }
-        public static byte AutoAnswerEnable_Default { get { return (byte)0; } }
-        public static byte AutoAnswerEnable_Increment { get { return (byte)1; } }
-        public static byte AutoAnswerEnable_Precision { get { return (byte)1; } }    
-        public static bool AutoAnswerEnable_ReadOnly { get { return (bool)(false); } }
-        public static UInt32 AutoAnswerEnable_ArrayCount { get { return (UInt32)(0); } }
-        public static string AutoAnswerEnable_Description { get { return (String)("AutoAnswerEnable will turn on or off the auto answer feature."); } }
-        public static UInt32 AutoAnswerEnable_PropertyID { get { return (UInt32)0xea; } }
+        public static byte AutoAnswerEnable_Max { get { return 2; } }
+        public static byte AutoAnswerEnable_Min { get { return 0; } }
+        public static byte AutoAnswerEnable_Default { get { return 0; } }
+        public static byte AutoAnswerEnable_Increment { get { return 1; } }
+        public static byte AutoAnswerEnable_Precision { get { return 1; } }    
+        public static bool AutoAnswerEnable_ReadOnly { get { return false; } }
+        public static UInt32 AutoAnswerEnable_ArrayCount { get { return 0; } }
+        public static string AutoAnswerEnable_Description { get { return "AutoAnswerEnable will turn on or off the auto answer feature."; } }
+        public static UInt32 AutoAnswerEnable_PropertyID { get { return 0xea; } }
 
-        public static byte RegistrationStatus_Max { get { return (byte)255; } }
-        public static byte RegistrationStatus_Min { get { return (byte)0; } }
-        public static byte RegistrationStatus_Default { get { return (byte)0; } }
-        public static byte RegistrationStatus_Increment { get { return (byte)1; } }
-        public static byte RegistrationStatus_Precision { get { return (byte)1; } }    
-        public static bool RegistrationStatus_ReadOnly { get { return (bool)(false); } }
-        public static UInt32 RegistrationStatus_ArrayCount { get { return (UInt32)(0); } }
-        public static string RegistrationStatus_Description { get { return (String)("RegistrationStatus is an enumeration that will state the status of the registration of VoIP or SFB. 0 = Not Registered, 1 = Registered, 2 = Registered via secondary."); } }
-        public static UInt32 RegistrationStatus_PropertyID { get { return (UInt32)0x119; } }
+        public static byte RegistrationStatus_Max { get { return 255; } }
+        public static byte RegistrationStatus_Min { get { return 0; } }
+        public static byte RegistrationStatus_Default { get { return 0; } }
+        public static byte RegistrationStatus_Increment { get { return 1; } }
+        public static byte RegistrationStatus_Precision { get { return 1; } }    
+        public static bool RegistrationStatus_ReadOnly { get { return false; } }
+        public static UInt32 RegistrationStatus_ArrayCount { get { return 0; } }
+        public static string RegistrationStatus_Description { get { return "RegistrationStatus is an enumeration that will state the status of the registration of VoIP or SFB. 0 = Not Registered, 1 = Registered, 2 = Registered via secondary."; } }
+        public static UInt32 RegistrationStatus_PropertyID { get { return 0x119; } }
 
-        public static UInt32 Email_Max { get { return (UInt32)(256); } }
-        public static UInt32 Email_Min { get { return (UInt32)(0); } }
-        public static string Email_Default { get { return (String)("0"); } }
-        public static UInt32 Email_Increment { get { return (UInt32)(1); } }
-        public static byte Email_Precision { get { return (byte)(1); } }    
-        public static bool Email_ReadOnly { get { return (bool)(false); } }
-        public static UInt32 Email_ArrayCount { get { return (UInt32)(0); } }
-        public static string Email_Description { get { return (String)("Used to login to Skype (required)"); } }
-        public static UInt32 Email_PropertyID { get { return (UInt32)0x1033b; } }
+        public static UInt32 Email_Max { get { return 256; } }
+        public static UInt32 Email_Min { get { return 0; } }
+        public static string Email_Default { get { return "0"; } }
+        public static UInt32 Email_Increment { get { return 1; } }
+        public static byte Email_Precision { get { return 1; } }    
+        public static bool Email_ReadOnly { get { return false; } }
+        public static UInt32 Email_ArrayCount { get { return 0; } }
+        public static string Email_Description { get { return "Used to login to Skype (required)"; } }
+        public static UInt32 Email_PropertyID { get { return 0x1033b; } }
 
-        public static UInt32 Password_Max { get { return (UInt32)(256); } }
-        public static UInt32 Password_Min { get { return (UInt32)(0); } }
-        public static string Password_Default { get { return (String)("0"); } }
-        public static UInt32 Password_Increment { get { return (UInt32)(1); } }
-        public static byte Password_Precision { get { return (byte)(1); } }    
-        public static bool Password_ReadOnly { get { return (bool)(false); } }
-        public static UInt32 Password_ArrayCount { get { return (UInt32)(0); } }
-        public static string Password_Description { get { return (String)("Used to login to Skype (required)"); } }
-        public static UInt32 Password_PropertyID { get { return (UInt32)0x1033c; } }
+        public static UInt32 Password_Max { get { return 256; } }
+        public static UInt32 Password_Min { get { return 0; } }
+        public static string Password_Default { get { return "0"; } }
+        public static UInt32 Password_Increment { get { return 1; } }
+        public static byte Password_Precision { get { return 1; } }    
+        public static bool Password_ReadOnly { get { return false; } }
+        public static UInt32 Password_ArrayCount { get { return 0; } }
+        public static string Password_Description { get { return "Used to login to Skype (required)"; } }
+        public static UInt32 Password_PropertyID { get { return 0x1033c; } }
 
-        public static UInt32 UserName_Max { get { return (UInt32)(256); } }
-        public static UInt32 UserName_Min { get { return (UInt32)(0); } }
-        public static string UserName_Default { get { return (String)("0"); } }
-        public static UInt32 UserName_Increment { get { return (UInt32)(1); } }
-        public static byte UserName_Precision { get { return (byte)(1); } }    
-        public static bool UserName_ReadOnly { get { return (bool)(false); } }
-        public static UInt32 UserName_ArrayCount { get { return (UInt32)(0); } }
-        public static string UserName_Description { get { return (String)("Alternate way to login to Skype (not required)"); } }
-        public static UInt32 UserName_PropertyID { get { return (UInt32)0x1033d; } }
+        public static UInt32 UserName_Max { get { return 256; } }
+        public static UInt32 UserName_Min { get { return 0; } }
+        public static string UserName_Default { get { return "0"; } }
+        public static UInt32 UserName_Increment { get { return 1; } }
+        public static byte UserName_Precision { get { return 1; } }    
+        public static bool UserName_ReadOnly { get { return false; } }
+        public static UInt32 UserName_ArrayCount { get { return 0; } }
+        public static string UserName_Description { get { return "Alternate way to login to Skype (not required)"; } }
+        public static UInt32 UserName_PropertyID { get { return 0x1033d; } }
 
-        public static UInt32 DomainName_Max { get { return (UInt32)(256); } }
-        public static UInt32 DomainName_Min { get { return (UInt32)(0); } }
-        public static string DomainName_Default { get { return (String)("0"); } }
-        public static UInt32 DomainName_Increment { get { return (UInt32)(1); } }
-        public static byte DomainName_Precision { get { return (byte)(1); } }    
-        public static bool DomainName_ReadOnly { get { return (bool)(false); } }
-        public static UInt32 DomainName_ArrayCount { get { return (UInt32)(0); } }
-        public static string DomainName_Description { get { return (String)("Alternate way to login to Skype (not required)"); } }
-        public static UInt32 DomainName_PropertyID { get { return (UInt32)0x1033e; } }
+        public static UInt32 DomainName_Max { get { return 256; } }
+        public static UInt32 DomainName_Min { get { return 0; } }
+        public static string DomainName_Default { get { return "0"; } }
+        public static UInt32 DomainName_Increment { get { return 1; } }
+        public static byte DomainName_Precision { get { return 1; } }    
+        public static bool DomainName_ReadOnly { get { return false; } }
+        public static UInt32 DomainName_ArrayCount { get { return 0; } }
+        public static string DomainName_Description { get { return "Alternate way to login to Skype (not required)"; } }
+        public static UInt32 DomainName_PropertyID { get { return 0x1033e; } }
         /// <summary>
         /// This uses the setters, so when notifications are on, each default raises its own change
         /// event.
@@ -513,23 +513,23 @@ namespace DmsProtocol_V1
                 uint total_size = Name.Header.PayloadLength + 4 + 1 + 1 + Email.Header.PayloadLength + Password.Header.PayloadLength + UserName.Header.PayloadLength + DomainName.Header.PayloadLength + LocationID.Header.PayloadLength;
                 payload.Payload = new byte[total_size];
 
-                C1Packet.PayloadToByteArray(Name).CopyTo(payload.Payload, (long)offset);
+                C1Packet.PayloadToByteArray(Name).CopyTo(payload.Payload, offset);
                 offset += Name.Header.PayloadLength;
                 // BitConverter uses the machine's byte order, so the 4 ID bytes are only read back
                 // correctly by a reader with the same endianness.
-                BitConverter.GetBytes(_VoipSkypePhone.ID).CopyTo(payload.Payload, (long)offset);
+                BitConverter.GetBytes(_VoipSkypePhone.ID).CopyTo(payload.Payload, offset);
                 offset += 4;
                 payload.Payload[offset++] = _VoipSkypePhone.AutoAnswerEnable;
                 payload.Payload[offset++] = _VoipSkypePhone.RegistrationStatus;
-                C1Packet.PayloadToByteArray(Email).CopyTo(payload.Payload, (long)offset);
+                C1Packet.PayloadToByteArray(Email).CopyTo(payload.Payload, offset);
                 offset += Email.Header.PayloadLength;
-                C1Packet.PayloadToByteArray(Password).CopyTo(payload.Payload, (long)offset);
+                C1Packet.PayloadToByteArray(Password).CopyTo(payload.Payload, offset);
                 offset += Password.Header.PayloadLength;
-                C1Packet.PayloadToByteArray(UserName).CopyTo(payload.Payload, (long)offset);
+                C1Packet.PayloadToByteArray(UserName).CopyTo(payload.Payload, offset);
                 offset += UserName.Header.PayloadLength;
-                C1Packet.PayloadToByteArray(DomainName).CopyTo(payload.Payload, (long)offset);
+                C1Packet.PayloadToByteArray(DomainName).CopyTo(payload.Payload, offset);
                 offset += DomainName.Header.PayloadLength;
-                C1Packet.PayloadToByteArray(LocationID).CopyTo(payload.Payload, (long)offset);
+                C1Packet.PayloadToByteArray(LocationID).CopyTo(payload.Payload, offset);
                 offset += LocationID.Header.PayloadLength;
 
                 // This runs after the payload bytes are filled in, so the header length reflects
@@ -576,8 +576,8 @@ namespace DmsProtocol_V1
                         ID = BitConverter.ToUInt32(payload.Payload, (int)ptr);
                     }
                     ptr += 4;
-                    AutoAnswerEnable = (byte)payload.Payload[ptr++];
-                    RegistrationStatus = (byte)payload.Payload[ptr++];
+                    AutoAnswerEnable = payload.Payload[ptr++];
+                    RegistrationStatus = payload.Payload[ptr++];
                     C1Packet.SPayload EmailPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref ptr);
                     Email = Encoding.UTF8.GetString(EmailPayload.Payload);
                     C1Packet.SPayload PasswordPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref ptr);
@@ -627,7 +627,7 @@ namespace DmsProtocol_V1
             {
                 CIDNode thisnode = new CIDNode();
                 thisnode.ObjectID = ID;
-                thisnode.Type = (uint)0x473;
+                thisnode.Type = 0x473;
 
                 // Copy the passed path to this path indented by one.
                 CIDNode[] newnodes = new CIDNode[nodes.Length + 1];

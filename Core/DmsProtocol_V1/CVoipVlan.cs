@@ -453,9 +453,9 @@ namespace DmsProtocol_V1
                 UInt32 offset = 0;
                 // Fixed part is 12 bytes: ID 4, three bools 1 each, VoipVlanId 4, priority 1. With
                 // child payloads of 20, 20 and 30 bytes the buffer is 82 bytes.
-                UInt32 arraysize = (UInt32)(12 +
+                UInt32 arraysize = 12 +
                     pEthernetValues.Header.PayloadLength + pEthernetValues2.Header.PayloadLength +
-                    pLocationID.Header.PayloadLength);
+                    pLocationID.Header.PayloadLength;
 
                 payload.Payload = new byte[arraysize];
                 // Fields are written in declaration order. SetPayloadData reads them back in this

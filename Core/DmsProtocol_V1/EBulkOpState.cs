@@ -7,6 +7,6 @@ namespace DmsProtocol_V1
     /// </summary>
     public enum EBulkOpState : ushort
     {
-        StartBulkOp = (ushort)CBulkOperationCmd.EBulkOpMode.Forward
+        StartBulkOp = CBulkOperationCmd.EBulkOpMode.Forward
     }
 }

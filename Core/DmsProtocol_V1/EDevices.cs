@@ -10,25 +10,25 @@ namespace DmsProtocol_V1
     /// </summary>
     public enum EDevices : uint
     {
-        Pbl = (uint)Constants.EDataType.PPLINKBLUETOOTH,
-        PBMA2 = (uint)Constants.EDataType.PPLINKBMA2,
-        PBMA360 = (uint)Constants.EDataType.PPLINKBMA360,
-        PBMACT = (uint)Constants.EDataType.PPLINKBMACT,
-        PD20 = (uint)Constants.EDataType.PPLINKD20,
-        PGPIOExpander = (uint)Constants.EDataType.PPLINKGPIOEXP,
-        PUSBExpander = (uint)Constants.EDataType.PPLINKUSBEXP,
-        PKBMA2 = (uint)Constants.EDataType.PKBMA2,
-        PKUSBExpander = (uint)Constants.EDataType.PKUSBEXT,
-        PBMACT_H = (uint)Constants.EDataType.PKBMACTD,
-        PK = (uint)Constants.EDataType.BluetoothHid,
+        Pbl = Constants.EDataType.PPLINKBLUETOOTH,
+        PBMA2 = Constants.EDataType.PPLINKBMA2,
+        PBMA360 = Constants.EDataType.PPLINKBMA360,
+        PBMACT = Constants.EDataType.PPLINKBMACT,
+        PD20 = Constants.EDataType.PPLINKD20,
+        PGPIOExpander = Constants.EDataType.PPLINKGPIOEXP,
+        PUSBExpander = Constants.EDataType.PPLINKUSBEXP,
+        PKBMA2 = Constants.EDataType.PKBMA2,
+        PKUSBExpander = Constants.EDataType.PKUSBEXT,
+        PBMACT_H = Constants.EDataType.PKBMACTD,
+        PK = Constants.EDataType.BluetoothHid,
         PSimpleInputExpander = 0x7F000003,
         PNVBMA_HMI_110,
         PNone,
         GDF,
         KF,
         BMA2Box,
-        K = (uint)Constants.EDataType.KANAB_DEVICE_PROPS,
-        K2BMA_KH = (uint)Constants.EDataType.HUDDLE_DEVICE_PROPS,
+        K = Constants.EDataType.KANAB_DEVICE_PROPS,
+        K2BMA_KH = Constants.EDataType.HUDDLE_DEVICE_PROPS,
         SimpleBox = 0x7F00000B
     }
 }
