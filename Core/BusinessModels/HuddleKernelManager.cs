@@ -898,7 +898,7 @@ namespace BusinessModels
                                 X = mxb.FVDimensions[0].X,
                                 Y = mxb.FVDimensions[0].Y,
                                 Width = mxb.FVDimensions[0].Width,
-                                Height = (decimal)Math.Round((decimal)tempHeight, 2)
+                                Height = Math.Round(tempHeight, 2)
                             };
 
                             mxbDimensions.Add(mxbDim);
@@ -976,7 +976,7 @@ namespace BusinessModels
         {
             CCrosspoint crosspoint = new CCrosspoint()
             {
-                CrosspointType = (short)GetCrosspointType(input.DataType),
+                CrosspointType = GetCrosspointType(input.DataType),
                 InputRoomLocationID = input.RoomLocationID,
                 OutputRoomLocationID = output.RoomLocationID
             };

@@ -322,7 +322,7 @@ namespace BusinessModels
 					{
 						var orphanID = new CIDNode()
 						{
-							Type = (uint)c.Type,
+							Type = c.Type,
 							ObjectID = configuration.NextOrphanID++
 						};
 
@@ -573,7 +573,7 @@ namespace BusinessModels
 						CSubroom obj = new CSubroom();
 						// RoomLocationID.IDNode[0] is taken to be the physical room, and [1] below
 						// the subroom. An ID with too few nodes throws.
-						obj.ObjectIndex = GetNextIndexForSubroom((uint)c.RoomLocationID.IDNode[0].ObjectID);
+						obj.ObjectIndex = GetNextIndexForSubroom(c.RoomLocationID.IDNode[0].ObjectID);
 						obj.Name = c.Name;
 						dataObj = obj;
 						break;
@@ -581,7 +581,7 @@ namespace BusinessModels
 					case EDataType.Configuration://Config
 					{
 						CConfig obj = new CConfig();
-						obj.ObjectIndex = GetNextIndexForConfig((uint)c.RoomLocationID.IDNode[0].ObjectID, (uint)c.RoomLocationID.IDNode[1].ObjectID);
+						obj.ObjectIndex = GetNextIndexForConfig(c.RoomLocationID.IDNode[0].ObjectID, c.RoomLocationID.IDNode[1].ObjectID);
 						obj.Name = c.Name;
 						dataObj = obj;
 						break;
@@ -589,7 +589,7 @@ namespace BusinessModels
 					case EDataType.Divider://Divider
 					{
 						CDivider obj = new CDivider();
-						obj.ObjectIndex = GetNextIndexForDivider((uint)c.RoomLocationID.IDNode[0].ObjectID);
+						obj.ObjectIndex = GetNextIndexForDivider(c.RoomLocationID.IDNode[0].ObjectID);
 						obj.Name = c.Name;
 						dataObj = obj;
 						break;

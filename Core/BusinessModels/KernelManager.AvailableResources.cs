@@ -202,7 +202,7 @@ namespace BusinessModels
                             .SetStackLocationID(null)
                             .SetDeviceID(GetParentLocationID(mics[i].LocationID, 1))
                             .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(mics[i].LocationID!)))
-                            .SetAddressString(GetChannelAddressString(EDataType.MIC_AEC, (string?)deviceProps.Name, string.Empty, MicAECSeedName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.MIC_AEC, deviceProps.Name, string.Empty, MicAECSeedName, i))
                             .CreateResource();
                     }
                 }
@@ -219,7 +219,7 @@ namespace BusinessModels
                             .SetStackLocationID(null)
                             .SetDeviceID(GetParentLocationID(outputs[i].LocationID, 1))
                             .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(outputs[i].LocationID!)))
-                            .SetAddressString(GetChannelAddressString(EDataType.OUTPUT, (string?)deviceProps.Name, string.Empty, OutputSeedName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.OUTPUT, deviceProps.Name, string.Empty, OutputSeedName, i))
                             .CreateResource();
                     }
                 }
@@ -236,7 +236,7 @@ namespace BusinessModels
                             .SetStackLocationID(null)
                             .SetDeviceID(GetParentLocationID(stdMics[i].LocationID, 1))
                             .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(stdMics[i].LocationID!)))
-                            .SetAddressString(GetChannelAddressString(EDataType.STANDARD_MIC, (string?)deviceProps.Name, string.Empty, MicSeedName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.STANDARD_MIC, deviceProps.Name, string.Empty, MicSeedName, i))
                             .CreateResource();
                     }
                 }
@@ -253,7 +253,7 @@ namespace BusinessModels
                             .SetStackLocationID(null)
                             .SetDeviceID(GetParentLocationID(speakerOutputs[i].LocationID, 1))
                             .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(speakerOutputs[i].LocationID!)))
-                            .SetAddressString(GetChannelAddressString(EDataType.SPEAKER_OUT, (string?)deviceProps.Name, string.Empty, SpeakerSeedName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.SPEAKER_OUT, deviceProps.Name, string.Empty, SpeakerSeedName, i))
                             .CreateResource();
                     }
                 }
@@ -270,7 +270,7 @@ namespace BusinessModels
                             .SetStackLocationID(null)
                             .SetDeviceID(GetParentLocationID(proBlocks[i].LocationID, 1))
                             .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(proBlocks[i].LocationID!)))
-                            .SetAddressString(GetChannelAddressString(EDataType.PROCESSING_BLOCK, (string?)deviceProps.Name, string.Empty, ProcBlockSeedName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.PROCESSING_BLOCK, deviceProps.Name, string.Empty, ProcBlockSeedName, i))
                             .CreateResource();
                     }
                 }
@@ -287,7 +287,7 @@ namespace BusinessModels
                             .SetStackLocationID(null)
                             .SetDeviceID(GetParentLocationID(faders[i].LocationID, 1))
                             .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(faders[i].LocationID!)))
-                            .SetAddressString(GetChannelAddressString(EDataType.FADER, (string?)deviceProps.Name, string.Empty, FaderSeedName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.FADER, deviceProps.Name, string.Empty, FaderSeedName, i))
                             .CreateResource();
                     }
                 }
@@ -307,7 +307,7 @@ namespace BusinessModels
                             .SetStackLocationID(null)
                             .SetDeviceID(GetParentLocationID(danteProps.LocationID, 1))
                             .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(danteProps.DanteInputs[i].LocationID!)))
-                            .SetAddressString(GetChannelAddressString(EDataType.DANTE_LINE_IN, (string?)deviceProps.Name, string.Empty, DanteLineInputSeedName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.DANTE_LINE_IN, deviceProps.Name, string.Empty, DanteLineInputSeedName, i))
                             .CreateResource();
                     }
 
@@ -320,7 +320,7 @@ namespace BusinessModels
                             .SetStackLocationID(null)
                             .SetDeviceID(GetParentLocationID(danteProps.LocationID, 1))
                             .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(danteProps.DanteOutputs[i].LocationID!)))
-                            .SetAddressString(GetChannelAddressString(EDataType.DANTE_OUTPUT, (string?)deviceProps.Name, string.Empty, DanteOutputSeedName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.DANTE_OUTPUT, deviceProps.Name, string.Empty, DanteOutputSeedName, i))
                             .CreateResource();
                     }
                 }
@@ -355,7 +355,7 @@ namespace BusinessModels
                         .SetDeviceID(GetParentLocationID(usbRxs[0].LocationID, 1))
                         .SetUniqueDeviceID(GetParentLocationID(usbRxs[0].LocationID, 1))
                         .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(usbRxs[0].LocationID!)))
-                        .SetAddressString(GetChannelAddressString(EDataType.USB, (string?)deviceProps.Name, string.Empty, USBSeedName, 0))
+                        .SetAddressString(GetChannelAddressString(EDataType.USB, deviceProps.Name, string.Empty, USBSeedName, 0))
                         .CreateResource();
                 }
 
@@ -379,7 +379,7 @@ namespace BusinessModels
                             .SetDeviceID(GetParentLocationID(voipProp.VoipPropsLocationID, 1))
                             .SetUniqueDeviceID(voipProp.VoipReceives[i].LocationID)
                             .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(voipProp.VoipReceives[i].LocationID!)))
-                            .SetAddressString(GetChannelAddressString(EDataType.PHONE, (string?)deviceProps.Name, string.Empty, VoipSeedName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.PHONE, deviceProps.Name, string.Empty, VoipSeedName, i))
                             .CreateResource();
                     }
                 }
@@ -403,7 +403,7 @@ namespace BusinessModels
                         .SetDeviceID(GetParentLocationID(telcoProps.LocationID, 1))
                         .SetUniqueDeviceID(deviceProps.LocationID)
                         .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID!.Equals(telcoProps.TelcoReceive.LocationID!)))
-                        .SetAddressString(GetChannelAddressString(EDataType.TELCO, (string?)deviceProps.Name, string.Empty, TelcoSeedName, 0))
+                        .SetAddressString(GetChannelAddressString(EDataType.TELCO, deviceProps.Name, string.Empty, TelcoSeedName, 0))
                         .CreateResource();
                 }
             }

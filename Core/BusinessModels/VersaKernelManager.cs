@@ -87,11 +87,11 @@ namespace BusinessModels
                                         // and the room location ID is only tried as a fallback.
                                         // setIt records only the last entry's result, so an
                                         // earlier success can be overwritten by a later failure.
-                                        setIt = config.SetValue((CLocationID)ap.LocationID, 193u, ap.PresenceValue);
+                                        setIt = config.SetValue(ap.LocationID, 193u, ap.PresenceValue);
 
                                         if (!setIt)
                                         {
-                                            setIt = config.SetRoomValue((CLocationID)ap.RoomLocationID, 193u, ap.PresenceValue);
+                                            setIt = config.SetRoomValue(ap.RoomLocationID, 193u, ap.PresenceValue);
                                         }
                                     }
                                     // The three break checks end the search at the first

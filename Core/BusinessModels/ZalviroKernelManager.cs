@@ -1388,7 +1388,7 @@ namespace BusinessModels
             {
                 var type = e.Cmd.PayloadType;
 
-                err = (EErrorCode)base.HandleCommand(sender, e);
+                err = base.HandleCommand(sender, e);
 
                 if (err != EErrorCode.NoError)
                 {

@@ -116,7 +116,7 @@ namespace BusinessModels.History
                         {
                             LocationID = new CLocationID(outValue.LocationID),
                             RoomLocationID = new CLocationID(outValue.RoomLocationID),
-                            Type = (uint)outValue.FilterType,
+                            Type = outValue.FilterType,
                             Frequency = outValue.Frequency,
                             Enable = outValue.Enable
                         };
@@ -129,7 +129,7 @@ namespace BusinessModels.History
                         {
                             LocationID = new CLocationID(outValue.LocationID),
                             RoomLocationID = new CLocationID(outValue.RoomLocationID),
-                            Type = (uint)outValue.FilterType,
+                            Type = outValue.FilterType,
                             Frequency = outValue.Frequency,
                             FilterGain = outValue.FilterGain,
                             Enable = outValue.Enable
@@ -180,10 +180,10 @@ namespace BusinessModels.History
                         {
                             LocationID = new CLocationID(outValue.LocationID),
                             RoomLocationID = new CLocationID(outValue.RoomLocationID),
-                            Type = (uint)outValue.FilterType,
+                            Type = outValue.FilterType,
                             Frequency = outValue.Frequency,
-                            Slope = (decimal)outValue.FilterSlope,
-                            FilterSubType = (ushort)outValue.FilterSubType,
+                            Slope = outValue.FilterSlope,
+                            FilterSubType = outValue.FilterSubType,
                             Enable = outValue.Enable
                         };
                         break;
