@@ -162,7 +162,7 @@ public class CommandSchedulerBase : IDisposable
     {
         EPriority retval;
 
-        switch ((Constants.EPayloadType)irobj.PayloadType)
+        switch (irobj.PayloadType)
         {
             case Constants.EPayloadType.StatusPayload:
                 retval = EPriority.Highest;

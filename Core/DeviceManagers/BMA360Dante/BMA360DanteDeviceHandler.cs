@@ -928,11 +928,11 @@ namespace DeviceManagers.BMA360Dante
                                 ICmd cmd = new CCrossoverFilterCmd
                                 {
                                     Enable = obj.Enable,
-                                    FilterSubType = (ushort)obj.FilterSubType,
+                                    FilterSubType = obj.FilterSubType,
                                     Frequency = obj.Frequency,
                                     LocationID = key.Item1,
-                                    Slope = (decimal)obj.FilterSlope,
-                                    Type = (uint)obj.FilterType
+                                    Slope = obj.FilterSlope,
+                                    Type = obj.FilterType
                                 };
                                 ret.Add(cmd);
                             }
@@ -964,7 +964,7 @@ namespace DeviceManagers.BMA360Dante
                                     Enable = obj.Enable,
                                     Frequency = obj.Frequency,
                                     LocationID = key.Item1,
-                                    Type = (uint)obj.FilterType
+                                    Type = obj.FilterType
                                 };
                                 ret.Add(cmd);
                             }
@@ -989,7 +989,7 @@ namespace DeviceManagers.BMA360Dante
                                     Enable = obj.Enable,
                                     Frequency = obj.Frequency,
                                     LocationID = key.Item1,
-                                    Type = (uint)obj.FilterType,
+                                    Type = obj.FilterType,
                                     FilterGain = obj.FilterGain,
                                 };
                                 ret.Add(cmd);
@@ -1503,7 +1503,7 @@ namespace DeviceManagers.BMA360Dante
                                 {
                                     RoomLocationID = new CLocationID(filter.RoomLocationID),
                                     GroupName = string.Empty,
-                                    Type = (uint)filter.FilterType,
+                                    Type = filter.FilterType,
                                     Frequency = filter.Frequency,
                                     Enable = filter.Enable
                                 };
@@ -1516,7 +1516,7 @@ namespace DeviceManagers.BMA360Dante
                                 {
                                     RoomLocationID = new CLocationID(filter.RoomLocationID),
                                     GroupName = string.Empty,
-                                    Type = (uint)filter.FilterType,
+                                    Type = filter.FilterType,
                                     Frequency = filter.Frequency,
                                     FilterGain = filter.FilterGain,
                                     Enable = filter.Enable
@@ -1567,10 +1567,10 @@ namespace DeviceManagers.BMA360Dante
                                 {
                                     RoomLocationID = new CLocationID(filter.RoomLocationID),
                                     GroupName = string.Empty,
-                                    Type = (uint)filter.FilterType,
+                                    Type = filter.FilterType,
                                     Frequency = filter.Frequency,
-                                    Slope = (decimal)filter.FilterSlope,
-                                    FilterSubType = (ushort)filter.FilterSubType,
+                                    Slope = filter.FilterSlope,
+                                    FilterSubType = filter.FilterSubType,
                                     Enable = filter.Enable
                                 };
                             }
@@ -1874,7 +1874,7 @@ namespace DeviceManagers.BMA360Dante
         {
             // When the transfer ends, the step counter jumps to the midpoint of the step range.
             // For a 1 MiB file, MaxSteps = 1048576/512 + 5 = 2053, so the step becomes 1026.5.
-            _FirmwareUpdateStep = _FirmwareUpdateMaxSteps / (decimal)2;
+            _FirmwareUpdateStep = _FirmwareUpdateMaxSteps / 2;
             // The percent argument here is the 50 ms send delay constant, which matches the 50 %
             // midpoint used by the transfer progress.
             Progress?.Invoke(this, new ProgressEventArgs(0, _FirmwareUpdateStep, _FirmwareUpdateMaxSteps, _TimeToWaitForSendingCommands, EPayloadType.FirmwareUpdate));

@@ -1369,7 +1369,7 @@ namespace DeviceManagers.Timp
             // The device reports percent, but the progress bar counts steps. The step is percent /
             // 100 * max steps, so 50 percent with 200 max steps gives step 100, and the bar shows
             // 100 / 200 * 100 = 50 percent.
-            var newStep = (decimal)cmd.Percent / 100.0m * _FirmwareUpdateMaxSteps;
+            var newStep = cmd.Percent / 100.0m * _FirmwareUpdateMaxSteps;
             _FirmwareUpdateStep = newStep;
             // Success maps to error code 0 and any failure to 23.
             var errorStatus = (EErrorCode)(cmd.SuccessStatus ? 0 : 23);

@@ -1277,14 +1277,14 @@ namespace DeviceManagers.Torvito
 
             CmdMap.Add(key, value);
 
-            key = new Tuple<CLocationID, uint, Constants.EPayloadType>(((CChannelBase)_Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone).LocationID, 0,
+            key = new Tuple<CLocationID, uint, Constants.EPayloadType>(_Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.LocationID, 0,
                 Constants.EPayloadType.Meter);
 
             value = new List<string> { _CthDestination, _MeterCommand, "1", _CthMicGroup, string.Empty };
 
             CmdMap.Add(key, value);
 
-            key = new Tuple<CLocationID, uint, Constants.EPayloadType>(((CChannelBase)_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[0]).LocationID, 0,
+            key = new Tuple<CLocationID, uint, Constants.EPayloadType>(_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[0].LocationID, 0,
                 Constants.EPayloadType.Meter);
 
             value = new List<string> { _CthDestination, _MeterCommand, "1", _CthSpeakerGroup, string.Empty };
@@ -1911,7 +1911,7 @@ Constants.EPayloadType.ClearFilter);
         {
             // USB propprops
 
-            var usbReceive1 = new CLocationID(((CChannelBase)_Dev.KUSBExpanderDeviceProps.KUsbReceive).LocationID);
+            var usbReceive1 = new CLocationID(_Dev.KUSBExpanderDeviceProps.KUsbReceive.LocationID);
 
             var key = new Tuple<CLocationID, uint, Constants.EPayloadType>(usbReceive1, (uint)EDeviceProperty.Gain,
                 Constants.EPayloadType.SetValue);
@@ -1927,7 +1927,7 @@ Constants.EPayloadType.ClearFilter);
 
             PropMap.Add(key, value);
 
-            var usbReceive2 = new CLocationID(((CChannelBase)_Dev.KUSBExpanderDeviceProps.KUsbReceive).LocationID);
+            var usbReceive2 = new CLocationID(_Dev.KUSBExpanderDeviceProps.KUsbReceive.LocationID);
 
             key = new Tuple<CLocationID, uint, Constants.EPayloadType>(usbReceive2, (uint)EDeviceProperty.Gain,
                 Constants.EPayloadType.SetValue);
@@ -1943,7 +1943,7 @@ Constants.EPayloadType.ClearFilter);
 
             PropMap.Add(key, value);
 
-            var usbTransmit1 = new CLocationID(((CChannelBase)_Dev.KUSBExpanderDeviceProps.KUsbTransmit).LocationID);
+            var usbTransmit1 = new CLocationID(_Dev.KUSBExpanderDeviceProps.KUsbTransmit.LocationID);
 
             key = new Tuple<CLocationID, uint, Constants.EPayloadType>(usbTransmit1, (uint)EDeviceProperty.Gain,
                 Constants.EPayloadType.SetValue);
@@ -1959,7 +1959,7 @@ Constants.EPayloadType.ClearFilter);
 
             PropMap.Add(key, value);
 
-            var usbTransmit2 = new CLocationID(((CChannelBase)_Dev.KUSBExpanderDeviceProps.KUsbTransmit).LocationID);
+            var usbTransmit2 = new CLocationID(_Dev.KUSBExpanderDeviceProps.KUsbTransmit.LocationID);
 
             key = new Tuple<CLocationID, uint, Constants.EPayloadType>(usbTransmit2, (uint)EDeviceProperty.Gain,
                 Constants.EPayloadType.SetValue);
@@ -1991,7 +1991,7 @@ Constants.EPayloadType.ClearFilter);
             value = new List<string> { _UsbDestination, _SerialNumberCommand, string.Empty, string.Empty };
             PropMap.Add(key, value);
 
-            var btReceive1 = new CLocationID(((CChannelBase)_Dev.KBluetoothDeviceProps.KBluetoothReceive[0]).LocationID);
+            var btReceive1 = new CLocationID(_Dev.KBluetoothDeviceProps.KBluetoothReceive[0].LocationID);
             key = new Tuple<CLocationID, uint, Constants.EPayloadType>(btReceive1, (uint)EDeviceProperty.Gain,
                                             Constants.EPayloadType.SetValue);
 
@@ -2005,7 +2005,7 @@ Constants.EPayloadType.ClearFilter);
             PropMap.Add(key, value);
 
 
-            var btReceive2 = new CLocationID(((CChannelBase)_Dev.KBluetoothDeviceProps.KBluetoothReceive[1]).LocationID);
+            var btReceive2 = new CLocationID(_Dev.KBluetoothDeviceProps.KBluetoothReceive[1].LocationID);
             key = new Tuple<CLocationID, uint, Constants.EPayloadType>(btReceive2, (uint)EDeviceProperty.Gain,
                                             Constants.EPayloadType.SetValue);
 
@@ -2019,7 +2019,7 @@ Constants.EPayloadType.ClearFilter);
             PropMap.Add(key, value);
 
 
-            var btTransmit = new CLocationID(((CChannelBase)_Dev.KBluetoothDeviceProps.KBluetoothTransmit).LocationID);
+            var btTransmit = new CLocationID(_Dev.KBluetoothDeviceProps.KBluetoothTransmit.LocationID);
             key = new Tuple<CLocationID, uint, Constants.EPayloadType>(btTransmit, (uint)EDeviceProperty.Gain,
                                             Constants.EPayloadType.SetValue);
 
@@ -2078,8 +2078,8 @@ Constants.EPayloadType.ClearFilter);
 
             // Cth Properties
 
-            var cthMic = new CLocationID(((CChannelBase)
-                _Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone).LocationID);
+            var cthMic = new CLocationID(
+                _Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.LocationID);
             key = new Tuple<CLocationID, uint, Constants.EPayloadType>(cthMic, (uint)EDeviceProperty.Gain,
                                             Constants.EPayloadType.SetValue);
 
@@ -2157,7 +2157,7 @@ Constants.EPayloadType.ClearFilter);
             value = new List<string> { _CthDestination, _NcdEnableCommand, "1", _CthMicGroup };
             PropMap.Add(key, value);
 
-            var cthSpeaker1 = new CLocationID(((CChannelBase)_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[0]).LocationID);
+            var cthSpeaker1 = new CLocationID(_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[0].LocationID);
             key = new Tuple<CLocationID, uint, Constants.EPayloadType>(cthSpeaker1, (uint)EDeviceProperty.Gain,
                                             Constants.EPayloadType.SetValue);
 
@@ -2177,7 +2177,7 @@ Constants.EPayloadType.ClearFilter);
             value = new List<string> { _CthDestination, _SpeakerPolarityCommand, "1", _CthSpeakerGroup };
             PropMap.Add(key, value);
 
-            var cthSpeaker2 = new CLocationID(((CChannelBase)_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[1]).LocationID);
+            var cthSpeaker2 = new CLocationID(_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[1].LocationID);
             key = new Tuple<CLocationID, uint, Constants.EPayloadType>(cthSpeaker2, (uint)EDeviceProperty.Gain,
                                             Constants.EPayloadType.SetValue);
 
@@ -2235,7 +2235,7 @@ Constants.EPayloadType.ClearFilter);
             {
                 cmd.Meter[0] = new CMeter
                 {
-                    LocationID = ((CMeter)_Dev.KBluetoothDeviceProps.KBluetoothReceive[0].PreGainMeter).LocationID
+                    LocationID = _Dev.KBluetoothDeviceProps.KBluetoothReceive[0].PreGainMeter.LocationID
                 };
 
                 if (vals[valueIndex] != "-inf")
@@ -2258,7 +2258,7 @@ Constants.EPayloadType.ClearFilter);
             {
                 cmd.Meter[1] = new CMeter
                 {
-                    LocationID = ((CMeter)_Dev.KBluetoothDeviceProps.KBluetoothReceive[0].PostGainMeter).LocationID
+                    LocationID = _Dev.KBluetoothDeviceProps.KBluetoothReceive[0].PostGainMeter.LocationID
                 };
 
                 if (vals[valueIndex] != "-inf")
@@ -2281,7 +2281,7 @@ Constants.EPayloadType.ClearFilter);
             {
                 cmd.Meter[2] = new CMeter
                 {
-                    LocationID = ((CMeter)_Dev.KBluetoothDeviceProps.KBluetoothTransmit.PostGainMeter).LocationID
+                    LocationID = _Dev.KBluetoothDeviceProps.KBluetoothTransmit.PostGainMeter.LocationID
                 };
 
                 if (vals[valueIndex] != "-inf")
@@ -2336,13 +2336,13 @@ Constants.EPayloadType.ClearFilter);
 
             acmd.AudioPresence[0] = new CAudioPresence
             {
-                LocationID = ((CChannelBase)_Dev.KBluetoothDeviceProps.KBluetoothTransmit).LocationID,
+                LocationID = _Dev.KBluetoothDeviceProps.KBluetoothTransmit.LocationID,
                 PresenceValue = wres
             };
 
             acmd.AudioPresence[1] = new CAudioPresence
             {
-                LocationID = ((CChannelBase)_Dev.KBluetoothDeviceProps.KBluetoothReceive[0]).LocationID,
+                LocationID = _Dev.KBluetoothDeviceProps.KBluetoothReceive[0].LocationID,
                 PresenceValue = lres
             };
         }
@@ -2367,7 +2367,7 @@ Constants.EPayloadType.ClearFilter);
                 cmd.Meter = new[] { new CMeter(), new CMeter() };
                 cmd.Meter[0] = new CMeter
                 {
-                    LocationID = ((CMeter)_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[0].PostGainMeter).LocationID
+                    LocationID = _Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[0].PostGainMeter.LocationID
                 };
 
                 if (vals[valueIndex] != "-inf")
@@ -2385,7 +2385,7 @@ Constants.EPayloadType.ClearFilter);
 
                 cmd.Meter[1] = new CMeter
                 {
-                    LocationID = ((CMeter)_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[1].PostGainMeter).LocationID
+                    LocationID = _Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[1].PostGainMeter.LocationID
                 };
 
                 if (vals[valueIndex] != "-inf")
@@ -2431,13 +2431,13 @@ Constants.EPayloadType.ClearFilter);
                 // (lres) goes to output 1.
                 acmd.AudioPresence[0] = new CAudioPresence
                 {
-                    LocationID = ((CChannelBase)_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[1]).LocationID,
+                    LocationID = _Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[1].LocationID,
                     PresenceValue = wres
                 };
 
                 acmd.AudioPresence[1] = new CAudioPresence
                 {
-                    LocationID = ((CChannelBase)_Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[0]).LocationID,
+                    LocationID = _Dev.CTKBeamForm2DeviceProps.CTKSpeakerOutput[0].LocationID,
                     PresenceValue = lres
                 };
                 // Returns so that a speaker line is never also checked against the microphone
@@ -2461,33 +2461,33 @@ Constants.EPayloadType.ClearFilter);
                 cmd.Meter[0] = new CMeter
                 {
                     LocationID =
-            ((CMeter)_Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.PreGainMeter).LocationID,
+            _Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.PreGainMeter.LocationID,
                     Level = Convert.ToDecimal(vals[valueIndex++], new CultureInfo("en-US"))
                 };
 
                 cmd.Meter[1] = new CMeter
                 {
                     LocationID =
-            ((CMeter)_Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.PostGainMeter).LocationID,
+            _Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.PostGainMeter.LocationID,
                     Level = Convert.ToDecimal(vals[valueIndex++], new CultureInfo("en-US"))
                 };
 
                 cmd.Meter[2] = new CMeter
                 {
                     LocationID =
-                        ((CMeter)_Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.PostProcessMeter).LocationID,
+                        _Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.PostProcessMeter.LocationID,
                     Level = Convert.ToDecimal(vals[valueIndex++], new CultureInfo("en-US"))
                 };
 
                 cmd.Meter[3] = new CMeter
                 {
-                    LocationID = ((CMeter)_Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.ERLMeter).LocationID,
+                    LocationID = _Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.ERLMeter.LocationID,
                     Level = Convert.ToDecimal(vals[valueIndex++], new CultureInfo("en-US"))
                 };
 
                 cmd.Meter[4] = new CMeter
                 {
-                    LocationID = ((CMeter)_Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.ERLEMeter).LocationID,
+                    LocationID = _Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.ERLEMeter.LocationID,
                     Level = Convert.ToDecimal(vals[valueIndex++], new CultureInfo("en-US"))
                 };
 
@@ -2511,7 +2511,7 @@ Constants.EPayloadType.ClearFilter);
 
                 acmd.AudioPresence[0] = new CAudioPresence
                 {
-                    LocationID = ((CChannelBase)_Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone).LocationID,
+                    LocationID = _Dev.CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone.LocationID,
                     PresenceValue = wres
                 };
             }
@@ -2536,7 +2536,7 @@ Constants.EPayloadType.ClearFilter);
             // the later meters at their defaults and sending no presence.
             cmd.Meter[0] = new CMeter
             {
-                LocationID = ((CMeter)_Dev.KUSBExpanderDeviceProps.KUsbReceive.PreGainMeter).LocationID
+                LocationID = _Dev.KUSBExpanderDeviceProps.KUsbReceive.PreGainMeter.LocationID
             };
 
             if (vals[valueIndex] != "-inf")
@@ -2552,7 +2552,7 @@ Constants.EPayloadType.ClearFilter);
 
             cmd.Meter[1] = new CMeter
             {
-                LocationID = ((CMeter)_Dev.KUSBExpanderDeviceProps.KUsbReceive.PostGainMeter).LocationID
+                LocationID = _Dev.KUSBExpanderDeviceProps.KUsbReceive.PostGainMeter.LocationID
             };
 
             if (vals[valueIndex] != "-inf")
@@ -2568,7 +2568,7 @@ Constants.EPayloadType.ClearFilter);
 
             cmd.Meter[2] = new CMeter
             {
-                LocationID = ((CMeter)_Dev.KUSBExpanderDeviceProps.KUsbTransmit.PostGainMeter).LocationID
+                LocationID = _Dev.KUSBExpanderDeviceProps.KUsbTransmit.PostGainMeter.LocationID
             };
 
             if (vals[valueIndex] != "-inf")
@@ -2612,13 +2612,13 @@ Constants.EPayloadType.ClearFilter);
 
             acmd.AudioPresence[0] = new CAudioPresence
             {
-                LocationID = ((CChannelBase)_Dev.KUSBExpanderDeviceProps.KUsbTransmit).LocationID,
+                LocationID = _Dev.KUSBExpanderDeviceProps.KUsbTransmit.LocationID,
                 PresenceValue = wres
             };
 
             acmd.AudioPresence[1] = new CAudioPresence
             {
-                LocationID = ((CChannelBase)_Dev.KUSBExpanderDeviceProps.KUsbReceive).LocationID,
+                LocationID = _Dev.KUSBExpanderDeviceProps.KUsbReceive.LocationID,
                 PresenceValue = lres
             };
         }

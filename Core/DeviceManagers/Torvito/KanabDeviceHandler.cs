@@ -575,11 +575,11 @@ namespace DeviceManagers.Torvito
                             {
                                 CCrossoverFilterCmd command = new CCrossoverFilterCmd();
                                 command.Enable = tmpcfilter.Enable;
-                                command.FilterSubType = (ushort)tmpcfilter.FilterSubType;
+                                command.FilterSubType = tmpcfilter.FilterSubType;
                                 command.Frequency = tmpcfilter.Frequency;
                                 command.LocationID = filterKey.Item1;
-                                command.Slope = (decimal)tmpcfilter.FilterSlope;
-                                command.Type = (uint)tmpcfilter.FilterType;
+                                command.Slope = tmpcfilter.FilterSlope;
+                                command.Type = tmpcfilter.FilterType;
                                 commandList.Add(command);
                                 break;
                             }
@@ -608,7 +608,7 @@ namespace DeviceManagers.Torvito
                                 command.Enable = tmpcfilter.Enable;
                                 command.Frequency = tmpcfilter.Frequency;
                                 command.LocationID = filterKey.Item1;
-                                command.Type = (uint)tmpcfilter.FilterType;
+                                command.Type = tmpcfilter.FilterType;
                                 commandList.Add(command);
                                 break;
                             }
@@ -630,7 +630,7 @@ namespace DeviceManagers.Torvito
                                 command.Frequency = tmpcfilter.Frequency;
                                 command.LocationID = filterKey.Item1;
                                 command.FilterGain = tmpcfilter.FilterGain;
-                                command.Type = (uint)tmpcfilter.FilterType;
+                                command.Type = tmpcfilter.FilterType;
                                 commandList.Add(command);
                                 break;
                             }
@@ -1729,11 +1729,11 @@ namespace DeviceManagers.Torvito
                         case EFilterType.HighPass:
                         case EFilterType.LowPass:
                         case EFilterType.BandPass:
-                            filterCommand = new CPassFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty, Type = (uint)filter.FilterType, Frequency = filter.Frequency, Enable = filter.Enable };
+                            filterCommand = new CPassFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty, Type = filter.FilterType, Frequency = filter.Frequency, Enable = filter.Enable };
                             break;
                         case EFilterType.LoShelf_6dB:
                         case EFilterType.HiShelf_6dB:
-                            filterCommand = new CShelvingFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty, Type = (uint)filter.FilterType, Frequency = filter.Frequency, FilterGain = filter.FilterGain, Enable = filter.Enable };
+                            filterCommand = new CShelvingFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty, Type = filter.FilterType, Frequency = filter.Frequency, FilterGain = filter.FilterGain, Enable = filter.Enable };
                             break;
                         case EFilterType.Peq:
                             filterCommand = new CPeqFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty, Frequency = filter.Frequency, FilterGain = filter.FilterGain, Bandwidth = filter.Bandwidth, Enable = filter.Enable };
@@ -1750,7 +1750,7 @@ namespace DeviceManagers.Torvito
                         case EFilterType.HighPassCrossover:
                         case EFilterType.LowPassCrossover:
                         case EFilterType.BandPassCrossover:
-                            filterCommand = new CCrossoverFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty, Type = (uint)filter.FilterType, Frequency = filter.Frequency, Slope = (decimal)filter.FilterSlope, FilterSubType = (ushort)filter.FilterSubType, Enable = filter.Enable };
+                            filterCommand = new CCrossoverFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty, Type = filter.FilterType, Frequency = filter.Frequency, Slope = filter.FilterSlope, FilterSubType = filter.FilterSubType, Enable = filter.Enable };
                             break;
                         case EFilterType.Clear:
                             filterCommand = new CClearFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty };
