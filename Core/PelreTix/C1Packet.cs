@@ -162,7 +162,7 @@ namespace PelreTix
             index += (uint)Marshal.SizeOf(payload.Header.PayloadVersion);
             int payloadHeaderSize = Marshal.SizeOf(payload.Header);
             if (payload.Header.PayloadLength < payloadHeaderSize ||
-                payload.Header.PayloadLength - payloadHeaderSize > byteArray.Length - (long)index)
+                payload.Header.PayloadLength - payloadHeaderSize > byteArray.Length - index)
             {
                 throw new ArgumentOutOfRangeException(nameof(byteArray), "Payload length does not match the available data.");
             }

@@ -275,7 +275,7 @@ namespace MacroCommand.Helper
             {
                 // The text layout is "<set> route <input> <output> <type> <attenuation> Mute
                 // On|Off", each token followed by a space.
-                addCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eSet));
+                addCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.eSet));
                 addCrossPointCmd.AppendFormat("{0} ", "route");
 
                 // Channels are matched by room location equality, and the first match wins when
@@ -318,11 +318,11 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CMacroDelay castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.WAIT));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.WAIT));
                 // This command type is labelled with the millisecond unit, the second pause type
                 // below with seconds: the unit word is what tells the two apart when the text is
                 // parsed back (the wait token reads MilliSeconds into DelayTime, Seconds into Delay).
-                string delayUnit = ((TimeDelayUnits)TimeDelayUnits.MilliSeconds).ToString();
+                string delayUnit = TimeDelayUnits.MilliSeconds.ToString();
                 returnString.AppendFormat("{0} ", delayUnit);
                 returnString.AppendFormat("{0} ", castCommand.DelayTime);
             }
@@ -339,9 +339,9 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CMacroDelaySec castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.WAIT));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.WAIT));
                 // The seconds unit label is paired with this command's Delay value.
-                string delayUnit = ((TimeDelayUnits)TimeDelayUnits.Seconds).ToString();
+                string delayUnit = TimeDelayUnits.Seconds.ToString();
                 returnString.AppendFormat("{0} ", delayUnit);
                 returnString.AppendFormat("{0} ", castCommand.Delay);
             }
@@ -362,7 +362,7 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CPeqFilterCmd castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eSet));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.eSet));
                 string propertyname = LocationIDToString(castCommand.RoomLocationID, cKernel, castCommand.GroupName, allocatedChannels, groups);
                 returnString.AppendFormat("{0} ", propertyname);
                 returnString.AppendFormat("{0} ", "FilterType");
@@ -395,7 +395,7 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CNotchFilterCmd castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eSet));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.eSet));
                 string propertyname = LocationIDToString(castCommand.RoomLocationID, cKernel, castCommand.GroupName, allocatedChannels, groups);
                 returnString.AppendFormat("{0} ", propertyname);
                 returnString.AppendFormat("{0} ", "FilterType");
@@ -425,7 +425,7 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CPassFilterCmd castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eSet));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.eSet));
                 string propertyname = LocationIDToString(castCommand.RoomLocationID, cKernel, castCommand.GroupName, allocatedChannels, groups);
                 returnString.AppendFormat("{0} ", propertyname);
                 returnString.AppendFormat("{0} ", "FilterType");
@@ -452,7 +452,7 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CClearFilterCmd castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eSet));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.eSet));
                 string propertyname = LocationIDToString(castCommand.RoomLocationID, cKernel, castCommand.GroupName, allocatedChannels, groups);
                 returnString.AppendFormat("{0} ", propertyname);
                 returnString.AppendFormat("{0} ", "FilterType");
@@ -473,7 +473,7 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CRunCmd castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.RUN_MACRO));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.RUN_MACRO));
                 
                 // The run type (0 a macro, 1 a preset) is written, followed by the name.
                 string commandtype = EnumDescription.GetDescription((ERunCmdType)castCommand.CommandType);
@@ -496,8 +496,8 @@ namespace MacroCommand.Helper
             {
                 // The text layout is "<delete> <route> <input> <output>", and channels are
                 // resolved by room location as in the add form.
-                deleteRouteCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.DELETE_ROUTE));
-                deleteRouteCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.ROUTE));
+                deleteRouteCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.DELETE_ROUTE));
+                deleteRouteCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.ROUTE));
 
                 var inputChannel = allocatedChannels.Where(x => x.RoomLocationID.Equals(CDeleteRouteCrossPointCmd.InputChannelRoomLocationID)).FirstOrDefault();
                 var outputChannel = allocatedChannels.Where(x => x.RoomLocationID.Equals(CDeleteRouteCrossPointCmd.OutputChannelRoomLocationID)).FirstOrDefault();
@@ -526,7 +526,7 @@ namespace MacroCommand.Helper
             {
                 // Relative changes use the increment/decrement keyword, and the value text is the
                 // command's data as given, with no enum lookup.
-                setRelativeValueCommand.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.SET_RELATIVE));
+                setRelativeValueCommand.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.SET_RELATIVE));
                 string locationID = LocationIDToString(castCommand.RoomLocationID, cKernel, castCommand.GroupName, allocatedChannels, groups);
                 setRelativeValueCommand.AppendFormat("{0} ", locationID);
                 // A property name is added only when a property id is set and the location
@@ -580,7 +580,7 @@ namespace MacroCommand.Helper
             StringBuilder setValueCommand = new();
             if (cmd is CSetValueCmd castCommand)
             {
-                setValueCommand.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eSet));
+                setValueCommand.AppendFormat("{0} ", EnumDescription.GetDescription(CommandId.eSet));
                 string locationID = LocationIDToString(castCommand.LocationID, cKernel, castCommand.GroupName, allocatedChannels, groups);
                 setValueCommand.AppendFormat("{0} ", locationID);
                 // As with relative changes, the property and value are written only for a used

@@ -25,11 +25,11 @@ namespace MacroCommand.Tokens
 			{
 				// A temporary empty ValueToken is used only to list the possible first values.
 				ValueToken tmpToken = new ValueToken("", this, Processor);
-				max = (IList<ICmdViewModel>)AddSuggestion(max, tmpToken.GetSuggestions());
+				max = AddSuggestion(max, tmpToken.GetSuggestions());
 			}
 			else
 			{
-				max = (IList<ICmdViewModel>)AddSuggestion(max, ChildToken.GetSuggestions());
+				max = AddSuggestion(max, ChildToken.GetSuggestions());
 			}
 
 			return max;

@@ -170,7 +170,7 @@ namespace MacroCommand.Tokens
 			}
 			else
 			{
-				max = (IList<ICmdViewModel>)AddSuggestion(max, new RouteIdToken("", this, Processor).GetSuggestions());
+				max = AddSuggestion(max, new RouteIdToken("", this, Processor).GetSuggestions());
 			}
 
 			return max;
