@@ -194,7 +194,7 @@ namespace EPATimpProtocol_V8
                     uint newValue = value;
                     // Values above 0xffffff00 are clamped to that limit; the lower clamp can never
                     // apply to a uint.
-                    if (newValue > (uint)0xffffff00 / 1) newValue = (uint)0xffffff00 / 1;
+                    if (newValue > 0xffffff00 / 1) newValue = 0xffffff00 / 1;
                     if (newValue < (uint)0x00000000 / 1) newValue = (uint)0x00000000 / 1;
 
                     if (IsValidID(newValue))
@@ -260,12 +260,12 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Maximum length for the AUTH_PVL parameter
         /// </summary>
-        public static uint AUTH_PVL_MaxParameterSize { get { return (uint)4; } }
+        public static uint AUTH_PVL_MaxParameterSize { get { return 4; } }
 
         /// <summary>
         /// Property id for the AUTH_PVL property
         /// </summary>
-        public static uint AUTH_PVL_PropertyID { get { return (uint)0x13b4; } }
+        public static uint AUTH_PVL_PropertyID { get { return 0x13b4; } }
 
         /// <summary>
         /// Paraameter constants
@@ -275,12 +275,12 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Maximum length for the AUTH_PV parameter
         /// </summary>
-        public static uint AUTH_PV_MaxParameterSize { get { return (uint)0; } }
+        public static uint AUTH_PV_MaxParameterSize { get { return 0; } }
 
         /// <summary>
         /// Property id for the AUTH_PV property
         /// </summary>
-        public static uint AUTH_PV_PropertyID { get { return (uint)0x13b5; } }
+        public static uint AUTH_PV_PropertyID { get { return 0x13b5; } }
 
         /// <summary>
         /// Paraameter constants
@@ -290,12 +290,12 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Maximum length for the AUTH_MSGL parameter
         /// </summary>
-        public static uint AUTH_MSGL_MaxParameterSize { get { return (uint)4; } }
+        public static uint AUTH_MSGL_MaxParameterSize { get { return 4; } }
 
         /// <summary>
         /// Property id for the AUTH_MSGL property
         /// </summary>
-        public static uint AUTH_MSGL_PropertyID { get { return (uint)0x13b6; } }
+        public static uint AUTH_MSGL_PropertyID { get { return 0x13b6; } }
 
         /// <summary>
         /// Paraameter constants
@@ -305,12 +305,12 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Maximum length for the AUTH_MSG parameter
         /// </summary>
-        public static uint AUTH_MSG_MaxParameterSize { get { return (uint)0; } }
+        public static uint AUTH_MSG_MaxParameterSize { get { return 0; } }
 
         /// <summary>
         /// Property id for the AUTH_MSG property
         /// </summary>
-        public static uint AUTH_MSG_PropertyID { get { return (uint)0x13b7; } }
+        public static uint AUTH_MSG_PropertyID { get { return 0x13b7; } }
 
         /// <summary>
         /// Paraameter constants
@@ -320,12 +320,12 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Maximum length for the ID parameter
         /// </summary>
-        public static uint ID_MaxParameterSize { get { return (uint)0; } }
+        public static uint ID_MaxParameterSize { get { return 0; } }
 
         /// <summary>
         /// Property id for the ID property
         /// </summary>
-        public static uint ID_PropertyID { get { return (uint)0x1568; } }
+        public static uint ID_PropertyID { get { return 0x1568; } }
 
         /// <summary>
         /// Paraameter constants
@@ -335,12 +335,12 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Maximum length for the RmrLabel parameter
         /// </summary>
-        public static uint RmrLabel_MaxParameterSize { get { return (uint)0; } }
+        public static uint RmrLabel_MaxParameterSize { get { return 0; } }
 
         /// <summary>
         /// Property id for the RmrLabel property
         /// </summary>
-        public static uint RmrLabel_PropertyID { get { return (uint)0x10002; } }
+        public static uint RmrLabel_PropertyID { get { return 0x10002; } }
 
         /// <summary>
         /// Paraameter constants
@@ -350,12 +350,12 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Maximum length for the RmrType parameter
         /// </summary>
-        public static uint RmrType_MaxParameterSize { get { return (uint)0; } }
+        public static uint RmrType_MaxParameterSize { get { return 0; } }
 
         /// <summary>
         /// Property id for the RmrType property
         /// </summary>
-        public static uint RmrType_PropertyID { get { return (uint)0x10003; } }
+        public static uint RmrType_PropertyID { get { return 0x10003; } }
 
 
         #endregion
@@ -612,7 +612,7 @@ namespace EPATimpProtocol_V8
             bool valid = true;
 
             // Values are scaled by 1000 and kept within -999 to 9999.
-            if ((Convert.ToInt64((auth_pvl) * (decimal)1000) < Convert.ToInt64((decimal)-999000000 / 1000)) || (Convert.ToInt64((auth_pvl) * 1000) > Convert.ToInt64((decimal)9999000000 / 1000)))
+            if ((Convert.ToInt64((auth_pvl) * 1000) < Convert.ToInt64((decimal)-999000000 / 1000)) || (Convert.ToInt64((auth_pvl) * 1000) > Convert.ToInt64((decimal)9999000000 / 1000)))
             {
                 valid = false;
             }
@@ -652,7 +652,7 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
 
-            if ((Convert.ToInt64((auth_msgl) * (decimal)1000) < Convert.ToInt64((decimal)-999000000 / 1000)) || (Convert.ToInt64((auth_msgl) * 1000) > Convert.ToInt64((decimal)9999000000 / 1000)))
+            if ((Convert.ToInt64((auth_msgl) * 1000) < Convert.ToInt64((decimal)-999000000 / 1000)) || (Convert.ToInt64((auth_msgl) * 1000) > Convert.ToInt64((decimal)9999000000 / 1000)))
             {
                 valid = false;
             }
@@ -691,11 +691,11 @@ namespace EPATimpProtocol_V8
             bool valid = true;
 
             // Only the upper bound matters for a uint; the remainder test below is always zero.
-            if ((id < 0) || (id > (uint)0xffffff00))
+            if ((id < 0) || (id > 0xffffff00))
             {
                 valid = false;
             }
-            else if ((id % 1 != 0) && (id != (uint)0xffffff00))
+            else if ((id % 1 != 0) && (id != 0xffffff00))
             {
                 valid = false;
             }

@@ -752,7 +752,7 @@ namespace EPATimpProtocol_V8
         {
             // Only ID and the ten payload fields go into the config lines; RmrLabel and RmrType
             // are never written.
-            string configBeginning = String.Format("{0},{1},", (ushort)(0), (uint)ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)(0), ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -777,7 +777,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = String.Format("{0},{1}", (ushort)(0), (uint)ID);
+            configString = String.Format("{0},{1}", (ushort)(0), ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -790,34 +790,34 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case (uint)(0):
+                    case 0:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_EPT));
                         break;
-                    case (uint)(1):
+                    case 1:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_EPN));
                         break;
-                    case (uint)(2):
+                    case 2:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_GNL));
                         break;
-                    case (uint)(3):
+                    case 3:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_GN));
                         break;
-                    case (uint)(4):
+                    case 4:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_V1L));
                         break;
-                    case (uint)(5):
+                    case 5:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_V1));
                         break;
-                    case (uint)(6):
+                    case 6:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_PVL));
                         break;
-                    case (uint)(7):
+                    case 7:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_PV));
                         break;
-                    case (uint)(8):
+                    case 8:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_MSGL));
                         break;
-                    case (uint)(9):
+                    case 9:
                         macrostring = String.Format("{0},{1}", (prefix), (BT_MSG));
                         break;
                     default:

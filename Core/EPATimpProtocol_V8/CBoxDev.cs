@@ -95,13 +95,13 @@ namespace EPATimpProtocol_V8
     				UInt32 id = value;
 					// Values above 0xffffff00 are clamped instead of rejected. For example,
 					// 0xffffffff is stored as 0xffffff00.
-					if(id > ((UInt32)0xffffff00))
+					if(id > 0xffffff00)
 					{
 						id = 0xffffff00;
 					}
-					if(id < (UInt32)0x0)
+					if(id < 0x0)
 					{
-						id = (UInt32)0x0;
+						id = 0x0;
 					}
 					// If the check fails, the old ID is kept silently and the caller gets no
 					// error.
@@ -460,63 +460,63 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;
+				return 0;
 			}
 		}
 		public static UInt32 ID_MaxParameterSize
 		{
 			get
 			{
-				return (UInt32)0;
+				return 0;
 			}
 		}
 		public static UInt32 ID_PropertyID
 		{
 			get
 			{
-				return ((UInt32)0x00001558);
+				return 0x00001558;
 			}
 		}
 		public static UInt32 RmrLabel_ParameterNumber
 		{
 			get
 			{
-				return (UInt32)0;
+				return 0;
 			}
 		}
 		public static UInt32 RmrLabel_MaxParameterSize
 		{
 			get
 			{
-				return (UInt32)0;
+				return 0;
 			}
 		}
 		public static UInt32 RmrLabel_PropertyID
 		{
 			get
 			{
-				return ((UInt32)0x00010002);
+				return 0x00010002;
 			}
 		}
 		public static UInt32 RmrType_ParameterNumber
 		{
 			get
 			{
-				return (UInt32)0;
+				return 0;
 			}
 		}
 		public static UInt32 RmrType_MaxParameterSize
 		{
 			get
 			{
-				return (UInt32)0;
+				return 0;
 			}
 		}
 		public static UInt32 RmrType_PropertyID
 		{
 			get
 			{
-				return ((UInt32)0x00010003);
+				return 0x00010003;
 			}
 		}
 		/// <summary>
@@ -525,7 +525,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			ID = (UInt32)0x0;
+			ID = 0x0;
 			RmrLabel = "";
 			RmrType = "";
 			BoxDevUNIT.SetDefaultValues();

@@ -256,8 +256,8 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.AEC_REFERENCE_BOOST_GAIN = (Byte)0;
-            this.ID = (UInt32)0;
+            this.AEC_REFERENCE_BOOST_GAIN = 0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
             
@@ -403,7 +403,7 @@ namespace EPATimpProtocol_V8
         /// </returns>
         public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
-            UInt32 len = (UInt32)0;
+            UInt32 len = 0;
             // ID has a MaxParameterSize of 0, so the length is 3 + 0 and the result is "3".
             len = AEC_REFERENCE_BOOST_GAIN_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}",len);
@@ -419,7 +419,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends to the existing payload. The gain is passed with its max parameter size of 3
             // and its decimal digit count, e.g. 2 for a gain of 12 and 1 for a gain of 5.
-            payload = payload + C1Packet.ConvertNumberToString((Decimal)AEC_REFERENCE_BOOST_GAIN,AEC_REFERENCE_BOOST_GAIN_MaxParameterSize,AEC_REFERENCE_BOOST_GAIN.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(AEC_REFERENCE_BOOST_GAIN,AEC_REFERENCE_BOOST_GAIN_MaxParameterSize,AEC_REFERENCE_BOOST_GAIN.ToString().Length);
         }
 
         /// <summary>

@@ -253,8 +253,8 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.AVAHI_ENABLE = (Byte)0;
-            this.ID = (UInt32)0;
+            this.AVAHI_ENABLE = 0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
             
@@ -398,7 +398,7 @@ namespace EPATimpProtocol_V8
         /// </returns>
         public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
-            UInt32 len = (UInt32)0;
+            UInt32 len = 0;
             // 3 from AVAHI_ENABLE plus 0 from ID, giving "3".
             len = AVAHI_ENABLE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}",len);
@@ -414,7 +414,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends to the caller's payload. The switch is passed with its max parameter size of
             // 3 and its digit count, which is always 1 for a stored value of 0 or 1.
-            payload = payload + C1Packet.ConvertNumberToString((Decimal)AVAHI_ENABLE,AVAHI_ENABLE_MaxParameterSize,AVAHI_ENABLE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(AVAHI_ENABLE,AVAHI_ENABLE_MaxParameterSize,AVAHI_ENABLE.ToString().Length);
         }
 
         /// <summary>

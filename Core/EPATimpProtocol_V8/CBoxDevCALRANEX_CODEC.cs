@@ -254,8 +254,8 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.CALRANEX_CODEC_ENABLE = (Byte)0;
-            this.ID = (UInt32)0;
+            this.CALRANEX_CODEC_ENABLE = 0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
             
@@ -398,7 +398,7 @@ namespace EPATimpProtocol_V8
         /// </returns>
         public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
-            UInt32 len = (UInt32)0;
+            UInt32 len = 0;
             // CALRANEX_CODEC_ENABLE contributes 3 and ID contributes 0, so the string is "3".
             len = CALRANEX_CODEC_ENABLE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}",len);
@@ -414,7 +414,7 @@ namespace EPATimpProtocol_V8
         {
             // Extends the existing payload. The switch is passed with its max parameter size of 3
             // and a digit count of 1, since only 0 or 1 can be stored.
-            payload = payload + C1Packet.ConvertNumberToString((Decimal)CALRANEX_CODEC_ENABLE,CALRANEX_CODEC_ENABLE_MaxParameterSize,CALRANEX_CODEC_ENABLE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(CALRANEX_CODEC_ENABLE,CALRANEX_CODEC_ENABLE_MaxParameterSize,CALRANEX_CODEC_ENABLE.ToString().Length);
         }
 
         /// <summary>

@@ -167,7 +167,7 @@ namespace EPATimpProtocol_V8
                 // 1.
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_DHCP_ENABLE)
                 {
-                    byte preferred_value = (byte)value;
+                    byte preferred_value = value;
                     if (preferred_value > 1)
                         preferred_value = 1;
                     if (preferred_value < 0)
@@ -280,7 +280,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_UPDATE)
                 {
-                    byte preferred_value = (byte)value;
+                    byte preferred_value = value;
                     if (preferred_value > 1)
                         preferred_value = 1;
                     if (preferred_value < 0)
@@ -419,7 +419,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ID)
                 {
-                    UInt32 preferred_value = (UInt32)value;
+                    UInt32 preferred_value = value;
                     // Values above 4294967040 are clamped down, so for example 4294967295 is
                     // stored as 4294967040.
                     if (preferred_value > 4294967040u)
@@ -688,10 +688,10 @@ namespace EPATimpProtocol_V8
             switch (subBlockNumber)
             {
                 #region ETHERNET_PORT_SUB_DEVICE
-                case (uint)6: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT
+                case 6: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT
                     switch (parameterNumber)
                     {
-                        case (uint)1: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_DHCP_ENABLE
+                        case 1: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_DHCP_ENABLE
                             // The macro form is "prefix,value", for example "P,1" for DHCP enabled
                             // with prefix "P".
                             macrostring = String.Format("{0},{1}",
@@ -699,43 +699,43 @@ namespace EPATimpProtocol_V8
                                 this.ETHERNET_PORT_DHCP_ENABLE
                                 );
                             break;
-                        case (uint)2: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_IP
+                        case 2: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_IP
                             macrostring = String.Format("{0},{1}",
                                 prefix,
                                 this.ETHERNET_PORT_STATIC_IP
                                 );
                             break;
-                        case (uint)3: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_SUBNET
+                        case 3: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_SUBNET
                             macrostring = String.Format("{0},{1}",
                                 prefix,
                                 this.ETHERNET_PORT_STATIC_SUBNET
                                 );
                             break;
-                        case (uint)4: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_GATEWAY
+                        case 4: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_GATEWAY
                             macrostring = String.Format("{0},{1}",
                                 prefix,
                                 this.ETHERNET_PORT_STATIC_GATEWAY
                                 );
                             break;
-                        case (uint)5: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_DNS
+                        case 5: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_DNS
                             macrostring = String.Format("{0},{1}",
                                 prefix,
                                 this.ETHERNET_PORT_STATIC_DNS
                                 );
                             break;
-                        case (uint)6: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_ALT_DNS
+                        case 6: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_ALT_DNS
                             macrostring = String.Format("{0},{1}",
                                 prefix,
                                 this.ETHERNET_PORT_STATIC_ALT_DNS
                                 );
                             break;
-                        case (uint)7: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_DOMAIN_NAME
+                        case 7: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_STATIC_DOMAIN_NAME
                             macrostring = String.Format("{0},{1}",
                                 prefix,
                                 this.ETHERNET_PORT_STATIC_DOMAIN_NAME
                                 );
                             break;
-                        case (uint)8: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_UPDATE
+                        case 8: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_UPDATE
                             macrostring = String.Format("{0},{1}",
                                 prefix,
                                 this.ETHERNET_PORT_UPDATE
@@ -743,14 +743,14 @@ namespace EPATimpProtocol_V8
                             break;
                         // Parameters 9 through 16 fall through to break, so no macro is produced
                         // for them and macrostring stays empty.
-                        case (uint)9: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_MAC
-                        case (uint)10: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_IP
-                        case (uint)11: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_LINK_STATUS
-                        case (uint)12: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_SUBNET
-                        case (uint)13: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_GATEWAY
-                        case (uint)14: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_DNS
-                        case (uint)15: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_ALT_DNS
-                        case (uint)16: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_DOMAIN_NAME
+                        case 9: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_MAC
+                        case 10: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_IP
+                        case 11: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_LINK_STATUS
+                        case 12: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_SUBNET
+                        case 13: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_GATEWAY
+                        case 14: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_DNS
+                        case 15: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_ALT_DNS
+                        case 16: // EPA::BOX_SUB_DEVICE::ETHERNET_PORT::ETHERNET_PORT_DOMAIN_NAME
                             break;
                     }
                     break;

@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
             string macroPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // The branch is empty, so macrostring always stays empty.
-            if (subBlockNumber == (ushort)24)
+            if (subBlockNumber == 24)
             {
 
             }
@@ -267,7 +267,7 @@ namespace EPATimpProtocol_V8
         {
             // The value is appended to the existing payload, so the caller must pass in an
             // initialised string.
-            payload = payload + C1Packet.ConvertNumberToString((Decimal)this.FAN_SPEED, FAN_SPEED_MaxParameterSize,this.FAN_SPEED.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(this.FAN_SPEED, FAN_SPEED_MaxParameterSize,this.FAN_SPEED.ToString().Length);
         }
 
         public virtual void SetEPACommandPayload(string payload)

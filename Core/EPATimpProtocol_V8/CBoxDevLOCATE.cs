@@ -339,23 +339,23 @@ namespace EPATimpProtocol_V8
 
             // subBlockNumber is compared with the block number, and parameterNumber with the
             // SUBBLOCK values.
-            if (subBlockNumber == (ushort)18)
+            if (subBlockNumber == 18)
             {
                 switch (parameterNumber)
                 {
-                    case (uint)1:
+                    case 1:
                     {
                         // The result is prefix plus value. The macroPrefix built above is not used
                         // here.
                         macrostring = string.Format("{0},{1}", prefix, this.BoxDevLOCATE_LOCATE_MODE);
                         break;
                     }
-                    case (uint)2:
+                    case 2:
                     {
                         macrostring = string.Format("{0},{1}", prefix, this.BoxDevLOCATE_LOCATE_TIMEOUT);
                         break;
                     }
-                    case (uint)3:
+                    case 3:
                     {
                         macrostring = string.Format("{0},{1}", prefix, this.BoxDevLOCATE_LOCATE_ENABLE);
                         break;
@@ -381,9 +381,9 @@ namespace EPATimpProtocol_V8
         {
             // Fields are appended in the order mode, timeout, enable. SetEPACommandPayload must
             // read them in the same order and widths.
-            payload = payload + C1Packet.ConvertNumberToString((Decimal)this.BoxDevLOCATE_LOCATE_MODE, BoxDevLOCATE_LOCATE_MODE_MaxParameterSize,this.BoxDevLOCATE_LOCATE_MODE.ToString().Length);
-            payload = payload + C1Packet.ConvertNumberToString((Decimal)this.BoxDevLOCATE_LOCATE_TIMEOUT, BoxDevLOCATE_LOCATE_TIMEOUT_MaxParameterSize,this.BoxDevLOCATE_LOCATE_TIMEOUT.ToString().Length);
-            payload = payload + C1Packet.ConvertNumberToString((Decimal)this.BoxDevLOCATE_LOCATE_ENABLE, BoxDevLOCATE_LOCATE_ENABLE_MaxParameterSize,this.BoxDevLOCATE_LOCATE_ENABLE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(this.BoxDevLOCATE_LOCATE_MODE, BoxDevLOCATE_LOCATE_MODE_MaxParameterSize,this.BoxDevLOCATE_LOCATE_MODE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(this.BoxDevLOCATE_LOCATE_TIMEOUT, BoxDevLOCATE_LOCATE_TIMEOUT_MaxParameterSize,this.BoxDevLOCATE_LOCATE_TIMEOUT.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(this.BoxDevLOCATE_LOCATE_ENABLE, BoxDevLOCATE_LOCATE_ENABLE_MaxParameterSize,this.BoxDevLOCATE_LOCATE_ENABLE.ToString().Length);
         }
 
         /// <summary>

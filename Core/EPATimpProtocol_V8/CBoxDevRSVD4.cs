@@ -283,7 +283,7 @@ namespace EPATimpProtocol_V8
             // The output is always reset first, so callers never see a previous command.
             macrostring = string.Empty;
             string position = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if ((UInt16)4 == subBlockNumber)
+            if (4 == subBlockNumber)
             {
 
             }

@@ -381,8 +381,8 @@ namespace EPATimpProtocol_V8
 			bool valid = true;
 			
 			// A remainder modulo 1 is always zero, so any ID from 0 to 4294967040 passes.
-			if(id < (UInt32)0 || id > (UInt32)4294967040U) valid = false;
-			else if((id)%1 != (UInt32)0 && id != (UInt32)4294967040U) valid = false;
+			if(id < 0 || id > 4294967040U) valid = false;
+			else if((id)%1 != 0 && id != 4294967040U) valid = false;
 
 			return valid;
 		}

@@ -479,14 +479,14 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
 
         {
-            TLS_CERT_STATUS_PRIVATE_KEY = (byte)0;
-            TLS_CERT_STATUS_CACERT1 = (byte)0;
-            TLS_CERT_STATUS_CACERT2 = (byte)0;
-            TLS_CERT_STATUS_CACERT3 = (byte)0;
-            TLS_CERT_STATUS_CACERT4 = (byte)0;
-            TLS_CERT_STATUS_CACERT5 = (byte)0;
-            TLS_CERT_STATUS_LOCAL_CERT = (byte)0;
-            ID = (uint)0;
+            TLS_CERT_STATUS_PRIVATE_KEY = 0;
+            TLS_CERT_STATUS_CACERT1 = 0;
+            TLS_CERT_STATUS_CACERT2 = 0;
+            TLS_CERT_STATUS_CACERT3 = 0;
+            TLS_CERT_STATUS_CACERT4 = 0;
+            TLS_CERT_STATUS_CACERT5 = 0;
+            TLS_CERT_STATUS_LOCAL_CERT = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -498,14 +498,14 @@ namespace EPATimpProtocol_V8
         public void SetValues(CBoxDevTLS_CERT_STATUS boxdevtls_cert_status)
 
         {
-            TLS_CERT_STATUS_PRIVATE_KEY = (byte)boxdevtls_cert_status.TLS_CERT_STATUS_PRIVATE_KEY;
-            TLS_CERT_STATUS_CACERT1 = (byte)boxdevtls_cert_status.TLS_CERT_STATUS_CACERT1;
-            TLS_CERT_STATUS_CACERT2 = (byte)boxdevtls_cert_status.TLS_CERT_STATUS_CACERT2;
-            TLS_CERT_STATUS_CACERT3 = (byte)boxdevtls_cert_status.TLS_CERT_STATUS_CACERT3;
-            TLS_CERT_STATUS_CACERT4 = (byte)boxdevtls_cert_status.TLS_CERT_STATUS_CACERT4;
-            TLS_CERT_STATUS_CACERT5 = (byte)boxdevtls_cert_status.TLS_CERT_STATUS_CACERT5;
-            TLS_CERT_STATUS_LOCAL_CERT = (byte)boxdevtls_cert_status.TLS_CERT_STATUS_LOCAL_CERT;
-            ID = (uint)boxdevtls_cert_status.ID;
+            TLS_CERT_STATUS_PRIVATE_KEY = boxdevtls_cert_status.TLS_CERT_STATUS_PRIVATE_KEY;
+            TLS_CERT_STATUS_CACERT1 = boxdevtls_cert_status.TLS_CERT_STATUS_CACERT1;
+            TLS_CERT_STATUS_CACERT2 = boxdevtls_cert_status.TLS_CERT_STATUS_CACERT2;
+            TLS_CERT_STATUS_CACERT3 = boxdevtls_cert_status.TLS_CERT_STATUS_CACERT3;
+            TLS_CERT_STATUS_CACERT4 = boxdevtls_cert_status.TLS_CERT_STATUS_CACERT4;
+            TLS_CERT_STATUS_CACERT5 = boxdevtls_cert_status.TLS_CERT_STATUS_CACERT5;
+            TLS_CERT_STATUS_LOCAL_CERT = boxdevtls_cert_status.TLS_CERT_STATUS_LOCAL_CERT;
+            ID = boxdevtls_cert_status.ID;
             RmrLabel = boxdevtls_cert_status.RmrLabel;
             RmrType = boxdevtls_cert_status.RmrType;
         }

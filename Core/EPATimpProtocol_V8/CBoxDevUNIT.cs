@@ -579,13 +579,13 @@ namespace EPATimpProtocol_V8
                      uint aID = value;
                     // ID is capped at 4294967040. Any larger uint is stored as that cap, so the
                     // top of the uint range can never be held.
-                    if (aID > (uint)4294967040)
+                    if (aID > 4294967040)
                     {
-                        aID = (uint)4294967040;
+                        aID = 4294967040;
                     }
-                    if (aID < (uint)0)
+                    if (aID < 0)
                     {
-                        aID = (uint)0;
+                        aID = 0;
                     }
                     if (IsValidID(aID) == true)
                     {

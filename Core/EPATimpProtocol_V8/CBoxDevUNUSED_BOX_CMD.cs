@@ -366,23 +366,23 @@ namespace EPATimpProtocol_V8
 		{
 			macrostring = string.Empty;
 			
-			if ( subBlockNumber == (uint)10 )	
+			if ( subBlockNumber == 10 )	
 			{
 				switch (parameterNumber)
 				{
-					case (uint)1:
+					case 1:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY1);
 						break;
-					case (uint)2:
+					case 2:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY2);
 						break;
-					case (uint)3:
+					case 3:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY3);
 						break;
-					case (uint)4:
+					case 4:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY4);
 						break;
-					case (uint)5:
+					case 5:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY5);
 						break;
 				}

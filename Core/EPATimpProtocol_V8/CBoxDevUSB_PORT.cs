@@ -143,13 +143,13 @@ namespace EPATimpProtocol_V8
                     uint newValue = value;
                     // Clamps instead of rejecting, for example 4294967295 becomes 4294967040. The
                     // "< 0" test never fires for an unsigned type.
-                    if (newValue > (uint)4294967040)
-                        newValue = (uint)4294967040;
-                    if (newValue < (uint)0)
-                        newValue = (uint)0;
+                    if (newValue > 4294967040)
+                        newValue = 4294967040;
+                    if (newValue < 0)
+                        newValue = 0;
                     if (IsValidID(newValue))
                     {
-                        _BoxDevUSB_PORT.ID = (uint)newValue;
+                        _BoxDevUSB_PORT.ID = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -500,12 +500,12 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // Range check
-            if ((id < (uint)0) || (id > (uint)4294967040)) 
+            if ((id < 0) || (id > 4294967040)) 
             {
                 valid = false;
             } 
             // Step check
-            else if ((id % (uint)1 != (uint)0) && (id != (uint)4294967040))
+            else if ((id % 1 != 0) && (id != 4294967040))
             {
                 valid = false;
             }

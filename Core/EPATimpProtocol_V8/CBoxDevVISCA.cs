@@ -72,13 +72,13 @@ namespace EPATimpProtocol_V8
                 if (_BoxDevVISCA.VISCA_MODE != value)
                 {
                     byte newValue = value;
-                    if (newValue > (byte)1)
-                        newValue = (byte)1;
-                    if (newValue < (byte)0)
-                        newValue = (byte)0;
+                    if (newValue > 1)
+                        newValue = 1;
+                    if (newValue < 0)
+                        newValue = 0;
                     if (IsValidVISCA_MODE(newValue))
                     {
-                        _BoxDevVISCA.VISCA_MODE = (byte)newValue;
+                        _BoxDevVISCA.VISCA_MODE = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -117,13 +117,13 @@ namespace EPATimpProtocol_V8
                 {
                     byte newValue = value;
                     // Clamps to 0..13, for example 200 becomes 13.
-                    if (newValue > (byte)13)
-                        newValue = (byte)13;
-                    if (newValue < (byte)0)
-                        newValue = (byte)0;
+                    if (newValue > 13)
+                        newValue = 13;
+                    if (newValue < 0)
+                        newValue = 0;
                     if (IsValidVISCA_ACTIVE_PRESET(newValue))
                     {
-                        _BoxDevVISCA.VISCA_ACTIVE_PRESET = (byte)newValue;
+                        _BoxDevVISCA.VISCA_ACTIVE_PRESET = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -141,13 +141,13 @@ namespace EPATimpProtocol_V8
                 {
                     byte newValue = value;
                     // Clamps to 0..10, for example 15 becomes 10.
-                    if (newValue > (byte)10)
-                        newValue = (byte)10;
-                    if (newValue < (byte)0)
-                        newValue = (byte)0;
+                    if (newValue > 10)
+                        newValue = 10;
+                    if (newValue < 0)
+                        newValue = 0;
                     if (IsValidVISCA_SWITCH_DELAY(newValue))
                     {
-                        _BoxDevVISCA.VISCA_SWITCH_DELAY = (byte)newValue;
+                        _BoxDevVISCA.VISCA_SWITCH_DELAY = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -164,13 +164,13 @@ namespace EPATimpProtocol_V8
                 if (_BoxDevVISCA.VISCA_ENABLE != value)
                 {
                     byte newValue = value;
-                    if (newValue > (byte)1)
-                        newValue = (byte)1;
-                    if (newValue < (byte)0)
-                        newValue = (byte)0;
+                    if (newValue > 1)
+                        newValue = 1;
+                    if (newValue < 0)
+                        newValue = 0;
                     if (IsValidVISCA_ENABLE(newValue))
                     {
-                        _BoxDevVISCA.VISCA_ENABLE = (byte)newValue;
+                        _BoxDevVISCA.VISCA_ENABLE = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -189,13 +189,13 @@ namespace EPATimpProtocol_V8
                     ushort newValue = value;
                     // The 65535 clamp and the "< 0" test can never fire for ushort, so every port
                     // value is accepted.
-                    if (newValue > (ushort)65535)
-                        newValue = (ushort)65535;
-                    if (newValue < (ushort)0)
-                        newValue = (ushort)0;
+                    if (newValue > 65535)
+                        newValue = 65535;
+                    if (newValue < 0)
+                        newValue = 0;
                     if (IsValidVISCA_PORT(newValue))
                     {
-                        _BoxDevVISCA.VISCA_PORT = (ushort)newValue;
+                        _BoxDevVISCA.VISCA_PORT = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -213,13 +213,13 @@ namespace EPATimpProtocol_V8
                 {
                     uint newValue = value;
                     // Clamps to 4294967040, the same bound IsValidID enforces.
-                    if (newValue > (uint)4294967040)
-                        newValue = (uint)4294967040;
-                    if (newValue < (uint)0)
-                        newValue = (uint)0;
+                    if (newValue > 4294967040)
+                        newValue = 4294967040;
+                    if (newValue < 0)
+                        newValue = 0;
                     if (IsValidID(newValue))
                     {
-                        _BoxDevVISCA.ID = (uint)newValue;
+                        _BoxDevVISCA.ID = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -393,17 +393,17 @@ namespace EPATimpProtocol_V8
         {
 
 
-            VISCA_MODE = (byte)1;
+            VISCA_MODE = 1;
 
             VISCA_IP = "";
 
-            VISCA_ACTIVE_PRESET = (byte)0;
+            VISCA_ACTIVE_PRESET = 0;
 
-            VISCA_SWITCH_DELAY = (byte)3;
+            VISCA_SWITCH_DELAY = 3;
 
-            VISCA_ENABLE = (byte)0;
+            VISCA_ENABLE = 0;
 
-            VISCA_PORT = (ushort)5678;
+            VISCA_PORT = 5678;
 
             ID = 0;
 
@@ -622,12 +622,12 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // Range check
-            if ((visca_mode < (byte)0) || (visca_mode > (byte)1)) 
+            if ((visca_mode < 0) || (visca_mode > 1)) 
             {
                 valid = false;
             } 
             // Step check
-            else if ((visca_mode % (byte)1 != (byte)0) && (visca_mode != (byte)1))
+            else if ((visca_mode % 1 != 0) && (visca_mode != 1))
             {
                 valid = false;
             }
@@ -648,12 +648,12 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // Range check
-            if ((visca_active_preset < (byte)0) || (visca_active_preset > (byte)13)) 
+            if ((visca_active_preset < 0) || (visca_active_preset > 13)) 
             {
                 valid = false;
             } 
             // Step check
-            else if ((visca_active_preset % (byte)1 != (byte)0) && (visca_active_preset != (byte)13))
+            else if ((visca_active_preset % 1 != 0) && (visca_active_preset != 13))
             {
                 valid = false;
             }
@@ -663,12 +663,12 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // Range check
-            if ((visca_switch_delay < (byte)0) || (visca_switch_delay > (byte)10)) 
+            if ((visca_switch_delay < 0) || (visca_switch_delay > 10)) 
             {
                 valid = false;
             } 
             // Step check
-            else if ((visca_switch_delay % (byte)1 != (byte)0) && (visca_switch_delay != (byte)10))
+            else if ((visca_switch_delay % 1 != 0) && (visca_switch_delay != 10))
             {
                 valid = false;
             }
@@ -678,12 +678,12 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // Range check
-            if ((visca_enable < (byte)0) || (visca_enable > (byte)1)) 
+            if ((visca_enable < 0) || (visca_enable > 1)) 
             {
                 valid = false;
             } 
             // Step check
-            else if ((visca_enable % (byte)1 != (byte)0) && (visca_enable != (byte)1))
+            else if ((visca_enable % 1 != 0) && (visca_enable != 1))
             {
                 valid = false;
             }
@@ -693,12 +693,12 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // Range check
-            if ((visca_port < (ushort)0) || (visca_port > (ushort)65535)) 
+            if ((visca_port < 0) || (visca_port > 65535)) 
             {
                 valid = false;
             } 
             // Step check
-            else if ((visca_port % (ushort)1 != (ushort)0) && (visca_port != (ushort)65535))
+            else if ((visca_port % 1 != 0) && (visca_port != 65535))
             {
                 valid = false;
             }
@@ -708,12 +708,12 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // Range check
-            if ((id < (uint)0) || (id > (uint)4294967040)) 
+            if ((id < 0) || (id > 4294967040)) 
             {
                 valid = false;
             } 
             // Step check
-            else if ((id % (uint)1 != (uint)0) && (id != (uint)4294967040))
+            else if ((id % 1 != 0) && (id != 4294967040))
             {
                 valid = false;
             }

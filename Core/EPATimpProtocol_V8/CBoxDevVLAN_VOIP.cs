@@ -473,7 +473,7 @@ namespace EPATimpProtocol_V8
         {
             // Parameter numbers here must match the cases in GetEPAMacroString and the config
             // lines. LLDP enable is parameter 1.
-            get { return (uint)1; }
+            get { return 1; }
         }
 
         /// <summary>
@@ -481,137 +481,137 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static uint VLAN_VOIP_LLDP_ENABLE_MaxParameterSize
         {
-            get { return (uint)3; }
+            get { return 3; }
         }
 
         public static uint VLAN_VOIP_LLDP_ENABLE_PropertyID
         {
-            get { return (uint)4504; }
+            get { return 4504; }
         }
 
         public static uint VLAN_VOIP_ID_ParameterNumber
         {
-            get { return (uint)2; }
+            get { return 2; }
         }
 
         public static uint VLAN_VOIP_ID_MaxParameterSize
         {
-            get { return (uint)4; }
+            get { return 4; }
         }
 
         public static uint VLAN_VOIP_ID_PropertyID
         {
-            get { return (uint)4505; }
+            get { return 4505; }
         }
 
         public static uint VLAN_VOIP_PRIORITY_ParameterNumber
         {
-            get { return (uint)3; }
+            get { return 3; }
         }
 
         public static uint VLAN_VOIP_PRIORITY_MaxParameterSize
         {
-            get { return (uint)4; }
+            get { return 4; }
         }
 
         public static uint VLAN_VOIP_PRIORITY_PropertyID
         {
-            get { return (uint)4506; }
+            get { return 4506; }
         }
 
         public static uint VLAN_VOIP_STATIC_IP_ParameterNumber
         {
-            get { return (uint)4; }
+            get { return 4; }
         }
 
         public static uint VLAN_VOIP_STATIC_IP_MaxParameterSize
         {
-            get { return (uint)20; }
+            get { return 20; }
         }
 
         public static uint VLAN_VOIP_STATIC_IP_PropertyID
         {
-            get { return (uint)4507; }
+            get { return 4507; }
         }
 
         public static uint VLAN_VOIP_STATIC_SUBNET_ParameterNumber
         {
-            get { return (uint)5; }
+            get { return 5; }
         }
 
         public static uint VLAN_VOIP_STATIC_SUBNET_MaxParameterSize
         {
-            get { return (uint)20; }
+            get { return 20; }
         }
 
         public static uint VLAN_VOIP_STATIC_SUBNET_PropertyID
         {
-            get { return (uint)4508; }
+            get { return 4508; }
         }
 
         public static uint VLAN_VOIP_STATIC_GATEWAY_ParameterNumber
         {
-            get { return (uint)6; }
+            get { return 6; }
         }
 
         public static uint VLAN_VOIP_STATIC_GATEWAY_MaxParameterSize
         {
-            get { return (uint)20; }
+            get { return 20; }
         }
 
         public static uint VLAN_VOIP_STATIC_GATEWAY_PropertyID
         {
-            get { return (uint)4509; }
+            get { return 4509; }
         }
 
         public static uint VLAN_VOIP_STATIC_DNS_ParameterNumber
         {
-            get { return (uint)7; }
+            get { return 7; }
         }
 
         public static uint VLAN_VOIP_STATIC_DNS_MaxParameterSize
         {
-            get { return (uint)20; }
+            get { return 20; }
         }
 
         public static uint VLAN_VOIP_STATIC_DNS_PropertyID
         {
-            get { return (uint)4510; }
+            get { return 4510; }
         }
 
         public static uint VLAN_VOIP_STATIC_ALT_DNS_ParameterNumber
         {
-            get { return (uint)8; }
+            get { return 8; }
         }
 
         public static uint VLAN_VOIP_STATIC_ALT_DNS_MaxParameterSize
         {
-            get { return (uint)20; }
+            get { return 20; }
         }
 
         public static uint VLAN_VOIP_STATIC_ALT_DNS_PropertyID
         {
-            get { return (uint)4511; }
+            get { return 4511; }
         }
 
         public static uint VLAN_VOIP_DHCP_ENABLE_ParameterNumber
         {
-            get { return (uint)9; }
+            get { return 9; }
         }
 
         public static uint VLAN_VOIP_DHCP_ENABLE_MaxParameterSize
         {
-            get { return (uint)3; }
+            get { return 3; }
         }
 
         public static uint VLAN_VOIP_DHCP_ENABLE_PropertyID
         {
-            get { return (uint)4512; }
+            get { return 4512; }
         }
 
         public static uint VLAN_VOIP_IP_ParameterNumber
         {
-            get { return (uint)10; }
+            get { return 10; }
         }
 
         /// <summary>
@@ -619,102 +619,102 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static uint VLAN_VOIP_IP_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint VLAN_VOIP_IP_PropertyID
         {
-            get { return (uint)4513; }
+            get { return 4513; }
         }
 
         public static uint VLAN_VOIP_LINK_STATUS_ParameterNumber
         {
-            get { return (uint)11; }
+            get { return 11; }
         }
 
         public static uint VLAN_VOIP_LINK_STATUS_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint VLAN_VOIP_LINK_STATUS_PropertyID
         {
-            get { return (uint)4514; }
+            get { return 4514; }
         }
 
         public static uint VLAN_VOIP_SUBNET_ParameterNumber
         {
-            get { return (uint)12; }
+            get { return 12; }
         }
 
         public static uint VLAN_VOIP_SUBNET_MaxParameterSize
         {
-            get { return (uint)20; }
+            get { return 20; }
         }
 
         public static uint VLAN_VOIP_SUBNET_PropertyID
         {
-            get { return (uint)4515; }
+            get { return 4515; }
         }
 
         public static uint VLAN_VOIP_GATEWAY_ParameterNumber
         {
-            get { return (uint)13; }
+            get { return 13; }
         }
 
         public static uint VLAN_VOIP_GATEWAY_MaxParameterSize
         {
-            get { return (uint)20; }
+            get { return 20; }
         }
 
         public static uint VLAN_VOIP_GATEWAY_PropertyID
         {
-            get { return (uint)4516; }
+            get { return 4516; }
         }
 
         public static uint VLAN_VOIP_DNS_ParameterNumber
         {
-            get { return (uint)14; }
+            get { return 14; }
         }
 
         public static uint VLAN_VOIP_DNS_MaxParameterSize
         {
-            get { return (uint)20; }
+            get { return 20; }
         }
 
         public static uint VLAN_VOIP_DNS_PropertyID
         {
-            get { return (uint)4517; }
+            get { return 4517; }
         }
 
         public static uint VLAN_VOIP_ALT_DNS_ParameterNumber
         {
-            get { return (uint)15; }
+            get { return 15; }
         }
 
         public static uint VLAN_VOIP_ALT_DNS_MaxParameterSize
         {
-            get { return (uint)20; }
+            get { return 20; }
         }
 
         public static uint VLAN_VOIP_ALT_DNS_PropertyID
         {
-            get { return (uint)4518; }
+            get { return 4518; }
         }
 
         public static uint VLAN_VOIP_UNIQUE_MAC_ParameterNumber
         {
-            get { return (uint)16; }
+            get { return 16; }
         }
 
         public static uint VLAN_VOIP_UNIQUE_MAC_MaxParameterSize
         {
-            get { return (uint)3; }
+            get { return 3; }
         }
 
         public static uint VLAN_VOIP_UNIQUE_MAC_PropertyID
         {
-            get { return (uint)4519; }
+            get { return 4519; }
         }
 
         //// Room-R objinfo properties
@@ -723,49 +723,49 @@ namespace EPATimpProtocol_V8
         {
             // Objinfo entries have parameter number 0 and size 0, so they never match a macro case
             // and add nothing to the payload length.
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint ID_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint ID_PropertyID
         {
-            get { return (uint)5480; }
+            get { return 5480; }
         }
 
         public static uint RmrLabel_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint RmrLabel_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint RmrLabel_PropertyID
         {
             // Objinfo property IDs lie above 65535, apart from the range used by the VLAN
             // parameters.
-            get { return (uint)65538; }
+            get { return 65538; }
         }
 
         public static uint RmrType_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint RmrType_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint RmrType_PropertyID
         {
-            get { return (uint)65539; }
+            get { return 65539; }
         }
 
         #endregion
@@ -933,7 +933,7 @@ namespace EPATimpProtocol_V8
             macrostring = String.Empty;
             // The sub-block check comes first, so a parameter number belonging to another block
             // never picks up a value from this one.
-            if(subBlockNumber == ((uint)9))
+            if(subBlockNumber == 9)
             {
                 switch(parameterNumber)
                 {
@@ -1045,36 +1045,36 @@ namespace EPATimpProtocol_V8
             // Substring throws ArgumentOutOfRangeException if the payload ends before these 20
             // characters. No length check happens first, so a short payload leaves earlier fields
             // already updated.
-            this.VLAN_VOIP_STATIC_IP = payload.Substring(index, (int)20);
+            this.VLAN_VOIP_STATIC_IP = payload.Substring(index, 20);
             this.VLAN_VOIP_STATIC_IP = this.VLAN_VOIP_STATIC_IP.Trim('\0');
-            index += (int)20;
-            this.VLAN_VOIP_STATIC_SUBNET = payload.Substring(index, (int)20);
+            index += 20;
+            this.VLAN_VOIP_STATIC_SUBNET = payload.Substring(index, 20);
             this.VLAN_VOIP_STATIC_SUBNET = this.VLAN_VOIP_STATIC_SUBNET.Trim('\0');
-            index += (int)20;
-            this.VLAN_VOIP_STATIC_GATEWAY = payload.Substring(index, (int)20);
+            index += 20;
+            this.VLAN_VOIP_STATIC_GATEWAY = payload.Substring(index, 20);
             this.VLAN_VOIP_STATIC_GATEWAY = this.VLAN_VOIP_STATIC_GATEWAY.Trim('\0');
-            index += (int)20;
-            this.VLAN_VOIP_STATIC_DNS = payload.Substring(index, (int)20);
+            index += 20;
+            this.VLAN_VOIP_STATIC_DNS = payload.Substring(index, 20);
             this.VLAN_VOIP_STATIC_DNS = this.VLAN_VOIP_STATIC_DNS.Trim('\0');
-            index += (int)20;
-            this.VLAN_VOIP_STATIC_ALT_DNS = payload.Substring(index, (int)20);
+            index += 20;
+            this.VLAN_VOIP_STATIC_ALT_DNS = payload.Substring(index, 20);
             this.VLAN_VOIP_STATIC_ALT_DNS = this.VLAN_VOIP_STATIC_ALT_DNS.Trim('\0');
-            index += (int)20;
+            index += 20;
             // DHCP enable sits between the static block and the live subnet block, so its numeric
             // width must be consumed before the next 20-character slot is read.
             this.VLAN_VOIP_DHCP_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, VLAN_VOIP_DHCP_ENABLE_MaxParameterSize));
-            this.VLAN_VOIP_SUBNET = payload.Substring(index, (int)20);
+            this.VLAN_VOIP_SUBNET = payload.Substring(index, 20);
             this.VLAN_VOIP_SUBNET = this.VLAN_VOIP_SUBNET.Trim('\0');
-            index += (int)20;
-            this.VLAN_VOIP_GATEWAY = payload.Substring(index, (int)20);
+            index += 20;
+            this.VLAN_VOIP_GATEWAY = payload.Substring(index, 20);
             this.VLAN_VOIP_GATEWAY = this.VLAN_VOIP_GATEWAY.Trim('\0');
-            index += (int)20;
-            this.VLAN_VOIP_DNS = payload.Substring(index, (int)20);
+            index += 20;
+            this.VLAN_VOIP_DNS = payload.Substring(index, 20);
             this.VLAN_VOIP_DNS = this.VLAN_VOIP_DNS.Trim('\0');
-            index += (int)20;
-            this.VLAN_VOIP_ALT_DNS = payload.Substring(index, (int)20);
+            index += 20;
+            this.VLAN_VOIP_ALT_DNS = payload.Substring(index, 20);
             this.VLAN_VOIP_ALT_DNS = this.VLAN_VOIP_ALT_DNS.Trim('\0');
-            index += (int)20;
+            index += 20;
             this.VLAN_VOIP_UNIQUE_MAC = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, VLAN_VOIP_UNIQUE_MAC_MaxParameterSize));
         }
 

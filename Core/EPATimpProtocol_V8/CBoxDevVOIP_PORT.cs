@@ -29,13 +29,13 @@ namespace EPATimpProtocol_V8
                     
                     // Any value above 1 is stored as 1. For example, setting 5 stores 1. After
                     // this clamp the validity check always passes.
-                    if(newvalue > (byte)1)
+                    if(newvalue > 1)
                     {
-                        newvalue = (byte)1;
+                        newvalue = 1;
                     }
-                    if(newvalue < (byte)0)
+                    if(newvalue < 0)
                     {
-                        newvalue = (byte)0;
+                        newvalue = 0;
                     }
                     
                     // Validation runs after clamping, so only 0 or 1 can reach the field.
@@ -321,13 +321,13 @@ namespace EPATimpProtocol_V8
                     
                     // The clamp works the same way as for VOIP_PORT_DHCP_ENABLE: anything above 1
                     // is stored as 1.
-                    if(newvalue > (byte)1)
+                    if(newvalue > 1)
                     {
-                        newvalue = (byte)1;
+                        newvalue = 1;
                     }
-                    if(newvalue < (byte)0)
+                    if(newvalue < 0)
                     {
-                        newvalue = (byte)0;
+                        newvalue = 0;
                     }
                     
                     if (IsValidVOIP_PORT_UPDATE(newvalue))
@@ -351,13 +351,13 @@ namespace EPATimpProtocol_V8
                     // setting 4294967295 stores 4294967040.
                     uint newvalue = value;
                     
-                    if(newvalue > (uint)4294967040)
+                    if(newvalue > 4294967040)
                     {
-                        newvalue = (uint)4294967040;
+                        newvalue = 4294967040;
                     }
-                    if(newvalue < (uint)0)
+                    if(newvalue < 0)
                     {
-                        newvalue = (uint)0;
+                        newvalue = 0;
                     }
                     
                     if (IsValidID(newvalue))
@@ -488,66 +488,66 @@ namespace EPATimpProtocol_V8
         /// size change here has to be made there too.
         /// </summary>
         public static uint VOIP_PORT_DHCP_ENABLE_ParameterNumber { get { return 0x00000001; } }
-        public static uint VOIP_PORT_DHCP_ENABLE_MaxParameterSize { get { return (uint)3; } }
+        public static uint VOIP_PORT_DHCP_ENABLE_MaxParameterSize { get { return 3; } }
         public static uint VOIP_PORT_DHCP_ENABLE_PropertyID { get { return 0x000011B2; } }
         public static uint VOIP_PORT_STATIC_IP_ParameterNumber { get { return 0x00000002; } }
-        public static uint VOIP_PORT_STATIC_IP_MaxParameterSize { get { return (uint)20; } }
+        public static uint VOIP_PORT_STATIC_IP_MaxParameterSize { get { return 20; } }
         public static uint VOIP_PORT_STATIC_IP_PropertyID { get { return 0x000011B3; } }
         public static uint VOIP_PORT_STATIC_SUBNET_ParameterNumber { get { return 0x00000003; } }
-        public static uint VOIP_PORT_STATIC_SUBNET_MaxParameterSize { get { return (uint)20; } }
+        public static uint VOIP_PORT_STATIC_SUBNET_MaxParameterSize { get { return 20; } }
         public static uint VOIP_PORT_STATIC_SUBNET_PropertyID { get { return 0x000011B4; } }
         public static uint VOIP_PORT_STATIC_GATEWAY_ParameterNumber { get { return 0x00000004; } }
-        public static uint VOIP_PORT_STATIC_GATEWAY_MaxParameterSize { get { return (uint)20; } }
+        public static uint VOIP_PORT_STATIC_GATEWAY_MaxParameterSize { get { return 20; } }
         public static uint VOIP_PORT_STATIC_GATEWAY_PropertyID { get { return 0x000011B5; } }
         public static uint VOIP_PORT_STATIC_DNS_ParameterNumber { get { return 0x00000005; } }
-        public static uint VOIP_PORT_STATIC_DNS_MaxParameterSize { get { return (uint)20; } }
+        public static uint VOIP_PORT_STATIC_DNS_MaxParameterSize { get { return 20; } }
         public static uint VOIP_PORT_STATIC_DNS_PropertyID { get { return 0x000011B6; } }
         public static uint VOIP_PORT_STATIC_ALT_DNS_ParameterNumber { get { return 0x00000006; } }
-        public static uint VOIP_PORT_STATIC_ALT_DNS_MaxParameterSize { get { return (uint)20; } }
+        public static uint VOIP_PORT_STATIC_ALT_DNS_MaxParameterSize { get { return 20; } }
         public static uint VOIP_PORT_STATIC_ALT_DNS_PropertyID { get { return 0x000011B7; } }
         public static uint VOIP_PORT_STATIC_DOMAIN_NAME_ParameterNumber { get { return 0x00000007; } }
-        public static uint VOIP_PORT_STATIC_DOMAIN_NAME_MaxParameterSize { get { return (uint)50; } }
+        public static uint VOIP_PORT_STATIC_DOMAIN_NAME_MaxParameterSize { get { return 50; } }
         public static uint VOIP_PORT_STATIC_DOMAIN_NAME_PropertyID { get { return 0x000011B8; } }
         public static uint VOIP_PORT_MAC_ParameterNumber { get { return 0x00000008; } }
         /// <summary>
         /// The MAC, IP and link status sizes are 0. They add nothing to the payload length and get
         /// no slot when a payload is read.
         /// </summary>
-        public static uint VOIP_PORT_MAC_MaxParameterSize { get { return (uint)0; } }
+        public static uint VOIP_PORT_MAC_MaxParameterSize { get { return 0; } }
         public static uint VOIP_PORT_MAC_PropertyID { get { return 0x000011B9; } }
         public static uint VOIP_PORT_IP_ParameterNumber { get { return 0x00000009; } }
-        public static uint VOIP_PORT_IP_MaxParameterSize { get { return (uint)0; } }
+        public static uint VOIP_PORT_IP_MaxParameterSize { get { return 0; } }
         public static uint VOIP_PORT_IP_PropertyID { get { return 0x000011BA; } }
         public static uint VOIP_PORT_LINK_STATUS_ParameterNumber { get { return 0x0000000A; } }
-        public static uint VOIP_PORT_LINK_STATUS_MaxParameterSize { get { return (uint)0; } }
+        public static uint VOIP_PORT_LINK_STATUS_MaxParameterSize { get { return 0; } }
         public static uint VOIP_PORT_LINK_STATUS_PropertyID { get { return 0x000011BB; } }
         public static uint VOIP_PORT_SUBNET_ParameterNumber { get { return 0x0000000B; } }
-        public static uint VOIP_PORT_SUBNET_MaxParameterSize { get { return (uint)20; } }
+        public static uint VOIP_PORT_SUBNET_MaxParameterSize { get { return 20; } }
         public static uint VOIP_PORT_SUBNET_PropertyID { get { return 0x000011BC; } }
         public static uint VOIP_PORT_GATEWAY_ParameterNumber { get { return 0x0000000C; } }
-        public static uint VOIP_PORT_GATEWAY_MaxParameterSize { get { return (uint)20; } }
+        public static uint VOIP_PORT_GATEWAY_MaxParameterSize { get { return 20; } }
         public static uint VOIP_PORT_GATEWAY_PropertyID { get { return 0x000011BD; } }
         public static uint VOIP_PORT_DNS_ParameterNumber { get { return 0x0000000D; } }
-        public static uint VOIP_PORT_DNS_MaxParameterSize { get { return (uint)20; } }
+        public static uint VOIP_PORT_DNS_MaxParameterSize { get { return 20; } }
         public static uint VOIP_PORT_DNS_PropertyID { get { return 0x000011BE; } }
         public static uint VOIP_PORT_ALT_DNS_ParameterNumber { get { return 0x0000000E; } }
-        public static uint VOIP_PORT_ALT_DNS_MaxParameterSize { get { return (uint)20; } }
+        public static uint VOIP_PORT_ALT_DNS_MaxParameterSize { get { return 20; } }
         public static uint VOIP_PORT_ALT_DNS_PropertyID { get { return 0x000011BF; } }
         public static uint VOIP_PORT_DOMAIN_NAME_ParameterNumber { get { return 0x0000000F; } }
-        public static uint VOIP_PORT_DOMAIN_NAME_MaxParameterSize { get { return (uint)50; } }
+        public static uint VOIP_PORT_DOMAIN_NAME_MaxParameterSize { get { return 50; } }
         public static uint VOIP_PORT_DOMAIN_NAME_PropertyID { get { return 0x000011C0; } }
         public static uint VOIP_PORT_UPDATE_ParameterNumber { get { return 0x00000010; } }
-        public static uint VOIP_PORT_UPDATE_MaxParameterSize { get { return (uint)0; } }
+        public static uint VOIP_PORT_UPDATE_MaxParameterSize { get { return 0; } }
         public static uint VOIP_PORT_UPDATE_PropertyID { get { return 0x000011C1; } }
         // BoxDev Specific
         public static uint ID_ParameterNumber { get { return 0x00000000; } }
-        public static uint ID_MaxParameterSize { get { return (uint)0; } }
+        public static uint ID_MaxParameterSize { get { return 0; } }
         public static uint ID_PropertyID { get { return 0x00001568; } }
         public static uint RmrLabel_ParameterNumber { get { return 0x00000000; } }
-        public static uint RmrLabel_MaxParameterSize { get { return (uint)0; } }
+        public static uint RmrLabel_MaxParameterSize { get { return 0; } }
         public static uint RmrLabel_PropertyID { get { return 0x00010002; } }
         public static uint RmrType_ParameterNumber { get { return 0x00000000; } }
-        public static uint RmrType_MaxParameterSize { get { return (uint)0; } }
+        public static uint RmrType_MaxParameterSize { get { return 0; } }
         public static uint RmrType_PropertyID { get { return 0x00010003; } }
         /// <summary>
         /// When false, every setter and OnPropertyChanged skip the PropertyChanged event.
@@ -558,7 +558,7 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             // DHCP and update both default to 1. All strings and ID default to empty or 0.
-            VOIP_PORT_DHCP_ENABLE = (byte)1;
+            VOIP_PORT_DHCP_ENABLE = 1;
             VOIP_PORT_STATIC_IP = "";
             VOIP_PORT_STATIC_SUBNET = "";
             VOIP_PORT_STATIC_GATEWAY = "";
@@ -573,8 +573,8 @@ namespace EPATimpProtocol_V8
             VOIP_PORT_DNS = "";
             VOIP_PORT_ALT_DNS = "";
             VOIP_PORT_DOMAIN_NAME = "";
-            VOIP_PORT_UPDATE = (byte)1;
-            ID = (uint)0;
+            VOIP_PORT_UPDATE = 1;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -708,39 +708,39 @@ namespace EPATimpProtocol_V8
                 {
                     
                     // Parameters 8 to 15 are status values, so they produce no macro text.
-                    case ((UInt16)8):
-                    case ((UInt16)9):
-                    case ((UInt16)10):
-                    case ((UInt16)11):
-                    case ((UInt16)12):
-                    case ((UInt16)13):
-                    case ((UInt16)14):
-                    case ((UInt16)15):
+                    case 8:
+                    case 9:
+                    case 10:
+                    case 11:
+                    case 12:
+                    case 13:
+                    case 14:
+                    case 15:
                         break;
-                    case ((UInt16)1):
+                    case 1:
                         // The output is the prefix, a comma and the value. For example, prefix "P"
                         // with DHCP 1 gives "P,1".
                         macrostring = string.Format("{0},{1}", prefix, VOIP_PORT_DHCP_ENABLE);
                     break;
-                    case ((UInt16)2):
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, VOIP_PORT_STATIC_IP);
                     break;
-                    case ((UInt16)3):
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, VOIP_PORT_STATIC_SUBNET);
                     break;
-                    case ((UInt16)4):
+                    case 4:
                         macrostring = string.Format("{0},{1}", prefix, VOIP_PORT_STATIC_GATEWAY);
                     break;
-                    case ((UInt16)5):
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, VOIP_PORT_STATIC_DNS);
                     break;
-                    case ((UInt16)6):
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, VOIP_PORT_STATIC_ALT_DNS);
                     break;
-                    case ((UInt16)7):
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, VOIP_PORT_STATIC_DOMAIN_NAME);
                     break;
-                    case ((UInt16)16):
+                    case 16:
                         macrostring = string.Format("{0},{1}", prefix, VOIP_PORT_UPDATE);
                     break;
                 }
@@ -751,7 +751,7 @@ namespace EPATimpProtocol_V8
         {
             // The total is the sum of the maximum sizes. With the current constants that is 3 +
             // 5×20 + 50 + 0×3 + 4×20 + 50 + 0 + 0 = 283.
-            UInt32 length = (UInt32)0;
+            UInt32 length = 0;
             length += VOIP_PORT_DHCP_ENABLE_MaxParameterSize;
             length += VOIP_PORT_STATIC_IP_MaxParameterSize;
             length += VOIP_PORT_STATIC_SUBNET_MaxParameterSize;
@@ -810,32 +810,32 @@ namespace EPATimpProtocol_V8
             // Each string slot is a fixed width. Only NUL padding is trimmed, so spaces stay part
             // of the value. A payload too short for a slot makes Substring throw
             // ArgumentOutOfRangeException, and fields already assigned keep their new values.
-            VOIP_PORT_STATIC_IP = payload.Substring(startPosition, (int)20).Trim(new char[]{'\0'});
-            startPosition += (int)20;
-            VOIP_PORT_STATIC_SUBNET = payload.Substring(startPosition, (int)20).Trim(new char[]{'\0'});
-            startPosition += (int)20;
-            VOIP_PORT_STATIC_GATEWAY = payload.Substring(startPosition, (int)20).Trim(new char[]{'\0'});
-            startPosition += (int)20;
-            VOIP_PORT_STATIC_DNS = payload.Substring(startPosition, (int)20).Trim(new char[]{'\0'});
-            startPosition += (int)20;
-            VOIP_PORT_STATIC_ALT_DNS = payload.Substring(startPosition, (int)20).Trim(new char[]{'\0'});
-            startPosition += (int)20;
+            VOIP_PORT_STATIC_IP = payload.Substring(startPosition, 20).Trim(new char[]{'\0'});
+            startPosition += 20;
+            VOIP_PORT_STATIC_SUBNET = payload.Substring(startPosition, 20).Trim(new char[]{'\0'});
+            startPosition += 20;
+            VOIP_PORT_STATIC_GATEWAY = payload.Substring(startPosition, 20).Trim(new char[]{'\0'});
+            startPosition += 20;
+            VOIP_PORT_STATIC_DNS = payload.Substring(startPosition, 20).Trim(new char[]{'\0'});
+            startPosition += 20;
+            VOIP_PORT_STATIC_ALT_DNS = payload.Substring(startPosition, 20).Trim(new char[]{'\0'});
+            startPosition += 20;
             // The string widths add up to 280: five slots of 20, one of 50, four of 20 and one of
             // 50.
-            VOIP_PORT_STATIC_DOMAIN_NAME = payload.Substring(startPosition, (int)50).Trim(new char[]{'\0'});
-            startPosition += (int)50;
+            VOIP_PORT_STATIC_DOMAIN_NAME = payload.Substring(startPosition, 50).Trim(new char[]{'\0'});
+            startPosition += 50;
             // No slot is read for MAC, IP or link status, so the subnet starts right after the
             // 50-character static domain name.
-            VOIP_PORT_SUBNET = payload.Substring(startPosition, (int)20).Trim(new char[]{'\0'});
-            startPosition += (int)20;
-            VOIP_PORT_GATEWAY = payload.Substring(startPosition, (int)20).Trim(new char[]{'\0'});
-            startPosition += (int)20;
-            VOIP_PORT_DNS = payload.Substring(startPosition, (int)20).Trim(new char[]{'\0'});
-            startPosition += (int)20;
-            VOIP_PORT_ALT_DNS = payload.Substring(startPosition, (int)20).Trim(new char[]{'\0'});
-            startPosition += (int)20;
-            VOIP_PORT_DOMAIN_NAME = payload.Substring(startPosition, (int)50).Trim(new char[]{'\0'});
-            startPosition += (int)50;
+            VOIP_PORT_SUBNET = payload.Substring(startPosition, 20).Trim(new char[]{'\0'});
+            startPosition += 20;
+            VOIP_PORT_GATEWAY = payload.Substring(startPosition, 20).Trim(new char[]{'\0'});
+            startPosition += 20;
+            VOIP_PORT_DNS = payload.Substring(startPosition, 20).Trim(new char[]{'\0'});
+            startPosition += 20;
+            VOIP_PORT_ALT_DNS = payload.Substring(startPosition, 20).Trim(new char[]{'\0'});
+            startPosition += 20;
+            VOIP_PORT_DOMAIN_NAME = payload.Substring(startPosition, 50).Trim(new char[]{'\0'});
+            startPosition += 50;
             // The update flag is read at whatever offset follows the last domain-name slot, using
             // size 0.
             VOIP_PORT_UPDATE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startPosition, VOIP_PORT_UPDATE_MaxParameterSize));
@@ -858,13 +858,13 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // The range is 0 to 1, the same bounds the setter clamps to.
-            if( voip_port_dhcp_enable < (byte)0 ||
-                voip_port_dhcp_enable > (byte)1)
+            if( voip_port_dhcp_enable < 0 ||
+                voip_port_dhcp_enable > 1)
             {
                 valid = false;
             }
             else if( voip_port_dhcp_enable % 1 != 0 &&
-                voip_port_dhcp_enable != (byte)1){
+                voip_port_dhcp_enable != 1){
                     valid = false;
             }
             return valid;
@@ -1049,13 +1049,13 @@ namespace EPATimpProtocol_V8
         protected bool IsValidVOIP_PORT_UPDATE(byte voip_port_update)
         {
             bool valid = true;
-            if( voip_port_update < (byte)0 ||
-                voip_port_update > (byte)1)
+            if( voip_port_update < 0 ||
+                voip_port_update > 1)
             {
                 valid = false;
             }
             else if( voip_port_update % 1 != 0 &&
-                voip_port_update != (byte)1){
+                voip_port_update != 1){
                     valid = false;
             }
             return valid;
@@ -1065,13 +1065,13 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // The upper bound is the same 4294967040 the ID setter clamps to.
-            if( id < (uint)0 ||
-                id > (uint)4294967040)
+            if( id < 0 ||
+                id > 4294967040)
             {
                 valid = false;
             }
             else if( id % 1 != 0 &&
-                id != (uint)4294967040){
+                id != 4294967040){
                     valid = false;
             }
             return valid;

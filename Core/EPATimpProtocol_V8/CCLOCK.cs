@@ -553,9 +553,9 @@ namespace EPATimpProtocol_V8
 
                     // Values above 4294967040 are stored as 4294967040. A uint is never below
                     // zero, so the lower clamp never changes anything.
-                    if (newVal > (uint)4294967040)
+                    if (newVal > 4294967040)
                     {
-                        newVal = (uint)4294967040;
+                        newVal = 4294967040;
                     }
                     if (newVal < (uint)0.0)
                     {
@@ -575,9 +575,9 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidID(uint id)
 		{
 			bool isValid = true;
-			if (id < (uint)0.0 || id > (uint)4294967040 )
+			if (id < (uint)0.0 || id > 4294967040 )
 				isValid = false;
-			else if (id%(uint)1.0 != 0 && id != (uint)4294967040)
+			else if (id%(uint)1.0 != 0 && id != 4294967040)
 				isValid = false;
 			return isValid;
 		}
@@ -646,223 +646,223 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint CLOCK_MONL_ParameterNumber
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint CLOCK_MONL_MaxParameterSize
 		{
-			get { return (uint)0x04; }
+			get { return 0x04; }
 		}
 		public static uint CLOCK_MONL_PropertyID
 		{
-			get { return (uint)0x1431; }
+			get { return 0x1431; }
 		}
 
 		public static uint CLOCK_MON_ParameterNumber
 		{
-			get { return (uint)0x01; }
+			get { return 0x01; }
 		}
 		public static uint CLOCK_MON_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint CLOCK_MON_PropertyID
 		{
-			get { return (uint)0x1432; }
+			get { return 0x1432; }
 		}
 
 		public static uint CLOCK_DAYL_ParameterNumber
 		{
-			get { return (uint)0x02; }
+			get { return 0x02; }
 		}
 		public static uint CLOCK_DAYL_MaxParameterSize
 		{
-			get { return (uint)0x04; }
+			get { return 0x04; }
 		}
 		public static uint CLOCK_DAYL_PropertyID
 		{
-			get { return (uint)0x1433; }
+			get { return 0x1433; }
 		}
 
 		public static uint CLOCK_DAY_ParameterNumber
 		{
-			get { return (uint)0x03; }
+			get { return 0x03; }
 		}
 		public static uint CLOCK_DAY_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint CLOCK_DAY_PropertyID
 		{
-			get { return (uint)0x1434; }
+			get { return 0x1434; }
 		}
 
 		public static uint CLOCK_YRL_ParameterNumber
 		{
-			get { return (uint)0x04; }
+			get { return 0x04; }
 		}
 		public static uint CLOCK_YRL_MaxParameterSize
 		{
-			get { return (uint)0x04; }
+			get { return 0x04; }
 		}
 		public static uint CLOCK_YRL_PropertyID
 		{
-			get { return (uint)0x1435; }
+			get { return 0x1435; }
 		}
 
 		public static uint CLOCK_YR_ParameterNumber
 		{
-			get { return (uint)0x05; }
+			get { return 0x05; }
 		}
 		public static uint CLOCK_YR_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint CLOCK_YR_PropertyID
 		{
-			get { return (uint)0x1436; }
+			get { return 0x1436; }
 		}
 
 		public static uint CLOCK_SECL_ParameterNumber
 		{
-			get { return (uint)0x06; }
+			get { return 0x06; }
 		}
 		public static uint CLOCK_SECL_MaxParameterSize
 		{
-			get { return (uint)0x04; }
+			get { return 0x04; }
 		}
 		public static uint CLOCK_SECL_PropertyID
 		{
-			get { return (uint)0x1437; }
+			get { return 0x1437; }
 		}
 
 		public static uint CLOCK_SEC_ParameterNumber
 		{
-			get { return (uint)0x07; }
+			get { return 0x07; }
 		}
 		public static uint CLOCK_SEC_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint CLOCK_SEC_PropertyID
 		{
-			get { return (uint)0x1438; }
+			get { return 0x1438; }
 		}
 
 		public static uint CLOCK_MNL_ParameterNumber
 		{
-			get { return (uint)0x08; }
+			get { return 0x08; }
 		}
 		public static uint CLOCK_MNL_MaxParameterSize
 		{
-			get { return (uint)0x04; }
+			get { return 0x04; }
 		}
 		public static uint CLOCK_MNL_PropertyID
 		{
-			get { return (uint)0x1439; }
+			get { return 0x1439; }
 		}
 
 		public static uint CLOCK_MN_ParameterNumber
 		{
-			get { return (uint)0x09; }
+			get { return 0x09; }
 		}
 		public static uint CLOCK_MN_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint CLOCK_MN_PropertyID
 		{
-			get { return (uint)0x143A; }
+			get { return 0x143A; }
 		}
 
 		public static uint CLOCK_HRL_ParameterNumber
 		{
-			get { return (uint)0x0A; }
+			get { return 0x0A; }
 		}
 		public static uint CLOCK_HRL_MaxParameterSize
 		{
-			get { return (uint)0x04; }
+			get { return 0x04; }
 		}
 		public static uint CLOCK_HRL_PropertyID
 		{
-			get { return (uint)0x143B; }
+			get { return 0x143B; }
 		}
 
 		public static uint CLOCK_HR_ParameterNumber
 		{
-			get { return (uint)0x0B; }
+			get { return 0x0B; }
 		}
 		public static uint CLOCK_HR_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint CLOCK_HR_PropertyID
 		{
-			get { return (uint)0x143C; }
+			get { return 0x143C; }
 		}
 
 		public static uint CLOCK_MSGL_ParameterNumber
 		{
-			get { return (uint)0x0C; }
+			get { return 0x0C; }
 		}
 		public static uint CLOCK_MSGL_MaxParameterSize
 		{
-			get { return (uint)0x04; }
+			get { return 0x04; }
 		}
 		public static uint CLOCK_MSGL_PropertyID
 		{
-			get { return (uint)0x143D; }
+			get { return 0x143D; }
 		}
 
 		public static uint CLOCK_MSG_ParameterNumber
 		{
-			get { return (uint)0x0D; }
+			get { return 0x0D; }
 		}
 		public static uint CLOCK_MSG_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint CLOCK_MSG_PropertyID
 		{
-			get { return (uint)0x143E; }
+			get { return 0x143E; }
 		}
 
 		public static uint ID_ParameterNumber
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint ID_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint ID_PropertyID
 		{
-			get { return (uint)0x1568; }
+			get { return 0x1568; }
 		}
 
 		public static uint RmrLabel_ParameterNumber
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint RmrLabel_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint RmrLabel_PropertyID
 		{
-			get { return (uint)0x10002; }
+			get { return 0x10002; }
 		}
 
 		public static uint RmrType_ParameterNumber
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint RmrType_MaxParameterSize
 		{
-			get { return (uint)0x00; }
+			get { return 0x00; }
 		}
 		public static uint RmrType_PropertyID
 		{
-			get { return (uint)0x10003; }
+			get { return 0x10003; }
 		}
 
 		public virtual void SetDefaultValues()

@@ -63,10 +63,10 @@ public class CDEFAULTCMD : INotifyPropertyChanged
         decimal num = value;
         // Values are clamped to the range -999.000 to 9999.000 before validation, so an
         // out-of-range input is stored as the nearest bound and not rejected.
-        decimal defaultcmdBxnl = new decimal(9999000, 0, 0, false, (byte) 3);
+        decimal defaultcmdBxnl = new decimal(9999000, 0, 0, false, 3);
         if (num > defaultcmdBxnl)
           num = defaultcmdBxnl;
-        decimal obj = new decimal(999000, 0, 0, true, (byte) 3);
+        decimal obj = new decimal(999000, 0, 0, true, 3);
         if (num < obj)
           num = obj;
         // If validation fails, the previous value is kept without any error. A value with more
@@ -107,10 +107,10 @@ public class CDEFAULTCMD : INotifyPropertyChanged
       if (value != this._DEFAULTCMD.DEFAULTCMD_MSGL)
       {
         decimal num = value;
-        decimal defaultcmdMsgl = new decimal(9999000, 0, 0, false, (byte) 3);
+        decimal defaultcmdMsgl = new decimal(9999000, 0, 0, false, 3);
         if (num > defaultcmdMsgl)
           num = defaultcmdMsgl;
-        decimal obj = new decimal(999000, 0, 0, true, (byte) 3);
+        decimal obj = new decimal(999000, 0, 0, true, 3);
         if (num < obj)
           num = obj;
         if (this.IsValidDEFAULTCMD_MSGL(num))
@@ -148,7 +148,7 @@ public class CDEFAULTCMD : INotifyPropertyChanged
       {
         uint id = value;
         // The upper bound is uint.MaxValue - 255 = 4294967040. Larger IDs are clamped to it.
-        uint b = uint.MaxValue - (uint) byte.MaxValue;
+        uint b = uint.MaxValue - byte.MaxValue;
         if (id > b)
           id = b;
         if (id < 0U)
@@ -248,9 +248,9 @@ public class CDEFAULTCMD : INotifyPropertyChanged
   /// </summary>
   public virtual void SetDefaultValues()
   {
-    this.DEFAULTCMD_BXNL = new decimal(0, 0, 0, false, (byte) 3);
+    this.DEFAULTCMD_BXNL = new decimal(0, 0, 0, false, 3);
     this.DEFAULTCMD_BXN = "";
-    this.DEFAULTCMD_MSGL = new decimal(0, 0, 0, false, (byte) 3);
+    this.DEFAULTCMD_MSGL = new decimal(0, 0, 0, false, 3);
     this.DEFAULTCMD_MSG = "";
     this.ID = 0U;
     this.RmrLabel = "";
@@ -395,9 +395,9 @@ public class CDEFAULTCMD : INotifyPropertyChanged
   {
     bool flag = true;
     decimal obj1 = decimal.Multiply(defaultcmd_bxnl, new decimal(1000));
-    if (Convert.ToInt64(obj1) < Convert.ToInt64(new decimal(999000000, 0, 0, true, (byte) 3)) || Convert.ToInt64(obj1) > Convert.ToInt64(new decimal(1409065408, 2, 0, false, (byte) 3)))
+    if (Convert.ToInt64(obj1) < Convert.ToInt64(new decimal(999000000, 0, 0, true, 3)) || Convert.ToInt64(obj1) > Convert.ToInt64(new decimal(1409065408, 2, 0, false, 3)))
       flag = false;
-    else if (Convert.ToInt64(obj1) % Convert.ToInt64(new decimal(10000, 0, 0, false, (byte) 3)) != 0L && defaultcmd_bxnl != new decimal(9999000, 0, 0, false, (byte) 3))
+    else if (Convert.ToInt64(obj1) % Convert.ToInt64(new decimal(10000, 0, 0, false, 3)) != 0L && defaultcmd_bxnl != new decimal(9999000, 0, 0, false, 3))
       flag = false;
     return flag;
   }
@@ -418,9 +418,9 @@ public class CDEFAULTCMD : INotifyPropertyChanged
   {
     bool flag = true;
     decimal obj1 = decimal.Multiply(defaultcmd_msgl, new decimal(1000));
-    if (Convert.ToInt64(obj1) < Convert.ToInt64(new decimal(999000000, 0, 0, true, (byte) 3)) || Convert.ToInt64(obj1) > Convert.ToInt64(new decimal(1409065408, 2, 0, false, (byte) 3)))
+    if (Convert.ToInt64(obj1) < Convert.ToInt64(new decimal(999000000, 0, 0, true, 3)) || Convert.ToInt64(obj1) > Convert.ToInt64(new decimal(1409065408, 2, 0, false, 3)))
       flag = false;
-    else if (Convert.ToInt64(obj1) % Convert.ToInt64(new decimal(10000, 0, 0, false, (byte) 3)) != 0L && defaultcmd_msgl != new decimal(9999000, 0, 0, false, (byte) 3))
+    else if (Convert.ToInt64(obj1) % Convert.ToInt64(new decimal(10000, 0, 0, false, 3)) != 0L && defaultcmd_msgl != new decimal(9999000, 0, 0, false, 3))
       flag = false;
     return flag;
   }
@@ -436,9 +436,9 @@ public class CDEFAULTCMD : INotifyPropertyChanged
   protected bool IsValidID(uint id)
   {
     bool flag = true;
-    if (id < 0U || id > uint.MaxValue - (uint) byte.MaxValue)
+    if (id < 0U || id > uint.MaxValue - byte.MaxValue)
       flag = false;
-    else if (id % 1U != 0U && id != uint.MaxValue - (uint) byte.MaxValue)
+    else if (id % 1U != 0U && id != uint.MaxValue - byte.MaxValue)
       flag = false;
     return flag;
   }

@@ -113,14 +113,14 @@ namespace EPATimpProtocol_V8
                     decimal val = value;
                     // Validate min/max/enum
                     // Validate max
-                    if (val > (decimal)9999.000M)
+                    if (val > 9999.000M)
                     {
-                        val = (decimal)9999.000M;
+                        val = 9999.000M;
                     }
                     // Validate min
-                    if (val < (decimal)-999.000M)
+                    if (val < -999.000M)
                     {
-                        val = (decimal)-999.000M;
+                        val = -999.000M;
                     }
 
 					// When validation fails, the old value is kept and no error is raised.
@@ -213,14 +213,14 @@ namespace EPATimpProtocol_V8
                     uint val = value;
                     // Validate min/max/enum
                     // Validate max
-                    if (val > (uint)4294967040)
+                    if (val > 4294967040)
                     {
-                        val = (uint)4294967040;
+                        val = 4294967040;
                     }
                     // Validate min
-                    if (val < (uint)0)
+                    if (val < 0)
                     {
-                        val = (uint)0;
+                        val = 0;
                     }
 
                     if (this.IsValidID(val))

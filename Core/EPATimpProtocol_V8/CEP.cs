@@ -342,10 +342,10 @@ namespace EPATimpProtocol_V8
 
                   // 4294967040 is the upper bound given for ID. It is 255 below UInt32.MaxValue,
                   // so any larger value is lowered to it.
-                  if(newValue > (uint)4294967040)
-                     newValue = (uint)4294967040;
-                  if(newValue < (uint)0)
-                     newValue = (uint)0;
+                  if(newValue > 4294967040)
+                     newValue = 4294967040;
+                  if(newValue < 0)
+                     newValue = 0;
 
                   if(IsValidID(newValue))
                   {
@@ -605,17 +605,17 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-			this.EP_EPT = (decimal)0;
-			this.EP_EPN = (decimal)0;
-			this.EP_GNL = (decimal)0;
+			this.EP_EPT = 0;
+			this.EP_EPN = 0;
+			this.EP_GNL = 0;
 			this.EP_GN = "";
-			this.EP_BN = (decimal)0;
-			this.EP_PN = (decimal)0;
-			this.EP_PVL = (decimal)0;
+			this.EP_BN = 0;
+			this.EP_PN = 0;
+			this.EP_PVL = 0;
 			this.EP_PV = "";
-			this.EP_MSGL = (decimal)0;
+			this.EP_MSGL = 0;
 			this.EP_MSG = "";
-			this.ID = (uint)0;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}
@@ -1070,11 +1070,11 @@ namespace EPATimpProtocol_V8
 
             // Because UInt32 is unsigned, the lower bound of 0 always holds, and id % 1 is always
             // 0. Only the upper bound can reject a value.
-            if( id < (uint)0 || id > (uint)4294967040 )
+            if( id < 0 || id > 4294967040 )
             {
                 valid = false;
             }
-            else if( id % 1 != 0 && id != (uint)4294967040 )
+            else if( id % 1 != 0 && id != 4294967040 )
             {
                 valid = false;
             }

@@ -52,10 +52,10 @@ namespace EPATimpProtocol_V8
 				{
 					decimal newEPC_EPT = value;
 					
-					if (newEPC_EPT > (decimal)99000 / (decimal)1000) // Maximum value
-						newEPC_EPT = (decimal)99000 / (decimal)1000;
-					if (newEPC_EPT < (decimal)-9000 / (decimal)1000) // Minimum value
-						newEPC_EPT = (decimal)-9000 / (decimal)1000;
+					if (newEPC_EPT > 99000 / (decimal)1000) // Maximum value
+						newEPC_EPT = 99000 / (decimal)1000;
+					if (newEPC_EPT < -9000 / (decimal)1000) // Minimum value
+						newEPC_EPT = -9000 / (decimal)1000;
 				
 					if (IsValidEPC_EPT(newEPC_EPT))
 					{
@@ -81,10 +81,10 @@ namespace EPATimpProtocol_V8
 				{
 					decimal newEPC_EPN = value;
 					
-					if (newEPC_EPN > (decimal)9999000 / (decimal)1000) // Maximum value
-						newEPC_EPN = (decimal)9999000 / (decimal)1000;
-					if (newEPC_EPN < (decimal)-999000 / (decimal)1000) // Minimum value
-						newEPC_EPN = (decimal)-999000 / (decimal)1000;
+					if (newEPC_EPN > 9999000 / (decimal)1000) // Maximum value
+						newEPC_EPN = 9999000 / (decimal)1000;
+					if (newEPC_EPN < -999000 / (decimal)1000) // Minimum value
+						newEPC_EPN = -999000 / (decimal)1000;
 				
 					if (IsValidEPC_EPN(newEPC_EPN))
 					{
@@ -111,10 +111,10 @@ namespace EPATimpProtocol_V8
 				{
 					decimal newEPC_GNL = value;
 					
-					if (newEPC_GNL > (decimal)9999000 / (decimal)1000) // Maximum value
-						newEPC_GNL = (decimal)9999000 / (decimal)1000;
-					if (newEPC_GNL < (decimal)-999000 / (decimal)1000) // Minimum value
-						newEPC_GNL = (decimal)-999000 / (decimal)1000;
+					if (newEPC_GNL > 9999000 / (decimal)1000) // Maximum value
+						newEPC_GNL = 9999000 / (decimal)1000;
+					if (newEPC_GNL < -999000 / (decimal)1000) // Minimum value
+						newEPC_GNL = -999000 / (decimal)1000;
 				
 					if (IsValidEPC_GNL(newEPC_GNL))
 					{
@@ -164,10 +164,10 @@ namespace EPATimpProtocol_V8
 				{
 					decimal newEPC_BN = value;
 					
-					if (newEPC_BN > (decimal)9999000 / (decimal)1000) // Maximum value
-						newEPC_BN = (decimal)9999000 / (decimal)1000;
-					if (newEPC_BN < (decimal)-999000 / (decimal)1000) // Minimum value
-						newEPC_BN = (decimal)-999000 / (decimal)1000;
+					if (newEPC_BN > 9999000 / (decimal)1000) // Maximum value
+						newEPC_BN = 9999000 / (decimal)1000;
+					if (newEPC_BN < -999000 / (decimal)1000) // Minimum value
+						newEPC_BN = -999000 / (decimal)1000;
 				
 					if (IsValidEPC_BN(newEPC_BN))
 					{
@@ -192,10 +192,10 @@ namespace EPATimpProtocol_V8
 				{
 					decimal newEPC_PN = value;
 					
-					if (newEPC_PN > (decimal)99000 / (decimal)1000) // Maximum value
-						newEPC_PN = (decimal)99000 / (decimal)1000;
-					if (newEPC_PN < (decimal)-9000 / (decimal)1000) // Minimum value
-						newEPC_PN = (decimal)-9000 / (decimal)1000;
+					if (newEPC_PN > 99000 / (decimal)1000) // Maximum value
+						newEPC_PN = 99000 / (decimal)1000;
+					if (newEPC_PN < -9000 / (decimal)1000) // Minimum value
+						newEPC_PN = -9000 / (decimal)1000;
 				
 					if (IsValidEPC_PN(newEPC_PN))
 					{
@@ -220,10 +220,10 @@ namespace EPATimpProtocol_V8
 				{
 					decimal newEPC_PVL = value;
 					
-					if (newEPC_PVL > (decimal)9999000 / (decimal)1000) // Maximum value
-						newEPC_PVL = (decimal)9999000 / (decimal)1000;
-					if (newEPC_PVL < (decimal)-999000 / (decimal)1000) // Minimum value
-						newEPC_PVL = (decimal)-999000 / (decimal)1000;
+					if (newEPC_PVL > 9999000 / (decimal)1000) // Maximum value
+						newEPC_PVL = 9999000 / (decimal)1000;
+					if (newEPC_PVL < -999000 / (decimal)1000) // Minimum value
+						newEPC_PVL = -999000 / (decimal)1000;
 				
 					if (IsValidEPC_PVL(newEPC_PVL))
 					{
@@ -271,10 +271,10 @@ namespace EPATimpProtocol_V8
 				{
 					decimal newEPC_CPVL = value;
 					
-					if (newEPC_CPVL > (decimal)9999000 / (decimal)1000) // Maximum value
-						newEPC_CPVL = (decimal)9999000 / (decimal)1000;
-					if (newEPC_CPVL < (decimal)-999000 / (decimal)1000) // Minimum value
-						newEPC_CPVL = (decimal)-999000 / (decimal)1000;
+					if (newEPC_CPVL > 9999000 / (decimal)1000) // Maximum value
+						newEPC_CPVL = 9999000 / (decimal)1000;
+					if (newEPC_CPVL < -999000 / (decimal)1000) // Minimum value
+						newEPC_CPVL = -999000 / (decimal)1000;
 				
 					if (IsValidEPC_CPVL(newEPC_CPVL))
 					{
@@ -322,10 +322,10 @@ namespace EPATimpProtocol_V8
 				{
 					decimal newEPC_MSGL = value;
 					
-					if (newEPC_MSGL > (decimal)9999000 / (decimal)1000) // Maximum value
-						newEPC_MSGL = (decimal)9999000 / (decimal)1000;
-					if (newEPC_MSGL < (decimal)-999000 / (decimal)1000) // Minimum value
-						newEPC_MSGL = (decimal)-999000 / (decimal)1000;
+					if (newEPC_MSGL > 9999000 / (decimal)1000) // Maximum value
+						newEPC_MSGL = 9999000 / (decimal)1000;
+					if (newEPC_MSGL < -999000 / (decimal)1000) // Minimum value
+						newEPC_MSGL = -999000 / (decimal)1000;
 				
 					if (IsValidEPC_MSGL(newEPC_MSGL))
 					{
@@ -490,17 +490,17 @@ namespace EPATimpProtocol_V8
    	 	/// </summary>
    	 	public virtual void SetDefaultValues()
    	 	{
-   			EPC_EPT = (decimal)0 / (decimal)1000;
-   			EPC_EPN = (decimal)0 / (decimal)1000;
-   			EPC_GNL = (decimal)0 / (decimal)1000;
+   			EPC_EPT = 0 / (decimal)1000;
+   			EPC_EPN = 0 / (decimal)1000;
+   			EPC_GNL = 0 / (decimal)1000;
    			EPC_GN = "";
-   			EPC_BN = (decimal)0 / (decimal)1000;
-   			EPC_PN = (decimal)0 / (decimal)1000;
-   			EPC_PVL = (decimal)0 / (decimal)1000;
+   			EPC_BN = 0 / (decimal)1000;
+   			EPC_PN = 0 / (decimal)1000;
+   			EPC_PVL = 0 / (decimal)1000;
    			EPC_PV = "";
-   			EPC_CPVL = (decimal)0 / (decimal)1000;
+   			EPC_CPVL = 0 / (decimal)1000;
    			EPC_CPV = "";
-   			EPC_MSGL = (decimal)0 / (decimal)1000;
+   			EPC_MSGL = 0 / (decimal)1000;
    			EPC_MSG = "";
    			ID = 0;
    			RmrLabel = "";
@@ -828,9 +828,9 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 		
 			// Check value
-			if (System.Convert.ToInt64((epc_ept * 1000)) < System.Convert.ToInt64((decimal)-9000000 / (decimal)1000) || System.Convert.ToInt64((epc_ept * 1000)) > System.Convert.ToInt64((decimal)99000000 / (decimal)1000))
+			if (System.Convert.ToInt64((epc_ept * 1000)) < System.Convert.ToInt64(-9000000 / (decimal)1000) || System.Convert.ToInt64((epc_ept * 1000)) > System.Convert.ToInt64(99000000 / (decimal)1000))
 				result = false;
-			else if (System.Convert.ToInt64((epc_ept * 1000)) % System.Convert.ToInt64((decimal)10000 / (decimal)1000) != 0 && epc_ept != (decimal)99000 / (decimal)1000)
+			else if (System.Convert.ToInt64((epc_ept * 1000)) % System.Convert.ToInt64(10000 / (decimal)1000) != 0 && epc_ept != 99000 / (decimal)1000)
 				result = false;
 			
 			return result;
@@ -844,9 +844,9 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 		
 			// Check value
-			if (System.Convert.ToInt64((epc_epn * 1000)) < System.Convert.ToInt64((decimal)-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_epn * 1000)) > System.Convert.ToInt64((decimal)9999000000 / (decimal)1000))
+			if (System.Convert.ToInt64((epc_epn * 1000)) < System.Convert.ToInt64(-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_epn * 1000)) > System.Convert.ToInt64(9999000000 / (decimal)1000))
 				result = false;
-			else if (System.Convert.ToInt64((epc_epn * 1000)) % System.Convert.ToInt64((decimal)10000 / (decimal)1000) != 0 && epc_epn != (decimal)9999000 / (decimal)1000)
+			else if (System.Convert.ToInt64((epc_epn * 1000)) % System.Convert.ToInt64(10000 / (decimal)1000) != 0 && epc_epn != 9999000 / (decimal)1000)
 				result = false;
 			
 			return result;
@@ -857,9 +857,9 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 		
 			// Check value
-			if (System.Convert.ToInt64((epc_gnl * 1000)) < System.Convert.ToInt64((decimal)-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_gnl * 1000)) > System.Convert.ToInt64((decimal)9999000000 / (decimal)1000))
+			if (System.Convert.ToInt64((epc_gnl * 1000)) < System.Convert.ToInt64(-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_gnl * 1000)) > System.Convert.ToInt64(9999000000 / (decimal)1000))
 				result = false;
-			else if (System.Convert.ToInt64((epc_gnl * 1000)) % System.Convert.ToInt64((decimal)10000 / (decimal)1000) != 0 && epc_gnl != (decimal)9999000 / (decimal)1000)
+			else if (System.Convert.ToInt64((epc_gnl * 1000)) % System.Convert.ToInt64(10000 / (decimal)1000) != 0 && epc_gnl != 9999000 / (decimal)1000)
 				result = false;
 			
 			return result;
@@ -884,9 +884,9 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 		
 			// Check value
-			if (System.Convert.ToInt64((epc_bn * 1000)) < System.Convert.ToInt64((decimal)-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_bn * 1000)) > System.Convert.ToInt64((decimal)9999000000 / (decimal)1000))
+			if (System.Convert.ToInt64((epc_bn * 1000)) < System.Convert.ToInt64(-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_bn * 1000)) > System.Convert.ToInt64(9999000000 / (decimal)1000))
 				result = false;
-			else if (System.Convert.ToInt64((epc_bn * 1000)) % System.Convert.ToInt64((decimal)10000 / (decimal)1000) != 0 && epc_bn != (decimal)9999000 / (decimal)1000)
+			else if (System.Convert.ToInt64((epc_bn * 1000)) % System.Convert.ToInt64(10000 / (decimal)1000) != 0 && epc_bn != 9999000 / (decimal)1000)
 				result = false;
 			
 			return result;
@@ -897,9 +897,9 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 		
 			// Check value
-			if (System.Convert.ToInt64((epc_pn * 1000)) < System.Convert.ToInt64((decimal)-9000000 / (decimal)1000) || System.Convert.ToInt64((epc_pn * 1000)) > System.Convert.ToInt64((decimal)99000000 / (decimal)1000))
+			if (System.Convert.ToInt64((epc_pn * 1000)) < System.Convert.ToInt64(-9000000 / (decimal)1000) || System.Convert.ToInt64((epc_pn * 1000)) > System.Convert.ToInt64(99000000 / (decimal)1000))
 				result = false;
-			else if (System.Convert.ToInt64((epc_pn * 1000)) % System.Convert.ToInt64((decimal)10000 / (decimal)1000) != 0 && epc_pn != (decimal)99000 / (decimal)1000)
+			else if (System.Convert.ToInt64((epc_pn * 1000)) % System.Convert.ToInt64(10000 / (decimal)1000) != 0 && epc_pn != 99000 / (decimal)1000)
 				result = false;
 			
 			return result;
@@ -910,9 +910,9 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 		
 			// Check value
-			if (System.Convert.ToInt64((epc_pvl * 1000)) < System.Convert.ToInt64((decimal)-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_pvl * 1000)) > System.Convert.ToInt64((decimal)9999000000 / (decimal)1000))
+			if (System.Convert.ToInt64((epc_pvl * 1000)) < System.Convert.ToInt64(-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_pvl * 1000)) > System.Convert.ToInt64(9999000000 / (decimal)1000))
 				result = false;
-			else if (System.Convert.ToInt64((epc_pvl * 1000)) % System.Convert.ToInt64((decimal)10000 / (decimal)1000) != 0 && epc_pvl != (decimal)9999000 / (decimal)1000)
+			else if (System.Convert.ToInt64((epc_pvl * 1000)) % System.Convert.ToInt64(10000 / (decimal)1000) != 0 && epc_pvl != 9999000 / (decimal)1000)
 				result = false;
 			
 			return result;
@@ -934,9 +934,9 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 		
 			// Check value
-			if (System.Convert.ToInt64((epc_cpvl * 1000)) < System.Convert.ToInt64((decimal)-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_cpvl * 1000)) > System.Convert.ToInt64((decimal)9999000000 / (decimal)1000))
+			if (System.Convert.ToInt64((epc_cpvl * 1000)) < System.Convert.ToInt64(-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_cpvl * 1000)) > System.Convert.ToInt64(9999000000 / (decimal)1000))
 				result = false;
-			else if (System.Convert.ToInt64((epc_cpvl * 1000)) % System.Convert.ToInt64((decimal)10000 / (decimal)1000) != 0 && epc_cpvl != (decimal)9999000 / (decimal)1000)
+			else if (System.Convert.ToInt64((epc_cpvl * 1000)) % System.Convert.ToInt64(10000 / (decimal)1000) != 0 && epc_cpvl != 9999000 / (decimal)1000)
 				result = false;
 			
 			return result;
@@ -958,9 +958,9 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 		
 			// Check value
-			if (System.Convert.ToInt64((epc_msgl * 1000)) < System.Convert.ToInt64((decimal)-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_msgl * 1000)) > System.Convert.ToInt64((decimal)9999000000 / (decimal)1000))
+			if (System.Convert.ToInt64((epc_msgl * 1000)) < System.Convert.ToInt64(-999000000 / (decimal)1000) || System.Convert.ToInt64((epc_msgl * 1000)) > System.Convert.ToInt64(9999000000 / (decimal)1000))
 				result = false;
-			else if (System.Convert.ToInt64((epc_msgl * 1000)) % System.Convert.ToInt64((decimal)10000 / (decimal)1000) != 0 && epc_msgl != (decimal)9999000 / (decimal)1000)
+			else if (System.Convert.ToInt64((epc_msgl * 1000)) % System.Convert.ToInt64(10000 / (decimal)1000) != 0 && epc_msgl != 9999000 / (decimal)1000)
 				result = false;
 			
 			return result;

@@ -61,7 +61,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _EPCF.EPCF_PVL)
                 {
-                    Decimal newvalue = (Decimal)value;
+                    Decimal newvalue = value;
                     // Clamps to the range -999 to 9999 before validating. For example 12000
                     // becomes 9999.
                     if (newvalue > (9.999000e+003M))
@@ -110,7 +110,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _EPCF.EPCF_MSGL)
                 {
-                    Decimal newvalue = (Decimal)value;
+                    Decimal newvalue = value;
                     if (newvalue > (9.999000e+003M))
                     {
                         newvalue = (9.999000e+003M);
@@ -154,7 +154,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _EPCF.ID)
                 {
-                    uint newvalue = (uint)value;
+                    uint newvalue = value;
                     // Clamps to 0xffffff00. The lower clamp never applies to a uint.
                     if (newvalue > (0xffffff00))
                     {
@@ -241,9 +241,9 @@ namespace EPATimpProtocol_V8
         {
             // Goes through the setters, so defaults are clamped and raise change notices like any
             // other set.
-            EPCF_PVL = (Decimal)0.000000e+000M;
+            EPCF_PVL = 0.000000e+000M;
             EPCF_PV = "";
-            EPCF_MSGL = (Decimal)0.000000e+000M;
+            EPCF_MSGL = 0.000000e+000M;
             EPCF_MSG = "";
             ID = 0X0;
 			RmrLabel = "";
@@ -292,7 +292,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (UInt16)((UInt16)(0)), ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)(0), ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -300,15 +300,15 @@ namespace EPATimpProtocol_V8
         {
             // Each parameter becomes one CRLF-terminated line. For example, with ID 1 and EPCF_PVL
             // 5 the line is "0,1,0,0,5".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)((UInt16)(0)), (UInt16)(CEPCF.EPCF_PVL_ParameterNumber), EPCF_PVL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)((UInt16)(0)), (UInt16)(CEPCF.EPCF_PV_ParameterNumber), EPCF_PV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)((UInt16)(0)), (UInt16)(CEPCF.EPCF_MSGL_ParameterNumber), EPCF_MSGL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)((UInt16)(0)), (UInt16)(CEPCF.EPCF_MSG_ParameterNumber), EPCF_MSG);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(CEPCF.EPCF_PVL_ParameterNumber), EPCF_PVL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(CEPCF.EPCF_PV_ParameterNumber), EPCF_PV);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(CEPCF.EPCF_MSGL_ParameterNumber), EPCF_MSGL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(CEPCF.EPCF_MSG_ParameterNumber), EPCF_MSG);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)((UInt16)(0)), ID);
+            configString = string.Format("{0},{1}", (UInt16)(0), ID);
         }
 
         /// <summary>

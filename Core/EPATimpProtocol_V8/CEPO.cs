@@ -1257,40 +1257,40 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case (uint)0:
+                    case 0:
                         macrostring = String.Format("{0},{1}", prefix, EPO_EPT);
                         break;
-                    case (uint)1:
+                    case 1:
                         macrostring = String.Format("{0},{1}", prefix, EPO_EPN);
                         break;
-                    case (uint)2:
+                    case 2:
                         macrostring = String.Format("{0},{1}", prefix, EPO_GNL);
                         break;
-                    case (uint)3:
+                    case 3:
                         macrostring = String.Format("{0},{1}", prefix, EPO_GN);
                         break;
-                    case (uint)4:
+                    case 4:
                         macrostring = String.Format("{0},{1}", prefix, EPO_BN);
                         break;
-                    case (uint)5:
+                    case 5:
                         macrostring = String.Format("{0},{1}", prefix, EPO_PN);
                         break;
-                    case (uint)6:
+                    case 6:
                         macrostring = String.Format("{0},{1}", prefix, EPO_PVL);
                         break;
-                    case (uint)7:
+                    case 7:
                         macrostring = String.Format("{0},{1}", prefix, EPO_PV);
                         break;
-                    case (uint)8:
+                    case 8:
                         macrostring = String.Format("{0},{1}", prefix, EPO_OPVL);
                         break;
-                    case (uint)9:
+                    case 9:
                         macrostring = String.Format("{0},{1}", prefix, EPO_OPV);
                         break;
-                    case (uint)10:
+                    case 10:
                         macrostring = String.Format("{0},{1}", prefix, EPO_MSGL);
                         break;
-                    case (uint)11:
+                    case 11:
                         macrostring = String.Format("{0},{1}", prefix, EPO_MSG);
                         break;
                 }

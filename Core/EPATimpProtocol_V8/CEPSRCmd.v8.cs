@@ -70,7 +70,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((int)88).ToString();
+            commandType = 88.ToString();
         }
 
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)

@@ -480,10 +480,10 @@ namespace EPATimpProtocol_V8
             bool valid = true;
             // The value is scaled by 1000 so the range and step can be checked in integers: -999
             // becomes -999000 and 9999 becomes 9999000.
-            if ((Convert.ToInt64(factorydefault_bxnl*(Decimal)1000) < Convert.ToInt64((Decimal)(-999000000E-3))) || (Convert.ToInt64(factorydefault_bxnl*(Decimal)1000) > Convert.ToInt64((Decimal)9999000000E-3)))
+            if ((Convert.ToInt64(factorydefault_bxnl*1000) < Convert.ToInt64((Decimal)(-999000000E-3))) || (Convert.ToInt64(factorydefault_bxnl*1000) > Convert.ToInt64((Decimal)9999000000E-3)))
             {
                 valid = false;            }
-            else if ((Convert.ToInt64(factorydefault_bxnl*(Decimal)1000) % Convert.ToInt64((Decimal)10000E-3) != 0) && (factorydefault_bxnl != (Decimal)9999000E-3)) //Finds valid values in the range.
+            else if ((Convert.ToInt64(factorydefault_bxnl*1000) % Convert.ToInt64((Decimal)10000E-3) != 0) && (factorydefault_bxnl != (Decimal)9999000E-3)) //Finds valid values in the range.
             {
                 valid = false;
             }
@@ -510,10 +510,10 @@ namespace EPATimpProtocol_V8
             #region tag FACTORYDEFAULT_MSGL_isValid
             bool valid = true;
             // Same integer-scaled range and step check as FACTORYDEFAULT_BXNL.
-            if ((Convert.ToInt64(factorydefault_msgl*(Decimal)1000) < Convert.ToInt64((Decimal)(-999000000E-3))) || (Convert.ToInt64(factorydefault_msgl*(Decimal)1000) > Convert.ToInt64((Decimal)9999000000E-3)))
+            if ((Convert.ToInt64(factorydefault_msgl*1000) < Convert.ToInt64((Decimal)(-999000000E-3))) || (Convert.ToInt64(factorydefault_msgl*1000) > Convert.ToInt64((Decimal)9999000000E-3)))
             {
                 valid = false;            }
-            else if ((Convert.ToInt64(factorydefault_msgl*(Decimal)1000) % Convert.ToInt64((Decimal)10000E-3) != 0) && (factorydefault_msgl != (Decimal)9999000E-3)) //Finds valid values in the range.
+            else if ((Convert.ToInt64(factorydefault_msgl*1000) % Convert.ToInt64((Decimal)10000E-3) != 0) && (factorydefault_msgl != (Decimal)9999000E-3)) //Finds valid values in the range.
             {
                 valid = false;
             }
@@ -539,7 +539,7 @@ namespace EPATimpProtocol_V8
             bool valid = true;
             // With an unsigned id, only the upper bound can fail, and id % 1 is always 0, so every
             // id up to 4294967040 is accepted.
-            if (id < 0 || id > (UInt32)4294967040u)
+            if (id < 0 || id > 4294967040u)
             {
                 valid = false;
             }

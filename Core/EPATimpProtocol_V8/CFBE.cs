@@ -751,16 +751,16 @@ namespace EPATimpProtocol_V8
 			int len = 0;
 			// Convert.ToInt32 rounds a fractional length to the nearest integer, using banker's
 			// rounding for halves.
-			len = (int)Convert.ToInt32(this.FBE_GNL);
-			this.FBE_GN = payload.Substring(begin, (int)len).Trim('\0');
+			len = Convert.ToInt32(this.FBE_GNL);
+			this.FBE_GN = payload.Substring(begin, len).Trim('\0');
 			begin += len;
 			this.FBE_PVL = C1Packet.ConvertStringToNumber(payload, ref begin, FBE_PVL_MaxParameterSize);
-			len = (int)Convert.ToInt32(this.FBE_PVL);
-			this.FBE_PV = payload.Substring(begin, (int)len).Trim('\0');
+			len = Convert.ToInt32(this.FBE_PVL);
+			this.FBE_PV = payload.Substring(begin, len).Trim('\0');
 			begin += len;
 			this.FBE_MSGL = C1Packet.ConvertStringToNumber(payload, ref begin, FBE_MSGL_MaxParameterSize);
-			len = (int)Convert.ToInt32(this.FBE_MSGL);
-			this.FBE_MSG = payload.Substring(begin, (int)len).Trim('\0');
+			len = Convert.ToInt32(this.FBE_MSGL);
+			this.FBE_MSG = payload.Substring(begin, len).Trim('\0');
 			begin += len;
 		}
 

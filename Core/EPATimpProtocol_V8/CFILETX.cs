@@ -512,7 +512,7 @@ public class CFILETX : System.ComponentModel.INotifyPropertyChanged
         FILETX_PV = "";	// String
         FILETX_MSGL = 0.000M;	// Decimal
         FILETX_MSG = "";	// String
-        ID = (uint)0;	// Unsigned integer
+        ID = 0;	// Unsigned integer
         RmrLabel = "";	// String
         RmrType = "";	// String
     }

@@ -1492,7 +1492,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_ept * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_ept * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_ept != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1508,7 +1508,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_epn * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_epn * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_epn != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1524,7 +1524,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_gnl * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_gnl * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_gnl != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1554,7 +1554,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_fn * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_fn * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_fn != new decimal(99000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1570,7 +1570,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_fel * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_fel * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_fel != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1596,7 +1596,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_ftl * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_ftl * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_ftl != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1622,7 +1622,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_fcyl * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_fcyl * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_fcyl != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1648,7 +1648,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_gainl * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_gainl * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_gainl != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1674,7 +1674,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_slopel * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_slopel * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_slopel != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1700,7 +1700,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_sftl * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_sftl * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_sftl != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1726,7 +1726,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_bwl * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_bwl * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_bwl != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1752,7 +1752,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_p1l * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_p1l * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_p1l != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1778,7 +1778,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_p2l * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_p2l * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_p2l != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1804,7 +1804,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_p3l * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_p3l * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_p3l != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;
@@ -1830,7 +1830,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 			{
 				isValid = false;
 			}
-		else if((Convert.ToInt64(filter_msgl * 1000) % (long)Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
+		else if((Convert.ToInt64(filter_msgl * 1000) % Convert.ToInt64(new decimal(10000,0,0,false,3)))!= 0
 				&& (filter_msgl != new decimal(9999000,0,0,false,3)))
 			{
 				isValid = false;

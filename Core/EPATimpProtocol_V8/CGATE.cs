@@ -516,7 +516,7 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			// Only sub-block 0 exists. Any other sub-block, or a parameter outside 0 to 5, leaves
 			// the macro string empty.
-			if (subBlockNumber == (uint)0)
+			if (subBlockNumber == 0)
 			{
 				switch(parameterNumber)
 				{
@@ -598,7 +598,7 @@ namespace EPATimpProtocol_V8
 			{
 				retVal = false;
 			}
-			else if ((System.Convert.ToInt64((gate_bxnl * 1000)) % System.Convert.ToInt64((decimal)(10000 * (decimal)(.001)))) != 0 && (gate_bxnl != (decimal.Parse("9999000") * (decimal)(.001))))
+			else if ((System.Convert.ToInt64((gate_bxnl * 1000)) % System.Convert.ToInt64(10000 * (decimal)(.001))) != 0 && (gate_bxnl != (decimal.Parse("9999000") * (decimal)(.001))))
 			{
 				retVal = false;
 			}
@@ -622,7 +622,7 @@ namespace EPATimpProtocol_V8
 			{
 				retVal = false;
 			}
-			else if ((System.Convert.ToInt64((gate_tov * 1000)) % System.Convert.ToInt64((decimal)(10000 * (decimal)(.001)))) != 0 && (gate_tov != (decimal.Parse("9999000") * (decimal)(.001))))
+			else if ((System.Convert.ToInt64((gate_tov * 1000)) % System.Convert.ToInt64(10000 * (decimal)(.001))) != 0 && (gate_tov != (decimal.Parse("9999000") * (decimal)(.001))))
 			{
 				retVal = false;
 			}
@@ -635,7 +635,7 @@ namespace EPATimpProtocol_V8
 			{
 				retVal = false;
 			}
-			else if ((System.Convert.ToInt64((gate_rn * 1000)) % System.Convert.ToInt64((decimal)(10000 * (decimal)(.001)))) != 0 && (gate_rn != (decimal.Parse("9999000") * (decimal)(.001))))
+			else if ((System.Convert.ToInt64((gate_rn * 1000)) % System.Convert.ToInt64(10000 * (decimal)(.001))) != 0 && (gate_rn != (decimal.Parse("9999000") * (decimal)(.001))))
 			{
 				retVal = false;
 			}
@@ -648,7 +648,7 @@ namespace EPATimpProtocol_V8
 			{
 				retVal = false;
 			}
-			else if ((System.Convert.ToInt64((gate_msgl * 1000)) % System.Convert.ToInt64((decimal)(10000 * (decimal)(.001)))) != 0 && (gate_msgl != (decimal.Parse("9999000") * (decimal)(.001))))
+			else if ((System.Convert.ToInt64((gate_msgl * 1000)) % System.Convert.ToInt64(10000 * (decimal)(.001))) != 0 && (gate_msgl != (decimal.Parse("9999000") * (decimal)(.001))))
 			{
 				retVal = false;
 			}
@@ -670,7 +670,7 @@ namespace EPATimpProtocol_V8
 			{
 				retVal = false;
 			}
-			else if (id % (uint)(1) != 0 && (id != (uint.Parse("4294967040") * (uint)(1))))
+			else if (id % 1 != 0 && (id != (uint.Parse("4294967040") * 1)))
 			{
 				retVal = false;
 			}

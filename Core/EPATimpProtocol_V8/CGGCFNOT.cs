@@ -287,7 +287,7 @@ namespace EPATimpProtocol_V8
 			this.GGCFNOT_PV = "";
 			this.GGCFNOT_MSGL = 0.000m;
 			this.GGCFNOT_MSG = "";
-			this.ID = (uint)0;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}

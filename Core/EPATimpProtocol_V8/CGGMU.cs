@@ -200,8 +200,8 @@ namespace EPATimpProtocol_V8
                     UInt32 val = value;
                     // Values above 0xffffff00 are stored as 0xffffff00. The check against zero can
                     // never change an unsigned value.
-                    if (val > (UInt32)0xffffff00) val = (UInt32)0xffffff00;
-                    if (val < (UInt32)0) val = (UInt32)0;
+                    if (val > 0xffffff00) val = 0xffffff00;
+                    if (val < 0) val = 0;
                     if (this.IsValidID(val))
                         _GGMU.ID = val;
                 }

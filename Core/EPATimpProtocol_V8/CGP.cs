@@ -716,7 +716,7 @@ namespace EPATimpProtocol_V8
 			GP_BXN = ((payload.Substring(startindex, substringSize)).Trim('\0'));
 
 			// Advance the startindex for the next parameter
-			startindex = (int)(startindex + substringSize);
+			startindex = startindex + substringSize;
 
 			// The limits for the value must be between -999.000 - 9999.000, Increment of 0.010
 			GP_PVL = C1Packet.ConvertStringToNumber(payload, ref startindex, GP_PVL_MaxParameterSize);
@@ -729,7 +729,7 @@ namespace EPATimpProtocol_V8
 			GP_PV = ((payload.Substring(startindex, substringSize)).Trim('\0'));
 
 			// Advance the startindex for the next parameter
-			startindex = (int)(startindex + substringSize);
+			startindex = startindex + substringSize;
 
 			// The limits for the value must be between -999.000 - 9999.000, Increment of 0.010
 			GP_MSGL = C1Packet.ConvertStringToNumber(payload, ref startindex, GP_MSGL_MaxParameterSize);
@@ -742,7 +742,7 @@ namespace EPATimpProtocol_V8
 			GP_MSG = ((payload.Substring(startindex, substringSize)).Trim('\0'));
 
 			// Advance the startindex for the next parameter
-			startindex = (int)(startindex + substringSize);
+			startindex = startindex + substringSize;
 
 		}
 

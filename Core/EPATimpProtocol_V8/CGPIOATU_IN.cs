@@ -379,7 +379,7 @@ namespace EPATimpProtocol_V8
 			}
 			if(temp < 0)
 			{
-				temp = (UInt32) 0;
+				temp = 0;
 			}
 					if (IsValidID(temp))
 					{

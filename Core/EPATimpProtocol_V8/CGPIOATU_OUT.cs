@@ -59,9 +59,9 @@ namespace EPATimpProtocol_V8
                     decimal val = value;
                     // Out-of-range input is clamped to 99 or -9 before validation, so only values
                     // off the 0.01 step are silently dropped and leave the old value in place.
-                    if( val >  (decimal)99000*(decimal)1.0e-3)
+                    if( val >  99000*(decimal)1.0e-3)
                     {
-                        val = (decimal)99000*(decimal)1.0e-3;
+                        val = 99000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)9000*(decimal)1.0e-3)
                     {
@@ -96,9 +96,9 @@ namespace EPATimpProtocol_V8
                     decimal val = value;
                     // Input is clamped to the range -999 to 9999 before validation; values off the
                     // 0.01 step are then rejected and the old value is kept.
-                    if( val >  (decimal)9999000*(decimal)1.0e-3)
+                    if( val >  9999000*(decimal)1.0e-3)
                     {
-                        val = (decimal)9999000*(decimal)1.0e-3;
+                        val = 9999000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)999000*(decimal)1.0e-3)
                     {
@@ -129,9 +129,9 @@ namespace EPATimpProtocol_V8
                 {
     
                     decimal val = value;
-                    if( val >  (decimal)9999000*(decimal)1.0e-3)
+                    if( val >  9999000*(decimal)1.0e-3)
                     {
-                        val = (decimal)9999000*(decimal)1.0e-3;
+                        val = 9999000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)999000*(decimal)1.0e-3)
                     {
@@ -188,9 +188,9 @@ namespace EPATimpProtocol_V8
                 {
     
                     decimal val = value;
-                    if( val >  (decimal)9999000*(decimal)1.0e-3)
+                    if( val >  9999000*(decimal)1.0e-3)
                     {
-                        val = (decimal)9999000*(decimal)1.0e-3;
+                        val = 9999000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)999000*(decimal)1.0e-3)
                     {
@@ -221,9 +221,9 @@ namespace EPATimpProtocol_V8
                 {
     
                     decimal val = value;
-                    if( val >  (decimal)99000*(decimal)1.0e-3)
+                    if( val >  99000*(decimal)1.0e-3)
                     {
-                        val = (decimal)99000*(decimal)1.0e-3;
+                        val = 99000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)9000*(decimal)1.0e-3)
                     {
@@ -254,9 +254,9 @@ namespace EPATimpProtocol_V8
                 {
     
                     decimal val = value;
-                    if( val >  (decimal)9999000*(decimal)1.0e-3)
+                    if( val >  9999000*(decimal)1.0e-3)
                     {
-                        val = (decimal)9999000*(decimal)1.0e-3;
+                        val = 9999000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)999000*(decimal)1.0e-3)
                     {
@@ -311,9 +311,9 @@ namespace EPATimpProtocol_V8
                 {
     
                     decimal val = value;
-                    if( val >  (decimal)99000*(decimal)1.0e-3)
+                    if( val >  99000*(decimal)1.0e-3)
                     {
-                        val = (decimal)99000*(decimal)1.0e-3;
+                        val = 99000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)9000*(decimal)1.0e-3)
                     {
@@ -344,9 +344,9 @@ namespace EPATimpProtocol_V8
                 {
     
                     decimal val = value;
-                    if( val >  (decimal)9999000*(decimal)1.0e-3)
+                    if( val >  9999000*(decimal)1.0e-3)
                     {
-                        val = (decimal)9999000*(decimal)1.0e-3;
+                        val = 9999000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)999000*(decimal)1.0e-3)
                     {
@@ -377,9 +377,9 @@ namespace EPATimpProtocol_V8
                 {
     
                     decimal val = value;
-                    if( val >  (decimal)99000*(decimal)1.0e-3)
+                    if( val >  99000*(decimal)1.0e-3)
                     {
-                        val = (decimal)99000*(decimal)1.0e-3;
+                        val = 99000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)9000*(decimal)1.0e-3)
                     {
@@ -410,9 +410,9 @@ namespace EPATimpProtocol_V8
                 {
     
                     decimal val = value;
-                    if( val >  (decimal)99000*(decimal)1.0e-3)
+                    if( val >  99000*(decimal)1.0e-3)
                     {
-                        val = (decimal)99000*(decimal)1.0e-3;
+                        val = 99000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)9000*(decimal)1.0e-3)
                     {
@@ -443,9 +443,9 @@ namespace EPATimpProtocol_V8
                 {
     
                     decimal val = value;
-                    if( val >  (decimal)9999000*(decimal)1.0e-3)
+                    if( val >  9999000*(decimal)1.0e-3)
                     {
-                        val = (decimal)9999000*(decimal)1.0e-3;
+                        val = 9999000*(decimal)1.0e-3;
                     }
                     if( val <  -(decimal)999000*(decimal)1.0e-3)
                     {
@@ -666,19 +666,19 @@ namespace EPATimpProtocol_V8
         
         public virtual void SetDefaultValues()
         {
-            this.GPIOATU_OUT_EPT = (decimal)0;
-            this.GPIOATU_OUT_EPN = (decimal)0;
-            this.GPIOATU_OUT_GNL = (decimal)0;
+            this.GPIOATU_OUT_EPT = 0;
+            this.GPIOATU_OUT_EPN = 0;
+            this.GPIOATU_OUT_GNL = 0;
             this.GPIOATU_OUT_GN = "";
-            this.GPIOATU_OUT_BN = (decimal)0;
-            this.GPIOATU_OUT_PN = (decimal)0;
-            this.GPIOATU_OUT_PVL = (decimal)0;
+            this.GPIOATU_OUT_BN = 0;
+            this.GPIOATU_OUT_PN = 0;
+            this.GPIOATU_OUT_PVL = 0;
             this.GPIOATU_OUT_PV = "";
-            this.GPIOATU_OUT_GEPT = (decimal)0;
-            this.GPIOATU_OUT_GEPN = (decimal)0;
-            this.GPIOATU_OUT_OPS = (decimal)0;
-            this.GPIOATU_OUT_MD = (decimal)0;
-            this.GPIOATU_OUT_MSGL = (decimal)0;
+            this.GPIOATU_OUT_GEPT = 0;
+            this.GPIOATU_OUT_GEPN = 0;
+            this.GPIOATU_OUT_OPS = 0;
+            this.GPIOATU_OUT_MD = 0;
+            this.GPIOATU_OUT_MSGL = 0;
             this.GPIOATU_OUT_MSG = "";
             this.ID = 0;
             this.RmrLabel = "";

@@ -734,7 +734,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Each check is joined by OR, so the result is true as soon as any single field passes
 			// its check.
-			return IsValidID((UInt32)_HUD001Beamforming_Mic.ID) || IsValidRmrLabel(_HUD001Beamforming_Mic.RmrLabel) || IsValidRmrType(_HUD001Beamforming_Mic.RmrType);
+			return IsValidID(_HUD001Beamforming_Mic.ID) || IsValidRmrLabel(_HUD001Beamforming_Mic.RmrLabel) || IsValidRmrType(_HUD001Beamforming_Mic.RmrType);
 		}
 
 		/// <summary>

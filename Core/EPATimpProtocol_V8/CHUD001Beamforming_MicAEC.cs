@@ -78,22 +78,22 @@ namespace EPATimpProtocol_V8
             // old type is kept. The change event is still raised.
             set {if (value != _HUD001Beamforming_MicAEC.RmrType) { string temp = value; if (IsValidRmrType(temp)) _HUD001Beamforming_MicAEC.RmrType = temp; } if (this._SendNotification) OnPropertyChanged("RmrType"); }
         }
-        public static UInt32 HUD001Beamforming_MicAEC_AEC_ENABLE_ParameterNumber { get { return (UInt32)1; } }
-        public static UInt32 HUD001Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize { get { return (UInt32)3; } }
+        public static UInt32 HUD001Beamforming_MicAEC_AEC_ENABLE_ParameterNumber { get { return 1; } }
+        public static UInt32 HUD001Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize { get { return 3; } }
         /// <summary>
         /// The property IDs differ between the AEC and ALC classes only for the enable field. ID,
         /// RmrLabel and RmrType share the same IDs in both.
         /// </summary>
-        public static UInt32 HUD001Beamforming_MicAEC_AEC_ENABLE_PropertyID { get { return (UInt32) 0x63E; } }
-        public static UInt32 ID_ParameterNumber { get { return (UInt32)0; } }
-        public static UInt32 ID_MaxParameterSize { get { return (UInt32)0; } }
-        public static UInt32 ID_PropertyID { get { return (UInt32) 0x1568; } }
-        public static UInt32 RmrLabel_ParameterNumber { get { return (UInt32)0; } }
-        public static UInt32 RmrLabel_MaxParameterSize { get { return (UInt32)0; } }
-        public static UInt32 RmrLabel_PropertyID { get { return (UInt32) 0x10002; } }
-        public static UInt32 RmrType_ParameterNumber { get { return (UInt32)0; } }
-        public static UInt32 RmrType_MaxParameterSize { get { return (UInt32)0; } }
-        public static UInt32 RmrType_PropertyID { get { return (UInt32) 0x10003; } }
+        public static UInt32 HUD001Beamforming_MicAEC_AEC_ENABLE_PropertyID { get { return 0x63E; } }
+        public static UInt32 ID_ParameterNumber { get { return 0; } }
+        public static UInt32 ID_MaxParameterSize { get { return 0; } }
+        public static UInt32 ID_PropertyID { get { return 0x1568; } }
+        public static UInt32 RmrLabel_ParameterNumber { get { return 0; } }
+        public static UInt32 RmrLabel_MaxParameterSize { get { return 0; } }
+        public static UInt32 RmrLabel_PropertyID { get { return 0x10002; } }
+        public static UInt32 RmrType_ParameterNumber { get { return 0; } }
+        public static UInt32 RmrType_MaxParameterSize { get { return 0; } }
+        public static UInt32 RmrType_PropertyID { get { return 0x10003; } }
 
         // PUBLIC METHODS
 
@@ -207,7 +207,7 @@ namespace EPATimpProtocol_V8
         {
             // The value is appended in a field of MaxParameterSize (3) characters. Its actual
             // digit count is also passed, which is 1 for any value 0 to 2.
-            if (true) payload = payload + C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicAEC_AEC_ENABLE, HUD001Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize, HUD001Beamforming_MicAEC_AEC_ENABLE.ToString().Length);
+            if (true) payload = payload + C1Packet.ConvertNumberToString(HUD001Beamforming_MicAEC_AEC_ENABLE, HUD001Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize, HUD001Beamforming_MicAEC_AEC_ENABLE.ToString().Length);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace EPATimpProtocol_V8
             int packetIndex = 0;
             // Reading always starts at index 0 with width 3. The result goes through the property
             // setter, so it is clamped to 2 and raises a change event like any other assignment.
-            if (true) HUD001Beamforming_MicAEC_AEC_ENABLE = (byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref packetIndex, HUD001Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize));
+            if (true) HUD001Beamforming_MicAEC_AEC_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref packetIndex, HUD001Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize));
         }
 
         /// <summary>
@@ -359,22 +359,22 @@ namespace EPATimpProtocol_V8
             // old type is kept. The change event is still raised.
             set {if (value != _HUD001Beamforming_MicALC.RmrType) { string temp = value; if (IsValidRmrType(temp)) _HUD001Beamforming_MicALC.RmrType = temp; } if (this._SendNotification) OnPropertyChanged("RmrType"); }
         }
-        public static UInt32 HUD001Beamforming_MicALC_ALC_ENABLE_ParameterNumber { get { return (UInt32)1; } }
-        public static UInt32 HUD001Beamforming_MicALC_ALC_ENABLE_MaxParameterSize { get { return (UInt32)3; } }
+        public static UInt32 HUD001Beamforming_MicALC_ALC_ENABLE_ParameterNumber { get { return 1; } }
+        public static UInt32 HUD001Beamforming_MicALC_ALC_ENABLE_MaxParameterSize { get { return 3; } }
         /// <summary>
         /// The property IDs differ between the AEC and ALC classes only for the enable field. ID,
         /// RmrLabel and RmrType share the same IDs in both.
         /// </summary>
-        public static UInt32 HUD001Beamforming_MicALC_ALC_ENABLE_PropertyID { get { return (UInt32) 0x63C; } }
-        public static UInt32 ID_ParameterNumber { get { return (UInt32)0; } }
-        public static UInt32 ID_MaxParameterSize { get { return (UInt32)0; } }
-        public static UInt32 ID_PropertyID { get { return (UInt32) 0x1568; } }
-        public static UInt32 RmrLabel_ParameterNumber { get { return (UInt32)0; } }
-        public static UInt32 RmrLabel_MaxParameterSize { get { return (UInt32)0; } }
-        public static UInt32 RmrLabel_PropertyID { get { return (UInt32) 0x10002; } }
-        public static UInt32 RmrType_ParameterNumber { get { return (UInt32)0; } }
-        public static UInt32 RmrType_MaxParameterSize { get { return (UInt32)0; } }
-        public static UInt32 RmrType_PropertyID { get { return (UInt32) 0x10003; } }
+        public static UInt32 HUD001Beamforming_MicALC_ALC_ENABLE_PropertyID { get { return 0x63C; } }
+        public static UInt32 ID_ParameterNumber { get { return 0; } }
+        public static UInt32 ID_MaxParameterSize { get { return 0; } }
+        public static UInt32 ID_PropertyID { get { return 0x1568; } }
+        public static UInt32 RmrLabel_ParameterNumber { get { return 0; } }
+        public static UInt32 RmrLabel_MaxParameterSize { get { return 0; } }
+        public static UInt32 RmrLabel_PropertyID { get { return 0x10002; } }
+        public static UInt32 RmrType_ParameterNumber { get { return 0; } }
+        public static UInt32 RmrType_MaxParameterSize { get { return 0; } }
+        public static UInt32 RmrType_PropertyID { get { return 0x10003; } }
 
         // PUBLIC METHODS
 
@@ -488,7 +488,7 @@ namespace EPATimpProtocol_V8
         {
             // The value is appended in a field of MaxParameterSize (3) characters. Its actual
             // digit count is also passed, which is 1 for any value 0 to 2.
-            if (true) payload = payload + C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicALC_ALC_ENABLE, HUD001Beamforming_MicALC_ALC_ENABLE_MaxParameterSize, HUD001Beamforming_MicALC_ALC_ENABLE.ToString().Length);
+            if (true) payload = payload + C1Packet.ConvertNumberToString(HUD001Beamforming_MicALC_ALC_ENABLE, HUD001Beamforming_MicALC_ALC_ENABLE_MaxParameterSize, HUD001Beamforming_MicALC_ALC_ENABLE.ToString().Length);
         }
 
         /// <summary>
@@ -500,7 +500,7 @@ namespace EPATimpProtocol_V8
             int packetIndex = 0;
             // Reading always starts at index 0 with width 3. The result goes through the property
             // setter, so it is clamped to 2 and raises a change event like any other assignment.
-            if (true) HUD001Beamforming_MicALC_ALC_ENABLE = (byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref packetIndex, HUD001Beamforming_MicALC_ALC_ENABLE_MaxParameterSize));
+            if (true) HUD001Beamforming_MicALC_ALC_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref packetIndex, HUD001Beamforming_MicALC_ALC_ENABLE_MaxParameterSize));
         }
 
         /// <summary>

@@ -486,13 +486,13 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
-      payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicFILTER_2_FILTER_2_TYPE, HUD001Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_2_FILTER_2_TYPE, HUD001Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
       payload += HUD001Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
       payload += HUD001Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
       payload += HUD001Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
       payload += HUD001Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
       payload += HUD001Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
-      payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicFILTER_2_FILTER_2_ENABLE, HUD001Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_2_FILTER_2_ENABLE, HUD001Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
     }
 
     /// <summary>

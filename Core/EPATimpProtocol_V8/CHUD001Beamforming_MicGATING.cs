@@ -794,19 +794,19 @@ namespace EPATimpProtocol_V8
 
     public virtual void SetDefaultValues()
     {
-      HUD001Beamforming_MicGATING_GATING_GROUP = (byte)0;
-      HUD001Beamforming_MicGATING_GATING_NONE = (byte)1;
-      HUD001Beamforming_MicGATING_GATING_MODE = (byte)1;
-      HUD001Beamforming_MicGATING_GATING_CHAIRMAN = (byte)0;
-      HUD001Beamforming_MicGATING_GATING_PA_ADAPT = (byte)0;
-      HUD001Beamforming_MicGATING_GATING_ADAPT_AMB = (byte)1;
+      HUD001Beamforming_MicGATING_GATING_GROUP = 0;
+      HUD001Beamforming_MicGATING_GATING_NONE = 1;
+      HUD001Beamforming_MicGATING_GATING_MODE = 1;
+      HUD001Beamforming_MicGATING_GATING_CHAIRMAN = 0;
+      HUD001Beamforming_MicGATING_GATING_PA_ADAPT = 0;
+      HUD001Beamforming_MicGATING_GATING_ADAPT_AMB = 1;
       // The default ambient level is -30.0, which lies on a 0.5 step inside -80 to 0. The other
       // defaults are 6.0 for attenuation, 9.0 for ratio, and 0.3 for hold time, all valid steps.
       HUD001Beamforming_MicGATING_GATING_AMB_LEVEL = new decimal(300, 0, 0, true, 1);
       HUD001Beamforming_MicGATING_GATING_OFF_ATTEN = new decimal(60, 0, 0, false, 1);
       HUD001Beamforming_MicGATING_GATING_GATE_RATIO = new decimal(90, 0, 0, false, 1);
       HUD001Beamforming_MicGATING_GATING_HOLD_TIME = new decimal(3, 0, 0, false, 1);
-      HUD001Beamforming_MicGATING_GATING_DECAY_RATE = (byte)2;
+      HUD001Beamforming_MicGATING_GATING_DECAY_RATE = 2;
       HUD001Beamforming_MicGATING_GATING_STATUS = @"";
       ID = 0U;
       RmrLabel = @"";

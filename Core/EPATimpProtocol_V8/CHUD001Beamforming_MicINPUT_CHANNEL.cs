@@ -452,11 +452,11 @@ public class CHUD001Beamforming_MicINPUT_CHANNEL : System.ComponentModel.INotify
 		// empty string.
 		macrostring = string.Empty;
 
-		if (subBlockNumber == (UInt32)8)	// SubBlockNumber: HUD001Beamforming_MicINPUT_CHANNEL
+		if (subBlockNumber == 8)	// SubBlockNumber: HUD001Beamforming_MicINPUT_CHANNEL
 		{ 
 			switch (parameterNumber)
 			{
-				case (UInt32)1:	// HUD001Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER
+				case 1:	// HUD001Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER
 					// For example, prefix "P" with channel 3 gives "P,3".
 					macrostring = string.Format("{0},{1}", 
 						prefix,
@@ -488,7 +488,7 @@ public class CHUD001Beamforming_MicINPUT_CHANNEL : System.ComponentModel.INotify
 	{
 		// This appends only the channel number. It passes the max size of 6 and the digit count of
 		// the value, so 12 passes 2 digits.
-		payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER,
+		payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER,
 			HUD001Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize,
 			(HUD001Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString()).Length);
 	}	// GetEPACommandPayload

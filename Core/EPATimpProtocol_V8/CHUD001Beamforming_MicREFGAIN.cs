@@ -356,7 +356,7 @@ namespace EPATimpProtocol_V8
             {
                 // This case compares subBlockNumber against the block's PID value, not against a
                 // sub-block enum.
-                case (ushort)6:
+                case 6:
                 switch (parameterNumber)
                 {
                     case 1: macrostring = String.Format("{0},{1}", prefix, _HUD001Beamforming_MicREFGAIN.HUD001Beamforming_MicREFGAIN_REFGAIN_GAIN); break;

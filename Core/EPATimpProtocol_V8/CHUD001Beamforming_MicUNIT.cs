@@ -442,7 +442,7 @@ namespace EPATimpProtocol_V8
             macrostring = String.Empty;
             switch (subBlockNumber)
             {
-                case (ushort)16:
+                case 16:
                 switch (parameterNumber)
                 {
                     case 1: break;

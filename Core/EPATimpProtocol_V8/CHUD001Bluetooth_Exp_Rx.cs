@@ -301,13 +301,13 @@ namespace EPATimpProtocol_V8
             // sub-block.
             string macroprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber); 
 
-            if(subBlockNumber == (uint)1)
+            if(subBlockNumber == 1)
                 HUD001Bluetooth_Exp_RxLEVEL.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
-            else if(subBlockNumber == (uint)2)
+            else if(subBlockNumber == 2)
                 HUD001Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
-            else if(subBlockNumber == (uint)3)
+            else if(subBlockNumber == 3)
                 HUD001Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
-            else if(subBlockNumber == (uint)4)
+            else if(subBlockNumber == 4)
                 HUD001Bluetooth_Exp_RxEXP.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
 
         }

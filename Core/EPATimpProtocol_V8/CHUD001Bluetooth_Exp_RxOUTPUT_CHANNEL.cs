@@ -380,7 +380,7 @@ namespace EPATimpProtocol_V8
 			{
 				result = false;
 			}
-			else if (hud001bluetooth_exp_rxoutput_channel_output_channel_number % ((byte) 1) != 0 && hud001bluetooth_exp_rxoutput_channel_output_channel_number != 0)
+			else if (hud001bluetooth_exp_rxoutput_channel_output_channel_number % 1 != 0 && hud001bluetooth_exp_rxoutput_channel_output_channel_number != 0)
 			{
 				result = false;
 			}
@@ -394,7 +394,7 @@ namespace EPATimpProtocol_V8
 			{
 				result = false;
 			}
-			else if (id % ((uint) 1) != 0 && id != 4294967040)
+			else if (id % 1 != 0 && id != 4294967040)
 			{
 				result = false;
 			}
@@ -807,7 +807,7 @@ namespace EPATimpProtocol_V8
 			{
 				result = false;
 			}
-			else if (id % ((uint) 1) != 0 && id != 4294967040)
+			else if (id % 1 != 0 && id != 4294967040)
 			{
 				result = false;
 			}

@@ -428,7 +428,7 @@ namespace EPATimpProtocol_V8
         {
 			// The channel number is passed to C1Packet.ConvertNumberToString together with the
 			// field width 6 and its own digit count, and the result is appended to payload.
-			payload = payload + C1Packet.ConvertNumberToString((decimal)HUD001Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, HUD001Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, HUD001Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(HUD001Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, HUD001Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, HUD001Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
 
         }
 

@@ -678,35 +678,35 @@ public class CHUD001Bluetooth_Exp_TxLEVEL : INotifyPropertyChanged
 			subBlockNumber,
 			parameterNumber);
 
-		if (subBlockNumber == (ushort)(1))
+		if (subBlockNumber == 1)
 		{
 			switch(parameterNumber)
 			{
-				case (ushort)1:
+				case 1:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_GAIN);
 					break;
 				}
-				case (ushort)2:
+				case 2:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MUTE);
 					break;
 				}
-				case (ushort)5:
+				case 5:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN);
 					break;
 				}
-				case (ushort)6:
+				case 6:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN);
 					break;
 				}
-				case (ushort)7:
+				case 7:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_LABEL);

@@ -78,7 +78,7 @@ using PelreTix;
 				// straight to the notification.
 				if (!(value == _HUD001Bluetooth_Exp_TxOUTPUT_CHANNEL.HUD001Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER))
 				{
-					byte hud001bluetooth_exp_txoutput_channel_output_channel_number = (byte)value;
+					byte hud001bluetooth_exp_txoutput_channel_output_channel_number = value;
 
 					// Out-of-range values are clamped, not rejected. For example, assigning 200
 					// stores 16, the highest channel number.
@@ -119,7 +119,7 @@ using PelreTix;
 			{
 				if (!(value == _HUD001Bluetooth_Exp_TxOUTPUT_CHANNEL.ID))
 				{
-					uint id = (uint)value;
+					uint id = value;
 
 					// IDs above 4294967040 are stored as 4294967040 instead of being rejected. An
 					// ID of 0 means no pairing code is available.

@@ -673,7 +673,7 @@ namespace EPATimpProtocol_V8
 			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize +
 			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize +
 			ID_MaxParameterSize;
-			payloadLength = String.Format("{0}",((UInt32)payloadLengthBeforeConvert));
+			payloadLength = String.Format("{0}",payloadLengthBeforeConvert);
 		}
 		/// <summary>
 		/// The field order here must match SetEPACommandPayload. The string fields are padded with
@@ -685,13 +685,13 @@ namespace EPATimpProtocol_V8
 			
 			// TYPE is formatted through C1Packet with a width of 3, and the current digit count is
 			// passed in as well.
-			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
 			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
 			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
 			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
 			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
 			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
-			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 		/// <summary>
 		/// The read order and widths must match GetEPACommandPayload. The index is advanced by
@@ -706,16 +706,16 @@ namespace EPATimpProtocol_V8
 			// A payload shorter than the fixed widths makes Substring throw
 			// ArgumentOutOfRangeException. Fields read before the failure keep their new values.
 			// Trailing and leading NUL padding is trimmed off.
-			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY = payload.Substring(index, (Int32)10).Trim('\0');
+			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY = payload.Substring(index, 10).Trim('\0');
 			// Each advance equals that field's MaxParameterSize: 10, 7, 7, 3, 7.
 			index += 10;
-			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN = payload.Substring(index, (Int32)7).Trim('\0');
+			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN = payload.Substring(index, 7).Trim('\0');
 			index += 7;
-			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE = payload.Substring(index, (Int32)7).Trim('\0');
+			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE = payload.Substring(index, 7).Trim('\0');
 			index += 7;
-			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT = payload.Substring(index, (Int32)3).Trim('\0');
+			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT = payload.Substring(index, 3).Trim('\0');
 			index += 3;
-			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW = payload.Substring(index, (Int32)7).Trim('\0');
+			HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW = payload.Substring(index, 7).Trim('\0');
 			index += 7;
 			// Convert.ToByte throws OverflowException if the parsed number is outside 0 to 255. An
 			// in-range value above 2 is then clamped by the setter.

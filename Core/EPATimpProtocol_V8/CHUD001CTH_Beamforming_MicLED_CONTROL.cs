@@ -537,14 +537,14 @@ namespace EPATimpProtocol_V8
         {
             // Each assignment raises a change notification while _SendNotification is true.
             // Callers that reset an object that has subscribers will see one event per field.
-            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR = (byte)1;
-            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = (byte)5;
-            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = (byte)1;
-            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = (byte)1;
-            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = (byte)0;
-            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = (byte)0;
+            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR = 1;
+            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = 5;
+            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = 1;
+            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = 1;
+            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = 0;
+            HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = 0;
             // Resetting also clears the ID, label and type, not just the LED settings.
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -647,7 +647,7 @@ namespace EPATimpProtocol_V8
                    
             switch (subBlockNumber)
             {
-                case (UInt32)8:
+                case 8:
                     switch (parameterNumber)
                     {
                         // These case numbers must stay in step with the *_ParameterNumber values

@@ -152,13 +152,13 @@ namespace EPATimpProtocol_V8
 					uint tempValue = value;
 					// An ID above 0xffffff00 is stored as 0xffffff00. The top 255 uint values are
 					// never kept.
-					if (tempValue > (uint)(0xffffff00))
+					if (tempValue > 0xffffff00)
 					{
-					tempValue = (uint)(0xffffff00);
+					tempValue = 0xffffff00;
 					}
-					if (tempValue < (uint)(0x00000000))
+					if (tempValue < 0x00000000)
 					{
-					 	tempValue = (uint)(0x00000000);
+					 	tempValue = 0x00000000;
 					}
 
 					if (IsValidID(tempValue) )
@@ -560,13 +560,13 @@ protected bool IsValidHUD001CTH_Beamforming_MicNC_NC_ENABLE(byte hud001cth_beamf
 		{
 
 			bool returnValue = true;
-			if (id < (uint)(0x00000000) || id > (uint)(0xffffff00))
+			if (id < 0x00000000 || id > 0xffffff00)
 			{
 				returnValue = false;
 			}
 			
 
-			if ((id % 1) != 0 && id != (uint)(0xffffff00))
+			if ((id % 1) != 0 && id != 0xffffff00)
 			{
 				returnValue = false;
 			}

@@ -104,13 +104,13 @@ namespace EPATimpProtocol_V8
 				{
 					uint tempValue = value;
 					// An ID above 0xffffff00 is clamped to 0xffffff00.
-					if (tempValue > (uint)(0xffffff00))
+					if (tempValue > 0xffffff00)
 					{
-					tempValue = (uint)(0xffffff00);
+					tempValue = 0xffffff00;
 					}
-					if (tempValue < (uint)(0x00000000))
+					if (tempValue < 0x00000000)
 					{
-					 	tempValue = (uint)(0x00000000);
+					 	tempValue = 0x00000000;
 					}
 
 					if (IsValidID(tempValue) )
@@ -443,13 +443,13 @@ protected bool IsValidHUD001CTH_Beamforming_MicNLP_NLP_SETTING(byte hud001cth_be
 		{
 
 			bool returnValue = true;
-			if (id < (uint)(0x00000000) || id > (uint)(0xffffff00))
+			if (id < 0x00000000 || id > 0xffffff00)
 			{
 				returnValue = false;
 			}
 			
 
-			if ((id % 1) != 0 && id != (uint)(0xffffff00))
+			if ((id % 1) != 0 && id != 0xffffff00)
 			{
 				returnValue = false;
 			}

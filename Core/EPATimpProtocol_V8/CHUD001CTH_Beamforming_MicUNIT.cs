@@ -604,10 +604,10 @@ namespace EPATimpProtocol_V8
             // Each byte is written as a decimal in a field of the metadata width of 6, and the
             // value's own digit count is passed along. For example, a power of 20 is passed with
             // length 2.
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH, HUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH_MaxParameterSize, HUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR_MaxParameterSize, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR_MaxParameterSize, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER_MaxParameterSize, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH, HUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH_MaxParameterSize, HUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR_MaxParameterSize, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR_MaxParameterSize, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER_MaxParameterSize, HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER.ToString().Length);
         }
 
         /// <summary>

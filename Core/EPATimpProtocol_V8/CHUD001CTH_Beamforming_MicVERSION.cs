@@ -457,7 +457,7 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (uint)18:
+                case 18:
                     switch (parameterNumber)
                     {
                         case 0: break;

@@ -296,33 +296,33 @@ namespace EPATimpProtocol_V8
             switch (subBlockNumber)
             {
                 // The block itself has no macro parameters of its own.
-                case (uint)51:
+                case 51:
                     break;
-                case (uint)1:
+                case 1:
                     _HUD001CTH_Beamforming_SpeakerLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)2:
+                case 2:
                     _HUD001CTH_Beamforming_SpeakerFILTER_1.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)3:
+                case 3:
                     _HUD001CTH_Beamforming_SpeakerFILTER_2.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)4:
+                case 4:
                     _HUD001CTH_Beamforming_SpeakerFILTER_3.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)5:
+                case 5:
                     _HUD001CTH_Beamforming_SpeakerFILTER_4.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)6:
+                case 6:
                     _HUD001CTH_Beamforming_SpeakerINPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)7:
+                case 7:
                     _HUD001CTH_Beamforming_SpeakerOUTPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)8:
+                case 8:
                     _HUD001CTH_Beamforming_SpeakerEBUSS.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)9:
+                case 9:
                     _HUD001CTH_Beamforming_SpeakerEXP.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }

@@ -220,39 +220,39 @@ namespace EPATimpProtocol_V8
 		/// Parameter numbers 1 and 2 match the parameter fields written by GetEPAConfigString and
 		/// the cases in GetEPAMacroString.
 		/// </summary>
-		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_CHAN_ParameterNumber { get { return (System.UInt32)1; } }
+		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_CHAN_ParameterNumber { get { return 1; } }
 
-		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_CHAN_MaxParameterSize { get { return (System.UInt32)5; } }
+		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_CHAN_MaxParameterSize { get { return 5; } }
 
-		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_CHAN_PropertyID { get { return (System.UInt32)4181; } }
+		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_CHAN_PropertyID { get { return 4181; } }
 
-		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN_ParameterNumber { get { return (System.UInt32)2; } }
+		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN_ParameterNumber { get { return 2; } }
 
-		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN_MaxParameterSize { get { return (System.UInt32)5; } }
+		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN_MaxParameterSize { get { return 5; } }
 
-		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN_PropertyID { get { return (System.UInt32)4182; } }
+		public static UInt32 HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN_PropertyID { get { return 4182; } }
 
-		public static UInt32 ID_ParameterNumber { get { return (System.UInt32)0; } }
+		public static UInt32 ID_ParameterNumber { get { return 0; } }
 
 		/// <summary>
 		/// ID and the Rmr fields have size 0, so they add nothing to the payload length. Only the
 		/// two channels make up the fixed-width payload.
 		/// </summary>
-		public static UInt32 ID_MaxParameterSize { get { return (System.UInt32)0; } }
+		public static UInt32 ID_MaxParameterSize { get { return 0; } }
 
-		public static UInt32 ID_PropertyID { get { return (System.UInt32)5480; } }
+		public static UInt32 ID_PropertyID { get { return 5480; } }
 
-		public static UInt32 RmrLabel_ParameterNumber { get { return (System.UInt32)0; } }
+		public static UInt32 RmrLabel_ParameterNumber { get { return 0; } }
 
-		public static UInt32 RmrLabel_MaxParameterSize { get { return (System.UInt32)0; } }
+		public static UInt32 RmrLabel_MaxParameterSize { get { return 0; } }
 
-		public static UInt32 RmrLabel_PropertyID { get { return (System.UInt32)65538; } }
+		public static UInt32 RmrLabel_PropertyID { get { return 65538; } }
 
-		public static UInt32 RmrType_ParameterNumber { get { return (System.UInt32)0; } }
+		public static UInt32 RmrType_ParameterNumber { get { return 0; } }
 
-		public static UInt32 RmrType_MaxParameterSize { get { return (System.UInt32)0; } }
+		public static UInt32 RmrType_MaxParameterSize { get { return 0; } }
 
-		public static UInt32 RmrType_PropertyID { get { return (System.UInt32)65539; } }
+		public static UInt32 RmrType_PropertyID { get { return 65539; } }
 
 
 		#endregion

@@ -155,29 +155,29 @@ namespace EPATimpProtocol_V8
             }
         }
 
-		public static UInt32 HUD001CTH_Beamforming_SpeakerEXP_EXP_SN_ParameterNumber { get { return (System.UInt32)1; } }
+		public static UInt32 HUD001CTH_Beamforming_SpeakerEXP_EXP_SN_ParameterNumber { get { return 1; } }
 
-		public static UInt32 HUD001CTH_Beamforming_SpeakerEXP_EXP_SN_MaxParameterSize { get { return (System.UInt32)32; } }
+		public static UInt32 HUD001CTH_Beamforming_SpeakerEXP_EXP_SN_MaxParameterSize { get { return 32; } }
 
-		public static UInt32 HUD001CTH_Beamforming_SpeakerEXP_EXP_SN_PropertyID { get { return (System.UInt32)4183; } }
+		public static UInt32 HUD001CTH_Beamforming_SpeakerEXP_EXP_SN_PropertyID { get { return 4183; } }
 
-		public static UInt32 ID_ParameterNumber { get { return (System.UInt32)0; } }
+		public static UInt32 ID_ParameterNumber { get { return 0; } }
 
-		public static UInt32 ID_MaxParameterSize { get { return (System.UInt32)0; } }
+		public static UInt32 ID_MaxParameterSize { get { return 0; } }
 
-		public static UInt32 ID_PropertyID { get { return (System.UInt32)5480; } }
+		public static UInt32 ID_PropertyID { get { return 5480; } }
 
-		public static UInt32 RmrLabel_ParameterNumber { get { return (System.UInt32)0; } }
+		public static UInt32 RmrLabel_ParameterNumber { get { return 0; } }
 
-		public static UInt32 RmrLabel_MaxParameterSize { get { return (System.UInt32)0; } }
+		public static UInt32 RmrLabel_MaxParameterSize { get { return 0; } }
 
-		public static UInt32 RmrLabel_PropertyID { get { return (System.UInt32)65538; } }
+		public static UInt32 RmrLabel_PropertyID { get { return 65538; } }
 
-		public static UInt32 RmrType_ParameterNumber { get { return (System.UInt32)0; } }
+		public static UInt32 RmrType_ParameterNumber { get { return 0; } }
 
-		public static UInt32 RmrType_MaxParameterSize { get { return (System.UInt32)0; } }
+		public static UInt32 RmrType_MaxParameterSize { get { return 0; } }
 
-		public static UInt32 RmrType_PropertyID { get { return (System.UInt32)65539; } }
+		public static UInt32 RmrType_PropertyID { get { return 65539; } }
 
 
 		#endregion

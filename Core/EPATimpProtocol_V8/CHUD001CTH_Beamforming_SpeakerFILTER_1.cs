@@ -667,7 +667,7 @@ namespace EPATimpProtocol_V8
 			// The string fields are padded with NUL characters to their MaxParameterSize. A short
 			// value such as an FCY of "1000" still takes 10 characters, so SetEPACommandPayload
 			// reads later fields at the right offsets.
-			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
 			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
 			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
 			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
@@ -675,7 +675,7 @@ namespace EPATimpProtocol_V8
 			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			// ENABLE takes a 6-character slot even though its values only go from 0 to 2. This
 			// must stay equal to ENABLE_MaxParameterSize so the reader stays in step.
-			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 		
 		/// <summary>

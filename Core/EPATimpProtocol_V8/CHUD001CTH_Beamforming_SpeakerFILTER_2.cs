@@ -708,7 +708,7 @@ namespace EPATimpProtocol_V8 {
             // The numeric fields are formatted by C1Packet using their maximum size. The string
             // fields are padded with NUL characters to their maximum size. The payload is appended to
             // whatever the caller passes in.
-            payload = (payload + C1Packet.ConvertNumberToString((decimal)this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize/* MaxParamterSize */, this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length));
+            payload = (payload + C1Packet.ConvertNumberToString(this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize/* MaxParamterSize */, this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length));
             // Field order must stay TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE, because
             // SetEPACommandPayload reads them back in this order.
             payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0'));
@@ -716,7 +716,7 @@ namespace EPATimpProtocol_V8 {
             payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0'));
             payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0'));
             payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0'));
-            payload = (payload + C1Packet.ConvertNumberToString((decimal)this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize/* MaxParamterSize */, this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length));
+            payload = (payload + C1Packet.ConvertNumberToString(this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize/* MaxParamterSize */, this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length));
         }
         
         public virtual void SetEPACommandPayload(string payload) {

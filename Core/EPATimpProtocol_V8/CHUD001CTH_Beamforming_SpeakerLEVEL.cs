@@ -56,13 +56,13 @@ namespace EPATimpProtocol_V8
         // inside the range but gives 1250 % 500 = 250, so it is dropped and the old gain stays.
         if (value != this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN)
         {
-          Decimal validValue = (Decimal)value;
+          Decimal validValue = value;
 
-          if ((Decimal)value > (Decimal)(20000.0M/1000.0M))
-            validValue = (Decimal)(Decimal)(20000.0M/1000.0M);
+          if (value > 20000.0M/1000.0M)
+            validValue = 20000.0M/1000.0M;
 
-          if ((Decimal)value < (Decimal)((decimal)(-65000.0M/1000.0M)))
-            validValue = (Decimal)((decimal)(-65000.0M/1000.0M));
+          if (value < -65000.0M/1000.0M)
+            validValue = -65000.0M/1000.0M;
 
           if (IsValidHUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN(validValue))
             this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN = validValue;
@@ -85,13 +85,13 @@ namespace EPATimpProtocol_V8
         // clamp is the only limit.
         if (value != this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE)
         {
-          byte validValue = (byte)value;
+          byte validValue = value;
 
-          if ((byte)value > (byte)2)
-            validValue = (byte)2;
+          if (value > 2)
+            validValue = 2;
 
-          if ((byte)value < (byte)0)
-            validValue = (byte)0;
+          if (value < 0)
+            validValue = 0;
 
           if (IsValidHUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE(validValue))
             this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE = validValue;
@@ -111,13 +111,13 @@ namespace EPATimpProtocol_V8
         // Polarity follows the same 0..2 rule as mute.
         if (value != this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY)
         {
-          byte validValue = (byte)value;
+          byte validValue = value;
 
-          if ((byte)value > (byte)2)
-            validValue = (byte)2;
+          if (value > 2)
+            validValue = 2;
 
-          if ((byte)value < (byte)0)
-            validValue = (byte)0;
+          if (value < 0)
+            validValue = 0;
 
           if (IsValidHUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY(validValue))
             this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = validValue;
@@ -138,13 +138,13 @@ namespace EPATimpProtocol_V8
         // checks it against the gain or the lower limit.
         if (value != this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN)
         {
-          Decimal validValue = (Decimal)value;
+          Decimal validValue = value;
 
-          if ((Decimal)value > (Decimal)(20000.0M/1000.0M))
-            validValue = (Decimal)(Decimal)(20000.0M/1000.0M);
+          if (value > 20000.0M/1000.0M)
+            validValue = 20000.0M/1000.0M;
 
-          if ((Decimal)value < (Decimal)((decimal)(-65000.0M/1000.0M)))
-            validValue = (Decimal)((decimal)(-65000.0M/1000.0M));
+          if (value < -65000.0M/1000.0M)
+            validValue = -65000.0M/1000.0M;
 
           if (IsValidHUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN(validValue))
             this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = validValue;
@@ -165,13 +165,13 @@ namespace EPATimpProtocol_V8
         // below the upper limit.
         if (value != this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN)
         {
-          Decimal validValue = (Decimal)value;
+          Decimal validValue = value;
 
-          if ((Decimal)value > (Decimal)(20000.0M/1000.0M))
-            validValue = (Decimal)(Decimal)(20000.0M/1000.0M);
+          if (value > 20000.0M/1000.0M)
+            validValue = 20000.0M/1000.0M;
 
-          if ((Decimal)value < (Decimal)((decimal)(-65000.0M/1000.0M)))
-            validValue = (Decimal)((decimal)(-65000.0M/1000.0M));
+          if (value < -65000.0M/1000.0M)
+            validValue = -65000.0M/1000.0M;
 
           if (IsValidHUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN(validValue))
             this._HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = validValue;
@@ -212,13 +212,13 @@ namespace EPATimpProtocol_V8
         // ID is clamped to 4294967040 at most.
         if (value != this._HUD001CTH_Beamforming_SpeakerLEVEL.ID)
         {
-          UInt32 validValue = (UInt32)value;
+          UInt32 validValue = value;
 
-          if ((UInt32)value > (UInt32)4294967040)
-            validValue = (UInt32)4294967040;
+          if (value > 4294967040)
+            validValue = 4294967040;
 
-          if ((UInt32)value < (UInt32)0)
-            validValue = (UInt32)0;
+          if (value < 0)
+            validValue = 0;
 
           if (IsValidID(validValue))
             this._HUD001CTH_Beamforming_SpeakerLEVEL.ID = validValue;
@@ -275,45 +275,45 @@ namespace EPATimpProtocol_V8
     /// ParameterNumber is the index used on the config and macro lines, and in the payload order.
     /// MaxParameterSize is the fixed width of the field in the payload.
     /// </summary>
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN_ParameterNumber { get { return (UInt32)1; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize { get { return (UInt32)7; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN_PropertyID { get { return (UInt32)0x00001031; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN_ParameterNumber { get { return 1; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize { get { return 7; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN_PropertyID { get { return 0x00001031; } }
 
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE_ParameterNumber { get { return (UInt32)2; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize { get { return (UInt32)3; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE_PropertyID { get { return (UInt32)0x00001032; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE_ParameterNumber { get { return 2; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize { get { return 3; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE_PropertyID { get { return 0x00001032; } }
 
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_ParameterNumber { get { return (UInt32)3; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize { get { return (UInt32)3; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_PropertyID { get { return (UInt32)0x00001033; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_ParameterNumber { get { return 3; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize { get { return 3; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_PropertyID { get { return 0x00001033; } }
 
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_ParameterNumber { get { return (UInt32)4; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize { get { return (UInt32)6; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_PropertyID { get { return (UInt32)0x00001034; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_ParameterNumber { get { return 4; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize { get { return 6; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_PropertyID { get { return 0x00001034; } }
 
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_ParameterNumber { get { return (UInt32)5; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize { get { return (UInt32)6; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_PropertyID { get { return (UInt32)0x00001035; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_ParameterNumber { get { return 5; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize { get { return 6; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_PropertyID { get { return 0x00001035; } }
 
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL_ParameterNumber { get { return (UInt32)6; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize { get { return (UInt32)129; } }
-    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL_PropertyID { get { return (UInt32)0x00001036; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL_ParameterNumber { get { return 6; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize { get { return 129; } }
+    public static UInt32 HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL_PropertyID { get { return 0x00001036; } }
 
     /// <summary>
     /// ID, RmrLabel and RmrType have parameter number 0 and size 0, so they add nothing to the
     /// payload length.
     /// </summary>
-    public static UInt32 ID_ParameterNumber { get { return (UInt32)0; } }
-    public static UInt32 ID_MaxParameterSize { get { return (UInt32)0; } }
-    public static UInt32 ID_PropertyID { get { return (UInt32)0x00001568; } }
+    public static UInt32 ID_ParameterNumber { get { return 0; } }
+    public static UInt32 ID_MaxParameterSize { get { return 0; } }
+    public static UInt32 ID_PropertyID { get { return 0x00001568; } }
 
-    public static UInt32 RmrLabel_ParameterNumber { get { return (UInt32)0; } }
-    public static UInt32 RmrLabel_MaxParameterSize { get { return (UInt32)0; } }
-    public static UInt32 RmrLabel_PropertyID { get { return (UInt32)0x00010002; } }
+    public static UInt32 RmrLabel_ParameterNumber { get { return 0; } }
+    public static UInt32 RmrLabel_MaxParameterSize { get { return 0; } }
+    public static UInt32 RmrLabel_PropertyID { get { return 0x00010002; } }
 
-    public static UInt32 RmrType_ParameterNumber { get { return (UInt32)0; } }
-    public static UInt32 RmrType_MaxParameterSize { get { return (UInt32)0; } }
-    public static UInt32 RmrType_PropertyID { get { return (UInt32)0x00010003; } }
+    public static UInt32 RmrType_ParameterNumber { get { return 0; } }
+    public static UInt32 RmrType_MaxParameterSize { get { return 0; } }
+    public static UInt32 RmrType_PropertyID { get { return 0x00010003; } }
 
     #endregion Specific Property Number
 
@@ -325,19 +325,19 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void SetDefaultValues()
     {
-      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN = (Decimal)(0.0M);
+      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN = 0.0M;
 
-      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE = (byte)0;
+      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE = 0;
 
-      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = (byte)0;
+      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = 0;
 
-      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = (Decimal)(20.0M);
+      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = 20.0M;
 
-      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = (Decimal)((decimal)(-65.0M));
+      HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = -65.0M;
 
       HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL = "";
 
-      ID = (UInt32)0;
+      ID = 0;
 
       RmrLabel = "";
 
@@ -449,32 +449,32 @@ namespace EPATimpProtocol_V8
       {
         switch (parameterNumber)
         {
-          case (UInt32)1:
+          case 1:
             {
               macrostring = String.Format("{0},{1}", prefix, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN);
             }
             break;
-          case (UInt32)2:
+          case 2:
             {
               macrostring = String.Format("{0},{1}", prefix, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE);
             }
             break;
-          case (UInt32)3:
+          case 3:
             {
               macrostring = String.Format("{0},{1}", prefix, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY);
             }
             break;
-          case (UInt32)4:
+          case 4:
             {
               macrostring = String.Format("{0},{1}", prefix, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN);
             }
             break;
-          case (UInt32)5:
+          case 5:
             {
               macrostring = String.Format("{0},{1}", prefix, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN);
             }
             break;
-          case (UInt32)6:
+          case 6:
             {
               macrostring = String.Format("{0},{1}", prefix, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL);
             }
@@ -500,8 +500,8 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref String payload)
     {
       payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN.ToString().Length);
-      payload += C1Packet.ConvertNumberToString((Decimal)HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
-      payload += C1Packet.ConvertNumberToString((Decimal)HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
       payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
       payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
       payload += HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL.PadRight((Int32)HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
@@ -545,11 +545,11 @@ namespace EPATimpProtocol_V8
       Boolean valid = true;
       // Gain is scaled to thousandths and rounded to Int64 before the range and step checks. For
       // example, -65 gives -65000, which is the lowest value allowed.
-      if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_gain * 1000) < Convert.ToInt64((Decimal)(-65000.0M))
-              || Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_gain * 1000) > Convert.ToInt64((Decimal)(20000.0M)))
+      if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_gain * 1000) < Convert.ToInt64(-65000.0M)
+              || Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_gain * 1000) > Convert.ToInt64(20000.0M))
         valid = false;
-      else if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_gain * 1000) % ((Decimal)(500000.0M)/1000.0M) != 0
-              && hud001cth_beamforming_speakerlevel_level_gain != (Decimal)(20000.0M/1000.0M))
+      else if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_gain * 1000) % (500000.0M/1000.0M) != 0
+              && hud001cth_beamforming_speakerlevel_level_gain != 20000.0M/1000.0M)
         valid = false;
 
       return valid;
@@ -557,11 +557,11 @@ namespace EPATimpProtocol_V8
     protected Boolean IsValidHUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE(byte hud001cth_beamforming_speakerlevel_level_mute)
     {
       Boolean valid = true;
-      if ((byte)hud001cth_beamforming_speakerlevel_level_mute < (byte)0
-              || (byte)hud001cth_beamforming_speakerlevel_level_mute > (byte)2)
+      if (hud001cth_beamforming_speakerlevel_level_mute < 0
+              || hud001cth_beamforming_speakerlevel_level_mute > 2)
         valid = false;
-      else if ((byte)hud001cth_beamforming_speakerlevel_level_mute % (byte)1 != 0
-              && hud001cth_beamforming_speakerlevel_level_mute != (byte)2)
+      else if (hud001cth_beamforming_speakerlevel_level_mute % 1 != 0
+              && hud001cth_beamforming_speakerlevel_level_mute != 2)
         valid = false;
 
       return valid;
@@ -569,11 +569,11 @@ namespace EPATimpProtocol_V8
     protected Boolean IsValidHUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY(byte hud001cth_beamforming_speakerlevel_level_polarity)
     {
       Boolean valid = true;
-      if ((byte)hud001cth_beamforming_speakerlevel_level_polarity < (byte)0
-              || (byte)hud001cth_beamforming_speakerlevel_level_polarity > (byte)2)
+      if (hud001cth_beamforming_speakerlevel_level_polarity < 0
+              || hud001cth_beamforming_speakerlevel_level_polarity > 2)
         valid = false;
-      else if ((byte)hud001cth_beamforming_speakerlevel_level_polarity % (byte)1 != 0
-              && hud001cth_beamforming_speakerlevel_level_polarity != (byte)2)
+      else if (hud001cth_beamforming_speakerlevel_level_polarity % 1 != 0
+              && hud001cth_beamforming_speakerlevel_level_polarity != 2)
         valid = false;
 
       return valid;
@@ -581,11 +581,11 @@ namespace EPATimpProtocol_V8
     protected Boolean IsValidHUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN(Decimal hud001cth_beamforming_speakerlevel_level_max_gain)
     {
       Boolean valid = true;
-      if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_max_gain * 1000) < Convert.ToInt64((Decimal)(-65000.0M))
-              || Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_max_gain * 1000) > Convert.ToInt64((Decimal)(20000.0M)))
+      if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_max_gain * 1000) < Convert.ToInt64(-65000.0M)
+              || Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_max_gain * 1000) > Convert.ToInt64(20000.0M))
         valid = false;
-      else if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_max_gain * 1000) % ((Decimal)(500000.0M)/1000.0M) != 0
-              && hud001cth_beamforming_speakerlevel_level_max_gain != (Decimal)(20000.0M/1000.0M))
+      else if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_max_gain * 1000) % (500000.0M/1000.0M) != 0
+              && hud001cth_beamforming_speakerlevel_level_max_gain != 20000.0M/1000.0M)
         valid = false;
 
       return valid;
@@ -593,11 +593,11 @@ namespace EPATimpProtocol_V8
     protected Boolean IsValidHUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN(Decimal hud001cth_beamforming_speakerlevel_level_min_gain)
     {
       Boolean valid = true;
-      if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_min_gain * 1000) < Convert.ToInt64((Decimal)(-65000.0M))
-              || Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_min_gain * 1000) > Convert.ToInt64((Decimal)(20000.0M)))
+      if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_min_gain * 1000) < Convert.ToInt64(-65000.0M)
+              || Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_min_gain * 1000) > Convert.ToInt64(20000.0M))
         valid = false;
-      else if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_min_gain * 1000) % ((Decimal)(500000.0M)/1000.0M) != 0
-              && hud001cth_beamforming_speakerlevel_level_min_gain != (Decimal)(20000.0M/1000.0M))
+      else if (Convert.ToInt64(hud001cth_beamforming_speakerlevel_level_min_gain * 1000) % (500000.0M/1000.0M) != 0
+              && hud001cth_beamforming_speakerlevel_level_min_gain != 20000.0M/1000.0M)
         valid = false;
 
       return valid;
@@ -616,11 +616,11 @@ namespace EPATimpProtocol_V8
     protected Boolean IsValidID(UInt32 id)
     {
       Boolean valid = true;
-      if ((UInt32)id < (UInt32)0
-              || (UInt32)id > (UInt32)4294967040)
+      if (id < 0
+              || id > 4294967040)
         valid = false;
-      else if ((UInt32)id % (UInt32)1 != 0
-              && id != (UInt32)4294967040)
+      else if (id % 1 != 0
+              && id != 4294967040)
         valid = false;
 
       return valid;

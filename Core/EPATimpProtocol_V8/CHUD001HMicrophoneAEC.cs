@@ -77,7 +77,7 @@ namespace EPATimpProtocol_V8
             {
                 if ( value != _HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_ENABLE )
                 {
-                    byte ucValue = ( byte )value;
+                    byte ucValue = value;
 
                     if ( ucValue > 2 )
                     {
@@ -113,7 +113,7 @@ namespace EPATimpProtocol_V8
             {
                 if ( value != _HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_NLP )
                 {
-                    byte ucValue = ( byte )value;
+                    byte ucValue = value;
 
                     if ( ucValue > 3 )
                     {
@@ -148,7 +148,7 @@ namespace EPATimpProtocol_V8
             {
                 if ( value != _HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_PTT )
                 {
-                    byte ucValue = ( byte )value;
+                    byte ucValue = value;
 
                     if ( ucValue > 2 )
                     {
@@ -186,7 +186,7 @@ namespace EPATimpProtocol_V8
             {
                 if ( value != _HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_PTT_THR )
                 {
-                    decimal dValue = ( decimal )value;
+                    decimal dValue = value;
 
                     if ( dValue > 0.000m )
                     {
@@ -225,7 +225,7 @@ namespace EPATimpProtocol_V8
             {
                 if ( value != _HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_REFGAIN )
                 {
-                    decimal dValue = ( decimal )value;
+                    decimal dValue = value;
 
                     if ( dValue > 12.000m )
                     {
@@ -262,7 +262,7 @@ namespace EPATimpProtocol_V8
             {
                 if ( value != _HUD001HMicrophoneAEC.ID )
                 {
-                    uint uiValue = ( uint )value;
+                    uint uiValue = value;
 
                     if ( uiValue > 4294967040 )
                     {
@@ -646,9 +646,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload( ref string payload )
         {
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HMicrophoneAEC_AEC_ENABLE, HUD001HMicrophoneAEC_AEC_ENABLE_MaxParameterSize, HUD001HMicrophoneAEC_AEC_ENABLE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HMicrophoneAEC_AEC_NLP, HUD001HMicrophoneAEC_AEC_NLP_MaxParameterSize, HUD001HMicrophoneAEC_AEC_NLP.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HMicrophoneAEC_AEC_PTT, HUD001HMicrophoneAEC_AEC_PTT_MaxParameterSize, HUD001HMicrophoneAEC_AEC_PTT.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneAEC_AEC_ENABLE, HUD001HMicrophoneAEC_AEC_ENABLE_MaxParameterSize, HUD001HMicrophoneAEC_AEC_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneAEC_AEC_NLP, HUD001HMicrophoneAEC_AEC_NLP_MaxParameterSize, HUD001HMicrophoneAEC_AEC_NLP.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneAEC_AEC_PTT, HUD001HMicrophoneAEC_AEC_PTT_MaxParameterSize, HUD001HMicrophoneAEC_AEC_PTT.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneAEC_AEC_PTT_THR, HUD001HMicrophoneAEC_AEC_PTT_THR_MaxParameterSize, HUD001HMicrophoneAEC_AEC_PTT_THR.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneAEC_AEC_REFGAIN, HUD001HMicrophoneAEC_AEC_REFGAIN_MaxParameterSize, HUD001HMicrophoneAEC_AEC_REFGAIN.ToString().Length);
         }

@@ -49,10 +49,10 @@ using PelreTix;
                       // Clamping runs before validation, so 25 becomes 18 and is stored. A value
                       // inside the range but off the 0.5 step, such as 6.3, fails validation and
                       // is silently dropped, leaving the old gain in place.
-                      if (newValue > (decimal)18)
-                          newValue = (decimal)18;
-                      if (newValue < (decimal)0)
-                          newValue = (decimal)0;
+                      if (newValue > 18)
+                          newValue = 18;
+                      if (newValue < 0)
+                          newValue = 0;
                       if (IsValidHUD001HMicrophoneAGC_AGC_GAIN(newValue))
                           _HUD001HMicrophoneAGC.HUD001HMicrophoneAGC_AGC_GAIN = newValue;
                   }
@@ -75,10 +75,10 @@ using PelreTix;
                       decimal newValue = value;
                       // Target level range is -30 to 20 in steps of 0.5. For example, -12.5 is
                       // kept and -12.3 is dropped.
-                      if (newValue > (decimal)20)
-                          newValue = (decimal)20;
-                      if (newValue < (decimal)-30)
-                          newValue = (decimal)-30;
+                      if (newValue > 20)
+                          newValue = 20;
+                      if (newValue < -30)
+                          newValue = -30;
                       if (IsValidHUD001HMicrophoneAGC_AGC_TARGET_LEVEL(newValue))
                           _HUD001HMicrophoneAGC.HUD001HMicrophoneAGC_AGC_TARGET_LEVEL = newValue;
                   }
@@ -123,10 +123,10 @@ using PelreTix;
                       decimal newValue = value;
                       // Threshold is never positive. The range is -50 to 0 in steps of 0.5, and
                       // the default of -25.0 lies on that grid.
-                      if (newValue > (decimal)0)
-                          newValue = (decimal)0;
-                      if (newValue < (decimal)-50)
-                          newValue = (decimal)-50;
+                      if (newValue > 0)
+                          newValue = 0;
+                      if (newValue < -50)
+                          newValue = -50;
                       if (IsValidHUD001HMicrophoneAGC_AGC_THRESHOLD(newValue))
                           _HUD001HMicrophoneAGC.HUD001HMicrophoneAGC_AGC_THRESHOLD = newValue;
                   }
@@ -257,11 +257,11 @@ using PelreTix;
           /// </summary>
           public virtual void SetDefaultValues()
           {
-              HUD001HMicrophoneAGC_AGC_GAIN = (decimal)6.0m;
-              HUD001HMicrophoneAGC_AGC_TARGET_LEVEL = (decimal)0.0m;
-              HUD001HMicrophoneAGC_AGC_RESPONSE_TIME = (ushort)2000;
-              HUD001HMicrophoneAGC_AGC_THRESHOLD = (decimal)-25.0m;
-              ID = (uint)0;
+              HUD001HMicrophoneAGC_AGC_GAIN = 6.0m;
+              HUD001HMicrophoneAGC_AGC_TARGET_LEVEL = 0.0m;
+              HUD001HMicrophoneAGC_AGC_RESPONSE_TIME = 2000;
+              HUD001HMicrophoneAGC_AGC_THRESHOLD = -25.0m;
+              ID = 0;
               RmrLabel = "";
               RmrType = "";
           }
@@ -380,7 +380,7 @@ using PelreTix;
           /// </summary>
           public virtual void GetEPAPayloadLength(ref string payloadLength)
           {
-              uint length = (uint)0;
+              uint length = 0;
               length += HUD001HMicrophoneAGC_AGC_GAIN_MaxParameterSize +
                   HUD001HMicrophoneAGC_AGC_TARGET_LEVEL_MaxParameterSize +
                   HUD001HMicrophoneAGC_AGC_RESPONSE_TIME_MaxParameterSize +
@@ -436,7 +436,7 @@ using PelreTix;
                   isValid = false;
               }
               else if ((Convert.ToInt64(hud001hmicrophoneagc_agc_gain * 1000) % Convert.ToInt64((decimal)500)) != 0 &&
-                  hud001hmicrophoneagc_agc_gain != (decimal)18)
+                  hud001hmicrophoneagc_agc_gain != 18)
               {
                   isValid = false;
               }
@@ -452,7 +452,7 @@ using PelreTix;
                   isValid = false;
               }
               else if ((Convert.ToInt64(hud001hmicrophoneagc_agc_target_level * 1000) % Convert.ToInt64((decimal)500)) != 0 &&
-                  hud001hmicrophoneagc_agc_target_level != (decimal)20)
+                  hud001hmicrophoneagc_agc_target_level != 20)
               {
                   isValid = false;
               }
@@ -468,7 +468,7 @@ using PelreTix;
                   isValid = false;
               }
               else if (((hud001hmicrophoneagc_agc_response_time - 100) % 1) != 0 &&
-                  hud001hmicrophoneagc_agc_response_time != (ushort)10000)
+                  hud001hmicrophoneagc_agc_response_time != 10000)
               {
                   isValid = false;
               }
@@ -484,7 +484,7 @@ using PelreTix;
                   isValid = false;
               }
               else if ((Convert.ToInt64(hud001hmicrophoneagc_agc_threshold * 1000) % Convert.ToInt64((decimal)500)) != 0 &&
-                  hud001hmicrophoneagc_agc_threshold != (decimal)0)
+                  hud001hmicrophoneagc_agc_threshold != 0)
               {
                   isValid = false;
               }

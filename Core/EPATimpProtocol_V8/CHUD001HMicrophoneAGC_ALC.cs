@@ -367,7 +367,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{		
-			payload += C1Packet.ConvertNumberToString((decimal)(HUD001HMicrophoneAGC_ALC_AGC_ALC_MODE), 
+			payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneAGC_ALC_AGC_ALC_MODE, 
 			                                          HUD001HMicrophoneAGC_ALC_AGC_ALC_MODE_MaxParameterSize, 
 			                                          (HUD001HMicrophoneAGC_ALC_AGC_ALC_MODE).ToString().Length);
 		}

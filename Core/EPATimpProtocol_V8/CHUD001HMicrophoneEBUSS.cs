@@ -352,7 +352,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{		
-			payload += C1Packet.ConvertNumberToString((decimal)(HUD001HMicrophoneEBUSS_EBUSS_CHAN), 
+			payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneEBUSS_EBUSS_CHAN, 
 			                                          HUD001HMicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize, 
 			                                          (HUD001HMicrophoneEBUSS_EBUSS_CHAN).ToString().Length);
 		}

@@ -775,7 +775,7 @@ namespace EPATimpProtocol_V8
         {
             // The type is written as a number padded to its maximum width of 3. The third argument
             // is the digit count of the current value, for example 1 for type 7 and 2 for type 11.
-            payload +=  C1Packet.ConvertNumberToString((decimal)HUD001HMicrophoneFILTER_1_FILTER_1_TYPE, HUD001HMicrophoneFILTER_1_FILTER_1_TYPE_MaxParameterSize, HUD001HMicrophoneFILTER_1_FILTER_1_TYPE.ToString().Length);
+            payload +=  C1Packet.ConvertNumberToString(HUD001HMicrophoneFILTER_1_FILTER_1_TYPE, HUD001HMicrophoneFILTER_1_FILTER_1_TYPE_MaxParameterSize, HUD001HMicrophoneFILTER_1_FILTER_1_TYPE.ToString().Length);
             // The string fields are padded with NUL to their field widths, so every field sits at
             // the fixed offsets that SetEPACommandPayload reads.
             payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_FCY.PadRight(10, '\0');
@@ -786,7 +786,7 @@ namespace EPATimpProtocol_V8
             // Enable is padded to a width of 6, so a full payload is always
             // 3+10+7+7+3+7+6 = 43 characters. That is the same figure
             // GetEPAPayloadLength reports.
-            payload +=  C1Packet.ConvertNumberToString((decimal)HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE, HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE_MaxParameterSize, HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE.ToString().Length);
+            payload +=  C1Packet.ConvertNumberToString(HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE, HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE_MaxParameterSize, HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
         /// <summary>

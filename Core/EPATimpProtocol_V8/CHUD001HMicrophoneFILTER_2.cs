@@ -632,13 +632,13 @@ namespace EPATimpProtocol_V8
         
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HMicrophoneFILTER_2_FILTER_2_TYPE, HUD001HMicrophoneFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001HMicrophoneFILTER_2_FILTER_2_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneFILTER_2_FILTER_2_TYPE, HUD001HMicrophoneFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001HMicrophoneFILTER_2_FILTER_2_TYPE.ToString().Length);
             payload += HUD001HMicrophoneFILTER_2_FILTER_2_FCY;
             payload += HUD001HMicrophoneFILTER_2_FILTER_2_GAIN;
             payload += HUD001HMicrophoneFILTER_2_FILTER_2_SLOPE;
             payload += HUD001HMicrophoneFILTER_2_FILTER_2_SFT;
             payload += HUD001HMicrophoneFILTER_2_FILTER_2_BW;
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HMicrophoneFILTER_2_FILTER_2_ENABLE, HUD001HMicrophoneFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001HMicrophoneFILTER_2_FILTER_2_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneFILTER_2_FILTER_2_ENABLE, HUD001HMicrophoneFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001HMicrophoneFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
         
         public virtual void SetEPACommandPayload(string payload)

@@ -126,19 +126,19 @@ namespace EPATimpProtocol_V8
 
         public static uint HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN_ParameterNumber { get { return 0x002; } }
         public static uint HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN_MaxParameterSize { get { return 0x05; } }
-        public static uint HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN_PropertyID { get { return ((uint)(0x00000B18)); } }
+        public static uint HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN_PropertyID { get { return 0x00000B18; } }
 
         public static uint ID_ParameterNumber { get { return 0x000; } }
         public static uint ID_MaxParameterSize { get { return 0x00; } }
-        public static uint ID_PropertyID { get { return ((uint)(0x00001558)); } }
+        public static uint ID_PropertyID { get { return 0x00001558; } }
 
         public static uint RmrLabel_ParameterNumber { get { return 0x000; } }
         public static uint RmrLabel_MaxParameterSize { get { return 0x00; } }
-        public static uint RmrLabel_PropertyID { get { return ((uint)(0x00010002)); } }
+        public static uint RmrLabel_PropertyID { get { return 0x00010002; } }
 
         public static uint RmrType_ParameterNumber { get { return 0x000; } }
         public static uint RmrType_MaxParameterSize { get { return 0x00; } }
-        public static uint RmrType_PropertyID { get { return ((uint)(0x00010003)); } }
+        public static uint RmrType_PropertyID { get { return 0x00010003; } }
 
 
 

@@ -1064,7 +1064,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_1 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_1 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_1 != 12.0m)
 			{
 				valid = false;
 			}
@@ -1080,7 +1080,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_2 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_2 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_2 != 12.0m)
 			{
 				valid = false;
 			}
@@ -1096,7 +1096,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_3 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_3 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_3 != 12.0m)
 			{
 				valid = false;
 			}
@@ -1112,7 +1112,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_4 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_4 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_4 != 12.0m)
 			{
 				valid = false;
 			}
@@ -1128,7 +1128,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_5 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_5 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_5 != 12.0m)
 			{
 				valid = false;
 			}
@@ -1144,7 +1144,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_6 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_6 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_6 != 12.0m)
 			{
 				valid = false;
 			}
@@ -1160,7 +1160,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_7 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_7 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_7 != 12.0m)
 			{
 				valid = false;
 			}
@@ -1176,7 +1176,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_8 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_8 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_8 != 12.0m)
 			{
 				valid = false;
 			}
@@ -1192,7 +1192,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_9 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_9 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_9 != 12.0m)
 			{
 				valid = false;
 			}
@@ -1208,7 +1208,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			else if((decimal)(int)(hud001houtput_linegraphiceq_graphiceq_gain_10 - (-12.0m)) % 1 != 0
-				&& (decimal)(int)hud001houtput_linegraphiceq_graphiceq_gain_10 != 12.0m)
+				&& (int)hud001houtput_linegraphiceq_graphiceq_gain_10 != 12.0m)
 			{
 				valid = false;
 			}

@@ -125,11 +125,11 @@ namespace EPATimpProtocol_V8
                     byte newValue = value;
                     // Values above 2 are stored as 2. A byte can never be below 0, so the lower
                     // clamp has no effect.
-                    if (newValue > (byte)2)
+                    if (newValue > 2)
                     {
-                        newValue = (byte)2;
+                        newValue = 2;
                     }
-                    if (newValue < (byte)0)
+                    if (newValue < 0)
                     {
                         newValue = 0;
                     }
@@ -172,11 +172,11 @@ namespace EPATimpProtocol_V8
                 if (value != _HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_POLARITY)
                 {
                     byte newValue = value;
-                    if (newValue > (byte)2)
+                    if (newValue > 2)
                     {
-                        newValue = (byte)2;
+                        newValue = 2;
                     }
-                    if (newValue < (byte)0)
+                    if (newValue < 0)
                     {
                         newValue = 0;
                     }
@@ -693,12 +693,12 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
             // Works in thousandths so the step check uses whole numbers. Convert.ToInt64 rounds,
             // so 3.5004 becomes 3500 and passes as a 0.5 step.
-            if (Convert.ToInt64(hud001houtput_linelevel_level_gain * (decimal)1000) < Convert.ToInt64(-65000.000m) ||
-                Convert.ToInt64(hud001houtput_linelevel_level_gain*(decimal)1000) > Convert.ToInt64(20000.000m))
+            if (Convert.ToInt64(hud001houtput_linelevel_level_gain * 1000) < Convert.ToInt64(-65000.000m) ||
+                Convert.ToInt64(hud001houtput_linelevel_level_gain*1000) > Convert.ToInt64(20000.000m))
             {
                 isValid = false;
             }
-            else if (Convert.ToInt64(hud001houtput_linelevel_level_gain * (decimal)1000) % Convert.ToInt64(500.000m) != 0 && hud001houtput_linelevel_level_gain != 20.000m)
+            else if (Convert.ToInt64(hud001houtput_linelevel_level_gain * 1000) % Convert.ToInt64(500.000m) != 0 && hud001houtput_linelevel_level_gain != 20.000m)
             {
                 isValid = false;
             }
@@ -709,11 +709,11 @@ namespace EPATimpProtocol_V8
         {
                     
             bool isValid = true;
-            if (hud001houtput_linelevel_level_mute < (byte)0 || hud001houtput_linelevel_level_mute > (byte)2)
+            if (hud001houtput_linelevel_level_mute < 0 || hud001houtput_linelevel_level_mute > 2)
             {
                 isValid = false;
             }
-            else if (hud001houtput_linelevel_level_mute % (byte)1 != (byte)0 && hud001houtput_linelevel_level_mute != (byte)2)
+            else if (hud001houtput_linelevel_level_mute % 1 != 0 && hud001houtput_linelevel_level_mute != 2)
             {
                 isValid = false;
             }
@@ -724,11 +724,11 @@ namespace EPATimpProtocol_V8
         {
                     
             bool isValid = true;
-            if (hud001houtput_linelevel_level_polarity < (byte)0 || hud001houtput_linelevel_level_polarity > (byte)2)
+            if (hud001houtput_linelevel_level_polarity < 0 || hud001houtput_linelevel_level_polarity > 2)
             {
                 isValid = false;
             }
-            else if (hud001houtput_linelevel_level_polarity % (byte)1 != (byte)0 && hud001houtput_linelevel_level_polarity != (byte)2)
+            else if (hud001houtput_linelevel_level_polarity % 1 != 0 && hud001houtput_linelevel_level_polarity != 2)
             {
                 isValid = false;
             }
@@ -739,12 +739,12 @@ namespace EPATimpProtocol_V8
         {
                     
             bool isValid = true;
-            if (Convert.ToInt64(hud001houtput_linelevel_level_max_gain * (decimal)1000) < Convert.ToInt64(-65000.000m) ||
-                Convert.ToInt64(hud001houtput_linelevel_level_max_gain*(decimal)1000) > Convert.ToInt64(20000.000m))
+            if (Convert.ToInt64(hud001houtput_linelevel_level_max_gain * 1000) < Convert.ToInt64(-65000.000m) ||
+                Convert.ToInt64(hud001houtput_linelevel_level_max_gain*1000) > Convert.ToInt64(20000.000m))
             {
                 isValid = false;
             }
-            else if (Convert.ToInt64(hud001houtput_linelevel_level_max_gain * (decimal)1000) % Convert.ToInt64(500.000m) != 0 && hud001houtput_linelevel_level_max_gain != 20.000m)
+            else if (Convert.ToInt64(hud001houtput_linelevel_level_max_gain * 1000) % Convert.ToInt64(500.000m) != 0 && hud001houtput_linelevel_level_max_gain != 20.000m)
             {
                 isValid = false;
             }
@@ -755,12 +755,12 @@ namespace EPATimpProtocol_V8
         {
                     
             bool isValid = true;
-            if (Convert.ToInt64(hud001houtput_linelevel_level_min_gain * (decimal)1000) < Convert.ToInt64(-65000.000m) ||
-                Convert.ToInt64(hud001houtput_linelevel_level_min_gain*(decimal)1000) > Convert.ToInt64(20000.000m))
+            if (Convert.ToInt64(hud001houtput_linelevel_level_min_gain * 1000) < Convert.ToInt64(-65000.000m) ||
+                Convert.ToInt64(hud001houtput_linelevel_level_min_gain*1000) > Convert.ToInt64(20000.000m))
             {
                 isValid = false;
             }
-            else if (Convert.ToInt64(hud001houtput_linelevel_level_min_gain * (decimal)1000) % Convert.ToInt64(500.000m) != 0 && hud001houtput_linelevel_level_min_gain != 20.000m)
+            else if (Convert.ToInt64(hud001houtput_linelevel_level_min_gain * 1000) % Convert.ToInt64(500.000m) != 0 && hud001houtput_linelevel_level_min_gain != 20.000m)
             {
                 isValid = false;
             }
@@ -784,11 +784,11 @@ namespace EPATimpProtocol_V8
                     
             bool isValid = true;
             // The upper bound matches the clamp in the ID setter.
-            if (id < (uint)0 || id > (uint)4294967040)
+            if (id < 0 || id > 4294967040)
             {
                 isValid = false;
             }
-            else if (id % (uint)1 != (uint)0 && id != (uint)4294967040)
+            else if (id % 1 != 0 && id != 4294967040)
             {
                 isValid = false;
             }

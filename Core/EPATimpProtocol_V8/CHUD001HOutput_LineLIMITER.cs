@@ -385,7 +385,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HOutput_LineLIMITER_LIMITER_ENABLE, HUD001HOutput_LineLIMITER_LIMITER_ENABLE_MaxParameterSize, HUD001HOutput_LineLIMITER_LIMITER_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HOutput_LineLIMITER_LIMITER_ENABLE, HUD001HOutput_LineLIMITER_LIMITER_ENABLE_MaxParameterSize, HUD001HOutput_LineLIMITER_LIMITER_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD001HOutput_LineLIMITER_LIMITER_THRESHOLD, HUD001HOutput_LineLIMITER_LIMITER_THRESHOLD_MaxParameterSize, HUD001HOutput_LineLIMITER_LIMITER_THRESHOLD.ToString().Length);
         }
 

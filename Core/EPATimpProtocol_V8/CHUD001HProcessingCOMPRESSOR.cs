@@ -75,11 +75,11 @@ namespace EPATimpProtocol_V8
 
                     if (v > 2)
                     {
-                        v = (Byte) 2;
+                        v = 2;
                     }
                     if (v < 0)
                     {
-                        v = (Byte) 0;
+                        v = 0;
                     }
                      
                     // Out-of-range input has already been clamped to 0..2 here, so validation can
@@ -113,11 +113,11 @@ namespace EPATimpProtocol_V8
 
                     if (v > 4)
                     {
-                        v = (Byte) 4;
+                        v = 4;
                     }
                     if (v < 0)
                     {
-                        v = (Byte) 0;
+                        v = 0;
                     }
                      
                     if(IsValidHUD001HProcessingCOMPRESSOR_COMPRESSOR_GROUP(v)) {
@@ -249,13 +249,13 @@ namespace EPATimpProtocol_V8
 
                     if (v > 20)
                     {
-                        v = (Byte) 20;
+                        v = 20;
                     }
                     // The lower clamp is 1, not 0, so assigning 0 stores 1. Every byte in 1..20
                     // passes the step rule.
                     if (v < 1)
                     {
-                        v = (Byte) 1;
+                        v = 1;
                     }
                      
                     if(IsValidHUD001HProcessingCOMPRESSOR_COMPRESSOR_RATIO(v)) {
@@ -283,13 +283,13 @@ namespace EPATimpProtocol_V8
 
                     if (v > 2000)
                     {
-                        v = (UInt16) 2000;
+                        v = 2000;
                     }
                     // The lower clamp is 100, so assigning 0 or 50 stores 100, and anything above
                     // 2000 stores 2000.
                     if (v < 100)
                     {
-                        v = (UInt16) 100;
+                        v = 100;
                     }
                      
                     if(IsValidHUD001HProcessingCOMPRESSOR_COMPRESSOR_RELEASE(v)) {
@@ -319,11 +319,11 @@ namespace EPATimpProtocol_V8
                     // stored as 4294967040 rather than rejected.
                     if (v > 4294967040)
                     {
-                        v = (UInt32) 4294967040;
+                        v = 4294967040;
                     }
                     if (v < 0)
                     {
-                        v = (UInt32) 0;
+                        v = 0;
                     }
                      
                     if(IsValidID(v)) {

@@ -58,14 +58,14 @@ namespace EPATimpProtocol_V8
 
                     // A byte cannot be below zero, so only the upper clamp to 2 can change the
                     // value; anything from 3 to 255 is stored as 2.
-                    if (Value > (byte)2)
+                    if (Value > 2)
                     {
-                        Value = (byte)2;
+                        Value = 2;
                     }
 
-                    if (Value < (byte)0)
+                    if (Value < 0)
                     {
-                        Value = (byte)0;
+                        Value = 0;
                     }
 
                     if (IsValidHUD001HProcessingDELAY_DELAY_ENABLE(Value) == true)
@@ -129,14 +129,14 @@ namespace EPATimpProtocol_V8
 
                     // IDs above 4294967040 are clamped to that ceiling rather than rejected, so
                     // two different large IDs can end up equal after assignment.
-                    if (Value > (uint)4294967040)
+                    if (Value > 4294967040)
                     {
-                        Value = (uint)4294967040;
+                        Value = 4294967040;
                     }
 
-                    if (Value < (uint)0)
+                    if (Value < 0)
                     {
-                        Value = (uint)0;
+                        Value = 0;
                     }
 
                     if (IsValidID(Value) == true)
@@ -284,9 +284,9 @@ namespace EPATimpProtocol_V8
         /// <summary>
         public virtual void SetDefaultValues()
         {
-            HUD001HProcessingDELAY_DELAY_ENABLE = (byte)0;
+            HUD001HProcessingDELAY_DELAY_ENABLE = 0;
             HUD001HProcessingDELAY_DELAY_VALUE = 0.0m;
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -387,13 +387,13 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case ((uint)1):
+                    case 1:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             HUD001HProcessingDELAY_DELAY_ENABLE);
                         break;
 
-                    case ((uint)2):
+                    case 2:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             HUD001HProcessingDELAY_DELAY_VALUE);
@@ -456,13 +456,13 @@ namespace EPATimpProtocol_V8
             bool Valid = true;
             // With the range already limited to 0..2 and any byte divisible by 1, the second test
             // never fails, so 0, 1 and 2 are the accepted values.
-            if (((hud001hprocessingdelay_delay_enable < (byte)0) ||
-                (hud001hprocessingdelay_delay_enable > (byte)2)))
+            if (((hud001hprocessingdelay_delay_enable < 0) ||
+                (hud001hprocessingdelay_delay_enable > 2)))
             {
                 Valid = false;
             }
-            else if ((((hud001hprocessingdelay_delay_enable % 1) != (byte)0) &&
-                (hud001hprocessingdelay_delay_enable != (byte)2)))
+            else if ((((hud001hprocessingdelay_delay_enable % 1) != 0) &&
+                (hud001hprocessingdelay_delay_enable != 2)))
             {
                 Valid = false;
             }
@@ -494,13 +494,13 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(uint id)
         {
             bool Valid = true;
-            if (((id < (uint)0) ||
-                (id > (uint)4294967040)))
+            if (((id < 0) ||
+                (id > 4294967040)))
             {
                 Valid = false;
             }
-            else if ((((id % 1) != (uint)0) &&
-                (id != (uint)4294967040)))
+            else if ((((id % 1) != 0) &&
+                (id != 4294967040)))
             {
                 Valid = false;
             }
@@ -514,8 +514,8 @@ namespace EPATimpProtocol_V8
         {
             bool Valid = true;
             if (((rmrlabel == null) ||
-                ((rmrlabel).Length < (int)0) ||
-                ((rmrlabel).Length > (int)255)))
+                ((rmrlabel).Length < 0) ||
+                ((rmrlabel).Length > 255)))
             {
                 Valid = false;
             }
@@ -529,8 +529,8 @@ namespace EPATimpProtocol_V8
         {
             bool Valid = true;
             if (((rmrtype == null) ||
-                ((rmrtype).Length < (int)0) ||
-                ((rmrtype).Length > (int)255)))
+                ((rmrtype).Length < 0) ||
+                ((rmrtype).Length > 255)))
             {
                 Valid = false;
             }

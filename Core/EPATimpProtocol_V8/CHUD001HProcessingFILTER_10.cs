@@ -109,10 +109,10 @@ using PelreTix;
                     // The value is clamped into 0..11 before it is validated. For example,
                     // assigning 200 stores 11 rather than keeping the old value.
                     byte hud001hprocessingfilter_10_filter_10_type = value;
-                    if (hud001hprocessingfilter_10_filter_10_type > (System.Byte)11)
-                        hud001hprocessingfilter_10_filter_10_type = (System.Byte)11;
-                    if (hud001hprocessingfilter_10_filter_10_type < (System.Byte)0)
-                        hud001hprocessingfilter_10_filter_10_type = (System.Byte)0;
+                    if (hud001hprocessingfilter_10_filter_10_type > 11)
+                        hud001hprocessingfilter_10_filter_10_type = 11;
+                    if (hud001hprocessingfilter_10_filter_10_type < 0)
+                        hud001hprocessingfilter_10_filter_10_type = 0;
                     if (IsValidHUD001HProcessingFILTER_10_FILTER_10_TYPE(hud001hprocessingfilter_10_filter_10_type))
                         this._HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_TYPE = hud001hprocessingfilter_10_filter_10_type;
                 }
@@ -258,10 +258,10 @@ using PelreTix;
                 {
                     byte hud001hprocessingfilter_10_filter_10_enable = value;
                     // ENABLE is clamped into 0..2. For example, assigning 9 stores 2.
-                    if (hud001hprocessingfilter_10_filter_10_enable > (System.Byte)2)
-                        hud001hprocessingfilter_10_filter_10_enable = (System.Byte)2;
-                    if (hud001hprocessingfilter_10_filter_10_enable < (System.Byte)0)
-                        hud001hprocessingfilter_10_filter_10_enable = (System.Byte)0;
+                    if (hud001hprocessingfilter_10_filter_10_enable > 2)
+                        hud001hprocessingfilter_10_filter_10_enable = 2;
+                    if (hud001hprocessingfilter_10_filter_10_enable < 0)
+                        hud001hprocessingfilter_10_filter_10_enable = 0;
                     if (IsValidHUD001HProcessingFILTER_10_FILTER_10_ENABLE(hud001hprocessingfilter_10_filter_10_enable))
                         this._HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_ENABLE = hud001hprocessingfilter_10_filter_10_enable;
                 }
@@ -286,10 +286,10 @@ using PelreTix;
                     uint id = value;
                     // The ID is capped at 4294967040, which is 255 below UInt32.MaxValue. A larger
                     // value is stored as that cap, not rejected.
-                    if (id > (System.UInt32)4294967040u)
-                        id = (System.UInt32)4294967040u;
-                    if (id < (System.UInt32)0)
-                        id = (System.UInt32)0;
+                    if (id > 4294967040u)
+                        id = 4294967040u;
+                    if (id < 0)
+                        id = 0;
                     if (IsValidID(id))
                         this._HUD001HProcessingFILTER_10.ID = id;
                 }
@@ -601,14 +601,14 @@ using PelreTix;
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.HUD001HProcessingFILTER_10_FILTER_10_TYPE = (System.Byte)0;
+            this.HUD001HProcessingFILTER_10_FILTER_10_TYPE = 0;
             this.HUD001HProcessingFILTER_10_FILTER_10_FCY = "";
             this.HUD001HProcessingFILTER_10_FILTER_10_GAIN = "";
             this.HUD001HProcessingFILTER_10_FILTER_10_SLOPE = "";
             this.HUD001HProcessingFILTER_10_FILTER_10_SFT = "";
             this.HUD001HProcessingFILTER_10_FILTER_10_BW = "";
-            this.HUD001HProcessingFILTER_10_FILTER_10_ENABLE = (System.Byte)0;
-            this.ID = (System.UInt32)0;
+            this.HUD001HProcessingFILTER_10_FILTER_10_ENABLE = 0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -681,7 +681,7 @@ using PelreTix;
         public virtual void GetEPAConfigString(ref string configString)
         {
             // create beginning string to create the fully-qualified property id
-            uint subBlockNumber = (UInt16)13;
+            uint subBlockNumber = 13;
             // The prefix is "13,<ID>,". For example, ID 5 gives "13,5,".
             string configBeginning = string.Format("{0},{1},", subBlockNumber, this.ID);
 
@@ -707,7 +707,7 @@ using PelreTix;
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // create beginning string to create the fully-qualified property id
-            uint subBlockNumber = (UInt16)13;
+            uint subBlockNumber = 13;
             // Unlike GetEPAConfigString, this overwrites configString instead of appending to it.
             // It has no trailing comma, giving for example "13,5".
             configString = string.Format("{0},{1}", subBlockNumber, this.ID);

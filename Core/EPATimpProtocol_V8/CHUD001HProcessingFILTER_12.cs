@@ -237,13 +237,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload( ref String payload )
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_12_FILTER_12_TYPE, HUD001HProcessingFILTER_12_FILTER_12_TYPE_MaxParameterSize, HUD001HProcessingFILTER_12_FILTER_12_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_12_FILTER_12_TYPE, HUD001HProcessingFILTER_12_FILTER_12_TYPE_MaxParameterSize, HUD001HProcessingFILTER_12_FILTER_12_TYPE.ToString().Length);
 			payload += HUD001HProcessingFILTER_12_FILTER_12_FCY.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_FCY_MaxParameterSize, '\0');
 			payload += HUD001HProcessingFILTER_12_FILTER_12_GAIN.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_GAIN_MaxParameterSize, '\0');
 			payload += HUD001HProcessingFILTER_12_FILTER_12_SLOPE.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_SLOPE_MaxParameterSize, '\0');
 			payload += HUD001HProcessingFILTER_12_FILTER_12_SFT.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_SFT_MaxParameterSize, '\0');
 			payload += HUD001HProcessingFILTER_12_FILTER_12_BW.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_BW_MaxParameterSize, '\0');
-			payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_12_FILTER_12_ENABLE, HUD001HProcessingFILTER_12_FILTER_12_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_12_FILTER_12_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_12_FILTER_12_ENABLE, HUD001HProcessingFILTER_12_FILTER_12_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_12_FILTER_12_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

@@ -37,13 +37,13 @@ namespace EPATimpProtocol_V8
                 {
                     byte tmp = value;
                     // Adjust the value if outside the bounds?
-                    if (tmp > (byte)(11))
+                    if (tmp > 11)
                     {
                         tmp = 11;
                         // no exception thrown because it is correcting itself to a valid value
                     }
  
-                    if (tmp < (byte)(0))
+                    if (tmp < 0)
                     {
                         tmp = 0;
                         // no exception thrown because it is correcting itself to a valid value
@@ -264,13 +264,13 @@ namespace EPATimpProtocol_V8
                 {
                     byte tmp = value;
                     // Adjust the value if outside the bounds?
-                    if (tmp > (byte)(2))
+                    if (tmp > 2)
                     {
                         tmp = 2;
                         // no exception thrown because it is correcting itself to a valid value
                     }
  
-                    if (tmp < (byte)(0))
+                    if (tmp < 0)
                     {
                         tmp = 0;
                         // no exception thrown because it is correcting itself to a valid value
@@ -310,13 +310,13 @@ namespace EPATimpProtocol_V8
                 {
                     uint tmp = value;
                     // Adjust the value if outside the bounds?
-                    if (tmp > (uint)(4294967040))
+                    if (tmp > 4294967040)
                     {
                         tmp = 4294967040;
                         // no exception thrown because it is correcting itself to a valid value
                     }
  
-                    if (tmp < (uint)(0))
+                    if (tmp < 0)
                     {
                         tmp = 0;
                         // no exception thrown because it is correcting itself to a valid value
@@ -1118,13 +1118,13 @@ namespace EPATimpProtocol_V8
         protected bool IsValidHUD001HProcessingFILTER_14_FILTER_14_TYPE(byte hud001hprocessingfilter_14_filter_14_type)
         {
             bool isValid = true;
-            if (hud001hprocessingfilter_14_filter_14_type < (byte)(0))
+            if (hud001hprocessingfilter_14_filter_14_type < 0)
             {
                 isValid = false;
             }
             // Anything above 11 is invalid. The setter clamps first, so it never passes a value
             // above 11 to this check.
-            if (hud001hprocessingfilter_14_filter_14_type > (byte)(11))
+            if (hud001hprocessingfilter_14_filter_14_type > 11)
             {
                 isValid = false;
             }
@@ -1264,13 +1264,13 @@ namespace EPATimpProtocol_V8
         protected bool IsValidHUD001HProcessingFILTER_14_FILTER_14_ENABLE(byte hud001hprocessingfilter_14_filter_14_enable)
         {
             bool isValid = true;
-            if (hud001hprocessingfilter_14_filter_14_enable < (byte)(0))
+            if (hud001hprocessingfilter_14_filter_14_enable < 0)
             {
                 isValid = false;
             }
             // Anything above 2 is invalid. The setter clamps first, so it never passes a value
             // above 2 to this check.
-            if (hud001hprocessingfilter_14_filter_14_enable > (byte)(2))
+            if (hud001hprocessingfilter_14_filter_14_enable > 2)
             {
                 isValid = false;
             }
@@ -1290,12 +1290,12 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(uint id)
         {
             bool isValid = true;
-            if (id < (uint)(0))
+            if (id < 0)
             {
                 isValid = false;
             }
             // The upper limit 4294967040 matches the clamp in the ID setter.
-            if (id > (uint)(4294967040))
+            if (id > 4294967040)
             {
                 isValid = false;
             }

@@ -191,8 +191,8 @@ namespace EPATimpProtocol_V8
 
                     // Values above 4294967040 are clamped to that limit, which is also the upper
                     // bound in IsValidID.
-                    if (tempValue > (UInt32)4294967040) { tempValue = (UInt32)4294967040; }
-                    if (tempValue < (UInt32)0) { tempValue = (UInt32)0; }
+                    if (tempValue > 4294967040) { tempValue = 4294967040; }
+                    if (tempValue < 0) { tempValue = 0; }
                     if (IsValidID(tempValue)) _HUD001HProcessingFILTER_4.ID = tempValue;
                 }
                 if (_SendNotification) OnPropertyChanged("ID");
@@ -558,13 +558,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_4_FILTER_4_TYPE, HUD001HProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, HUD001HProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_4_FILTER_4_TYPE, HUD001HProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, HUD001HProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
             payload += HUD001HProcessingFILTER_4_FILTER_4_FCY.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
             payload += HUD001HProcessingFILTER_4_FILTER_4_GAIN.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
             payload += HUD001HProcessingFILTER_4_FILTER_4_SLOPE.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
             payload += HUD001HProcessingFILTER_4_FILTER_4_SFT.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
             payload += HUD001HProcessingFILTER_4_FILTER_4_BW.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_4_FILTER_4_ENABLE, HUD001HProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_4_FILTER_4_ENABLE, HUD001HProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
 
         /// <summary>

@@ -192,8 +192,8 @@ namespace EPATimpProtocol_V8
 
                     // Values above 4294967040 are clamped to that limit, which is also the upper
                     // bound in IsValidID.
-                    if (tempValue > (UInt32)4294967040) { tempValue = (UInt32)4294967040; }
-                    if (tempValue < (UInt32)0) { tempValue = (UInt32)0; }
+                    if (tempValue > 4294967040) { tempValue = 4294967040; }
+                    if (tempValue < 0) { tempValue = 0; }
                     if (IsValidID(tempValue)) _HUD001HProcessingFILTER_5.ID = tempValue;
                 }
                 if (_SendNotification) OnPropertyChanged("ID");
@@ -559,13 +559,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_5_FILTER_5_TYPE, HUD001HProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize, HUD001HProcessingFILTER_5_FILTER_5_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_5_FILTER_5_TYPE, HUD001HProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize, HUD001HProcessingFILTER_5_FILTER_5_TYPE.ToString().Length);
             payload += HUD001HProcessingFILTER_5_FILTER_5_FCY;
             payload += HUD001HProcessingFILTER_5_FILTER_5_GAIN;
             payload += HUD001HProcessingFILTER_5_FILTER_5_SLOPE;
             payload += HUD001HProcessingFILTER_5_FILTER_5_SFT;
             payload += HUD001HProcessingFILTER_5_FILTER_5_BW;
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_5_FILTER_5_ENABLE, HUD001HProcessingFILTER_5_FILTER_5_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_5_FILTER_5_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_5_FILTER_5_ENABLE, HUD001HProcessingFILTER_5_FILTER_5_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_5_FILTER_5_ENABLE.ToString().Length);
         }
 
         /// <summary>

@@ -555,7 +555,7 @@ public class CHUD001HProcessingLEVEL : INotifyPropertyChanged
     public virtual void GetEPACommandPayload(ref string payload)
     {
         payload += C1Packet.ConvertNumberToString(HUD001HProcessingLEVEL_LEVEL_GAIN, HUD001HProcessingLEVEL_LEVEL_GAIN_MaxParameterSize, HUD001HProcessingLEVEL_LEVEL_GAIN.ToString().Length);
-        payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingLEVEL_LEVEL_MUTE, HUD001HProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001HProcessingLEVEL_LEVEL_MUTE.ToString().Length);
+        payload += C1Packet.ConvertNumberToString(HUD001HProcessingLEVEL_LEVEL_MUTE, HUD001HProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001HProcessingLEVEL_LEVEL_MUTE.ToString().Length);
         payload += C1Packet.ConvertNumberToString(HUD001HProcessingLEVEL_LEVEL_MAX_GAIN, HUD001HProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001HProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(HUD001HProcessingLEVEL_LEVEL_MIN_GAIN, HUD001HProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001HProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
         payload += HUD001HProcessingLEVEL_LEVEL_LABEL.PadRight((int)HUD001HProcessingLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');

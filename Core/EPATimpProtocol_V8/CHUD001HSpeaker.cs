@@ -75,8 +75,8 @@ namespace EPATimpProtocol_V8
            if(value != _HUD001HSpeaker.ID)
            {
               UInt32 newValue = value;
-              if (newValue > (UInt32)4294967040) newValue = (UInt32)4294967040;
-              if (newValue < (UInt32)0) newValue = (UInt32)0;
+              if (newValue > 4294967040) newValue = 4294967040;
+              if (newValue < 0) newValue = 0;
               if (IsValidID(newValue))
               {
                  _HUD001HSpeaker.ID = newValue;
@@ -206,7 +206,7 @@ namespace EPATimpProtocol_V8
      {
         get
         {
-           return (UInt32)5480;
+           return 5480;
         }
      }
      static public UInt32 RmrLabel_ParameterNumber
@@ -227,7 +227,7 @@ namespace EPATimpProtocol_V8
      {
         get
         {
-           return (UInt32)65538;
+           return 65538;
         }
      }
      static public UInt32 RmrType_ParameterNumber
@@ -248,7 +248,7 @@ namespace EPATimpProtocol_V8
      {
         get
         {
-           return (UInt32)65539;
+           return 65539;
         }
      }
      /// <summary>
@@ -257,17 +257,17 @@ namespace EPATimpProtocol_V8
      /// </summary>
      public virtual void SetDefaultValues()
      {   
-        ID = (UInt32)0;
+        ID = 0;
         RmrLabel = "";
         RmrType = "";
         HUD001HSpeakerLEVEL.SetDefaultValues();
-        HUD001HSpeakerLEVEL.ID = (UInt32)(1);
+        HUD001HSpeakerLEVEL.ID = 1;
         HUD001HSpeakerGRAPHICEQ.SetDefaultValues();
-        HUD001HSpeakerGRAPHICEQ.ID = (UInt32)(1);
+        HUD001HSpeakerGRAPHICEQ.ID = 1;
         HUD001HSpeakerLIMITER.SetDefaultValues();
-        HUD001HSpeakerLIMITER.ID = (UInt32)(1);
+        HUD001HSpeakerLIMITER.ID = 1;
         HUD001HSpeakerEBUSS.SetDefaultValues();
-        HUD001HSpeakerEBUSS.ID = (UInt32)(1);
+        HUD001HSpeakerEBUSS.ID = 1;
      }
 
      /// <summary>
@@ -355,26 +355,26 @@ namespace EPATimpProtocol_V8
         macrostring = String.Empty;
 
         String parameterMacroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-        if(!(subBlockNumber == (UInt32)41))
+        if(!(subBlockNumber == 41))
         {   
            switch (subBlockNumber)
            {   
-              case (UInt32)1:
+              case 1:
               {
                  HUD001HSpeakerLEVEL.GetEPAMacroString(parameterMacroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                  break;
               }
-              case (UInt32)6:
+              case 6:
               {
                  HUD001HSpeakerGRAPHICEQ.GetEPAMacroString(parameterMacroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                  break;
               }
-              case (UInt32)7:
+              case 7:
               {
                  HUD001HSpeakerLIMITER.GetEPAMacroString(parameterMacroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                  break;
               }
-              case (UInt32)10:
+              case 10:
               {
                  HUD001HSpeakerEBUSS.GetEPAMacroString(parameterMacroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                  break;
@@ -425,12 +425,12 @@ namespace EPATimpProtocol_V8
      {
         bool isValid = true;
         if (id < 0 || 
-           id > (UInt32)4294967040)
+           id > 4294967040)
         {
            isValid = false;
         }
         else if (id % 1 != 0 && 
-           id != (UInt32)4294967040)
+           id != 4294967040)
         {
            isValid = false;
         }
@@ -444,8 +444,8 @@ namespace EPATimpProtocol_V8
      {
         bool isValid = true;
         if (rmrlabel == null ||
-           rmrlabel.Length < (UInt32)(UInt32)0 || 
-           rmrlabel.Length > (UInt32)(UInt32)255)
+           rmrlabel.Length < (UInt32)0 || 
+           rmrlabel.Length > (UInt32)255)
         {
            isValid = false;
         }
@@ -456,8 +456,8 @@ namespace EPATimpProtocol_V8
      {
         bool isValid = true;
         if (rmrtype == null ||
-           rmrtype.Length < (UInt32)(UInt32)0 || 
-           rmrtype.Length > (UInt32)(UInt32)255)
+           rmrtype.Length < (UInt32)0 || 
+           rmrtype.Length > (UInt32)255)
         {
            isValid = false;
         }

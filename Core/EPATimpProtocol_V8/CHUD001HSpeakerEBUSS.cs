@@ -62,8 +62,8 @@ namespace EPATimpProtocol_V8
            if(value != _HUD001HSpeakerEBUSS.HUD001HSpeakerEBUSS_EBUSS_REF_CHAN)
            {
               UInt16 newValue = value;
-              if (newValue > (UInt16)999) newValue = (UInt16)999;
-              if (newValue < (UInt16)0) newValue = (UInt16)0;
+              if (newValue > 999) newValue = 999;
+              if (newValue < 0) newValue = 0;
               if (IsValidHUD001HSpeakerEBUSS_EBUSS_REF_CHAN(newValue))
               {
                  _HUD001HSpeakerEBUSS.HUD001HSpeakerEBUSS_EBUSS_REF_CHAN = newValue;
@@ -89,8 +89,8 @@ namespace EPATimpProtocol_V8
            {
               UInt32 newValue = value;
               // Larger values are clamped to 4294967040, the same as in the parent block.
-              if (newValue > (UInt32)4294967040) newValue = (UInt32)4294967040;
-              if (newValue < (UInt32)0) newValue = (UInt32)0;
+              if (newValue > 4294967040) newValue = 4294967040;
+              if (newValue < 0) newValue = 0;
               if (IsValidID(newValue))
               {
                  _HUD001HSpeakerEBUSS.ID = newValue;
@@ -172,7 +172,7 @@ namespace EPATimpProtocol_V8
      {
         get
         {
-           return (UInt32)2860;
+           return 2860;
         }
      }
      static public UInt32 ID_ParameterNumber
@@ -193,7 +193,7 @@ namespace EPATimpProtocol_V8
      {
         get
         {
-           return (UInt32)5480;
+           return 5480;
         }
      }
      static public UInt32 RmrLabel_ParameterNumber
@@ -214,7 +214,7 @@ namespace EPATimpProtocol_V8
      {
         get
         {
-           return (UInt32)65538;
+           return 65538;
         }
      }
      static public UInt32 RmrType_ParameterNumber
@@ -235,7 +235,7 @@ namespace EPATimpProtocol_V8
      {
         get
         {
-           return (UInt32)65539;
+           return 65539;
         }
      }
      /// <summary>
@@ -243,8 +243,8 @@ namespace EPATimpProtocol_V8
      /// </summary>
      public virtual void SetDefaultValues()
      {   
-        HUD001HSpeakerEBUSS_EBUSS_REF_CHAN = (UInt16)0;
-        ID = (UInt32)0;
+        HUD001HSpeakerEBUSS_EBUSS_REF_CHAN = 0;
+        ID = 0;
         RmrLabel = "";
         RmrType = "";
      }
@@ -316,7 +316,7 @@ namespace EPATimpProtocol_V8
         macrostring = String.Empty;
 
         String parameterMacroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-        if(subBlockNumber == (UInt32)10)
+        if(subBlockNumber == 10)
         {   
            if (parameterNumber == CHUD001HSpeakerEBUSS.HUD001HSpeakerEBUSS_EBUSS_REF_CHAN_ParameterNumber)
            {
@@ -361,12 +361,12 @@ namespace EPATimpProtocol_V8
      {
         bool isValid = true;
         if (hud001hspeakerebuss_ebuss_ref_chan < 0 || 
-           hud001hspeakerebuss_ebuss_ref_chan > (UInt16)999)
+           hud001hspeakerebuss_ebuss_ref_chan > 999)
         {
            isValid = false;
         }
         else if (hud001hspeakerebuss_ebuss_ref_chan % 1 != 0 && 
-           hud001hspeakerebuss_ebuss_ref_chan != (UInt16)999)
+           hud001hspeakerebuss_ebuss_ref_chan != 999)
         {
            isValid = false;
         }
@@ -377,12 +377,12 @@ namespace EPATimpProtocol_V8
      {
         bool isValid = true;
         if (id < 0 || 
-           id > (UInt32)4294967040)
+           id > 4294967040)
         {
            isValid = false;
         }
         else if (id % 1 != 0 && 
-           id != (UInt32)4294967040)
+           id != 4294967040)
         {
            isValid = false;
         }
@@ -393,8 +393,8 @@ namespace EPATimpProtocol_V8
      {
         bool isValid = true;
         if (rmrlabel == null ||
-           rmrlabel.Length < (UInt32)(UInt32)0 || 
-           rmrlabel.Length > (UInt32)(UInt32)255)
+           rmrlabel.Length < (UInt32)0 || 
+           rmrlabel.Length > (UInt32)255)
         {
            isValid = false;
         }
@@ -405,8 +405,8 @@ namespace EPATimpProtocol_V8
      {
         bool isValid = true;
         if (rmrtype == null ||
-           rmrtype.Length < (UInt32)(UInt32)0 || 
-           rmrtype.Length > (UInt32)(UInt32)255)
+           rmrtype.Length < (UInt32)0 || 
+           rmrtype.Length > (UInt32)255)
         {
            isValid = false;
         }

@@ -968,7 +968,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_1 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_1 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_1 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_1 != 12.000M)
         {
             isValid = false;
         }
@@ -987,7 +987,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_2 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_2 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_2 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_2 != 12.000M)
         {
             isValid = false;
         }
@@ -1006,7 +1006,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_3 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_3 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_3 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_3 != 12.000M)
         {
             isValid = false;
         }
@@ -1025,7 +1025,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_4 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_4 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_4 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_4 != 12.000M)
         {
             isValid = false;
         }
@@ -1044,7 +1044,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_5 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_5 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_5 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_5 != 12.000M)
         {
             isValid = false;
         }
@@ -1063,7 +1063,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_6 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_6 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_6 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_6 != 12.000M)
         {
             isValid = false;
         }
@@ -1082,7 +1082,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_7 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_7 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_7 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_7 != 12.000M)
         {
             isValid = false;
         }
@@ -1101,7 +1101,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_8 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_8 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_8 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_8 != 12.000M)
         {
             isValid = false;
         }
@@ -1120,7 +1120,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_9 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_9 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_9 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_9 != 12.000M)
         {
             isValid = false;
         }
@@ -1139,7 +1139,7 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
         {
             isValid = false;
         }
-        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_10 - -12) % 1 != 0 && (decimal)(int)hud001hspeakergraphiceq_graphiceq_gain_10 != 12.000M)
+        else if (((int)hud001hspeakergraphiceq_graphiceq_gain_10 - -12) % 1 != 0 && (int)hud001hspeakergraphiceq_graphiceq_gain_10 != 12.000M)
         {
             isValid = false;
         }

@@ -175,12 +175,12 @@ namespace EPATimpProtocol_V8
                     uint temp = value;
                     // IDs above 4294967040 are clamped down to that value instead of being
                     // rejected.
-                    uint upperlimit = ((uint)(4294967040U));
+                    uint upperlimit = 4294967040U;
                     if (temp > upperlimit)
-                        temp = ((uint)(upperlimit));
-                    uint lowerlimit = ((uint)(0U));
+                        temp = upperlimit;
+                    uint lowerlimit = 0U;
                     if (temp < lowerlimit)
-                        temp = ((uint)(lowerlimit));
+                        temp = lowerlimit;
                     if (IsValidID(temp))
                         _HUD001Input_LineLEVEL.ID = temp;
                 }
@@ -593,7 +593,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length;
-            length = ((uint)(LEVEL_GAIN_MaxParameterSize + HUD001Input_LineLEVEL_LEVEL_MUTE_MaxParameterSize + HUD001Input_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + HUD001Input_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + HUD001Input_LineLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize));
+            length = LEVEL_GAIN_MaxParameterSize + HUD001Input_LineLEVEL_LEVEL_MUTE_MaxParameterSize + HUD001Input_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + HUD001Input_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + HUD001Input_LineLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
 

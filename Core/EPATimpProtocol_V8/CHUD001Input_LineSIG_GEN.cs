@@ -276,10 +276,10 @@ namespace EPATimpProtocol_V8
 					decimal hud001input_linesig_gen_sig_gen_gain       = value;
 					// The limits are decimal(20000, scale 3) = 20.000 and decimal(-65000, scale 3)
 					// = -65.000 dB.
-					if (hud001input_linesig_gen_sig_gen_gain > new System.Decimal(20000, 0, 0, false, (byte)3))
-						hud001input_linesig_gen_sig_gen_gain           = new System.Decimal(20000, 0, 0, false, (byte)3);
-					if (hud001input_linesig_gen_sig_gen_gain < new System.Decimal(65000, 0, 0, true, (byte)3))
-						hud001input_linesig_gen_sig_gen_gain           = new System.Decimal(65000, 0, 0, true, (byte)3);
+					if (hud001input_linesig_gen_sig_gen_gain > new System.Decimal(20000, 0, 0, false, 3))
+						hud001input_linesig_gen_sig_gen_gain           = new System.Decimal(20000, 0, 0, false, 3);
+					if (hud001input_linesig_gen_sig_gen_gain < new System.Decimal(65000, 0, 0, true, 3))
+						hud001input_linesig_gen_sig_gen_gain           = new System.Decimal(65000, 0, 0, true, 3);
 					// A clamped value that is not on the 0.5 dB grid fails validation and is
 					// silently dropped, leaving the previous gain. For example, -10.3 is ignored
 					// and -10.5 is stored.
@@ -371,7 +371,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(1);
+				return 1;
 			}
 		}
 		
@@ -383,7 +383,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(3);
+				return 3;
 			}
 		}
 		
@@ -391,7 +391,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(207);
+				return 207;
 			}
 		}
 		
@@ -399,7 +399,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(2);
+				return 2;
 			}
 		}
 		
@@ -407,7 +407,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(10);
+				return 10;
 			}
 		}
 		
@@ -415,7 +415,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(208);
+				return 208;
 			}
 		}
 		
@@ -423,7 +423,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(3);
+				return 3;
 			}
 		}
 		
@@ -431,7 +431,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(3);
+				return 3;
 			}
 		}
 		
@@ -439,7 +439,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(209);
+				return 209;
 			}
 		}
 		
@@ -447,7 +447,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(4);
+				return 4;
 			}
 		}
 		
@@ -455,7 +455,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(7);
+				return 7;
 			}
 		}
 		
@@ -463,7 +463,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(210);
+				return 210;
 			}
 		}
 		
@@ -475,7 +475,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		
@@ -483,7 +483,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		
@@ -491,7 +491,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(5480);
+				return 5480;
 			}
 		}
 
@@ -499,21 +499,21 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		public static uint RmrLabel_MaxParameterSize
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		public static uint RmrLabel_PropertyID
 		{
 			get
 			{
-				return (uint)(65538);
+				return 65538;
 			}
 		}		
 
@@ -521,21 +521,21 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		public static uint RmrType_MaxParameterSize
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		public static uint RmrType_PropertyID
 		{
 			get
 			{
-				return (uint)(65539);
+				return 65539;
 			}
 		}
 		#endregion
@@ -553,7 +553,7 @@ namespace EPATimpProtocol_V8
 			HUD001Input_LineSIG_GEN_SIG_GEN_ENABLE                        = 0;
 			// decimal(0, 0, 0, false, 1) is 0.0, a zero with one decimal place, so it formats as
 			// "0.0" in config strings.
-			HUD001Input_LineSIG_GEN_SIG_GEN_GAIN                          = new decimal(0, 0, 0, false, (byte)1);
+			HUD001Input_LineSIG_GEN_SIG_GEN_GAIN                          = new decimal(0, 0, 0, false, 1);
 			// Setting ID to 0 and the labels to "" goes through the setters, so each of these
 			// raises PropertyChanged when notification is on.
 			ID                                                            = 0;
@@ -833,9 +833,9 @@ namespace EPATimpProtocol_V8
 			bool isValid = true;
 			// The gain is scaled by 1000 and rounded to an integer with Convert.ToInt64, which
 			// rounds half to even. The limits are -65000 and 20000 in those units.
-			if (Convert.ToInt64(hud001input_linesig_gen_sig_gen_gain * 1000) < Convert.ToInt64((new System.Decimal(65000000, 0, 0, true, (byte)3))) || Convert.ToInt64(hud001input_linesig_gen_sig_gen_gain * 1000) > Convert.ToInt64((new System.Decimal(20000000, 0, 0, false, (byte)3))))
+			if (Convert.ToInt64(hud001input_linesig_gen_sig_gen_gain * 1000) < Convert.ToInt64((new System.Decimal(65000000, 0, 0, true, 3))) || Convert.ToInt64(hud001input_linesig_gen_sig_gen_gain * 1000) > Convert.ToInt64((new System.Decimal(20000000, 0, 0, false, 3))))
 				isValid = false;
-			else if (Convert.ToInt64(hud001input_linesig_gen_sig_gen_gain * 1000) % Convert.ToInt64((new System.Decimal(500000, 0, 0, false, (byte)3))) != 0 && (hud001input_linesig_gen_sig_gen_gain != new System.Decimal(20000, 0, 0, false, (byte)3)))
+			else if (Convert.ToInt64(hud001input_linesig_gen_sig_gen_gain * 1000) % Convert.ToInt64((new System.Decimal(500000, 0, 0, false, 3))) != 0 && (hud001input_linesig_gen_sig_gen_gain != new System.Decimal(20000, 0, 0, false, 3)))
 				isValid = false;
 			return isValid;
 		}

@@ -196,14 +196,14 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		public static uint ID_MaxParameterSize
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		/// <summary>
@@ -213,7 +213,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(5480);
+				return 5480;
 			}
 		}
 		
@@ -221,21 +221,21 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		public static uint RmrLabel_MaxParameterSize
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		public static uint RmrLabel_PropertyID
 		{
 			get
 			{
-				return (uint)(65538);
+				return 65538;
 			}
 		}		
 		
@@ -243,21 +243,21 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		public static uint RmrType_MaxParameterSize
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 		public static uint RmrType_PropertyID
 		{
 			get
 			{
-				return (uint)(65539);
+				return 65539;
 			}
 		}
 		#endregion

@@ -786,7 +786,7 @@ namespace EPATimpProtocol_V8
 			{
 				isValid = false;
 			}	
-			else if (id % 1 != 0 && id != (uint)4294967040)
+			else if (id % 1 != 0 && id != 4294967040)
 			{
 				isValid = false;
 			}

@@ -688,7 +688,7 @@ namespace EPATimpProtocol_V8
 			{
 				result = false;
 			}
-			else if (((Convert.ToInt64((hud001plink_inlevel_level_max_gain) * 1000)) % (Convert.ToInt64((Decimal)(0.5) * 1000)) != 0) && hud001plink_inlevel_level_max_gain != (Decimal)20)
+			else if (((Convert.ToInt64((hud001plink_inlevel_level_max_gain) * 1000)) % (Convert.ToInt64((Decimal)(0.5) * 1000)) != 0) && hud001plink_inlevel_level_max_gain != 20)
 			{
 				result = false;
 			}
@@ -706,7 +706,7 @@ namespace EPATimpProtocol_V8
 			{
 				result = false;
 			}
-			else if (((Convert.ToInt64((hud001plink_inlevel_level_min_gain) * 1000)) % (Convert.ToInt64((Decimal)(0.5) * 1000)) != 0) && hud001plink_inlevel_level_min_gain != (Decimal)20)
+			else if (((Convert.ToInt64((hud001plink_inlevel_level_min_gain) * 1000)) % (Convert.ToInt64((Decimal)(0.5) * 1000)) != 0) && hud001plink_inlevel_level_min_gain != 20)
 			{
 				result = false;
 			}

@@ -253,7 +253,7 @@ namespace EPATimpProtocol_V8
             {
                 #region Show ClassAttributes
 
-                case (uint)19:  //block
+                case 19:  //block
                     {
                         // This block has no attributes of its own, so its macro string stays
                         // empty.

@@ -264,7 +264,7 @@ namespace EPATimpProtocol_V8
             {
                 #region Show ClassAttributes
 
-                case (uint)1:  //block
+                case 1:  //block
                     {
                         switch (parameterNumber) 
                         {

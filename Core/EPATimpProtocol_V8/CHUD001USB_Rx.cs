@@ -237,7 +237,7 @@ namespace EPATimpProtocol_V8
             {
                 #region Show ClassAttributes
 
-                case (uint)14:  //block
+                case 14:  //block
                     {
                         // This block has no attributes of its own, so its macro string stays
                         // empty.
@@ -248,7 +248,7 @@ namespace EPATimpProtocol_V8
                         break;
                     }
 
-                case (uint)1:  //block
+                case 1:  //block
                     {
                         _HUD001USB_RxLEVEL.GetEPAMacroString(splitter, subBlockNumber, parameterNumber, ref macrostring);
                         break;

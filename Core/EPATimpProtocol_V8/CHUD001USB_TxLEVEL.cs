@@ -494,11 +494,11 @@ namespace EPATimpProtocol_V8
 			 // The defaults are applied through the setters, so each one raises PropertyChanged
 			 // unless notification is turned off.
 			 HUD001USB_TxLEVEL_LEVEL_GAIN = 0.0m;
-			 HUD001USB_TxLEVEL_LEVEL_MUTE = (byte)0;
+			 HUD001USB_TxLEVEL_LEVEL_MUTE = 0;
 			 HUD001USB_TxLEVEL_LEVEL_MAX_GAIN = 20.0m;
 			 HUD001USB_TxLEVEL_LEVEL_MIN_GAIN = -65.0m;
 			HUD001USB_TxLEVEL_LEVEL_LABEL = "";
-			 ID = (UInt32)0;
+			 ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		 }
@@ -679,11 +679,11 @@ namespace EPATimpProtocol_V8
 			 
 			 // Scaling by 1000 makes the range and step checks work in whole units. For example,
 			 // -6.5 becomes -6500, which is inside -65000..20000.
-			 if (Convert.ToInt64(hud001usb_txlevel_level_gain * (decimal)1000) < Convert.ToInt64((decimal)-65) * 1000 || Convert.ToInt64(hud001usb_txlevel_level_gain * (decimal)1000) > Convert.ToInt64((decimal)20) * 1000)
+			 if (Convert.ToInt64(hud001usb_txlevel_level_gain * 1000) < Convert.ToInt64((decimal)-65) * 1000 || Convert.ToInt64(hud001usb_txlevel_level_gain * 1000) > Convert.ToInt64((decimal)20) * 1000)
 			 {
 			 valid = false;
 			}
-			else if ((Convert.ToInt64(hud001usb_txlevel_level_gain * (decimal)1000) % ((decimal)0.500 * 1000) != 0) && (hud001usb_txlevel_level_gain != (decimal)20))
+			else if ((Convert.ToInt64(hud001usb_txlevel_level_gain * 1000) % ((decimal)0.500 * 1000) != 0) && (hud001usb_txlevel_level_gain != 20))
 			{
 			valid = false;
 			}
@@ -696,11 +696,11 @@ namespace EPATimpProtocol_V8
 		 {
 			 Boolean valid = true;
 			 
-			 if (hud001usb_txlevel_level_mute < (byte)0 || hud001usb_txlevel_level_mute > (byte)2)
+			 if (hud001usb_txlevel_level_mute < 0 || hud001usb_txlevel_level_mute > 2)
 			 {
 			 valid = false;
 			}
-			else if ((hud001usb_txlevel_level_mute % (byte)1 != (byte)0) && (hud001usb_txlevel_level_mute != (byte)2))
+			else if ((hud001usb_txlevel_level_mute % 1 != 0) && (hud001usb_txlevel_level_mute != 2))
 			{
 			valid = false;
 			}
@@ -713,11 +713,11 @@ namespace EPATimpProtocol_V8
 		 {
 			 Boolean valid = true;
 			 
-			 if (Convert.ToInt64(hud001usb_txlevel_level_max_gain * (decimal)1000) < Convert.ToInt64((decimal)-65) * 1000 || Convert.ToInt64(hud001usb_txlevel_level_max_gain * (decimal)1000) > Convert.ToInt64((decimal)20) * 1000)
+			 if (Convert.ToInt64(hud001usb_txlevel_level_max_gain * 1000) < Convert.ToInt64((decimal)-65) * 1000 || Convert.ToInt64(hud001usb_txlevel_level_max_gain * 1000) > Convert.ToInt64((decimal)20) * 1000)
 			 {
 			 valid = false;
 			}
-			else if ((Convert.ToInt64(hud001usb_txlevel_level_max_gain * (decimal)1000) % ((decimal)0.500 * 1000) != 0) && (hud001usb_txlevel_level_max_gain != (decimal)20))
+			else if ((Convert.ToInt64(hud001usb_txlevel_level_max_gain * 1000) % ((decimal)0.500 * 1000) != 0) && (hud001usb_txlevel_level_max_gain != 20))
 			{
 			valid = false;
 			}
@@ -730,11 +730,11 @@ namespace EPATimpProtocol_V8
 		 {
 			 Boolean valid = true;
 			 
-			 if (Convert.ToInt64(hud001usb_txlevel_level_min_gain * (decimal)1000) < Convert.ToInt64((decimal)-65) * 1000 || Convert.ToInt64(hud001usb_txlevel_level_min_gain * (decimal)1000) > Convert.ToInt64((decimal)20) * 1000)
+			 if (Convert.ToInt64(hud001usb_txlevel_level_min_gain * 1000) < Convert.ToInt64((decimal)-65) * 1000 || Convert.ToInt64(hud001usb_txlevel_level_min_gain * 1000) > Convert.ToInt64((decimal)20) * 1000)
 			 {
 			 valid = false;
 			}
-			else if ((Convert.ToInt64(hud001usb_txlevel_level_min_gain * (decimal)1000) % ((decimal)0.500 * 1000) != 0) && (hud001usb_txlevel_level_min_gain != (decimal)20))
+			else if ((Convert.ToInt64(hud001usb_txlevel_level_min_gain * 1000) % ((decimal)0.500 * 1000) != 0) && (hud001usb_txlevel_level_min_gain != 20))
 			{
 			valid = false;
 			}
@@ -759,11 +759,11 @@ namespace EPATimpProtocol_V8
 		 {
 			 Boolean valid = true;
 			 
-			 if (id < (UInt32)0 || id > (UInt32)4294967040)
+			 if (id < 0 || id > 4294967040)
 			 {
 			 valid = false;
 			}
-			else if ((id % (UInt32)1 != (UInt32)0) && (id != (UInt32)4294967040))
+			else if ((id % 1 != 0) && (id != 4294967040))
 			{
 			valid = false;
 			}

@@ -57,7 +57,7 @@ namespace EPATimpProtocol_V8
         {
             HUD002Dialog360_BmaBEAMS_BEAMS_PATTERN = 101; 
             HUD002Dialog360_BmaBEAMS_BEAMS_SIZE = 6; 
-            HUD002Dialog360_BmaBEAMS_BEAMS_HEIGHT = (decimal)10;
+            HUD002Dialog360_BmaBEAMS_BEAMS_HEIGHT = 10;
             HUD002Dialog360_BmaBEAMS_BEAMS_ROTATION = 0; 
             HUD002Dialog360_BmaBEAMS_BEAMS_HIGH_PASS = 0; 
             HUD002Dialog360_BmaBEAMS_BEAMS_LOW_PASS = 0; 
@@ -244,16 +244,16 @@ namespace EPATimpProtocol_V8
             // The last argument is the length of the value's default text. For the decimal fields
             // this depends on the scale as stored: a height of 10m gives 2, while 10.00m gives 5,
             // even though the two compare equal.
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaBEAMS_BEAMS_PATTERN, HUD002Dialog360_BmaBEAMS_BEAMS_PATTERN_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_PATTERN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaBEAMS_BEAMS_SIZE, HUD002Dialog360_BmaBEAMS_BEAMS_SIZE_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_SIZE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_PATTERN, HUD002Dialog360_BmaBEAMS_BEAMS_PATTERN_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_PATTERN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_SIZE, HUD002Dialog360_BmaBEAMS_BEAMS_SIZE_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_SIZE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_HEIGHT, HUD002Dialog360_BmaBEAMS_BEAMS_HEIGHT_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_HEIGHT.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaBEAMS_BEAMS_ROTATION, HUD002Dialog360_BmaBEAMS_BEAMS_ROTATION_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_ROTATION.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaBEAMS_BEAMS_HIGH_PASS, HUD002Dialog360_BmaBEAMS_BEAMS_HIGH_PASS_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_HIGH_PASS.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaBEAMS_BEAMS_LOW_PASS, HUD002Dialog360_BmaBEAMS_BEAMS_LOW_PASS_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_LOW_PASS.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaBEAMS_BEAMS_HUM_FILTER, HUD002Dialog360_BmaBEAMS_BEAMS_HUM_FILTER_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_HUM_FILTER.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_ROTATION, HUD002Dialog360_BmaBEAMS_BEAMS_ROTATION_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_ROTATION.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_HIGH_PASS, HUD002Dialog360_BmaBEAMS_BEAMS_HIGH_PASS_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_HIGH_PASS.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_LOW_PASS, HUD002Dialog360_BmaBEAMS_BEAMS_LOW_PASS_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_LOW_PASS.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_HUM_FILTER, HUD002Dialog360_BmaBEAMS_BEAMS_HUM_FILTER_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_HUM_FILTER.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_OFF_ATTEN, HUD002Dialog360_BmaBEAMS_BEAMS_OFF_ATTEN_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_OFF_ATTEN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaBEAMS_BEAMS_SENSITIVITY, HUD002Dialog360_BmaBEAMS_BEAMS_SENSITIVITY_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_SENSITIVITY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaBEAMS_BEAMS_HOLD_TIME, HUD002Dialog360_BmaBEAMS_BEAMS_HOLD_TIME_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_HOLD_TIME.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_SENSITIVITY, HUD002Dialog360_BmaBEAMS_BEAMS_SENSITIVITY_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_SENSITIVITY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBEAMS_BEAMS_HOLD_TIME, HUD002Dialog360_BmaBEAMS_BEAMS_HOLD_TIME_MaxParameterSize, HUD002Dialog360_BmaBEAMS_BEAMS_HOLD_TIME.ToString().Length);
 
 
         }

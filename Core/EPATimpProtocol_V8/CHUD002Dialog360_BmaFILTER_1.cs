@@ -53,9 +53,9 @@ namespace EPATimpProtocol_V8 {
         if(value != _HUD002Dialog360_BmaFILTER_1.HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE) {
           byte tmp = value;
           if(tmp > 11)
-            tmp = (byte)11;
+            tmp = 11;
           if(tmp < 0)
-            tmp = (byte)0;
+            tmp = 0;
 
           if(IsValidHUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE(tmp)) {
             _HUD002Dialog360_BmaFILTER_1.HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE = tmp;
@@ -165,9 +165,9 @@ namespace EPATimpProtocol_V8 {
         if(value != _HUD002Dialog360_BmaFILTER_1.HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE) {
           byte tmp = value;
           if(tmp > 2)
-            tmp = (byte)2;
+            tmp = 2;
           if(tmp < 0)
-            tmp = (byte)0;
+            tmp = 0;
 
           if(IsValidHUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE(tmp)) {
             _HUD002Dialog360_BmaFILTER_1.HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE = tmp;
@@ -187,9 +187,9 @@ namespace EPATimpProtocol_V8 {
         if(value != _HUD002Dialog360_BmaFILTER_1.ID) {
           uint tmp = value;
           if(tmp > 4294967040)
-            tmp = (uint)4294967040;
+            tmp = 4294967040;
           if(tmp < 0)
-            tmp = (uint)0;
+            tmp = 0;
 
           if(IsValidID(tmp)) {
             _HUD002Dialog360_BmaFILTER_1.ID = tmp;
@@ -241,7 +241,7 @@ namespace EPATimpProtocol_V8 {
     /// </summary>
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE_ParameterNumber {
       get {
-        return (UInt32)1;
+        return 1;
       }
     }
     /// <summary>
@@ -250,102 +250,102 @@ namespace EPATimpProtocol_V8 {
     /// </summary>
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE_MaxParameterSize {
       get {
-        return (UInt32)3;
+        return 3;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE_PropertyID {
       get {
-        return (UInt32)4368;
+        return 4368;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_FCY_ParameterNumber {
       get {
-        return (UInt32)2;
+        return 2;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_FCY_MaxParameterSize {
       get {
-        return (UInt32)10;
+        return 10;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_FCY_PropertyID {
       get {
-        return (UInt32)4369;
+        return 4369;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_GAIN_ParameterNumber {
       get {
-        return (UInt32)3;
+        return 3;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_GAIN_MaxParameterSize {
       get {
-        return (UInt32)7;
+        return 7;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_GAIN_PropertyID {
       get {
-        return (UInt32)4370;
+        return 4370;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_SLOPE_ParameterNumber {
       get {
-        return (UInt32)4;
+        return 4;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_SLOPE_MaxParameterSize {
       get {
-        return (UInt32)7;
+        return 7;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_SLOPE_PropertyID {
       get {
-        return (UInt32)4371;
+        return 4371;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_SFT_ParameterNumber {
       get {
-        return (UInt32)5;
+        return 5;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_SFT_MaxParameterSize {
       get {
-        return (UInt32)3;
+        return 3;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_SFT_PropertyID {
       get {
-        return (UInt32)4372;
+        return 4372;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_BW_ParameterNumber {
       get {
-        return (UInt32)6;
+        return 6;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_BW_MaxParameterSize {
       get {
-        return (UInt32)7;
+        return 7;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_BW_PropertyID {
       get {
-        return (UInt32)4373;
+        return 4373;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE_ParameterNumber {
       get {
-        return (UInt32)7;
+        return 7;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE_MaxParameterSize {
       get {
-        return (UInt32)6;
+        return 6;
       }
     }
     public static UInt32 HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE_PropertyID {
       get {
-        return (UInt32)4374;
+        return 4374;
       }
     }
     /// <summary>
@@ -354,47 +354,47 @@ namespace EPATimpProtocol_V8 {
     /// </summary>
     public static UInt32 ID_ParameterNumber {
       get {
-        return (UInt32)0;
+        return 0;
       }
     }
     public static UInt32 ID_MaxParameterSize {
       get {
-        return (UInt32)0;
+        return 0;
       }
     }
     public static UInt32 ID_PropertyID {
       get {
-        return (UInt32)5480;
+        return 5480;
       }
     }
     public static UInt32 RmrLabel_ParameterNumber {
       get {
-        return (UInt32)0;
+        return 0;
       }
     }
     public static UInt32 RmrLabel_MaxParameterSize {
       get {
-        return (UInt32)0;
+        return 0;
       }
     }
     public static UInt32 RmrLabel_PropertyID {
       get {
-        return (UInt32)65538;
+        return 65538;
       }
     }
     public static UInt32 RmrType_ParameterNumber {
       get {
-        return (UInt32)0;
+        return 0;
       }
     }
     public static UInt32 RmrType_MaxParameterSize {
       get {
-        return (UInt32)0;
+        return 0;
       }
     }
     public static UInt32 RmrType_PropertyID {
       get {
-        return (UInt32)65539;
+        return 65539;
       }
     }
     public virtual void SetDefaultValues() {
@@ -558,13 +558,13 @@ namespace EPATimpProtocol_V8 {
     public virtual void GetEPACommandPayload(ref string payload) {
       // TYPE and ENABLE are written as numbers in fields of MaxParameterSize characters, 3 and 6.
       // The digit count of the value is passed alongside.
-      payload = payload + C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE, HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE_MaxParameterSize, HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE.ToString().Length);
+      payload = payload + C1Packet.ConvertNumberToString(HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE, HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE_MaxParameterSize, HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE.ToString().Length);
       payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_FCY.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
       payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_GAIN.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
       payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_SLOPE.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
       payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_SFT.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
       payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_BW.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
-      payload = payload + C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE, HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE_MaxParameterSize, HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE.ToString().Length);
+      payload = payload + C1Packet.ConvertNumberToString(HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE, HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE_MaxParameterSize, HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE.ToString().Length);
     }
 
     /// <summary>
@@ -669,7 +669,7 @@ namespace EPATimpProtocol_V8 {
       bool rtn = true;
       if(id < 0 || id > 4294967040) {
         rtn = false;
-      } else if(id % 1 != 0 && (UInt32)id != 4294967040) {
+      } else if(id % 1 != 0 && id != 4294967040) {
         rtn = false;
       }
       return rtn;

@@ -96,14 +96,14 @@ namespace EPATimpProtocol_V8
                 if ( value != this._HUD002Dialog360_BmaLED_CONTROL.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_COLOR )
                 {
                     byte temp = value;
-                    if (temp > (byte)8)
+                    if (temp > 8)
                     {
-                        temp = (byte)8;
+                        temp = 8;
                     }
 					
-                    if (temp < (byte)1)
+                    if (temp < 1)
                     {
-                        temp = (byte)1;
+                        temp = 1;
                     }
 					
                     if ( IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_COLOR(temp) )
@@ -133,14 +133,14 @@ namespace EPATimpProtocol_V8
                 if ( value != this._HUD002Dialog360_BmaLED_CONTROL.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR )
                 {
                     byte temp = value;
-                    if (temp > (byte)8)
+                    if (temp > 8)
                     {
-                        temp = (byte)8;
+                        temp = 8;
                     }
 					
-                    if (temp < (byte)1)
+                    if (temp < 1)
                     {
-                        temp = (byte)1;
+                        temp = 1;
                     }
 					
                     if ( IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR(temp) )
@@ -170,14 +170,14 @@ namespace EPATimpProtocol_V8
                 if ( value != this._HUD002Dialog360_BmaLED_CONTROL.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS )
                 {
                     byte temp = value;
-                    if (temp > (byte)3)
+                    if (temp > 3)
                     {
-                        temp = (byte)3;
+                        temp = 3;
                     }
 					
-                    if (temp < (byte)0)
+                    if (temp < 0)
                     {
-                        temp = (byte)0;
+                        temp = 0;
                     }
 					
                     if ( IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS(temp) )
@@ -207,14 +207,14 @@ namespace EPATimpProtocol_V8
                 if ( value != this._HUD002Dialog360_BmaLED_CONTROL.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS )
                 {
                     byte temp = value;
-                    if (temp > (byte)3)
+                    if (temp > 3)
                     {
-                        temp = (byte)3;
+                        temp = 3;
                     }
 					
-                    if (temp < (byte)0)
+                    if (temp < 0)
                     {
-                        temp = (byte)0;
+                        temp = 0;
                     }
 					
                     if ( IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS(temp) )
@@ -244,14 +244,14 @@ namespace EPATimpProtocol_V8
                 if ( value != this._HUD002Dialog360_BmaLED_CONTROL.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK )
                 {
                     byte temp = value;
-                    if (temp > (byte)1)
+                    if (temp > 1)
                     {
-                        temp = (byte)1;
+                        temp = 1;
                     }
 					
-                    if (temp < (byte)0)
+                    if (temp < 0)
                     {
-                        temp = (byte)0;
+                        temp = 0;
                     }
 					
                     if ( IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK(temp) )
@@ -281,14 +281,14 @@ namespace EPATimpProtocol_V8
                 if ( value != this._HUD002Dialog360_BmaLED_CONTROL.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK )
                 {
                     byte temp = value;
-                    if (temp > (byte)1)
+                    if (temp > 1)
                     {
-                        temp = (byte)1;
+                        temp = 1;
                     }
 					
-                    if (temp < (byte)0)
+                    if (temp < 0)
                     {
-                        temp = (byte)0;
+                        temp = 0;
                     }
 					
                     if ( IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK(temp) )
@@ -318,14 +318,14 @@ namespace EPATimpProtocol_V8
                 if ( value != this._HUD002Dialog360_BmaLED_CONTROL.ID )
                 {
                     uint temp = value;
-                    if (temp > (UInt32)4294967040)
+                    if (temp > 4294967040)
                     {
-                        temp = (UInt32)4294967040;
+                        temp = 4294967040;
                     }
 					
-                    if (temp < (UInt32)0)
+                    if (temp < 0)
                     {
-                        temp = (UInt32)0;
+                        temp = 0;
                     }
 					
                     if ( IsValidID(temp) )
@@ -403,7 +403,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)1;
+                return 1;
             }
         }
         /// <summary>
@@ -414,7 +414,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)3;
+                return 3;
             }
         }
         /// <summary>
@@ -424,7 +424,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)4360;
+                return 4360;
             }
         }
 
@@ -432,21 +432,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)2;
+                return 2;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_MaxParameterSize
         {
             get
             {
-                return (UInt32)3;
+                return 3;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_PropertyID
         {
             get
             {
-                return (UInt32)4361;
+                return 4361;
             }
         }
 
@@ -454,21 +454,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)3;
+                return 3;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_MaxParameterSize
         {
             get
             {
-                return (UInt32)3;
+                return 3;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_PropertyID
         {
             get
             {
-                return (UInt32)4362;
+                return 4362;
             }
         }
 
@@ -476,21 +476,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)4;
+                return 4;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_MaxParameterSize
         {
             get
             {
-                return (UInt32)3;
+                return 3;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_PropertyID
         {
             get
             {
-                return (UInt32)4363;
+                return 4363;
             }
         }
 
@@ -498,21 +498,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)5;
+                return 5;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK_MaxParameterSize
         {
             get
             {
-                return (UInt32)3;
+                return 3;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK_PropertyID
         {
             get
             {
-                return (UInt32)4364;
+                return 4364;
             }
         }
 
@@ -520,21 +520,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)6;
+                return 6;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_MaxParameterSize
         {
             get
             {
-                return (UInt32)3;
+                return 3;
             }
         }
         public static UInt32 HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_PropertyID
         {
             get
             {
-                return (UInt32)4365;
+                return 4365;
             }
         }
 
@@ -546,21 +546,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)0;
+                return 0;
             }
         }
         public static UInt32 ID_MaxParameterSize
         {
             get
             {
-                return (UInt32)0;
+                return 0;
             }
         }
         public static UInt32 ID_PropertyID
         {
             get
             {
-                return (UInt32)5480;
+                return 5480;
             }
         }
 
@@ -572,21 +572,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)0;
+                return 0;
             }
         }
         public static UInt32 RmrLabel_MaxParameterSize
         {
             get
             {
-                return (UInt32)0;
+                return 0;
             }
         }
         public static UInt32 RmrLabel_PropertyID
         {
             get
             {
-                return (UInt32)65538;
+                return 65538;
             }
         }
 
@@ -594,21 +594,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (UInt32)0;
+                return 0;
             }
         }
         public static UInt32 RmrType_MaxParameterSize
         {
             get
             {
-                return (UInt32)0;
+                return 0;
             }
         }
         public static UInt32 RmrType_PropertyID
         {
             get
             {
-                return (UInt32)65539;
+                return 65539;
             }
         }
 
@@ -619,12 +619,12 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_COLOR = (byte)1;
-            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = (byte)5;
-            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = (byte)1;
-            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = (byte)1;
-            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK = (byte)0;
-            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = (byte)0;
+            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_COLOR = 1;
+            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = 5;
+            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = 1;
+            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = 1;
+            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK = 0;
+            this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = 0;
             this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
@@ -734,26 +734,26 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string buildString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if(subBlockNumber == (UInt16)4)
+            if(subBlockNumber == 4)
             {
                 switch(parameterNumber)
                 {               
-                    case (UInt16)1:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_COLOR);
                         break;
-                    case (UInt16)2:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR);
                         break;
-                    case (UInt16)3:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS);
                         break;
-                    case (UInt16)4:
+                    case 4:
                         macrostring = string.Format("{0},{1}", prefix, this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS);
                         break;
-                    case (UInt16)5:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK);
                         break;
-                    case (UInt16)6:
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK);
                         break;
                     default: 
@@ -831,11 +831,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_COLOR( byte hud002dialog360_bmaled_control_led_control_mute_color)
         {
             bool rc = true;
-            if((hud002dialog360_bmaled_control_led_control_mute_color < (byte)1) || (hud002dialog360_bmaled_control_led_control_mute_color > (byte)8))
+            if((hud002dialog360_bmaled_control_led_control_mute_color < 1) || (hud002dialog360_bmaled_control_led_control_mute_color > 8))
             {
                 rc = false;
             }
-            else if(((hud002dialog360_bmaled_control_led_control_mute_color - (byte)1)% (byte)1 != (byte)0) && (hud002dialog360_bmaled_control_led_control_mute_color != (byte)8) )
+            else if(((hud002dialog360_bmaled_control_led_control_mute_color - 1)% 1 != 0) && (hud002dialog360_bmaled_control_led_control_mute_color != 8) )
             {
                rc = false;
             }
@@ -849,11 +849,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR( byte hud002dialog360_bmaled_control_led_control_unmute_color)
         {
             bool rc = true;
-            if((hud002dialog360_bmaled_control_led_control_unmute_color < (byte)1) || (hud002dialog360_bmaled_control_led_control_unmute_color > (byte)8))
+            if((hud002dialog360_bmaled_control_led_control_unmute_color < 1) || (hud002dialog360_bmaled_control_led_control_unmute_color > 8))
             {
                 rc = false;
             }
-            else if(((hud002dialog360_bmaled_control_led_control_unmute_color - (byte)1)% (byte)1 != (byte)0) && (hud002dialog360_bmaled_control_led_control_unmute_color != (byte)8) )
+            else if(((hud002dialog360_bmaled_control_led_control_unmute_color - 1)% 1 != 0) && (hud002dialog360_bmaled_control_led_control_unmute_color != 8) )
             {
                rc = false;
             }
@@ -867,11 +867,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS( byte hud002dialog360_bmaled_control_led_control_mute_brightness)
         {
             bool rc = true;
-            if((hud002dialog360_bmaled_control_led_control_mute_brightness < (byte)0) || (hud002dialog360_bmaled_control_led_control_mute_brightness > (byte)3))
+            if((hud002dialog360_bmaled_control_led_control_mute_brightness < 0) || (hud002dialog360_bmaled_control_led_control_mute_brightness > 3))
             {
                 rc = false;
             }
-            else if(((hud002dialog360_bmaled_control_led_control_mute_brightness - (byte)0)% (byte)1 != (byte)0) && (hud002dialog360_bmaled_control_led_control_mute_brightness !=  (byte)3) )
+            else if(((hud002dialog360_bmaled_control_led_control_mute_brightness - 0)% 1 != 0) && (hud002dialog360_bmaled_control_led_control_mute_brightness !=  3) )
             {
                rc = false;
             }
@@ -885,11 +885,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS( byte hud002dialog360_bmaled_control_led_control_unmute_brightness)
         {
             bool rc = true;
-            if((hud002dialog360_bmaled_control_led_control_unmute_brightness < (byte)0) || (hud002dialog360_bmaled_control_led_control_unmute_brightness > (byte)3))
+            if((hud002dialog360_bmaled_control_led_control_unmute_brightness < 0) || (hud002dialog360_bmaled_control_led_control_unmute_brightness > 3))
             {
                 rc = false;
             }
-            else if(((hud002dialog360_bmaled_control_led_control_unmute_brightness - (byte)0)% (byte)1 != (byte)0) && (hud002dialog360_bmaled_control_led_control_unmute_brightness !=  (byte)3) )
+            else if(((hud002dialog360_bmaled_control_led_control_unmute_brightness - 0)% 1 != 0) && (hud002dialog360_bmaled_control_led_control_unmute_brightness !=  3) )
             {
                rc = false;
             }
@@ -903,11 +903,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK( byte hud002dialog360_bmaled_control_led_control_mute_blink)
         {
             bool rc = true;
-            if((hud002dialog360_bmaled_control_led_control_mute_blink < (byte)0) || (hud002dialog360_bmaled_control_led_control_mute_blink > (byte)1))
+            if((hud002dialog360_bmaled_control_led_control_mute_blink < 0) || (hud002dialog360_bmaled_control_led_control_mute_blink > 1))
             {
                 rc = false;
             }
-            else if(((hud002dialog360_bmaled_control_led_control_mute_blink - (byte)0)% (byte)1 != (byte)0) && (hud002dialog360_bmaled_control_led_control_mute_blink !=  (byte)1) )
+            else if(((hud002dialog360_bmaled_control_led_control_mute_blink - 0)% 1 != 0) && (hud002dialog360_bmaled_control_led_control_mute_blink !=  1) )
             {
                rc = false;
             }
@@ -921,11 +921,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidHUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK( byte hud002dialog360_bmaled_control_led_control_unmute_blink)
         {
             bool rc = true;
-            if((hud002dialog360_bmaled_control_led_control_unmute_blink < (byte)0) || (hud002dialog360_bmaled_control_led_control_unmute_blink > (byte)1))
+            if((hud002dialog360_bmaled_control_led_control_unmute_blink < 0) || (hud002dialog360_bmaled_control_led_control_unmute_blink > 1))
             {
                 rc = false;
             }
-            else if(((hud002dialog360_bmaled_control_led_control_unmute_blink - (byte)0)% (byte)1 != (byte)0) && (hud002dialog360_bmaled_control_led_control_unmute_blink !=  (byte)1) )
+            else if(((hud002dialog360_bmaled_control_led_control_unmute_blink - 0)% 1 != 0) && (hud002dialog360_bmaled_control_led_control_unmute_blink !=  1) )
             {
                rc = false;
             }
@@ -939,11 +939,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID( UInt32 id)
         {
             bool rc = true;
-            if((id < (UInt32)0) || (id > (UInt32)4294967040))
+            if((id < 0) || (id > 4294967040))
             {
                 rc = false;
             }
-            else if(((id - (UInt32)0)% (UInt32)1 != (UInt32)0) && (id !=  (UInt32)4294967040) )
+            else if(((id - 0)% 1 != 0) && (id !=  4294967040) )
             {
                rc = false;
             }

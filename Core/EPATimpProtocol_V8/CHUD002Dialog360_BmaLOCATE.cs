@@ -520,11 +520,11 @@ namespace EPATimpProtocol_V8
 		{
 			// The sum must equal the widths written by GetEPACommandPayload. Here 3 + 5 + 3 + 0 =
 			// 11, reported as the string "11". ID adds nothing because its size is 0.
-			uint iLength = (uint)(
+			uint iLength = 
 				HUD002Dialog360_BmaLOCATE_LOCATE_MODE_MaxParameterSize +
 				HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT_MaxParameterSize +
 				HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE_MaxParameterSize +
-				ID_MaxParameterSize);
+				ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", iLength);
 		}
 		
@@ -536,9 +536,9 @@ namespace EPATimpProtocol_V8
 			// Fields are appended in the order mode, timeout, enable, each at its MaxParameterSize
 			// width. SetEPACommandPayload reads them back in this same order, so both must change
 			// together. The payload is added to, not replaced.
-			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaLOCATE_LOCATE_MODE, HUD002Dialog360_BmaLOCATE_LOCATE_MODE_MaxParameterSize, (int)(HUD002Dialog360_BmaLOCATE_LOCATE_MODE.ToString().Length));
-			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT, HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT_MaxParameterSize, (int)(HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT.ToString().Length));
-			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE, HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE_MaxParameterSize, (int)(HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE.ToString().Length));
+			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaLOCATE_LOCATE_MODE, HUD002Dialog360_BmaLOCATE_LOCATE_MODE_MaxParameterSize, HUD002Dialog360_BmaLOCATE_LOCATE_MODE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT, HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT_MaxParameterSize, HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE, HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE_MaxParameterSize, HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE.ToString().Length);
 		}
 		
 		/// <summary>
@@ -1112,9 +1112,9 @@ namespace EPATimpProtocol_V8
 		{
 			// 6 + 0 = 6, reported as "6". This must match the width written by
 			// GetEPACommandPayload.
-			uint iLength = (uint)(
+			uint iLength = 
 				HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize +
-				ID_MaxParameterSize);
+				ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", iLength);
 		}
 		
@@ -1125,7 +1125,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Written at a width of 6 and read back from the start of the payload by
 			// SetEPACommandPayload.
-			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, (int)(HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length));
+			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
 		}
 		
 		/// <summary>

@@ -878,14 +878,14 @@ namespace EPATimpProtocol_V8 {
     public virtual void GetEPAPayloadLength(ref string payloadLength) {
       // 32 + 32 + 32 + 6 + 6 + 6 + 6 + 0 = 120, returned as the decimal string "120". RmrLabel and
       // RmrType are not counted.
-      uint epaPayloadLength = (UInt32)(HUD002Dialog360_BmaUNIT_UNIT_MODEL_MaxParameterSize +
+      uint epaPayloadLength = HUD002Dialog360_BmaUNIT_UNIT_MODEL_MaxParameterSize +
                                        HUD002Dialog360_BmaUNIT_UNIT_SN_MaxParameterSize +
                                        HUD002Dialog360_BmaUNIT_UNIT_PCB_NUMBER_MaxParameterSize +
                                        HUD002Dialog360_BmaUNIT_UNIT_SWITCH_MaxParameterSize +
                                        HUD002Dialog360_BmaUNIT_UNIT_POE_SWITCH_ERROR_MaxParameterSize +
                                        HUD002Dialog360_BmaUNIT_UNIT_POE_INJECTOR_ERROR_MaxParameterSize +
                                        HUD002Dialog360_BmaUNIT_UNIT_POE_INJECTOR_POWER_MaxParameterSize +
-                                       ID_MaxParameterSize);
+                                       ID_MaxParameterSize;
       payloadLength = string.Format("{0}", epaPayloadLength);
     }
 

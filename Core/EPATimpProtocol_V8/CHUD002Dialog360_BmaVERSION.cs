@@ -431,7 +431,7 @@ namespace EPATimpProtocol_V8
 		{
 			macrostring = string.Empty;
             string prefixNewVariable = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)13)
+            if (subBlockNumber == 13)
             {
                 switch (parameterNumber)
                 {
@@ -474,12 +474,12 @@ namespace EPATimpProtocol_V8
 			// The payload must hold at least 384 characters, or Substring throws
 			// ArgumentOutOfRangeException. Each text takes a fixed 128-character slot at offsets
 			// 0, 128 and 256, and NUL padding is trimmed from both ends of each slot.
-			this.HUD002Dialog360_BmaVERSION_VERSION_MDO = payload.Substring(idx , (int)128).Trim('\0');
-			idx += (int)128;
-			this.HUD002Dialog360_BmaVERSION_VERSION_APP = payload.Substring(idx , (int)128).Trim('\0');
-			idx += (int)128;
-			this.HUD002Dialog360_BmaVERSION_VERSION_FPGA = payload.Substring(idx , (int)128).Trim('\0');
-			idx += (int)128;
+			this.HUD002Dialog360_BmaVERSION_VERSION_MDO = payload.Substring(idx , 128).Trim('\0');
+			idx += 128;
+			this.HUD002Dialog360_BmaVERSION_VERSION_APP = payload.Substring(idx , 128).Trim('\0');
+			idx += 128;
+			this.HUD002Dialog360_BmaVERSION_VERSION_FPGA = payload.Substring(idx , 128).Trim('\0');
+			idx += 128;
 
 		}
 

@@ -77,11 +77,11 @@ namespace EPATimpProtocol_V8
                     // Values above the ceiling are clamped to it rather than refused.
                     if (id > 4294967040)
                     {
-                        id = (UInt32)4294967040;
+                        id = 4294967040;
                     }
                     if (id < 0)
                     {
-                        id = (UInt32)0;
+                        id = 0;
                     }
                     if (IsValidID(id))
                     {
@@ -258,12 +258,12 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 ID_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static UInt32 ID_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static UInt32 ID_PropertyID
@@ -273,12 +273,12 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RmrLabel_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_PropertyID
@@ -288,12 +288,12 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RmrType_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_PropertyID
@@ -305,29 +305,29 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             // These setters raise change events for any subscriber already attached.
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
             HUD002Dialog360_SpeakerLEVEL.SetDefaultValues();
             // Each section is reset before its ID is set to 1, so its own defaults cannot
             // overwrite that ID.
-            HUD002Dialog360_SpeakerLEVEL.ID = (UInt32)1;
+            HUD002Dialog360_SpeakerLEVEL.ID = 1;
             HUD002Dialog360_SpeakerFILTER_1.SetDefaultValues();
-            HUD002Dialog360_SpeakerFILTER_1.ID = (UInt32)1;
+            HUD002Dialog360_SpeakerFILTER_1.ID = 1;
             HUD002Dialog360_SpeakerFILTER_2.SetDefaultValues();
-            HUD002Dialog360_SpeakerFILTER_2.ID = (UInt32)1;
+            HUD002Dialog360_SpeakerFILTER_2.ID = 1;
             HUD002Dialog360_SpeakerFILTER_3.SetDefaultValues();
-            HUD002Dialog360_SpeakerFILTER_3.ID = (UInt32)1;
+            HUD002Dialog360_SpeakerFILTER_3.ID = 1;
             HUD002Dialog360_SpeakerFILTER_4.SetDefaultValues();
-            HUD002Dialog360_SpeakerFILTER_4.ID = (UInt32)1;
+            HUD002Dialog360_SpeakerFILTER_4.ID = 1;
             HUD002Dialog360_SpeakerINPUT_CHANNEL.SetDefaultValues();
-            HUD002Dialog360_SpeakerINPUT_CHANNEL.ID = (UInt32)1;
+            HUD002Dialog360_SpeakerINPUT_CHANNEL.ID = 1;
             HUD002Dialog360_SpeakerOUTPUT_CHANNEL.SetDefaultValues();
-            HUD002Dialog360_SpeakerOUTPUT_CHANNEL.ID = (UInt32)1;
+            HUD002Dialog360_SpeakerOUTPUT_CHANNEL.ID = 1;
             HUD002Dialog360_SpeakerEBUSS.SetDefaultValues();
-            HUD002Dialog360_SpeakerEBUSS.ID = (UInt32)1;
+            HUD002Dialog360_SpeakerEBUSS.ID = 1;
             HUD002Dialog360_SpeakerEXP.SetDefaultValues();
-            HUD002Dialog360_SpeakerEXP.ID = (UInt32)1;
+            HUD002Dialog360_SpeakerEXP.ID = 1;
         }
 
         public void SetValues(CHUD002Dialog360_Speaker hud002dialog360_speaker)

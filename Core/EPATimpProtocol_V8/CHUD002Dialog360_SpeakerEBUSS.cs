@@ -342,7 +342,7 @@ namespace EPATimpProtocol_V8
             
             string baseString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (ushort)8)
+            if (subBlockNumber == 8)
             {
                 if(parameterNumber == 1)
                 {
@@ -717,7 +717,7 @@ namespace EPATimpProtocol_V8
             
             string baseString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (ushort)9)
+            if (subBlockNumber == 9)
             {
             }
 

@@ -503,14 +503,14 @@ private struct SHUD002Dialog360_SpeakerFILTER_1
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_TYPE = (byte)(0);
+            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_TYPE = 0;
             HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY = "";
             HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN = "";
             HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE = "";
             HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT = "";
             HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW = "";
-            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_ENABLE = (byte)(0);
-            ID = (uint)(0);
+            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_ENABLE = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

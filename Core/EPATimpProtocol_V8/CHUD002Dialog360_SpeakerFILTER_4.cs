@@ -850,7 +850,7 @@ namespace EPATimpProtocol_V8
             // Sum of the maximum sizes: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43, so payloadLength
             // becomes "43". ID adds 0 and the RMR sizes are left out, which matches the fields
             // carried in the payload.
-            uint totalLength = (uint)((HUD002Dialog360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize + ID_MaxParameterSize))))))));
+            uint totalLength = (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize + (HUD002Dialog360_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize + ID_MaxParameterSize)))))));
             payloadLength = string.Format("{0}", totalLength);
         }
 

@@ -249,7 +249,7 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string tempstring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-			if ( subBlockNumber == (ushort)6 )
+			if ( subBlockNumber == 6 )
 			{
 				if ( parameterNumber == 1 )
 				{

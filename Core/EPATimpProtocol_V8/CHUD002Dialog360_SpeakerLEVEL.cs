@@ -125,10 +125,10 @@ namespace EPATimpProtocol_V8
                     byte temp = value;
                     // Values above 2 are stored as 2 rather than rejected.
                     if (temp > (uint)2)
-                        temp = (byte)2;
+                        temp = 2;
                     if (temp < (uint)0)
-                        temp = (byte)0;
-                    if (IsValidHUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE((byte)temp))
+                        temp = 0;
+                    if (IsValidHUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE(temp))
                     {
                         _HUD002Dialog360_SpeakerLEVEL.HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE = temp;
                     }
@@ -148,10 +148,10 @@ namespace EPATimpProtocol_V8
                     byte temp = value;
                     // Values above 2 are stored as 2 rather than rejected.
                     if (temp > (uint)2)
-                        temp = (byte)2;
+                        temp = 2;
                     if (temp < (uint)0)
-                        temp = (byte)0;
-                    if (IsValidHUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY((byte)temp))
+                        temp = 0;
+                    if (IsValidHUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY(temp))
                     {
                         _HUD002Dialog360_SpeakerLEVEL.HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY = temp;
                     }
@@ -344,14 +344,14 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN = (decimal)0/1000;
-            HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE = (byte)0;
-            HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY = (byte)0/1;
+            HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE = 0;
+            HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY = 0/1;
             // (decimal)200/10 = 20 and (decimal)-650/10 = -65, the same limits the gain setters
             // clamp to.
             HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN = (decimal)200/10;
             HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN = (decimal)-650/10;
             HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL = "";
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -525,8 +525,8 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN, HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE, HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY, HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE, HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY, HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN, HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN, HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += this.HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL.PadRight((int)HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');

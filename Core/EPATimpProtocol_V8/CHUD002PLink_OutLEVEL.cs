@@ -73,7 +73,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _HUD002PLink_OutLEVEL.ID)
 				{
-					UInt32 tempVal = (UInt32)value; 
+					UInt32 tempVal = value; 
 					// Values above 4294967040 are clamped rather than rejected, e.g. 4294967295 is
 					// stored as 4294967040.
 					if (tempVal > 4294967040)
@@ -124,51 +124,51 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 HUD002PLink_OutLEVEL_LEVEL_LABEL_ParameterNumber
 		{
-			get { return (UInt32)7; }
+			get { return 7; }
 		}
 		public static UInt32 HUD002PLink_OutLEVEL_LEVEL_LABEL_MaxParameterSize
 		{
-			get { return (UInt32)129; }
+			get { return 129; }
 		}
 		public static UInt32 HUD002PLink_OutLEVEL_LEVEL_LABEL_PropertyID
 		{
-			get { return (uint)0x6fb;}
+			get { return 0x6fb;}
 		}
 		public static UInt32 ID_ParameterNumber
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 ID_MaxParameterSize
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 ID_PropertyID
 		{
-			get { return (uint)0x1558;}
+			get { return 0x1558;}
 		}
 		public static UInt32 RmrLabel_ParameterNumber
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 RmrLabel_MaxParameterSize
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 RmrLabel_PropertyID
 		{
-			get { return (uint)0x10002;}
+			get { return 0x10002;}
 		}
 		public static UInt32 RmrType_ParameterNumber
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 RmrType_MaxParameterSize
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 RmrType_PropertyID
 		{
-			get { return (uint)0x10003;}
+			get { return 0x10003;}
 		}
 		#endregion // Properties
 		

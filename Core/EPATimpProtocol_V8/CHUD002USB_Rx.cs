@@ -55,7 +55,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _HUD002USB_Rx.ID)
 				{
-					UInt32 tempVal = (UInt32)value; 
+					UInt32 tempVal = value; 
 					if (tempVal > 4294967040)
 						tempVal = 4294967040;
 					if (tempVal < 0)
@@ -107,39 +107,39 @@ namespace EPATimpProtocol_V8
 		
 		public static UInt32 ID_ParameterNumber
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 ID_MaxParameterSize
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 ID_PropertyID
 		{
-			get { return (uint)0x1558;}
+			get { return 0x1558;}
 		}
 		public static UInt32 RmrLabel_ParameterNumber
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 RmrLabel_MaxParameterSize
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 RmrLabel_PropertyID
 		{
-			get { return (uint)0x10002;}
+			get { return 0x10002;}
 		}
 		public static UInt32 RmrType_ParameterNumber
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 RmrType_MaxParameterSize
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 		public static UInt32 RmrType_PropertyID
 		{
-			get { return (uint)0x10003;}
+			get { return 0x10003;}
 		}
 		#endregion // Properties
 		

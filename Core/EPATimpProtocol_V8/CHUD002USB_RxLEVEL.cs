@@ -73,7 +73,7 @@ namespace EPATimpProtocol_V8
                 // the same.
                 if (value != _HUD002USB_RxLEVEL.HUD002USB_RxLEVEL_LEVEL_GAIN)
                 {
-                    decimal hud002usb_rxlevel_level_gainValue = (decimal)value;
+                    decimal hud002usb_rxlevel_level_gainValue = value;
 
                     //clamp before check
                     if(hud002usb_rxlevel_level_gainValue > 20.000m)
@@ -111,7 +111,7 @@ namespace EPATimpProtocol_V8
             {   //changing
                 if (value != _HUD002USB_RxLEVEL.HUD002USB_RxLEVEL_LEVEL_MUTE)
                 {
-                    byte hud002usb_rxlevel_level_muteValue = (byte)value;
+                    byte hud002usb_rxlevel_level_muteValue = value;
 
                     //clamp before check
                     if(hud002usb_rxlevel_level_muteValue > 2)
@@ -144,7 +144,7 @@ namespace EPATimpProtocol_V8
             {   //changing
                 if (value != _HUD002USB_RxLEVEL.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN)
                 {
-                    decimal hud002usb_rxlevel_level_max_gainValue = (decimal)value;
+                    decimal hud002usb_rxlevel_level_max_gainValue = value;
 
                     //clamp before check
                     if(hud002usb_rxlevel_level_max_gainValue > 20.000m)
@@ -177,7 +177,7 @@ namespace EPATimpProtocol_V8
             {   //changing
                 if (value != _HUD002USB_RxLEVEL.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN)
                 {
-                    decimal hud002usb_rxlevel_level_min_gainValue = (decimal)value;
+                    decimal hud002usb_rxlevel_level_min_gainValue = value;
 
                     //clamp before check
                     if(hud002usb_rxlevel_level_min_gainValue > 20.000m)
@@ -236,7 +236,7 @@ namespace EPATimpProtocol_V8
             {   //changing
                 if (value != _HUD002USB_RxLEVEL.ID)
                 {
-                    uint iDValue = (uint)value;
+                    uint iDValue = value;
 
                     //clamp before check
                     if(iDValue > 4294967040)
@@ -517,12 +517,12 @@ namespace EPATimpProtocol_V8
         public void SetValues(CHUD002USB_RxLEVEL hud002usb_rxlevel)
         {
             //instance
-            this.HUD002USB_RxLEVEL_LEVEL_GAIN = (decimal)hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_GAIN;
-            this.HUD002USB_RxLEVEL_LEVEL_MUTE = (byte)hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_MUTE;
-            this.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN = (decimal)hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN;
-            this.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN = (decimal)hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN;
+            this.HUD002USB_RxLEVEL_LEVEL_GAIN = hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_GAIN;
+            this.HUD002USB_RxLEVEL_LEVEL_MUTE = hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_MUTE;
+            this.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN = hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN;
+            this.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN = hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN;
             this.HUD002USB_RxLEVEL_LEVEL_LABEL = hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_LABEL;
-            this.ID = (uint)hud002usb_rxlevel.ID;
+            this.ID = hud002usb_rxlevel.ID;
             this.RmrLabel = hud002usb_rxlevel.RmrLabel;
             this.RmrType = hud002usb_rxlevel.RmrType;
         }

@@ -78,13 +78,13 @@ namespace EPATimpProtocol_V8
                 {
                     byte newValue = value;
                     // Values above 2 are clamped to 2, so mute is always stored as 0, 1 or 2.
-                    if (newValue > (byte)2)
+                    if (newValue > 2)
                     {
-                        newValue = (byte)2;
+                        newValue = 2;
                     }
-                    if (newValue < (byte)0)
+                    if (newValue < 0)
                     {
-                        newValue = (byte)0;
+                        newValue = 0;
                     }
                     if (IsValidHUD002USB_TxLEVEL_LEVEL_MUTE(newValue) == true)
                     {
@@ -187,13 +187,13 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 newValue = value;
                     // IDs above 4294967040 are clamped to that bound instead of being rejected.
-                    if (newValue > (UInt32)4294967040)
+                    if (newValue > 4294967040)
                     {
-                        newValue = (UInt32)4294967040;
+                        newValue = 4294967040;
                     }
-                    if (newValue < (UInt32)0)
+                    if (newValue < 0)
                     {
-                        newValue = (UInt32)0;
+                        newValue = 0;
                     }
                     if (IsValidID(newValue) == true)
                     {
@@ -390,11 +390,11 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             HUD002USB_TxLEVEL_LEVEL_GAIN = (decimal)0.0;
-            HUD002USB_TxLEVEL_LEVEL_MUTE = (byte)0;
+            HUD002USB_TxLEVEL_LEVEL_MUTE = 0;
             HUD002USB_TxLEVEL_LEVEL_MAX_GAIN = (decimal)20.0;
             HUD002USB_TxLEVEL_LEVEL_MIN_GAIN = (decimal)-65.0;
             HUD002USB_TxLEVEL_LEVEL_LABEL = "";
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -553,11 +553,11 @@ namespace EPATimpProtocol_V8
 		    // -65000..20000 and be a multiple of 500, so only 0.5 steps pass. For example, -10.5
 		    // gives -10500 and passes, while 3.25 gives 3250, leaves 250, and fails. 20.0 is
 		    // exempt from the step test.
-		    if ((Convert.ToInt64(hud002usb_txlevel_level_gain*(decimal)1000) < Convert.ToInt64((decimal)-65000.000)) || (Convert.ToInt64(hud002usb_txlevel_level_gain*(decimal)1000) > Convert.ToInt64((decimal)20000.000)))
+		    if ((Convert.ToInt64(hud002usb_txlevel_level_gain*1000) < Convert.ToInt64((decimal)-65000.000)) || (Convert.ToInt64(hud002usb_txlevel_level_gain*1000) > Convert.ToInt64((decimal)20000.000)))
 	        {
 	            fail = false;
 	        }
-	        else if ((Convert.ToInt64(hud002usb_txlevel_level_gain*(decimal)1000) % Convert.ToInt64((decimal)500.000) != 0) && hud002usb_txlevel_level_gain != (decimal)20.0)
+	        else if ((Convert.ToInt64(hud002usb_txlevel_level_gain*1000) % Convert.ToInt64((decimal)500.000) != 0) && hud002usb_txlevel_level_gain != (decimal)20.0)
 	        {
 	            fail = false;
 	        }
@@ -569,11 +569,11 @@ namespace EPATimpProtocol_V8
         {
 		    bool fail = true;
 
-		    if ((hud002usb_txlevel_level_mute < 0) || (hud002usb_txlevel_level_mute > (byte)2))
+		    if ((hud002usb_txlevel_level_mute < 0) || (hud002usb_txlevel_level_mute > 2))
 	        {
 	            fail = false;
 	        }
-	        else if ((hud002usb_txlevel_level_mute % 1 != 0)  && hud002usb_txlevel_level_mute != (byte)2)
+	        else if ((hud002usb_txlevel_level_mute % 1 != 0)  && hud002usb_txlevel_level_mute != 2)
 	        {
 	            fail = false;
 	        }
@@ -585,11 +585,11 @@ namespace EPATimpProtocol_V8
         {
 		    bool fail = true;
 
-		    if ((Convert.ToInt64(hud002usb_txlevel_level_max_gain*(decimal)1000) < Convert.ToInt64((decimal)-65000.000)) || (Convert.ToInt64(hud002usb_txlevel_level_max_gain*(decimal)1000) > Convert.ToInt64((decimal)20000.000)))
+		    if ((Convert.ToInt64(hud002usb_txlevel_level_max_gain*1000) < Convert.ToInt64((decimal)-65000.000)) || (Convert.ToInt64(hud002usb_txlevel_level_max_gain*1000) > Convert.ToInt64((decimal)20000.000)))
 	        {
 	            fail = false;
 	        }
-	        else if ((Convert.ToInt64(hud002usb_txlevel_level_max_gain*(decimal)1000) % Convert.ToInt64((decimal)500.000) != 0) && hud002usb_txlevel_level_max_gain != (decimal)20.0)
+	        else if ((Convert.ToInt64(hud002usb_txlevel_level_max_gain*1000) % Convert.ToInt64((decimal)500.000) != 0) && hud002usb_txlevel_level_max_gain != (decimal)20.0)
 	        {
 	            fail = false;
 	        }
@@ -601,11 +601,11 @@ namespace EPATimpProtocol_V8
         {
 		    bool fail = true;
 
-		    if ((Convert.ToInt64(hud002usb_txlevel_level_min_gain*(decimal)1000) < Convert.ToInt64((decimal)-65000.000)) || (Convert.ToInt64(hud002usb_txlevel_level_min_gain*(decimal)1000) > Convert.ToInt64((decimal)20000.000)))
+		    if ((Convert.ToInt64(hud002usb_txlevel_level_min_gain*1000) < Convert.ToInt64((decimal)-65000.000)) || (Convert.ToInt64(hud002usb_txlevel_level_min_gain*1000) > Convert.ToInt64((decimal)20000.000)))
 	        {
 	            fail = false;
 	        }
-	        else if ((Convert.ToInt64(hud002usb_txlevel_level_min_gain*(decimal)1000) % Convert.ToInt64((decimal)500.000) != 0) && hud002usb_txlevel_level_min_gain != (decimal)20.0)
+	        else if ((Convert.ToInt64(hud002usb_txlevel_level_min_gain*1000) % Convert.ToInt64((decimal)500.000) != 0) && hud002usb_txlevel_level_min_gain != (decimal)20.0)
 	        {
 	            fail = false;
 	        }
@@ -631,11 +631,11 @@ namespace EPATimpProtocol_V8
         {
 		    bool fail = true;
 
-		    if ((id < (UInt32)0) || (id > (UInt32)4294967040))
+		    if ((id < 0) || (id > 4294967040))
 	        {
 	            fail = false;
 	        }
-	        else if ((id % 1 != 0) && id != (UInt32)4294967040)
+	        else if ((id % 1 != 0) && id != 4294967040)
 	        {
 	            fail = false;
 	        }

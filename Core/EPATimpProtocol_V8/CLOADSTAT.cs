@@ -446,25 +446,25 @@ namespace EPATimpProtocol_V8
 		{
 			// Each line starts with 0 and the ID. With ID 1 and LOADSTAT_BXNL 5, the first line is
 			// 0,1,0,0,5 followed by CRLF.
-			string configBeginning = string.Format("{0},{1},",(ushort)0,(uint)ID);
+			string configBeginning = string.Format("{0},{1},",(ushort)0,ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// This appends to configString rather than replacing it, writing one CRLF-terminated
 			// line per parameter 0..6. Decimals are formatted with the current culture.
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)0, (decimal)LOADSTAT_BXNL);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)0, LOADSTAT_BXNL);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)1, LOADSTAT_BXN);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)2, (decimal)LOADSTAT_FT);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)3, (decimal)LOADSTAT_PVL);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)2, LOADSTAT_FT);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)3, LOADSTAT_PVL);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)4, LOADSTAT_PV);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)5, (decimal)LOADSTAT_MSGL);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)5, LOADSTAT_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)6, LOADSTAT_MSG);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This replaces configString instead of appending, unlike GetEPAConfigString.
-			configString = string.Format("{0},{1}",(ushort)0, (uint)ID);
+			configString = string.Format("{0},{1}",(ushort)0, ID);
 		}
 
 		// Get EPA Macro string
@@ -479,17 +479,17 @@ namespace EPATimpProtocol_V8
 				switch (parameterNumber)
 				{
 				case 0: // get full LOADSTAT_BXNL
-					macrostring = string.Format("{0},{1}", prefix, (decimal)LOADSTAT_BXNL); break;
+					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_BXNL); break;
 				case 1: // get full LOADSTAT_BXN
 					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_BXN); break;
 				case 2: // get full LOADSTAT_FT
-					macrostring = string.Format("{0},{1}", prefix, (decimal)LOADSTAT_FT); break;
+					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_FT); break;
 				case 3: // get full LOADSTAT_PVL
-					macrostring = string.Format("{0},{1}", prefix, (decimal)LOADSTAT_PVL); break;
+					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_PVL); break;
 				case 4: // get full LOADSTAT_PV
 					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_PV); break;
 				case 5: // get full LOADSTAT_MSGL
-					macrostring = string.Format("{0},{1}", prefix, (decimal)LOADSTAT_MSGL); break;
+					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_MSGL); break;
 				case 6: // get full LOADSTAT_MSG
 					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_MSG); break;
 				}
@@ -512,12 +512,12 @@ namespace EPATimpProtocol_V8
 			// The length fields are not derived from the text, so LOADSTAT_BXNL, LOADSTAT_PVL and
 			// LOADSTAT_MSGL must equal the text lengths, or SetEPACommandPayload splits the
 			// payload at the wrong places.
-			payload += C1Packet.ConvertNumberToString((decimal)LOADSTAT_BXNL, LOADSTAT_BXNL_MaxParameterSize, ((decimal)LOADSTAT_BXNL).ToString().Length);
+			payload += C1Packet.ConvertNumberToString(LOADSTAT_BXNL, LOADSTAT_BXNL_MaxParameterSize, LOADSTAT_BXNL.ToString().Length);
 			payload += LOADSTAT_BXN;
-			payload += C1Packet.ConvertNumberToString((decimal)LOADSTAT_FT, LOADSTAT_FT_MaxParameterSize, ((decimal)LOADSTAT_FT).ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)LOADSTAT_PVL, LOADSTAT_PVL_MaxParameterSize, ((decimal)LOADSTAT_PVL).ToString().Length);
+			payload += C1Packet.ConvertNumberToString(LOADSTAT_FT, LOADSTAT_FT_MaxParameterSize, LOADSTAT_FT.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(LOADSTAT_PVL, LOADSTAT_PVL_MaxParameterSize, LOADSTAT_PVL.ToString().Length);
 			payload += LOADSTAT_PV;
-			payload += C1Packet.ConvertNumberToString((decimal)LOADSTAT_MSGL, LOADSTAT_MSGL_MaxParameterSize, ((decimal)LOADSTAT_MSGL).ToString().Length);
+			payload += C1Packet.ConvertNumberToString(LOADSTAT_MSGL, LOADSTAT_MSGL_MaxParameterSize, LOADSTAT_MSGL.ToString().Length);
 			payload += LOADSTAT_MSG;
 		}
 

@@ -358,7 +358,7 @@ namespace EPATimpProtocol_V8   // Note: actual namespace depends on the project 
 
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-			uint length = (uint)0;
+			uint length = 0;
 			// Only the two 4-digit length fields count, so the total is always 8 and the string
 			// lengths are left out.
 			length = MCCF_PVL_MaxParameterSize + MCCF_PV_MaxParameterSize + MCCF_MSGL_MaxParameterSize + MCCF_MSG_MaxParameterSize + ID_MaxParameterSize;

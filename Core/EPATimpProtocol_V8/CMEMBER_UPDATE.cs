@@ -512,13 +512,13 @@ namespace EPATimpProtocol_V8
                 {
                     uint temp = value;
 					
-					if(temp > (uint)0xFFFFFF00)
+					if(temp > 0xFFFFFF00)
 					{
-						temp = (uint)0xFFFFFF00;
+						temp = 0xFFFFFF00;
 					}
-					if(temp < (uint)(0))
+					if(temp < 0)
 					{
-						temp = (uint)(0);
+						temp = 0;
 					}
 					if (IsValidID(temp)) 
 					{
@@ -911,7 +911,7 @@ namespace EPATimpProtocol_V8
                 // Only numeric fields add to the total, because the strings and ID report a max
                 // size of 0. That gives 4+0+2+2+4+4+4+0+0 = 20, so the text of NM and MSG is not
                 // counted.
-                UInt32 payloadTotal = (UInt32)(MEMBER_UPDATE_NML_MaxParameterSize + MEMBER_UPDATE_NM_MaxParameterSize + MEMBER_UPDATE_O1_MaxParameterSize + MEMBER_UPDATE_EPT_MaxParameterSize + MEMBER_UPDATE_EPNI_MaxParameterSize + MEMBER_UPDATE_EPNF_MaxParameterSize + MEMBER_UPDATE_MSGL_MaxParameterSize + MEMBER_UPDATE_MSG_MaxParameterSize + ID_MaxParameterSize);
+                UInt32 payloadTotal = MEMBER_UPDATE_NML_MaxParameterSize + MEMBER_UPDATE_NM_MaxParameterSize + MEMBER_UPDATE_O1_MaxParameterSize + MEMBER_UPDATE_EPT_MaxParameterSize + MEMBER_UPDATE_EPNI_MaxParameterSize + MEMBER_UPDATE_EPNF_MaxParameterSize + MEMBER_UPDATE_MSGL_MaxParameterSize + MEMBER_UPDATE_MSG_MaxParameterSize + ID_MaxParameterSize;
 
                 payloadLength = string.Format("{0}", payloadTotal);
         }
@@ -942,7 +942,7 @@ namespace EPATimpProtocol_V8
         public virtual void SetEPACommandPayload(string payload)
         {
             int position = 0;
-			MEMBER_UPDATE_NML = (decimal)C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_NML_MaxParameterSize);
+			MEMBER_UPDATE_NML = C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_NML_MaxParameterSize);
 	        int length = 0;
 			// The string length is read back through the property, so it is the clamped and
 			// validated value. If the setter rejected the decoded number, the previous NML is used
@@ -952,11 +952,11 @@ namespace EPATimpProtocol_V8
 			// Trim removes NUL padding at both ends only; NULs inside the text stay.
 			MEMBER_UPDATE_NM = payload.Substring(position, length).Trim(new char[] {'\0'});
 			position += length;
-			MEMBER_UPDATE_O1 = (decimal)C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_O1_MaxParameterSize);
-			MEMBER_UPDATE_EPT = (decimal)C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_EPT_MaxParameterSize);
-			MEMBER_UPDATE_EPNI = (decimal)C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_EPNI_MaxParameterSize);
-			MEMBER_UPDATE_EPNF = (decimal)C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_EPNF_MaxParameterSize);
-			MEMBER_UPDATE_MSGL = (decimal)C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_MSGL_MaxParameterSize);
+			MEMBER_UPDATE_O1 = C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_O1_MaxParameterSize);
+			MEMBER_UPDATE_EPT = C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_EPT_MaxParameterSize);
+			MEMBER_UPDATE_EPNI = C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_EPNI_MaxParameterSize);
+			MEMBER_UPDATE_EPNF = C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_EPNF_MaxParameterSize);
+			MEMBER_UPDATE_MSGL = C1Packet.ConvertStringToNumber(payload, ref position, (UInt16)MEMBER_UPDATE_MSGL_MaxParameterSize);
 	        length = 0;
 			// Same rule as for NM: MSGL after clamping and validation sets how many characters MSG
 			// takes. A negative or too-large value makes Substring throw.

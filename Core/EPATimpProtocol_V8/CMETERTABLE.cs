@@ -129,7 +129,7 @@ namespace EPATimpProtocol_V8
 
                     // set the value
 
-                    decimal truncatedValue = (decimal)value;
+                    decimal truncatedValue = value;
 
 
 
@@ -207,7 +207,7 @@ namespace EPATimpProtocol_V8
 
                     // set the value
 
-                    decimal truncatedValue = (decimal)value;
+                    decimal truncatedValue = value;
 
 
 
@@ -273,7 +273,7 @@ namespace EPATimpProtocol_V8
 
                     // set the value
 
-                    decimal truncatedValue = (decimal)value;
+                    decimal truncatedValue = value;
 
 
 
@@ -339,7 +339,7 @@ namespace EPATimpProtocol_V8
 
                     // set the value
 
-                    decimal truncatedValue = (decimal)value;
+                    decimal truncatedValue = value;
 
 
 
@@ -455,7 +455,7 @@ namespace EPATimpProtocol_V8
 
                     // set the value
 
-                    decimal truncatedValue = (decimal)value;
+                    decimal truncatedValue = value;
 
 
 
@@ -571,27 +571,27 @@ namespace EPATimpProtocol_V8
 
                     // set the value
 
-                    UInt32 truncatedValue = (UInt32)value;
+                    UInt32 truncatedValue = value;
 
 
 
                     // 0xFFFFFF00 is 4294967040, the same upper limit that IsValidID checks. The
                     // values above it are never stored.
-                    if(truncatedValue > (UInt32)0xFFFFFF00)
+                    if(truncatedValue > 0xFFFFFF00)
 
                     {
 
-                    	truncatedValue = (UInt32)0xFFFFFF00;
+                    	truncatedValue = 0xFFFFFF00;
 
                     }
 
 
 
-                    if(truncatedValue < (UInt32)0x0)
+                    if(truncatedValue < 0x0)
 
                     {
 
-                    	truncatedValue = (UInt32)0x0;
+                    	truncatedValue = 0x0;
 
                     }
 
@@ -731,7 +731,7 @@ namespace EPATimpProtocol_V8
             METERTABLE_PV = "";
             METERTABLE_MSGL = (decimal)0.0;
             METERTABLE_MSG = "";
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
 

@@ -800,23 +800,23 @@ public class CMTCFNOT : INotifyPropertyChanged
 	public virtual void SetEPACommandPayload(String payload)
 	{
 		var currentPosition = 0;
-		MTCFNOT_BXNL = (decimal)C1Packet.ConvertStringToNumber(payload, ref currentPosition, MTCFNOT_BXNL_MaxParameterSize);
+		MTCFNOT_BXNL = C1Packet.ConvertStringToNumber(payload, ref currentPosition, MTCFNOT_BXNL_MaxParameterSize);
 		// Convert.ToInt32 rounds the decimal length, and Substring needs a non-negative length
 		// that fits within the payload. Otherwise it throws and leaves the earlier fields already
 		// set.
 		var MTCFNOT_BXNLLength = Convert.ToInt32(MTCFNOT_BXNL);
 		// The cut is made by the declared length, and then NUL padding is trimmed from both ends.
-		MTCFNOT_BXN = payload.Substring(currentPosition, (int)MTCFNOT_BXNLLength).Trim('\0');
-		currentPosition += (int)MTCFNOT_BXNLLength;
+		MTCFNOT_BXN = payload.Substring(currentPosition, MTCFNOT_BXNLLength).Trim('\0');
+		currentPosition += MTCFNOT_BXNLLength;
 		// The order must mirror GetEPACommandPayload: length, text, length, text, length, text.
-		MTCFNOT_PVL = (decimal)C1Packet.ConvertStringToNumber(payload, ref currentPosition, MTCFNOT_PVL_MaxParameterSize);
+		MTCFNOT_PVL = C1Packet.ConvertStringToNumber(payload, ref currentPosition, MTCFNOT_PVL_MaxParameterSize);
 		var MTCFNOT_PVLLength = Convert.ToInt32(MTCFNOT_PVL);
-		MTCFNOT_PV = payload.Substring(currentPosition, (int)MTCFNOT_PVLLength).Trim('\0');
-		currentPosition += (int)MTCFNOT_PVLLength;
-		MTCFNOT_MSGL = (decimal)C1Packet.ConvertStringToNumber(payload, ref currentPosition, MTCFNOT_MSGL_MaxParameterSize);
+		MTCFNOT_PV = payload.Substring(currentPosition, MTCFNOT_PVLLength).Trim('\0');
+		currentPosition += MTCFNOT_PVLLength;
+		MTCFNOT_MSGL = C1Packet.ConvertStringToNumber(payload, ref currentPosition, MTCFNOT_MSGL_MaxParameterSize);
 		var MTCFNOT_MSGLLength = Convert.ToInt32(MTCFNOT_MSGL);
-		MTCFNOT_MSG = payload.Substring(currentPosition, (int)MTCFNOT_MSGLLength).Trim('\0');
-		currentPosition += (int)MTCFNOT_MSGLLength;
+		MTCFNOT_MSG = payload.Substring(currentPosition, MTCFNOT_MSGLLength).Trim('\0');
+		currentPosition += MTCFNOT_MSGLLength;
 	}
 
 	/// <summary>Sets the flag that controls whether this object sends notifications when the property values are updated</summary>

@@ -1047,52 +1047,52 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case (UInt16)0:
+                    case 0:
                         macrostring = string.Format("{0},{1}", prefix, MTX_EPTI);
                         break;
-                    case (UInt16)1:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, MTX_EPNI);
                         break;
-                    case (UInt16)2:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, MTX_IGL);
                         break;
-                    case (UInt16)3:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, MTX_IG);
                         break;
-                    case (UInt16)4:
+                    case 4:
                         macrostring = string.Format("{0},{1}", prefix, MTX_EPTO);
                         break;
-                    case (UInt16)5:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, MTX_EPNO);
                         break;
-                    case (UInt16)6:
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, MTX_OGL);
                         break;
-                    case (UInt16)7:
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, MTX_OG);
                         break;
-                    case (UInt16)8:
+                    case 8:
                         macrostring = string.Format("{0},{1}", prefix, MTX_CPEL);
                         break;
-                    case (UInt16)9:
+                    case 9:
                         macrostring = string.Format("{0},{1}", prefix, MTX_CPE);
                         break;
-                    case (UInt16)10:
+                    case 10:
                         macrostring = string.Format("{0},{1}", prefix, MTX_CPATL);
                         break;
-                    case (UInt16)11:
+                    case 11:
                         macrostring = string.Format("{0},{1}", prefix, MTX_CPAT);
                         break;
-                    case (UInt16)12:
+                    case 12:
                         macrostring = string.Format("{0},{1}", prefix, MTX_CPAVL);
                         break;
-                    case (UInt16)13:
+                    case 13:
                         macrostring = string.Format("{0},{1}", prefix, MTX_CPAV);
                         break;
-                    case (UInt16)14:
+                    case 14:
                         macrostring = string.Format("{0},{1}", prefix, MTX_MSGL);
                         break;
-                    case (UInt16)15:
+                    case 15:
                         macrostring = string.Format("{0},{1}", prefix, MTX_MSG);
                         break;
                 }

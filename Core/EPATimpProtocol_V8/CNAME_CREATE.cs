@@ -630,7 +630,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAMacroString (string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
-			if (subBlockNumber == (uint)0)
+			if (subBlockNumber == 0)
 			{
 				switch (parameterNumber)
 				{
@@ -701,7 +701,7 @@ namespace EPATimpProtocol_V8
 			// shorter than that.
 			stringLen = Convert.ToInt32 (this.NAME_CREATE_NML);
 			// Removes NUL padding from both ends of the string.
-			this.NAME_CREATE_NM = payload.Substring (offset, (int)stringLen).Trim ('\0');
+			this.NAME_CREATE_NM = payload.Substring (offset, stringLen).Trim ('\0');
 			offset += stringLen;
 			this.NAME_CREATE_O1 = C1Packet.ConvertStringToNumber (payload, ref offset, NAME_CREATE_O1_MaxParameterSize);
 			this.NAME_CREATE_EPT = C1Packet.ConvertStringToNumber (payload, ref offset, NAME_CREATE_EPT_MaxParameterSize);
@@ -709,7 +709,7 @@ namespace EPATimpProtocol_V8
 			this.NAME_CREATE_EPNF = C1Packet.ConvertStringToNumber (payload, ref offset, NAME_CREATE_EPNF_MaxParameterSize);
 			this.NAME_CREATE_MSGL = C1Packet.ConvertStringToNumber (payload, ref offset, NAME_CREATE_MSGL_MaxParameterSize);
 			stringLen = Convert.ToInt32 (this.NAME_CREATE_MSGL);
-			this.NAME_CREATE_MSG = payload.Substring (offset, (int)stringLen).Trim ('\0');
+			this.NAME_CREATE_MSG = payload.Substring (offset, stringLen).Trim ('\0');
 			offset += stringLen;
 		}
 		

@@ -539,7 +539,7 @@ namespace EPATimpProtocol_V8
             NAME_UPDATE_O3 = ((decimal)0.000);
             NAME_UPDATE_MSGL = ((decimal)0.000);
             NAME_UPDATE_MSG = "";
-            ID = ((uint)0);
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

@@ -289,10 +289,10 @@ namespace EPATimpProtocol_V8
           uint newBoundedValue = value;
           // IDs above 4294967040 are clamped down to it; the lower check can never fire for an
           // unsigned value.
-          if (newBoundedValue > (uint)4294967040)
-            newBoundedValue = (uint)4294967040;
-          if (newBoundedValue < (uint)0)
-            newBoundedValue = (uint)0;
+          if (newBoundedValue > 4294967040)
+            newBoundedValue = 4294967040;
+          if (newBoundedValue < 0)
+            newBoundedValue = 0;
 
           if (IsValidID(newBoundedValue))
           {
@@ -375,7 +375,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -386,7 +386,7 @@ namespace EPATimpProtocol_V8
       get
       {
         // Four characters are used for each length prefix in the payload.
-        return ((uint)4);
+        return 4;
       }
     }
     /// <summary>
@@ -396,7 +396,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)5114);
+        return 5114;
       }
     }
     /// <summary>
@@ -406,7 +406,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)1);
+        return 1;
       }
     }
     /// <summary>
@@ -418,7 +418,7 @@ namespace EPATimpProtocol_V8
       {
         // A size of 0 marks a variable-length text field, whose real length comes from the
         // preceding length prefix.
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -428,7 +428,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)5115);
+        return 5115;
       }
     }
     /// <summary>
@@ -438,7 +438,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)2);
+        return 2;
       }
     }
     /// <summary>
@@ -448,7 +448,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)4);
+        return 4;
       }
     }
     /// <summary>
@@ -458,7 +458,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)5116);
+        return 5116;
       }
     }
     /// <summary>
@@ -468,7 +468,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)3);
+        return 3;
       }
     }
     /// <summary>
@@ -478,7 +478,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -488,7 +488,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)5117);
+        return 5117;
       }
     }
     /// <summary>
@@ -498,7 +498,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)4);
+        return 4;
       }
     }
     /// <summary>
@@ -508,7 +508,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)4);
+        return 4;
       }
     }
     /// <summary>
@@ -518,7 +518,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)5118);
+        return 5118;
       }
     }
     /// <summary>
@@ -528,7 +528,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)5);
+        return 5;
       }
     }
     /// <summary>
@@ -538,7 +538,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -548,7 +548,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)5119);
+        return 5119;
       }
     }
     /// <summary>
@@ -558,7 +558,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -568,7 +568,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -578,7 +578,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)5480);
+        return 5480;
       }
     }
     /// <summary>
@@ -588,7 +588,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -598,7 +598,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -608,7 +608,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)65538);
+        return 65538;
       }
     }
     /// <summary>
@@ -618,7 +618,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -628,7 +628,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0);
+        return 0;
       }
     }
     /// <summary>
@@ -638,7 +638,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)65539);
+        return 65539;
       }
     }
 
@@ -657,7 +657,7 @@ namespace EPATimpProtocol_V8
       PLN_PV = "";
       PLN_MSGL = (decimal)0.000;
       PLN_MSG = "";
-      ID = (uint)0;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
     }
@@ -840,17 +840,17 @@ namespace EPATimpProtocol_V8
 
       // The fields are read in the order they were written: a 4-character length, then that many
       // characters of text, repeated three times.
-      PLN_BXNL = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, PLN_BXNL_MaxParameterSize);
+      PLN_BXNL = C1Packet.ConvertStringToNumber(payload, ref index, PLN_BXNL_MaxParameterSize);
       // A length that is negative or runs past the end of the payload makes Substring throw.
       // Trailing NUL characters are then trimmed from the text.
       int bufferLength = Convert.ToInt32(PLN_BXNL);
       PLN_BXN = (payload.Substring(index, bufferLength)).Trim((char)0);
       index += bufferLength;
-      PLN_PVL = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, PLN_PVL_MaxParameterSize);
+      PLN_PVL = C1Packet.ConvertStringToNumber(payload, ref index, PLN_PVL_MaxParameterSize);
       bufferLength = Convert.ToInt32(PLN_PVL);
       PLN_PV = (payload.Substring(index, bufferLength)).Trim((char)0);
       index += bufferLength;
-      PLN_MSGL = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, PLN_MSGL_MaxParameterSize);
+      PLN_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, PLN_MSGL_MaxParameterSize);
       bufferLength = Convert.ToInt32(PLN_MSGL);
       PLN_MSG = (payload.Substring(index, bufferLength)).Trim((char)0);
       index += bufferLength;
@@ -971,7 +971,7 @@ namespace EPATimpProtocol_V8
     {
       Boolean valid = true;
       // Because id % 1 is always 0, this only enforces the upper bound.
-      if (id < (uint)0 || id > 4294967040)
+      if (id < 0 || id > 4294967040)
       {
         valid = false;
       }

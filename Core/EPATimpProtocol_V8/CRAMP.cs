@@ -291,154 +291,154 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 RAMP_EPT_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         public static UInt32 RAMP_EPT_MaxParameterSize
         {
-            get { return (UInt32)2; }
+            get { return 2; }
            
         }
         
         public static UInt32 RAMP_EPT_PropertyID
         {
-            get { return (UInt32)4782; }
+            get { return 4782; }
             
         }
         
         public static UInt32 RAMP_EPN_ParameterNumber
         {
-            get { return (UInt32)1; }
+            get { return 1; }
            
         }
         public static UInt32 RAMP_EPN_MaxParameterSize
         {
-            get { return (UInt32)4; }
+            get { return 4; }
            
         }
         
         public static UInt32 RAMP_EPN_PropertyID
         {
-            get { return (UInt32)4783; }
+            get { return 4783; }
             
         }
         
         public static UInt32 RAMP_GNL_ParameterNumber
         {
-            get { return (UInt32)2; }
+            get { return 2; }
            
         }
         public static UInt32 RAMP_GNL_MaxParameterSize
         {
-            get { return (UInt32)4; }
+            get { return 4; }
            
         }
         
         public static UInt32 RAMP_GNL_PropertyID
         {
-            get { return (UInt32)4784; }
+            get { return 4784; }
             
         }
         
         public static UInt32 RAMP_GN_ParameterNumber
         {
-            get { return (UInt32)3; }
+            get { return 3; }
            
         }
         public static UInt32 RAMP_GN_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         
         public static UInt32 RAMP_GN_PropertyID
         {
-            get { return (UInt32)4785; }
+            get { return 4785; }
             
         }
         
         public static UInt32 RAMP_PVGL_ParameterNumber
         {
-            get { return (UInt32)4; }
+            get { return 4; }
            
         }
         public static UInt32 RAMP_PVGL_MaxParameterSize
         {
-            get { return (UInt32)4; }
+            get { return 4; }
            
         }
         
         public static UInt32 RAMP_PVGL_PropertyID
         {
-            get { return (UInt32)4786; }
+            get { return 4786; }
             
         }
         
         public static UInt32 RAMP_PVG_ParameterNumber
         {
-            get { return (UInt32)5; }
+            get { return 5; }
            
         }
         public static UInt32 RAMP_PVG_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         
         public static UInt32 RAMP_PVG_PropertyID
         {
-            get { return (UInt32)4787; }
+            get { return 4787; }
             
         }
         
         public static UInt32 RAMP_PVR_ParameterNumber
         {
-            get { return (UInt32)6; }
+            get { return 6; }
            
         }
         public static UInt32 RAMP_PVR_MaxParameterSize
         {
-            get { return (UInt32)10; }
+            get { return 10; }
            
         }
         
         public static UInt32 RAMP_PVR_PropertyID
         {
-            get { return (UInt32)4788; }
+            get { return 4788; }
             
         }
         
         public static UInt32 RAMP_MSGL_ParameterNumber
         {
-            get { return (UInt32)7; }
+            get { return 7; }
            
         }
         public static UInt32 RAMP_MSGL_MaxParameterSize
         {
-            get { return (UInt32)4; }
+            get { return 4; }
            
         }
         
         public static UInt32 RAMP_MSGL_PropertyID
         {
-            get { return (UInt32)4789; }
+            get { return 4789; }
             
         }
         
         public static UInt32 RAMP_MSG_ParameterNumber
         {
-            get { return (UInt32)8; }
+            get { return 8; }
            
         }
         public static UInt32 RAMP_MSG_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         
         public static UInt32 RAMP_MSG_PropertyID
         {
-            get { return (UInt32)4790; }
+            get { return 4790; }
             
         }
         
@@ -448,50 +448,50 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 ID_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         public static UInt32 ID_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         
         public static UInt32 ID_PropertyID
         {
-            get { return (UInt32)5480; }
+            get { return 5480; }
             
         }
         
         public static UInt32 RmrLabel_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         public static UInt32 RmrLabel_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         public static UInt32 RmrLabel_PropertyID
         {
-            get { return (UInt32)65538; }
+            get { return 65538; }
             
         }
         
         public static UInt32 RmrType_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         public static UInt32 RmrType_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
            
         }
         public static UInt32 RmrType_PropertyID
         {
-            get { return (UInt32)65539; }
+            get { return 65539; }
             
         }
 

@@ -127,14 +127,14 @@ namespace EPATimpProtocol_V8
                     uint id = value;
 
                     // IDs above 0xFFFFFF00 are clamped down to that value rather than rejected.
-                    if (id > (uint)(0xFFFFFFFF - 0xFF))
+                    if (id > 0xFFFFFFFF - 0xFF)
                     {
-                        id = (uint)(0xFFFFFFFF - 0xFF);
+                        id = 0xFFFFFFFF - 0xFF;
                     }
 
-                    if (id < (uint)0)
+                    if (id < 0)
                     {
-                        id = (uint)0;
+                        id = 0;
                     }
 
                     if (IsValidID(id))
@@ -210,7 +210,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void SetDefaultValues()
         {
-            ROOMATU_MSGL = (decimal)0;
+            ROOMATU_MSGL = 0;
             ROOMATU_MSG = "";
             ID = 0;
             RmrLabel = "";
@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -365,7 +365,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)4;
+                return 4;
             }
         }
 
@@ -383,7 +383,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)1;
+                return 1;
             }
         }
 
@@ -391,7 +391,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0; // Should not be used
+                return 0; // Should not be used
             }
         }
 
@@ -409,7 +409,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -417,7 +417,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0; // Should not be used
+                return 0; // Should not be used
             }
         }
 
@@ -435,7 +435,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -443,7 +443,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0; // Should not be used
+                return 0; // Should not be used
             }
         }
 
@@ -461,7 +461,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -469,7 +469,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0; // Should not be used
+                return 0; // Should not be used
             }
         }
 
@@ -527,7 +527,7 @@ namespace EPATimpProtocol_V8
             {
                 returnValue = false;
             }
-            else if ((id % 1) != 0 && id != (uint)((0xFFFFFFFF - 0xFF)))
+            else if ((id % 1) != 0 && id != (0xFFFFFFFF - 0xFF))
             {
                 returnValue = false;
             }
@@ -891,14 +891,14 @@ namespace EPATimpProtocol_V8
                 {
                     uint id = value;
 
-                    if (id > (uint)(0xFFFFFFFF - 0xFF))
+                    if (id > 0xFFFFFFFF - 0xFF)
                     {
-                        id = (uint)(0xFFFFFFFF - 0xFF);
+                        id = 0xFFFFFFFF - 0xFF;
                     }
 
-                    if (id < (uint)0)
+                    if (id < 0)
                     {
-                        id = (uint)0;
+                        id = 0;
                     }
 
                     if (IsValidID(id))
@@ -989,14 +989,14 @@ namespace EPATimpProtocol_V8
 
         public virtual void SetDefaultValues()
         {
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
 
             SFBSettingsSYSTEM.SetDefaultValues();
             
             // The system sub-block defaults to ID 1, while this block's own ID defaults to 0.
-            SFBSettingsSYSTEM.ID = (uint)1;
+            SFBSettingsSYSTEM.ID = 1;
         }
 
         public void SetValues(CSFBSettings sfbsettings)
@@ -1063,10 +1063,10 @@ namespace EPATimpProtocol_V8
 
             // Block 149 has no parameters of its own, so it produces no macro string; sub-block 1
             // is passed to the system sub-block.
-            if (subBlockNumber == (uint)149)
+            if (subBlockNumber == 149)
             {
             }
-            else if (subBlockNumber == (uint)1)
+            else if (subBlockNumber == 1)
             {
                 _SFBSettingsSYSTEM.GetEPAMacroString(blockprefix, subBlockNumber, parameterNumber, ref macrostring);
             }
@@ -1098,7 +1098,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -1106,7 +1106,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0; // Should not be used
+                return 0; // Should not be used
             }
         }
 
@@ -1124,7 +1124,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -1132,7 +1132,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0; // Should not be used
+                return 0; // Should not be used
             }
         }
 
@@ -1150,7 +1150,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -1158,7 +1158,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0; // Should not be used
+                return 0; // Should not be used
             }
         }
 
@@ -1181,7 +1181,7 @@ namespace EPATimpProtocol_V8
             {
                 returnValue = false;
             }
-            else if ((id % 1) != 0 && id != (uint)((0xFFFFFFFF - 0xFF)))
+            else if ((id % 1) != 0 && id != (0xFFFFFFFF - 0xFF))
             {
                 returnValue = false;
             }

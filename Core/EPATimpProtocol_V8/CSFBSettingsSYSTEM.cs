@@ -122,11 +122,11 @@ public byte SYSTEM_AUTO_DETECT_SERVER
 			byte aSYSTEM_AUTO_DETECT_SERVER = value;
         	if (aSYSTEM_AUTO_DETECT_SERVER > 1)
         	{
-        	    aSYSTEM_AUTO_DETECT_SERVER = (byte)(1);
+        	    aSYSTEM_AUTO_DETECT_SERVER = 1;
         	}
         	if (aSYSTEM_AUTO_DETECT_SERVER < 0)
         	{
-        	    aSYSTEM_AUTO_DETECT_SERVER = (byte)(0);
+        	    aSYSTEM_AUTO_DETECT_SERVER = 0;
         	}
 			if (IsValidSYSTEM_AUTO_DETECT_SERVER(aSYSTEM_AUTO_DETECT_SERVER))
 			{
@@ -180,11 +180,11 @@ public ushort SYSTEM_INTERNAL_PORT
 			ushort aSYSTEM_INTERNAL_PORT = value;
         	if (aSYSTEM_INTERNAL_PORT > 65535)
         	{
-        	    aSYSTEM_INTERNAL_PORT = (ushort)(65535);
+        	    aSYSTEM_INTERNAL_PORT = 65535;
         	}
         	if (aSYSTEM_INTERNAL_PORT < 0)
         	{
-        	    aSYSTEM_INTERNAL_PORT = (ushort)(0);
+        	    aSYSTEM_INTERNAL_PORT = 0;
         	}
 			if (IsValidSYSTEM_INTERNAL_PORT(aSYSTEM_INTERNAL_PORT))
 			{
@@ -234,11 +234,11 @@ public ushort SYSTEM_EXTERNAL_PORT
 			ushort aSYSTEM_EXTERNAL_PORT = value;
         	if (aSYSTEM_EXTERNAL_PORT > 65535)
         	{
-        	    aSYSTEM_EXTERNAL_PORT = (ushort)(65535);
+        	    aSYSTEM_EXTERNAL_PORT = 65535;
         	}
         	if (aSYSTEM_EXTERNAL_PORT < 0)
         	{
-        	    aSYSTEM_EXTERNAL_PORT = (ushort)(0);
+        	    aSYSTEM_EXTERNAL_PORT = 0;
         	}
 			if (IsValidSYSTEM_EXTERNAL_PORT(aSYSTEM_EXTERNAL_PORT))
 			{
@@ -265,11 +265,11 @@ public byte SYSTEM_ENABLE_LOGGING
 			byte aSYSTEM_ENABLE_LOGGING = value;
         	if (aSYSTEM_ENABLE_LOGGING > 1)
         	{
-        	    aSYSTEM_ENABLE_LOGGING = (byte)(1);
+        	    aSYSTEM_ENABLE_LOGGING = 1;
         	}
         	if (aSYSTEM_ENABLE_LOGGING < 0)
         	{
-        	    aSYSTEM_ENABLE_LOGGING = (byte)(0);
+        	    aSYSTEM_ENABLE_LOGGING = 0;
         	}
 			if (IsValidSYSTEM_ENABLE_LOGGING(aSYSTEM_ENABLE_LOGGING))
 			{
@@ -296,11 +296,11 @@ public byte SYSTEM_LOG_LEVEL
 			byte aSYSTEM_LOG_LEVEL = value;
         	if (aSYSTEM_LOG_LEVEL > 4)
         	{
-        	    aSYSTEM_LOG_LEVEL = (byte)(4);
+        	    aSYSTEM_LOG_LEVEL = 4;
         	}
         	if (aSYSTEM_LOG_LEVEL < 0)
         	{
-        	    aSYSTEM_LOG_LEVEL = (byte)(0);
+        	    aSYSTEM_LOG_LEVEL = 0;
         	}
 			if (IsValidSYSTEM_LOG_LEVEL(aSYSTEM_LOG_LEVEL))
 			{
@@ -329,11 +329,11 @@ public uint ID
         	// down to it.
         	if (aID > 0xFFFFFF00)
         	{
-        	    aID = (uint)(0xFFFFFF00);
+        	    aID = 0xFFFFFF00;
         	}
         	if (aID < 0)
         	{
-        	    aID = (uint)(0);
+        	    aID = 0;
         	}
 			if (IsValidID(aID))
 			{

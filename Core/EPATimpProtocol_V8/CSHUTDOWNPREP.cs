@@ -167,16 +167,16 @@ namespace EPATimpProtocol_V8
                               {
                                   UInt32 id = value;
 
-                                  if (id < (UInt32) (0))
+                                  if (id < 0)
                                   {
-                                      id = (UInt32) (0);
+                                      id = 0;
                                   }
 
                                   // IDs above 0xFFFFFF00 are clamped to it, so 0xFFFFFFFF is
                                   // stored as 4294967040.
-                                  if (id > (UInt32) (4294967040))
+                                  if (id > 4294967040)
                                   {
-                                      id = (UInt32) (4294967040);
+                                      id = 4294967040;
                                   }
 
                                   if (IsValidID(id))
@@ -595,11 +595,11 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
 
-            if (id < (UInt32) (0x0) || id > (UInt32) (0xFFFFFF00))
+            if (id < 0x0 || id > 0xFFFFFF00)
             {
                 valid = false;
             }
-            if (id % 1 != 0 && id != (UInt32) (0xFFFFFF00))
+            if (id % 1 != 0 && id != 0xFFFFFF00)
             {
                 valid = false;
             }

@@ -486,7 +486,7 @@ namespace EPATimpProtocol_V8
             
             payload += this.ADMIN_PASSWORD;            
             
-            payload += C1Packet.ConvertNumberToString((Decimal)this.ADMIN_SESSION_TIMEOUT, ADMIN_SESSION_TIMEOUT_MaxParameterSize, this.ADMIN_SESSION_TIMEOUT.ToString().Length);            
+            payload += C1Packet.ConvertNumberToString(this.ADMIN_SESSION_TIMEOUT, ADMIN_SESSION_TIMEOUT_MaxParameterSize, this.ADMIN_SESSION_TIMEOUT.ToString().Length);            
         } 
         
         /// <summary>

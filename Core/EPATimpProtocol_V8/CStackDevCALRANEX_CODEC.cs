@@ -24,8 +24,8 @@ namespace EPATimpProtocol_V8
                     byte newCALRANEX_CODEC_MUTE_US = value;
                     // A byte cannot be negative, so the clamp only caps it: any value from 2 to
                     // 255 is stored as 1. For example, setting 5 stores 1.
-                    newCALRANEX_CODEC_MUTE_US = (newCALRANEX_CODEC_MUTE_US > (byte)1) ? (byte)1 : newCALRANEX_CODEC_MUTE_US;
-                    newCALRANEX_CODEC_MUTE_US = (newCALRANEX_CODEC_MUTE_US < (byte)0) ? (byte)0 : newCALRANEX_CODEC_MUTE_US;
+                    newCALRANEX_CODEC_MUTE_US = (newCALRANEX_CODEC_MUTE_US > 1) ? (byte)1 : newCALRANEX_CODEC_MUTE_US;
+                    newCALRANEX_CODEC_MUTE_US = (newCALRANEX_CODEC_MUTE_US < 0) ? (byte)0 : newCALRANEX_CODEC_MUTE_US;
                     if (IsValidCALRANEX_CODEC_MUTE_US(newCALRANEX_CODEC_MUTE_US))
                     {
                         this._StackDevCALRANEX_CODEC.CALRANEX_CODEC_MUTE_US = newCALRANEX_CODEC_MUTE_US;
@@ -48,8 +48,8 @@ namespace EPATimpProtocol_V8
                 if (value != _StackDevCALRANEX_CODEC.CALRANEX_CODEC_MUTE_THEM)
                 {
                     byte newCALRANEX_CODEC_MUTE_THEM = value;
-                    newCALRANEX_CODEC_MUTE_THEM = (newCALRANEX_CODEC_MUTE_THEM > (byte)1) ? (byte)1 : newCALRANEX_CODEC_MUTE_THEM;
-                    newCALRANEX_CODEC_MUTE_THEM = (newCALRANEX_CODEC_MUTE_THEM < (byte)0) ? (byte)0 : newCALRANEX_CODEC_MUTE_THEM;
+                    newCALRANEX_CODEC_MUTE_THEM = (newCALRANEX_CODEC_MUTE_THEM > 1) ? (byte)1 : newCALRANEX_CODEC_MUTE_THEM;
+                    newCALRANEX_CODEC_MUTE_THEM = (newCALRANEX_CODEC_MUTE_THEM < 0) ? (byte)0 : newCALRANEX_CODEC_MUTE_THEM;
                     if (IsValidCALRANEX_CODEC_MUTE_THEM(newCALRANEX_CODEC_MUTE_THEM))
                     {
                         this._StackDevCALRANEX_CODEC.CALRANEX_CODEC_MUTE_THEM = newCALRANEX_CODEC_MUTE_THEM;
@@ -70,8 +70,8 @@ namespace EPATimpProtocol_V8
                 if (value != _StackDevCALRANEX_CODEC.CALRANEX_CODEC_CONNECTED)
                 {
                     byte newCALRANEX_CODEC_CONNECTED = value;
-                    newCALRANEX_CODEC_CONNECTED = (newCALRANEX_CODEC_CONNECTED > (byte)1) ? (byte)1 : newCALRANEX_CODEC_CONNECTED;
-                    newCALRANEX_CODEC_CONNECTED = (newCALRANEX_CODEC_CONNECTED < (byte)0) ? (byte)0 : newCALRANEX_CODEC_CONNECTED;
+                    newCALRANEX_CODEC_CONNECTED = (newCALRANEX_CODEC_CONNECTED > 1) ? (byte)1 : newCALRANEX_CODEC_CONNECTED;
+                    newCALRANEX_CODEC_CONNECTED = (newCALRANEX_CODEC_CONNECTED < 0) ? (byte)0 : newCALRANEX_CODEC_CONNECTED;
                     if (IsValidCALRANEX_CODEC_CONNECTED(newCALRANEX_CODEC_CONNECTED))
                     {
                         this._StackDevCALRANEX_CODEC.CALRANEX_CODEC_CONNECTED = newCALRANEX_CODEC_CONNECTED;
@@ -155,39 +155,39 @@ namespace EPATimpProtocol_V8
         /// Parameter numbers 1, 2 and 3 are the same numbers used in the config lines and in the
         /// macro switch for sub-block 12.
         /// </summary>
-        public static UInt32 CALRANEX_CODEC_MUTE_US_ParameterNumber => (UInt32)1;
+        public static UInt32 CALRANEX_CODEC_MUTE_US_ParameterNumber => 1;
         #region CALRANEX_CODEC_MUTE_US_ParameterNumber
         #endregion CALRANEX_CODEC_MUTE_US_ParameterNumber
 
-        public static UInt32 CALRANEX_CODEC_MUTE_US_MaxParameterSize => (UInt32)3;
+        public static UInt32 CALRANEX_CODEC_MUTE_US_MaxParameterSize => 3;
         #region CALRANEX_CODEC_MUTE_US_MaxParameterSize
         #endregion CALRANEX_CODEC_MUTE_US_MaxParameterSize
 
-        public static UInt32 CALRANEX_CODEC_MUTE_US_PropertyID => (UInt32)4633;
+        public static UInt32 CALRANEX_CODEC_MUTE_US_PropertyID => 4633;
         #region CALRANEX_CODEC_MUTE_US_PropertyID
         #endregion CALRANEX_CODEC_MUTE_US_PropertyID
 
-        public static UInt32 CALRANEX_CODEC_MUTE_THEM_ParameterNumber => (UInt32)2;
+        public static UInt32 CALRANEX_CODEC_MUTE_THEM_ParameterNumber => 2;
         #region CALRANEX_CODEC_MUTE_THEM_ParameterNumber
         #endregion CALRANEX_CODEC_MUTE_THEM_ParameterNumber
 
-        public static UInt32 CALRANEX_CODEC_MUTE_THEM_MaxParameterSize => (UInt32)3;
+        public static UInt32 CALRANEX_CODEC_MUTE_THEM_MaxParameterSize => 3;
         #region CALRANEX_CODEC_MUTE_THEM_MaxParameterSize
         #endregion CALRANEX_CODEC_MUTE_THEM_MaxParameterSize
 
-        public static UInt32 CALRANEX_CODEC_MUTE_THEM_PropertyID => (UInt32)4634;
+        public static UInt32 CALRANEX_CODEC_MUTE_THEM_PropertyID => 4634;
         #region CALRANEX_CODEC_MUTE_THEM_PropertyID
         #endregion CALRANEX_CODEC_MUTE_THEM_PropertyID
 
-        public static UInt32 CALRANEX_CODEC_CONNECTED_ParameterNumber => (UInt32)3;
+        public static UInt32 CALRANEX_CODEC_CONNECTED_ParameterNumber => 3;
         #region CALRANEX_CODEC_CONNECTED_ParameterNumber
         #endregion CALRANEX_CODEC_CONNECTED_ParameterNumber
 
-        public static UInt32 CALRANEX_CODEC_CONNECTED_MaxParameterSize => (UInt32)3;
+        public static UInt32 CALRANEX_CODEC_CONNECTED_MaxParameterSize => 3;
         #region CALRANEX_CODEC_CONNECTED_MaxParameterSize
         #endregion CALRANEX_CODEC_CONNECTED_MaxParameterSize
 
-        public static UInt32 CALRANEX_CODEC_CONNECTED_PropertyID => (UInt32)4635;
+        public static UInt32 CALRANEX_CODEC_CONNECTED_PropertyID => 4635;
         #region CALRANEX_CODEC_CONNECTED_PropertyID
         #endregion CALRANEX_CODEC_CONNECTED_PropertyID
 
@@ -195,39 +195,39 @@ namespace EPATimpProtocol_V8
         /// ID, RmrLabel and RmrType have parameter number 0 and size 0, and they are never written
         /// to the command payload.
         /// </summary>
-        public static UInt32 ID_ParameterNumber => (UInt32)0;
+        public static UInt32 ID_ParameterNumber => 0;
         #region ID_ParameterNumber
         #endregion ID_ParameterNumber
 
-        public static UInt32 ID_MaxParameterSize => (UInt32)0;
+        public static UInt32 ID_MaxParameterSize => 0;
         #region ID_MaxParameterSize
         #endregion ID_MaxParameterSize
 
-        public static UInt32 ID_PropertyID => (UInt32)5480;
+        public static UInt32 ID_PropertyID => 5480;
         #region ID_PropertyID
         #endregion ID_PropertyID
 
-        public static UInt32 RmrLabel_ParameterNumber => (UInt32)0;
+        public static UInt32 RmrLabel_ParameterNumber => 0;
         #region RmrLabel_ParameterNumber
         #endregion RmrLabel_ParameterNumber
 
-        public static UInt32 RmrLabel_MaxParameterSize => (UInt32)0;
+        public static UInt32 RmrLabel_MaxParameterSize => 0;
         #region RmrLabel_MaxParameterSize
         #endregion RmrLabel_MaxParameterSize
 
-        public static UInt32 RmrLabel_PropertyID => (UInt32)65538;
+        public static UInt32 RmrLabel_PropertyID => 65538;
         #region RmrLabel_PropertyID
         #endregion RmrLabel_PropertyID
 
-        public static UInt32 RmrType_ParameterNumber => (UInt32)0;
+        public static UInt32 RmrType_ParameterNumber => 0;
         #region RmrType_ParameterNumber
         #endregion RmrType_ParameterNumber
 
-        public static UInt32 RmrType_MaxParameterSize => (UInt32)0;
+        public static UInt32 RmrType_MaxParameterSize => 0;
         #region RmrType_MaxParameterSize
         #endregion RmrType_MaxParameterSize
 
-        public static UInt32 RmrType_PropertyID => (UInt32)65539;
+        public static UInt32 RmrType_PropertyID => 65539;
         #region RmrType_PropertyID
         #endregion RmrType_PropertyID
 
@@ -406,9 +406,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)this.CALRANEX_CODEC_MUTE_US, CALRANEX_CODEC_MUTE_US_MaxParameterSize, this.CALRANEX_CODEC_MUTE_US.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.CALRANEX_CODEC_MUTE_THEM, CALRANEX_CODEC_MUTE_THEM_MaxParameterSize, this.CALRANEX_CODEC_MUTE_THEM.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.CALRANEX_CODEC_CONNECTED, CALRANEX_CODEC_CONNECTED_MaxParameterSize, this.CALRANEX_CODEC_CONNECTED.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.CALRANEX_CODEC_MUTE_US, CALRANEX_CODEC_MUTE_US_MaxParameterSize, this.CALRANEX_CODEC_MUTE_US.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.CALRANEX_CODEC_MUTE_THEM, CALRANEX_CODEC_MUTE_THEM_MaxParameterSize, this.CALRANEX_CODEC_MUTE_THEM.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.CALRANEX_CODEC_CONNECTED, CALRANEX_CODEC_CONNECTED_MaxParameterSize, this.CALRANEX_CODEC_CONNECTED.ToString().Length);
         }
 
         /// <summary>

@@ -71,8 +71,8 @@ namespace EPATimpProtocol_V8
 					// Out-of-range input is clamped rather than rejected: 20 becomes 14 and -15
 					// becomes -12.
 					short temp = value;
-					if (temp > (short)14) temp = (short)14;
-					if (temp < (short)-12) temp = (short)-12;
+					if (temp > 14) temp = 14;
+					if (temp < -12) temp = -12;
 					if (IsValidCLOCK_TIME_ZONE(temp))
 					{
 						_StackDevCLOCK.CLOCK_TIME_ZONE = temp;
@@ -94,8 +94,8 @@ namespace EPATimpProtocol_V8
 				if (value != _StackDevCLOCK.CLOCK_DAYLIGHT_SAVING)
 				{
 					byte temp = value;
-					if (temp > (byte)1) temp = (byte)1;
-					if (temp < (byte)0) temp = (byte)0;
+					if (temp > 1) temp = 1;
+					if (temp < 0) temp = 0;
 					if (IsValidCLOCK_DAYLIGHT_SAVING(temp))
 					{
 						_StackDevCLOCK.CLOCK_DAYLIGHT_SAVING = temp;
@@ -156,8 +156,8 @@ namespace EPATimpProtocol_V8
 				{
 					byte temp = value;
 					// Values above 12 are stored as 12, so 200 becomes 12.
-					if (temp > (byte)12) temp = (byte)12;
-					if (temp < (byte)0) temp = (byte)0;
+					if (temp > 12) temp = 12;
+					if (temp < 0) temp = 0;
 					if (IsValidCLOCK_NTP_ENABLE(temp))
 					{
 						_StackDevCLOCK.CLOCK_NTP_ENABLE = temp;
@@ -199,8 +199,8 @@ namespace EPATimpProtocol_V8
 				{
 					uint temp = value;
 					// The upper bound is 4294967040, so uint.MaxValue is stored as 4294967040.
-					if (temp > (uint)4294967040) temp = (uint)4294967040;
-					if (temp < (uint)0) temp = (uint)0;
+					if (temp > 4294967040) temp = 4294967040;
+					if (temp < 0) temp = 0;
 					if (IsValidID(temp))
 					{
 						_StackDevCLOCK.ID = temp;
@@ -572,7 +572,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Sum of the fixed field widths: 5 + 3 + 30 + 30 + 3 + 256 + 0 = 327.
 			UInt32 templength = CLOCK_TIME_ZONE_MaxParameterSize + CLOCK_DAYLIGHT_SAVING_MaxParameterSize + CLOCK_NTP_IP1_MaxParameterSize + CLOCK_NTP_IP2_MaxParameterSize + CLOCK_NTP_ENABLE_MaxParameterSize + CLOCK_TIME_ZONE_NAME_MaxParameterSize + ID_MaxParameterSize;
-			payloadLength = string.Format("{0}",(UInt32)templength);
+			payloadLength = string.Format("{0}",templength);
 		}
 
 
@@ -581,11 +581,11 @@ namespace EPATimpProtocol_V8
 			// Every field goes in parameter-number order, which SetEPACommandPayload relies on
 			// when it reads the payload back. The text is appended to the existing payload, never
 			// cleared first.
-			payload += C1Packet.ConvertNumberToString((decimal)CLOCK_TIME_ZONE, CLOCK_TIME_ZONE_MaxParameterSize, CLOCK_TIME_ZONE.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)CLOCK_DAYLIGHT_SAVING, CLOCK_DAYLIGHT_SAVING_MaxParameterSize, CLOCK_DAYLIGHT_SAVING.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(CLOCK_TIME_ZONE, CLOCK_TIME_ZONE_MaxParameterSize, CLOCK_TIME_ZONE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(CLOCK_DAYLIGHT_SAVING, CLOCK_DAYLIGHT_SAVING_MaxParameterSize, CLOCK_DAYLIGHT_SAVING.ToString().Length);
 			payload += CLOCK_NTP_IP1.PadRight((int)CLOCK_NTP_IP1_MaxParameterSize, '\0');
 			payload += CLOCK_NTP_IP2.PadRight((int)CLOCK_NTP_IP2_MaxParameterSize, '\0');
-			payload += C1Packet.ConvertNumberToString((decimal)CLOCK_NTP_ENABLE, CLOCK_NTP_ENABLE_MaxParameterSize, CLOCK_NTP_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(CLOCK_NTP_ENABLE, CLOCK_NTP_ENABLE_MaxParameterSize, CLOCK_NTP_ENABLE.ToString().Length);
 			payload += CLOCK_TIME_ZONE_NAME.PadRight((int)CLOCK_TIME_ZONE_NAME_MaxParameterSize, '\0');
 		}
 

@@ -255,7 +255,7 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (UInt32)7:
+                case 7:
                     switch (parameterNumber)
                     {
                         case UInt32 number when number == DISCOVERY_ID_ParameterNumber:

@@ -1053,13 +1053,13 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref string payload)
     {
       //page 138 - Supported Authentication Type...
-      payload += C1Packet.ConvertNumberToString((decimal)DOT1X_AUTHTYPE, DOT1X_AUTHTYPE_MaxParameterSize, DOT1X_AUTHTYPE.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(DOT1X_AUTHTYPE, DOT1X_AUTHTYPE_MaxParameterSize, DOT1X_AUTHTYPE.ToString().Length);
 
       //page 139 - PEAP Version 3 Supported...
-      payload += C1Packet.ConvertNumberToString((decimal)DOT1X_PEAP, DOT1X_PEAP_MaxParameterSize, DOT1X_PEAP.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(DOT1X_PEAP, DOT1X_PEAP_MaxParameterSize, DOT1X_PEAP.ToString().Length);
 
       //page 140 - Version 2 Algorithms Support...
-      payload += C1Packet.ConvertNumberToString((decimal)DOT1X_INNER_AUTHENTICATION, DOT1X_INNER_AUTHENTICATION_MaxParameterSize, DOT1X_INNER_AUTHENTICATION.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(DOT1X_INNER_AUTHENTICATION, DOT1X_INNER_AUTHENTICATION_MaxParameterSize, DOT1X_INNER_AUTHENTICATION.ToString().Length);
 
       //page 141 - Credentials for Authentication:...
       payload += DOT1X_USERNAME.PadRight((int)DOT1X_USERNAME_MaxParameterSize, '\0');
@@ -1086,7 +1086,7 @@ namespace EPATimpProtocol_V8
       payload += DOT1X_PRIVATE_KEY_PASSWORD.PadRight((int)DOT1X_PRIVATE_KEY_PASSWORD_MaxParameterSize, '\0');
 
       //page 149 - This is used to turn the device configured for DOT1X local...
-      payload += C1Packet.ConvertNumberToString((decimal)DOT1X_ENABLE, DOT1X_ENABLE_MaxParameterSize, DOT1X_ENABLE.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(DOT1X_ENABLE, DOT1X_ENABLE_MaxParameterSize, DOT1X_ENABLE.ToString().Length);
     }
 
     /// <summary>

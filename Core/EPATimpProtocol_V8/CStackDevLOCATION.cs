@@ -293,42 +293,42 @@ namespace EPATimpProtocol_V8
 		/// 128-character payload slots. RmrLabel and RmrType have no parameter number and no size
 		/// here.
 		/// </summary>
-		static public  System.UInt32 LOCATION_COUNTRY_ParameterNumber{get{ return (System.UInt32) 1; } }
-		static public  System.UInt32 LOCATION_COUNTRY_MaxParameterSize{get{ return (System.UInt32) 128; } }
-		static public  System.UInt32 LOCATION_COUNTRY_PropertyID{get{ return (System.UInt32) 4601; } }
-		static public  System.UInt32 LOCATION_STATE_ParameterNumber{get{ return (System.UInt32) 2; } }
-		static public  System.UInt32 LOCATION_STATE_MaxParameterSize{get{ return (System.UInt32) 128; } }
-		static public  System.UInt32 LOCATION_STATE_PropertyID{get{ return (System.UInt32) 4602; } }
-		static public  System.UInt32 LOCATION_CITY_ParameterNumber{get{ return (System.UInt32) 3; } }
-		static public  System.UInt32 LOCATION_CITY_MaxParameterSize{get{ return (System.UInt32) 128; } }
-		static public  System.UInt32 LOCATION_CITY_PropertyID{get{ return (System.UInt32) 4603; } }
-		static public  System.UInt32 LOCATION_COMPANY_ParameterNumber{get{ return (System.UInt32) 4; } }
-		static public  System.UInt32 LOCATION_COMPANY_MaxParameterSize{get{ return (System.UInt32) 128; } }
-		static public  System.UInt32 LOCATION_COMPANY_PropertyID{get{ return (System.UInt32) 4604; } }
-		static public  System.UInt32 LOCATION_BUILDING_ParameterNumber{get{ return (System.UInt32) 5; } }
-		static public  System.UInt32 LOCATION_BUILDING_MaxParameterSize{get{ return (System.UInt32) 128; } }
-		static public  System.UInt32 LOCATION_BUILDING_PropertyID{get{ return (System.UInt32) 4605; } }
-		static public  System.UInt32 LOCATION_ROOM_ParameterNumber{get{ return (System.UInt32) 6; } }
-		static public  System.UInt32 LOCATION_ROOM_MaxParameterSize{get{ return (System.UInt32) 128; } }
-		static public  System.UInt32 LOCATION_ROOM_PropertyID{get{ return (System.UInt32) 4606; } }
-		static public  System.UInt32 LOCATION_REGION_ParameterNumber{get{ return (System.UInt32) 7; } }
-		static public  System.UInt32 LOCATION_REGION_MaxParameterSize{get{ return (System.UInt32) 128; } }
-		static public  System.UInt32 LOCATION_REGION_PropertyID{get{ return (System.UInt32) 4607; } }
-		static public  System.UInt32 LOCATION_SITE_NAME_ParameterNumber{get{ return (System.UInt32) 8; } }
-		static public  System.UInt32 LOCATION_SITE_NAME_MaxParameterSize{get{ return (System.UInt32) 128; } }
-		static public  System.UInt32 LOCATION_SITE_NAME_PropertyID{get{ return (System.UInt32) 4608; } }
+		static public  System.UInt32 LOCATION_COUNTRY_ParameterNumber{get{ return 1; } }
+		static public  System.UInt32 LOCATION_COUNTRY_MaxParameterSize{get{ return 128; } }
+		static public  System.UInt32 LOCATION_COUNTRY_PropertyID{get{ return 4601; } }
+		static public  System.UInt32 LOCATION_STATE_ParameterNumber{get{ return 2; } }
+		static public  System.UInt32 LOCATION_STATE_MaxParameterSize{get{ return 128; } }
+		static public  System.UInt32 LOCATION_STATE_PropertyID{get{ return 4602; } }
+		static public  System.UInt32 LOCATION_CITY_ParameterNumber{get{ return 3; } }
+		static public  System.UInt32 LOCATION_CITY_MaxParameterSize{get{ return 128; } }
+		static public  System.UInt32 LOCATION_CITY_PropertyID{get{ return 4603; } }
+		static public  System.UInt32 LOCATION_COMPANY_ParameterNumber{get{ return 4; } }
+		static public  System.UInt32 LOCATION_COMPANY_MaxParameterSize{get{ return 128; } }
+		static public  System.UInt32 LOCATION_COMPANY_PropertyID{get{ return 4604; } }
+		static public  System.UInt32 LOCATION_BUILDING_ParameterNumber{get{ return 5; } }
+		static public  System.UInt32 LOCATION_BUILDING_MaxParameterSize{get{ return 128; } }
+		static public  System.UInt32 LOCATION_BUILDING_PropertyID{get{ return 4605; } }
+		static public  System.UInt32 LOCATION_ROOM_ParameterNumber{get{ return 6; } }
+		static public  System.UInt32 LOCATION_ROOM_MaxParameterSize{get{ return 128; } }
+		static public  System.UInt32 LOCATION_ROOM_PropertyID{get{ return 4606; } }
+		static public  System.UInt32 LOCATION_REGION_ParameterNumber{get{ return 7; } }
+		static public  System.UInt32 LOCATION_REGION_MaxParameterSize{get{ return 128; } }
+		static public  System.UInt32 LOCATION_REGION_PropertyID{get{ return 4607; } }
+		static public  System.UInt32 LOCATION_SITE_NAME_ParameterNumber{get{ return 8; } }
+		static public  System.UInt32 LOCATION_SITE_NAME_MaxParameterSize{get{ return 128; } }
+		static public  System.UInt32 LOCATION_SITE_NAME_PropertyID{get{ return 4608; } }
 		/// <summary>
 		/// ID sizes are 0, so ID adds nothing to the payload length.
 		/// </summary>
-		static public  System.UInt32 ID_ParameterNumber{get{ return (System.UInt32) 0; } }
-		static public  System.UInt32 ID_MaxParameterSize{get{ return (System.UInt32) 0; } }
-		static public  System.UInt32 ID_PropertyID{get{ return (System.UInt32) 5480; } }
-		static public  System.UInt32 RmrLabel_ParameterNumber{get {return (System.UInt32)0;}}
-		static public  System.UInt32 RmrLabel_MaxParameterSize{get {return (System.UInt32)0;}}
-		static public  System.UInt32 RmrLabel_PropertyID{get {return (System.UInt32)65538;}}
-		static public  System.UInt32 RmrType_ParameterNumber{get {return (System.UInt32)0;}}
-		static public  System.UInt32 RmrType_MaxParameterSize{get {return (System.UInt32)0;}}
-		static public  System.UInt32 RmrType_PropertyID{get {return (System.UInt32)65539;}}
+		static public  System.UInt32 ID_ParameterNumber{get{ return 0; } }
+		static public  System.UInt32 ID_MaxParameterSize{get{ return 0; } }
+		static public  System.UInt32 ID_PropertyID{get{ return 5480; } }
+		static public  System.UInt32 RmrLabel_ParameterNumber{get {return 0;}}
+		static public  System.UInt32 RmrLabel_MaxParameterSize{get {return 0;}}
+		static public  System.UInt32 RmrLabel_PropertyID{get {return 65538;}}
+		static public  System.UInt32 RmrType_ParameterNumber{get {return 0;}}
+		static public  System.UInt32 RmrType_MaxParameterSize{get {return 0;}}
+		static public  System.UInt32 RmrType_PropertyID{get {return 65539;}}
 
 		/// <summary>
 		/// Virtual, and called from the constructor, so an override runs before a derived class's
@@ -684,15 +684,15 @@ namespace EPATimpProtocol_V8
 		{
 			bool ret = true;
 			if (
-				( id < (System.UInt32) 0) ||
-				( id > (System.UInt32) 4294967040))
+				( id < 0) ||
+				( id > 4294967040))
 			{
 				ret = false;
 			}
 			else
-			if ( (id % ((System.UInt32) 1 )) != ((System.UInt32) 0 ))
+			if ( (id % 1 ) != 0 )
 			{
-				if ( id != ((System.UInt32) 4294967040 ) )
+				if ( id != 4294967040  )
 				{
 					ret = false;
 				}

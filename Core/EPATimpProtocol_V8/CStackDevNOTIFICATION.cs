@@ -382,15 +382,15 @@ namespace EPATimpProtocol_V8
 		{
 			// Only the flags and the ID are counted; RmrLabel and RmrType are not part of the
 			// payload.
-			UInt32 length = (UInt32)NOTIFICATION_SW_RESYNC_MaxParameterSize + (UInt32)NOTIFICATION_HW_RESYNC_MaxParameterSize + (UInt32)ID_MaxParameterSize;
+			UInt32 length = NOTIFICATION_SW_RESYNC_MaxParameterSize + NOTIFICATION_HW_RESYNC_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = String.Format("{0}", length);
 		}
 		public virtual void GetEPACommandPayload(ref String payload)
 		{
 			// Appends the SW flag before the HW flag. SetEPACommandPayload reads them back in the
 			// same order, so the two methods must change together.
-			payload += C1Packet.ConvertNumberToString((decimal)NOTIFICATION_SW_RESYNC, NOTIFICATION_SW_RESYNC_MaxParameterSize, NOTIFICATION_SW_RESYNC.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)NOTIFICATION_HW_RESYNC, NOTIFICATION_HW_RESYNC_MaxParameterSize, NOTIFICATION_HW_RESYNC.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(NOTIFICATION_SW_RESYNC, NOTIFICATION_SW_RESYNC_MaxParameterSize, NOTIFICATION_SW_RESYNC.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(NOTIFICATION_HW_RESYNC, NOTIFICATION_HW_RESYNC_MaxParameterSize, NOTIFICATION_HW_RESYNC.ToString().Length);
 		}
 		public virtual void SetEPACommandPayload(String payload)
 		{

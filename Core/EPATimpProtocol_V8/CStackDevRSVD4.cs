@@ -301,7 +301,7 @@ namespace EPATimpProtocol_V8
 		}
 		public virtual void GetEPAPayloadLength(ref String payloadLength)
 		{
-			UInt32 length = (UInt32)StackDevRSVD4_RSVD4_RESERVED_MaxParameterSize + (UInt32)ID_MaxParameterSize;
+			UInt32 length = StackDevRSVD4_RSVD4_RESERVED_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = String.Format("{0}", length);
 		}
 		public virtual void GetEPACommandPayload(ref String payload)

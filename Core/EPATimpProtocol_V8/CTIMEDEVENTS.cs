@@ -324,7 +324,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x0);
+				return 0x0;
 			}
 		}
 
@@ -332,7 +332,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x4);
+				return 0x4;
 			}
 		}
 
@@ -340,7 +340,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x1361);
+				return 0x1361;
 			}
 		}
 
@@ -349,14 +349,14 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x1);
+				return 0x1;
 			}	}
 
 		public static UInt32 TIMEDEVENTS_BXN_MaxParameterSize
 		{
 			get
 			{
-				return ((UInt32)0x0);
+				return 0x0;
 			}
 		}
 
@@ -364,7 +364,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x1362);
+				return 0x1362;
 			}
 		}
 
@@ -373,7 +373,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x2);
+				return 0x2;
 			}
 		}
 
@@ -381,7 +381,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x4);
+				return 0x4;
 			}
 		}
 
@@ -389,7 +389,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x1363);
+				return 0x1363;
 			}
 		}
 
@@ -398,14 +398,14 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x3);
+				return 0x3;
 			}	}
 
 		public static UInt32 TIMEDEVENTS_MSG_MaxParameterSize
 		{
 			get
 			{
-				return ((UInt32)0x0);
+				return 0x0;
 			}
 		}
 
@@ -413,7 +413,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x1364);
+				return 0x1364;
 			}
 		}
 
@@ -422,7 +422,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x0);
+				return 0x0;
 			}
 		}
 
@@ -430,7 +430,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x0);
+				return 0x0;
 			}
 		}
 
@@ -438,7 +438,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x1568);
+				return 0x1568;
 			}
 		}
 
@@ -446,7 +446,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x0);
+				return 0x0;
 			}
 		}
 
@@ -454,7 +454,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x0);
+				return 0x0;
 			}
 		}
 
@@ -462,7 +462,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x10002);
+				return 0x10002;
 			}
 		}
 
@@ -470,7 +470,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x0);
+				return 0x0;
 			}
 		}
 
@@ -478,7 +478,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x0);
+				return 0x0;
 			}
 		}
 
@@ -486,7 +486,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return ((UInt32)0x10003);
+				return 0x10003;
 			}
 		}
 
@@ -511,14 +511,14 @@ namespace EPATimpProtocol_V8
 		{
 			Boolean validTIMEDEVENTS_BXNL = true;
 			if (
-				((Convert.ToInt64(timedevents_bxnl*(decimal)1000) < Convert.ToInt64((decimal)-999000000*(decimal)0.001))
+				((Convert.ToInt64(timedevents_bxnl*1000) < Convert.ToInt64(-999000000*(decimal)0.001))
 					||
-				 (Convert.ToInt64(timedevents_bxnl*(decimal)1000) > Convert.ToInt64((decimal)9999000000*(decimal)0.001)))
+				 (Convert.ToInt64(timedevents_bxnl*1000) > Convert.ToInt64(9999000000*(decimal)0.001)))
 				)
 			{
 				validTIMEDEVENTS_BXNL = false;
 			}
-			else if ((Convert.ToInt64(timedevents_bxnl*(decimal)1000) % Convert.ToInt64((decimal)10000*(decimal)0.001) != 0)
+			else if ((Convert.ToInt64(timedevents_bxnl*1000) % Convert.ToInt64(10000*(decimal)0.001) != 0)
 			 && (timedevents_bxnl != 9999.000M))
 			{
 				validTIMEDEVENTS_BXNL = false;
@@ -540,14 +540,14 @@ namespace EPATimpProtocol_V8
 		{
 			Boolean validTIMEDEVENTS_MSGL = true;
 			if (
-				((Convert.ToInt64(timedevents_msgl*(decimal)1000) < Convert.ToInt64((decimal)-999000000*(decimal)0.001))
+				((Convert.ToInt64(timedevents_msgl*1000) < Convert.ToInt64(-999000000*(decimal)0.001))
 					||
-				 (Convert.ToInt64(timedevents_msgl*(decimal)1000) > Convert.ToInt64((decimal)9999000000*(decimal)0.001)))
+				 (Convert.ToInt64(timedevents_msgl*1000) > Convert.ToInt64(9999000000*(decimal)0.001)))
 				)
 			{
 				validTIMEDEVENTS_MSGL = false;
 			}
-			else if ((Convert.ToInt64(timedevents_msgl*(decimal)1000) % Convert.ToInt64((decimal)10000*(decimal)0.001) != 0)
+			else if ((Convert.ToInt64(timedevents_msgl*1000) % Convert.ToInt64(10000*(decimal)0.001) != 0)
 			 && (timedevents_msgl != 9999.000M))
 			{
 				validTIMEDEVENTS_MSGL = false;

@@ -84,7 +84,7 @@ namespace EPATimpProtocol_V8
 				// does not prove that the value changed.
 				if (value != _TIMP013Beamforming_Mic.ID)
                 {
-                    uint _newValue = (uint)value;
+                    uint _newValue = value;
                     // Values above 4294967040 are clamped instead of rejected. For example,
                     // 4294967295 is stored as 4294967040.
                     if (_newValue > 4294967040)

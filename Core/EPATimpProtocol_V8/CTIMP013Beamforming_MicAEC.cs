@@ -80,9 +80,9 @@ namespace EPATimpProtocol_V8
 					// A byte cannot be negative, so only the upper clamp can take effect; for
 					// example, 5 is stored as 2.
 					if(adjustValue > 2)
-						adjustValue = (byte)2;
+						adjustValue = 2;
 					if(adjustValue < 0)
-						adjustValue = (byte)0;
+						adjustValue = 0;
 					
 					if(IsValidTIMP013Beamforming_MicAEC_AEC_ENABLE(adjustValue))
 					{
@@ -112,9 +112,9 @@ namespace EPATimpProtocol_V8
 					// Values above 4294967040 are clamped to it; for example, 4294967295 is stored
 					// as 4294967040.
 					if(adjustValue > 4294967040)
-						adjustValue = (UInt32)4294967040;
-					if(adjustValue < (UInt32)0)
-						adjustValue = (UInt32)0;
+						adjustValue = 4294967040;
+					if(adjustValue < 0)
+						adjustValue = 0;
 					
 					if(IsValidID(adjustValue))
 					{
@@ -232,8 +232,8 @@ namespace EPATimpProtocol_V8
 		{
 			// Setting AEC_ENABLE to 0 at construction gives a default of 0 for this class, while
 			// the ALC class defaults to 1.
-			this.TIMP013Beamforming_MicAEC_AEC_ENABLE = (byte)(0);
-			this.ID = (UInt32)(0);
+			this.TIMP013Beamforming_MicAEC_AEC_ENABLE = 0;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}
@@ -414,7 +414,7 @@ namespace EPATimpProtocol_V8
 		{
             // The last argument is the count of decimal digits in the value; for example, value 2
             // gives 1.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP013Beamforming_MicAEC_AEC_ENABLE, TIMP013Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize, TIMP013Beamforming_MicAEC_AEC_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013Beamforming_MicAEC_AEC_ENABLE, TIMP013Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize, TIMP013Beamforming_MicAEC_AEC_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

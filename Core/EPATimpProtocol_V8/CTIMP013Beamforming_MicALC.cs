@@ -74,9 +74,9 @@ namespace EPATimpProtocol_V8
 					// A byte cannot be negative, so only this upper clamp matters; for example, 9
 					// is stored as 2.
 					if(adjustValue > 2)
-						adjustValue = (byte)2;
+						adjustValue = 2;
 					if(adjustValue < 0)
-						adjustValue = (byte)0;
+						adjustValue = 0;
 					
 					if(IsValidTIMP013Beamforming_MicALC_ALC_ENABLE(adjustValue))
 					{
@@ -104,9 +104,9 @@ namespace EPATimpProtocol_V8
 					UInt32 adjustValue = value;
 					// For example, 4294967295 is clamped to 4294967040.
 					if(adjustValue > 4294967040)
-						adjustValue = (UInt32)4294967040;
-					if(adjustValue < (UInt32)0)
-						adjustValue = (UInt32)0;
+						adjustValue = 4294967040;
+					if(adjustValue < 0)
+						adjustValue = 0;
 					
 					if(IsValidID(adjustValue))
 					{
@@ -223,8 +223,8 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			// ALC is on by default with value 1, unlike AEC, which defaults to 0.
-			this.TIMP013Beamforming_MicALC_ALC_ENABLE = (byte)(1);
-			this.ID = (UInt32)(0);
+			this.TIMP013Beamforming_MicALC_ALC_ENABLE = 1;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}
@@ -399,7 +399,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
             // The third argument is the decimal digit count of the value; for example, 1 gives 1.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP013Beamforming_MicALC_ALC_ENABLE, TIMP013Beamforming_MicALC_ALC_ENABLE_MaxParameterSize, TIMP013Beamforming_MicALC_ALC_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013Beamforming_MicALC_ALC_ENABLE, TIMP013Beamforming_MicALC_ALC_ENABLE_MaxParameterSize, TIMP013Beamforming_MicALC_ALC_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

@@ -1482,16 +1482,16 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString(this.BF_BF_LED, CTIMP013Beamforming_MicBF.BF_BF_LED_MaxParameterSize, ((byte)(this.BF_BF_LED)).ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.BF_DIR, CTIMP013Beamforming_MicBF.BF_DIR_MaxParameterSize, ((byte)(this.BF_DIR)).ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.BF_DIR_ENABLE, CTIMP013Beamforming_MicBF.BF_DIR_ENABLE_MaxParameterSize, ((byte)(this.BF_DIR_ENABLE)).ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.BF_BF_MODE, CTIMP013Beamforming_MicBF.BF_BF_MODE_MaxParameterSize, ((byte)(this.BF_BF_MODE)).ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_1, CTIMP013Beamforming_MicBF.BF_ZONE_1_MaxParameterSize, ((byte)(this.BF_ZONE_1)).ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_2, CTIMP013Beamforming_MicBF.BF_ZONE_2_MaxParameterSize, ((byte)(this.BF_ZONE_2)).ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_3, CTIMP013Beamforming_MicBF.BF_ZONE_3_MaxParameterSize, ((byte)(this.BF_ZONE_3)).ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_4, CTIMP013Beamforming_MicBF.BF_ZONE_4_MaxParameterSize, ((byte)(this.BF_ZONE_4)).ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_5, CTIMP013Beamforming_MicBF.BF_ZONE_5_MaxParameterSize, ((byte)(this.BF_ZONE_5)).ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_6, CTIMP013Beamforming_MicBF.BF_ZONE_6_MaxParameterSize, ((byte)(this.BF_ZONE_6)).ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_BF_LED, CTIMP013Beamforming_MicBF.BF_BF_LED_MaxParameterSize, this.BF_BF_LED.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_DIR, CTIMP013Beamforming_MicBF.BF_DIR_MaxParameterSize, this.BF_DIR.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_DIR_ENABLE, CTIMP013Beamforming_MicBF.BF_DIR_ENABLE_MaxParameterSize, this.BF_DIR_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_BF_MODE, CTIMP013Beamforming_MicBF.BF_BF_MODE_MaxParameterSize, this.BF_BF_MODE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_1, CTIMP013Beamforming_MicBF.BF_ZONE_1_MaxParameterSize, this.BF_ZONE_1.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_2, CTIMP013Beamforming_MicBF.BF_ZONE_2_MaxParameterSize, this.BF_ZONE_2.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_3, CTIMP013Beamforming_MicBF.BF_ZONE_3_MaxParameterSize, this.BF_ZONE_3.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_4, CTIMP013Beamforming_MicBF.BF_ZONE_4_MaxParameterSize, this.BF_ZONE_4.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_5, CTIMP013Beamforming_MicBF.BF_ZONE_5_MaxParameterSize, this.BF_ZONE_5.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.BF_ZONE_6, CTIMP013Beamforming_MicBF.BF_ZONE_6_MaxParameterSize, this.BF_ZONE_6.ToString().Length);
             payload += this.BF_MUTE_ON;
             payload += this.BF_MUTE_OFF;
             payload += this.BF_SER_NUMBER;

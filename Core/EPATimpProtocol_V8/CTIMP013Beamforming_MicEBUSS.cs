@@ -42,8 +42,8 @@ namespace EPATimpProtocol_V8
 				UInt16 theValue = value;
 				if (theValue != _TIMP013Beamforming_MicEBUSS.TIMP013Beamforming_MicEBUSS_EBUSS_CHAN)
 				{
-					if (theValue > (UInt16)999) theValue = (UInt16)999;
-					if (theValue < (UInt16)0) theValue = (UInt16)0;
+					if (theValue > 999) theValue = 999;
+					if (theValue < 0) theValue = 0;
 					if (IsValidTIMP013Beamforming_MicEBUSS_EBUSS_CHAN(theValue)) { _TIMP013Beamforming_MicEBUSS.TIMP013Beamforming_MicEBUSS_EBUSS_CHAN = theValue; }
 				}
 				// Notification fires even when the value is unchanged or rejected, so listeners
@@ -62,8 +62,8 @@ namespace EPATimpProtocol_V8
 				{
 					// Clamps to 4294967040 (0xFFFFFF00), so the top 255 values of UInt32 are
 					// stored as that ceiling instead of being ignored.
-					if (theValue > (UInt32)4294967040) theValue = (UInt32)4294967040;
-					if (theValue < (UInt32)0) theValue = (UInt32)0;
+					if (theValue > 4294967040) theValue = 4294967040;
+					if (theValue < 0) theValue = 0;
 					if (IsValidID(theValue)) { _TIMP013Beamforming_MicEBUSS.ID = theValue; }
 				}
 				if (_SendNotification) OnPropertyChanged("ID");
@@ -101,21 +101,21 @@ namespace EPATimpProtocol_V8
 		}
 		//--------------------------------------------------------------
 		// static public properties
-		public static UInt32 TIMP013Beamforming_MicEBUSS_EBUSS_CHAN_ParameterNumber { get { return (UInt32)1; } }
-		public static UInt32 TIMP013Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize { get { return (UInt32)5; } }
-		public static UInt32 TIMP013Beamforming_MicEBUSS_EBUSS_CHAN_PropertyID { get { return (UInt32)1419; } }		// Hex:0x58B
+		public static UInt32 TIMP013Beamforming_MicEBUSS_EBUSS_CHAN_ParameterNumber { get { return 1; } }
+		public static UInt32 TIMP013Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize { get { return 5; } }
+		public static UInt32 TIMP013Beamforming_MicEBUSS_EBUSS_CHAN_PropertyID { get { return 1419; } }		// Hex:0x58B
 
-		public static UInt32 ID_ParameterNumber { get { return (UInt32)0; } }
-		public static UInt32 ID_MaxParameterSize { get { return (UInt32)0; } }
-		public static UInt32 ID_PropertyID { get { return (UInt32)5480; } }		// Hex:0x1568
+		public static UInt32 ID_ParameterNumber { get { return 0; } }
+		public static UInt32 ID_MaxParameterSize { get { return 0; } }
+		public static UInt32 ID_PropertyID { get { return 5480; } }		// Hex:0x1568
 
-		public static UInt32 RmrLabel_ParameterNumber { get { return (UInt32)0; } }
-		public static UInt32 RmrLabel_MaxParameterSize { get { return (UInt32)0; } }
-		public static UInt32 RmrLabel_PropertyID { get { return (UInt32)65538; } }		// Hex:0x10002
+		public static UInt32 RmrLabel_ParameterNumber { get { return 0; } }
+		public static UInt32 RmrLabel_MaxParameterSize { get { return 0; } }
+		public static UInt32 RmrLabel_PropertyID { get { return 65538; } }		// Hex:0x10002
 
-		public static UInt32 RmrType_ParameterNumber { get { return (UInt32)0; } }
-		public static UInt32 RmrType_MaxParameterSize { get { return (UInt32)0; } }
-		public static UInt32 RmrType_PropertyID { get { return (UInt32)65539; } }		// Hex:0x10003
+		public static UInt32 RmrType_ParameterNumber { get { return 0; } }
+		public static UInt32 RmrType_MaxParameterSize { get { return 0; } }
+		public static UInt32 RmrType_PropertyID { get { return 65539; } }		// Hex:0x10003
 
 		//--------------------------------------------------------------
 		// Constructor
@@ -149,8 +149,8 @@ namespace EPATimpProtocol_V8
 		{
 			// Each default goes through its setter, so construction raises PropertyChanged for
 			// every field if a handler is already attached.
-			TIMP013Beamforming_MicEBUSS_EBUSS_CHAN = (UInt16)0;
-			ID = (UInt32)0;
+			TIMP013Beamforming_MicEBUSS_EBUSS_CHAN = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -245,12 +245,12 @@ namespace EPATimpProtocol_V8
 		{
 			// The channel is written into a field of up to 5 characters, matching the size used by
 			// SetEPACommandPayload to read it back.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP013Beamforming_MicEBUSS_EBUSS_CHAN, TIMP013Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP013Beamforming_MicEBUSS_EBUSS_CHAN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP013Beamforming_MicEBUSS_EBUSS_CHAN, TIMP013Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP013Beamforming_MicEBUSS_EBUSS_CHAN.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
 		{
-			int parseIndex = (int)0;
+			int parseIndex = 0;
 			// Parsing starts at offset 0 because the channel is the only field in this payload.
 			TIMP013Beamforming_MicEBUSS_EBUSS_CHAN = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref parseIndex, TIMP013Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize));
 		}
@@ -265,18 +265,18 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Beamforming_MicEBUSS_EBUSS_CHAN(UInt16 timp013beamforming_micebuss_ebuss_chan)
 		{
 			bool retVal = true;
-			if (timp013beamforming_micebuss_ebuss_chan < (UInt16)0
-			|| timp013beamforming_micebuss_ebuss_chan > (UInt16)999) { retVal = false; }
-			else if (timp013beamforming_micebuss_ebuss_chan % (UInt16)1 != (UInt16)0 && timp013beamforming_micebuss_ebuss_chan != (UInt16)999) { retVal = false; }
+			if (timp013beamforming_micebuss_ebuss_chan < 0
+			|| timp013beamforming_micebuss_ebuss_chan > 999) { retVal = false; }
+			else if (timp013beamforming_micebuss_ebuss_chan % 1 != 0 && timp013beamforming_micebuss_ebuss_chan != 999) { retVal = false; }
 			return retVal;
 		}
 
 		protected bool IsValidID(UInt32 id)
 		{
 			bool retVal = true;
-			if (id < (UInt32)0
-			|| id > (UInt32)4294967040) { retVal = false; }
-			else if (id % (UInt32)1 != (UInt32)0 && id != (UInt32)4294967040) { retVal = false; }
+			if (id < 0
+			|| id > 4294967040) { retVal = false; }
+			else if (id % 1 != 0 && id != 4294967040) { retVal = false; }
 			return retVal;
 		}
 
@@ -284,8 +284,8 @@ namespace EPATimpProtocol_V8
 		{
 			bool retVal = true;
 			if (rmrlabel == null) { retVal = false; }
-			else if (rmrlabel.Length < (int)0
-			|| rmrlabel.Length > (int)255) { retVal = false; }
+			else if (rmrlabel.Length < 0
+			|| rmrlabel.Length > 255) { retVal = false; }
 			return retVal;
 		}
 
@@ -293,8 +293,8 @@ namespace EPATimpProtocol_V8
 		{
 			bool retVal = true;
 			if (rmrtype == null) { retVal = false; }
-			else if (rmrtype.Length < (int)0
-			|| rmrtype.Length > (int)255) { retVal = false; }
+			else if (rmrtype.Length < 0
+			|| rmrtype.Length > 255) { retVal = false; }
 			return retVal;
 		}
 

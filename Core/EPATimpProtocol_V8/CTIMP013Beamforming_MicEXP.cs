@@ -58,8 +58,8 @@ namespace EPATimpProtocol_V8
 				if (theValue != _TIMP013Beamforming_MicEXP.EXP_DISABLE)
 				{
 					// Anything above 1 is clamped to 1, so EXP_DISABLE only ever holds 0 or 1.
-					if (theValue > (byte)1) theValue = (byte)1;
-					if (theValue < (byte)0) theValue = (byte)0;
+					if (theValue > 1) theValue = 1;
+					if (theValue < 0) theValue = 0;
 					if (IsValidEXP_DISABLE(theValue)) { _TIMP013Beamforming_MicEXP.EXP_DISABLE = theValue; }
 				}
 				if (_SendNotification) OnPropertyChanged("EXP_DISABLE");
@@ -76,8 +76,8 @@ namespace EPATimpProtocol_V8
 				{
 					// Same ceiling as the other ID: values above 4294967040 are stored as
 					// 4294967040.
-					if (theValue > (UInt32)4294967040) theValue = (UInt32)4294967040;
-					if (theValue < (UInt32)0) theValue = (UInt32)0;
+					if (theValue > 4294967040) theValue = 4294967040;
+					if (theValue < 0) theValue = 0;
 					if (IsValidID(theValue)) { _TIMP013Beamforming_MicEXP.ID = theValue; }
 				}
 				if (_SendNotification) OnPropertyChanged("ID");
@@ -113,25 +113,25 @@ namespace EPATimpProtocol_V8
 		}
 		//--------------------------------------------------------------
 		// static public properties
-		public static UInt32 EXP_SN_ParameterNumber { get { return (UInt32)1; } }
-		public static UInt32 EXP_SN_MaxParameterSize { get { return (UInt32)32; } }
-		public static UInt32 EXP_SN_PropertyID { get { return (UInt32)1429; } }		// Hex:0x595
+		public static UInt32 EXP_SN_ParameterNumber { get { return 1; } }
+		public static UInt32 EXP_SN_MaxParameterSize { get { return 32; } }
+		public static UInt32 EXP_SN_PropertyID { get { return 1429; } }		// Hex:0x595
 
-		public static UInt32 EXP_DISABLE_ParameterNumber { get { return (UInt32)2; } }
-		public static UInt32 EXP_DISABLE_MaxParameterSize { get { return (UInt32)3; } }
-		public static UInt32 EXP_DISABLE_PropertyID { get { return (UInt32)1430; } }		// Hex:0x596
+		public static UInt32 EXP_DISABLE_ParameterNumber { get { return 2; } }
+		public static UInt32 EXP_DISABLE_MaxParameterSize { get { return 3; } }
+		public static UInt32 EXP_DISABLE_PropertyID { get { return 1430; } }		// Hex:0x596
 
-		public static UInt32 ID_ParameterNumber { get { return (UInt32)0; } }
-		public static UInt32 ID_MaxParameterSize { get { return (UInt32)0; } }
-		public static UInt32 ID_PropertyID { get { return (UInt32)5480; } }		// Hex:0x1568
+		public static UInt32 ID_ParameterNumber { get { return 0; } }
+		public static UInt32 ID_MaxParameterSize { get { return 0; } }
+		public static UInt32 ID_PropertyID { get { return 5480; } }		// Hex:0x1568
 
-		public static UInt32 RmrLabel_ParameterNumber { get { return (UInt32)0; } }
-		public static UInt32 RmrLabel_MaxParameterSize { get { return (UInt32)0; } }
-		public static UInt32 RmrLabel_PropertyID { get { return (UInt32)65538; } }		// Hex:0x10002
+		public static UInt32 RmrLabel_ParameterNumber { get { return 0; } }
+		public static UInt32 RmrLabel_MaxParameterSize { get { return 0; } }
+		public static UInt32 RmrLabel_PropertyID { get { return 65538; } }		// Hex:0x10002
 
-		public static UInt32 RmrType_ParameterNumber { get { return (UInt32)0; } }
-		public static UInt32 RmrType_MaxParameterSize { get { return (UInt32)0; } }
-		public static UInt32 RmrType_PropertyID { get { return (UInt32)65539; } }		// Hex:0x10003
+		public static UInt32 RmrType_ParameterNumber { get { return 0; } }
+		public static UInt32 RmrType_MaxParameterSize { get { return 0; } }
+		public static UInt32 RmrType_PropertyID { get { return 65539; } }		// Hex:0x10003
 
 		//--------------------------------------------------------------
 		// Constructor
@@ -163,8 +163,8 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			EXP_SN = "";
-			EXP_DISABLE = (byte)0;
-			ID = (UInt32)0;
+			EXP_DISABLE = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -254,17 +254,17 @@ namespace EPATimpProtocol_V8
 			// The serial is NUL-padded to 32 characters to fill the fixed slot that
 			// SetEPACommandPayload reads.
 			payload += EXP_SN.PadRight((int)EXP_SN_MaxParameterSize, '\0');
-			payload += C1Packet.ConvertNumberToString((decimal)EXP_DISABLE, EXP_DISABLE_MaxParameterSize, EXP_DISABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(EXP_DISABLE, EXP_DISABLE_MaxParameterSize, EXP_DISABLE.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
 		{
-			int parseIndex = (int)0;
+			int parseIndex = 0;
 			// Reads exactly 32 characters and strips NUL padding; a payload shorter than 32
 			// characters makes Substring throw ArgumentOutOfRangeException.
-			EXP_SN = payload.Substring(parseIndex, (int)32).Trim('\0');
+			EXP_SN = payload.Substring(parseIndex, 32).Trim('\0');
 			// The disable flag starts right after the 32-character serial slot.
-			parseIndex += (int)32;
+			parseIndex += 32;
 			// Any parsed value above 1 is clamped to 1 by the EXP_DISABLE setter.
 			EXP_DISABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref parseIndex, EXP_DISABLE_MaxParameterSize));
 		}
@@ -280,26 +280,26 @@ namespace EPATimpProtocol_V8
 		{
 			bool retVal = true;
 			if (exp_sn == null) { retVal = false; }
-			else if (exp_sn.Length < (int)0
-			|| exp_sn.Length > (int)32) { retVal = false; }
+			else if (exp_sn.Length < 0
+			|| exp_sn.Length > 32) { retVal = false; }
 			return retVal;
 		}
 
 		protected bool IsValidEXP_DISABLE(byte exp_disable)
 		{
 			bool retVal = true;
-			if (exp_disable < (byte)0
-			|| exp_disable > (byte)1) { retVal = false; }
-			else if (exp_disable % (byte)1 != (byte)0 && exp_disable != (byte)1) { retVal = false; }
+			if (exp_disable < 0
+			|| exp_disable > 1) { retVal = false; }
+			else if (exp_disable % 1 != 0 && exp_disable != 1) { retVal = false; }
 			return retVal;
 		}
 
 		protected bool IsValidID(UInt32 id)
 		{
 			bool retVal = true;
-			if (id < (UInt32)0
-			|| id > (UInt32)4294967040) { retVal = false; }
-			else if (id % (UInt32)1 != (UInt32)0 && id != (UInt32)4294967040) { retVal = false; }
+			if (id < 0
+			|| id > 4294967040) { retVal = false; }
+			else if (id % 1 != 0 && id != 4294967040) { retVal = false; }
 			return retVal;
 		}
 
@@ -307,8 +307,8 @@ namespace EPATimpProtocol_V8
 		{
 			bool retVal = true;
 			if (rmrlabel == null) { retVal = false; }
-			else if (rmrlabel.Length < (int)0
-			|| rmrlabel.Length > (int)255) { retVal = false; }
+			else if (rmrlabel.Length < 0
+			|| rmrlabel.Length > 255) { retVal = false; }
 			return retVal;
 		}
 
@@ -316,8 +316,8 @@ namespace EPATimpProtocol_V8
 		{
 			bool retVal = true;
 			if (rmrtype == null) { retVal = false; }
-			else if (rmrtype.Length < (int)0
-			|| rmrtype.Length > (int)255) { retVal = false; }
+			else if (rmrtype.Length < 0
+			|| rmrtype.Length > 255) { retVal = false; }
 			return retVal;
 		}
 

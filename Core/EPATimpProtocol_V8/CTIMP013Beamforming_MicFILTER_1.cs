@@ -869,13 +869,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE, CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE, CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
 			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
 			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
 			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
 			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
 			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE, CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE, CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
 		
@@ -922,14 +922,14 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE(byte timp013beamforming_micfilter_1_filter_1_type)
 		{
 			bool result = true;
-			bool flag = (int)timp013beamforming_micfilter_1_filter_1_type < 0 || (int)timp013beamforming_micfilter_1_filter_1_type > 11;
+			bool flag = timp013beamforming_micfilter_1_filter_1_type < 0 || timp013beamforming_micfilter_1_filter_1_type > 11;
 			if (flag)
 			{
 				result = false;
 			}
 			else
 			{
-				bool flag2 = (int)timp013beamforming_micfilter_1_filter_1_type % 1 != 0 && (int)timp013beamforming_micfilter_1_filter_1_type != 11;
+				bool flag2 = timp013beamforming_micfilter_1_filter_1_type % 1 != 0 && timp013beamforming_micfilter_1_filter_1_type != 11;
 				if (flag2)
 				{
 					result = false;
@@ -945,7 +945,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Beamforming_MicFILTER_1_FILTER_1_FCY(string timp013beamforming_micfilter_1_filter_1_fcy)
 		{
 			bool result = true;
-			bool flag = timp013beamforming_micfilter_1_filter_1_fcy == null || (long)timp013beamforming_micfilter_1_filter_1_fcy.Length < 0L || (long)timp013beamforming_micfilter_1_filter_1_fcy.Length > 10L;
+			bool flag = timp013beamforming_micfilter_1_filter_1_fcy == null || timp013beamforming_micfilter_1_filter_1_fcy.Length < 0L || timp013beamforming_micfilter_1_filter_1_fcy.Length > 10L;
 			if (flag)
 			{
 				result = false;
@@ -957,7 +957,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN(string timp013beamforming_micfilter_1_filter_1_gain)
 		{
 			bool result = true;
-			bool flag = timp013beamforming_micfilter_1_filter_1_gain == null || (long)timp013beamforming_micfilter_1_filter_1_gain.Length < 0L || (long)timp013beamforming_micfilter_1_filter_1_gain.Length > 7L;
+			bool flag = timp013beamforming_micfilter_1_filter_1_gain == null || timp013beamforming_micfilter_1_filter_1_gain.Length < 0L || timp013beamforming_micfilter_1_filter_1_gain.Length > 7L;
 			if (flag)
 			{
 				result = false;
@@ -969,7 +969,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE(string timp013beamforming_micfilter_1_filter_1_slope)
 		{
 			bool result = true;
-			bool flag = timp013beamforming_micfilter_1_filter_1_slope == null || (long)timp013beamforming_micfilter_1_filter_1_slope.Length < 0L || (long)timp013beamforming_micfilter_1_filter_1_slope.Length > 7L;
+			bool flag = timp013beamforming_micfilter_1_filter_1_slope == null || timp013beamforming_micfilter_1_filter_1_slope.Length < 0L || timp013beamforming_micfilter_1_filter_1_slope.Length > 7L;
 			if (flag)
 			{
 				result = false;
@@ -981,7 +981,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Beamforming_MicFILTER_1_FILTER_1_SFT(string timp013beamforming_micfilter_1_filter_1_sft)
 		{
 			bool result = true;
-			bool flag = timp013beamforming_micfilter_1_filter_1_sft == null || (long)timp013beamforming_micfilter_1_filter_1_sft.Length < 0L || (long)timp013beamforming_micfilter_1_filter_1_sft.Length > 3L;
+			bool flag = timp013beamforming_micfilter_1_filter_1_sft == null || timp013beamforming_micfilter_1_filter_1_sft.Length < 0L || timp013beamforming_micfilter_1_filter_1_sft.Length > 3L;
 			if (flag)
 			{
 				result = false;
@@ -993,7 +993,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Beamforming_MicFILTER_1_FILTER_1_BW(string timp013beamforming_micfilter_1_filter_1_bw)
 		{
 			bool result = true;
-			bool flag = timp013beamforming_micfilter_1_filter_1_bw == null || (long)timp013beamforming_micfilter_1_filter_1_bw.Length < 0L || (long)timp013beamforming_micfilter_1_filter_1_bw.Length > 7L;
+			bool flag = timp013beamforming_micfilter_1_filter_1_bw == null || timp013beamforming_micfilter_1_filter_1_bw.Length < 0L || timp013beamforming_micfilter_1_filter_1_bw.Length > 7L;
 			if (flag)
 			{
 				result = false;
@@ -1008,14 +1008,14 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE(byte timp013beamforming_micfilter_1_filter_1_enable)
 		{
 			bool result = true;
-			bool flag = (int)timp013beamforming_micfilter_1_filter_1_enable < 0 || (int)timp013beamforming_micfilter_1_filter_1_enable > 2;
+			bool flag = timp013beamforming_micfilter_1_filter_1_enable < 0 || timp013beamforming_micfilter_1_filter_1_enable > 2;
 			if (flag)
 			{
 				result = false;
 			}
 			else
 			{
-				bool flag2 = (int)timp013beamforming_micfilter_1_filter_1_enable % 1 != 0 && (int)timp013beamforming_micfilter_1_filter_1_enable != 2;
+				bool flag2 = timp013beamforming_micfilter_1_filter_1_enable % 1 != 0 && timp013beamforming_micfilter_1_filter_1_enable != 2;
 				if (flag2)
 				{
 					result = false;
@@ -1054,7 +1054,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrLabel(string rmrlabel)
 		{
 			bool result = true;
-			bool flag = rmrlabel == null || (long)rmrlabel.Length < 0L || (long)rmrlabel.Length > 255L;
+			bool flag = rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L;
 			if (flag)
 			{
 				result = false;
@@ -1066,7 +1066,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool result = true;
-			bool flag = rmrtype == null || (long)rmrtype.Length < 0L || (long)rmrtype.Length > 255L;
+			bool flag = rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L;
 			if (flag)
 			{
 				result = false;

@@ -578,7 +578,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)1;
+            return 1;
         }
     }
     
@@ -591,14 +591,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)2;
+            return 2;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_GROUP_PropertyID
     {
         get
         {
-            return (UInt32)1407;
+            return 1407;
         }
     }
     
@@ -606,7 +606,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)2;
+            return 2;
         }
     }
     
@@ -614,14 +614,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)5;
+            return 5;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_NONE_PropertyID
     {
         get
         {
-            return (UInt32)1408;
+            return 1408;
         }
     }
     
@@ -629,7 +629,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)3;
+            return 3;
         }
     }
     
@@ -637,14 +637,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)5;
+            return 5;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_MODE_PropertyID
     {
         get
         {
-            return (UInt32)1409;
+            return 1409;
         }
     }
     
@@ -652,7 +652,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)4;
+            return 4;
         }
     }
     
@@ -660,14 +660,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)5;
+            return 5;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_CHAIRMAN_PropertyID
     {
         get
         {
-            return (UInt32)1410;
+            return 1410;
         }
     }
     
@@ -675,7 +675,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)5;
+            return 5;
         }
     }
     
@@ -683,14 +683,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)5;
+            return 5;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_PA_ADAPT_PropertyID
     {
         get
         {
-            return (UInt32)1411;
+            return 1411;
         }
     }
     
@@ -698,7 +698,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)6;
+            return 6;
         }
     }
     
@@ -706,14 +706,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)5;
+            return 5;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_ADAPT_AMB_PropertyID
     {
         get
         {
-            return (UInt32)1412;
+            return 1412;
         }
     }
     
@@ -721,7 +721,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)7;
+            return 7;
         }
     }
     
@@ -729,14 +729,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)7;
+            return 7;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_AMB_LEVEL_PropertyID
     {
         get
         {
-            return (UInt32)1413;
+            return 1413;
         }
     }
     
@@ -744,7 +744,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)8;
+            return 8;
         }
     }
     
@@ -752,14 +752,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)7;
+            return 7;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_OFF_ATTEN_PropertyID
     {
         get
         {
-            return (UInt32)1414;
+            return 1414;
         }
     }
     
@@ -767,7 +767,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)9;
+            return 9;
         }
     }
     
@@ -775,14 +775,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)7;
+            return 7;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_GATE_RATIO_PropertyID
     {
         get
         {
-            return (UInt32)1415;
+            return 1415;
         }
     }
     
@@ -790,7 +790,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)10;
+            return 10;
         }
     }
     
@@ -798,14 +798,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)7;
+            return 7;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_HOLD_TIME_PropertyID
     {
         get
         {
-            return (UInt32)1416;
+            return 1416;
         }
     }
     
@@ -813,7 +813,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)11;
+            return 11;
         }
     }
     
@@ -821,14 +821,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)5;
+            return 5;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_DECAY_RATE_PropertyID
     {
         get
         {
-            return (UInt32)1417;
+            return 1417;
         }
     }
     
@@ -836,7 +836,7 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)12;
+            return 12;
         }
     }
     
@@ -848,14 +848,14 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)0;
+            return 0;
         }
     }
     public static UInt32 TIMP013Beamforming_MicGATING_GATING_STATUS_PropertyID
     {
         get
         {
-            return (UInt32)1418;
+            return 1418;
         }
     }
     /// <summary>
@@ -866,63 +866,63 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         get
         {
-            return (UInt32)0;
+            return 0;
         }
     }
     public static UInt32 ID_MaxParameterSize
     {
         get
         {
-            return (UInt32)0;
+            return 0;
         }
     }
     public static UInt32 ID_PropertyID
     {
         get
         {
-            return (UInt32)5480;
+            return 5480;
         }
     }
     public static UInt32 RmrLabel_ParameterNumber
     {
         get
         {
-            return (UInt32)0;
+            return 0;
         }
     }
     public static UInt32 RmrLabel_MaxParameterSize
     {
         get
         {
-            return (UInt32)0;
+            return 0;
         }
     }
     public static UInt32 RmrLabel_PropertyID
     {
         get
         {
-            return (UInt32)65538;
+            return 65538;
         }
     }
     public static UInt32 RmrType_ParameterNumber
     {
         get
         {
-            return (UInt32)0;
+            return 0;
         }
     }
     public static UInt32 RmrType_MaxParameterSize
     {
         get
         {
-            return (UInt32)0;
+            return 0;
         }
     }
     public static UInt32 RmrType_PropertyID
     {
         get
         {
-            return (UInt32)65539;
+            return 65539;
         }
     }
 
@@ -1147,19 +1147,19 @@ public class CTIMP013Beamforming_MicGATING : INotifyPropertyChanged
     {
         // The third argument is the digit count of the current value. For example, a group of 8
         // passes length 1, and -30.5 passes length 5, including the sign and the point.
-        payload += C1Packet.ConvertNumberToString( (decimal)TIMP013Beamforming_MicGATING_GATING_GROUP , TIMP013Beamforming_MicGATING_GATING_GROUP_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_GROUP.ToString().Length );
-        payload += C1Packet.ConvertNumberToString( (decimal)TIMP013Beamforming_MicGATING_GATING_NONE , TIMP013Beamforming_MicGATING_GATING_NONE_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_NONE.ToString().Length );
-        payload += C1Packet.ConvertNumberToString( (decimal)TIMP013Beamforming_MicGATING_GATING_MODE , TIMP013Beamforming_MicGATING_GATING_MODE_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_MODE.ToString().Length );
-        payload += C1Packet.ConvertNumberToString( (decimal)TIMP013Beamforming_MicGATING_GATING_CHAIRMAN , TIMP013Beamforming_MicGATING_GATING_CHAIRMAN_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_CHAIRMAN.ToString().Length );
-        payload += C1Packet.ConvertNumberToString( (decimal)TIMP013Beamforming_MicGATING_GATING_PA_ADAPT , TIMP013Beamforming_MicGATING_GATING_PA_ADAPT_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_PA_ADAPT.ToString().Length );
-        payload += C1Packet.ConvertNumberToString( (decimal)TIMP013Beamforming_MicGATING_GATING_ADAPT_AMB , TIMP013Beamforming_MicGATING_GATING_ADAPT_AMB_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_ADAPT_AMB.ToString().Length );
+        payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_GROUP , TIMP013Beamforming_MicGATING_GATING_GROUP_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_GROUP.ToString().Length );
+        payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_NONE , TIMP013Beamforming_MicGATING_GATING_NONE_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_NONE.ToString().Length );
+        payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_MODE , TIMP013Beamforming_MicGATING_GATING_MODE_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_MODE.ToString().Length );
+        payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_CHAIRMAN , TIMP013Beamforming_MicGATING_GATING_CHAIRMAN_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_CHAIRMAN.ToString().Length );
+        payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_PA_ADAPT , TIMP013Beamforming_MicGATING_GATING_PA_ADAPT_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_PA_ADAPT.ToString().Length );
+        payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_ADAPT_AMB , TIMP013Beamforming_MicGATING_GATING_ADAPT_AMB_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_ADAPT_AMB.ToString().Length );
         // Decimal fields go in without a cast, and their string length includes the sign and the
         // decimal point.
         payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_AMB_LEVEL , TIMP013Beamforming_MicGATING_GATING_AMB_LEVEL_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_AMB_LEVEL.ToString().Length );
         payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_OFF_ATTEN , TIMP013Beamforming_MicGATING_GATING_OFF_ATTEN_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_OFF_ATTEN.ToString().Length );
         payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_GATE_RATIO , TIMP013Beamforming_MicGATING_GATING_GATE_RATIO_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_GATE_RATIO.ToString().Length );
         payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_HOLD_TIME , TIMP013Beamforming_MicGATING_GATING_HOLD_TIME_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_HOLD_TIME.ToString().Length );
-        payload += C1Packet.ConvertNumberToString( (decimal)TIMP013Beamforming_MicGATING_GATING_DECAY_RATE , TIMP013Beamforming_MicGATING_GATING_DECAY_RATE_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_DECAY_RATE.ToString().Length );
+        payload += C1Packet.ConvertNumberToString( TIMP013Beamforming_MicGATING_GATING_DECAY_RATE , TIMP013Beamforming_MicGATING_GATING_DECAY_RATE_MaxParameterSize , TIMP013Beamforming_MicGATING_GATING_DECAY_RATE.ToString().Length );
         // Appended last and unsized, so any text here follows the fixed-width fields and lies
         // beyond the length given by GetEPAPayloadLength.
         payload += TIMP013Beamforming_MicGATING_GATING_STATUS;

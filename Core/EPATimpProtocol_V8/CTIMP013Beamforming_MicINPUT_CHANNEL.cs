@@ -169,7 +169,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)1;
+                return 1;
             }
         }
 
@@ -177,7 +177,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)6;
+                return 6;
             }
         }
 
@@ -185,7 +185,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)1377;
+                return 1377;
             }
         }
 
@@ -193,7 +193,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -201,7 +201,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -209,7 +209,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)5480;
+                return 5480;
             }
         }
 
@@ -217,7 +217,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -225,7 +225,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -233,7 +233,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)65538;
+                return 65538;
             }
         }
 
@@ -241,7 +241,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -249,7 +249,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -257,7 +257,7 @@ SetValues(timp013beamforming_micinput_channel);
         {
             get
             {
-                return (uint)65539;
+                return 65539;
             }
         }
 

@@ -570,7 +570,7 @@ namespace EPATimpProtocol_V8
 			string macro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			switch(subBlockNumber)
 			{
-				case (uint)1:
+				case 1:
 					switch(parameterNumber)
 					{
 						case 1:
@@ -609,7 +609,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
-			uint payloadlength = (uint)0;
+			uint payloadlength = 0;
 			payloadlength += TIMP013Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize;
 			payloadlength += TIMP013Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize;
 			payloadlength += TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize;

@@ -94,7 +94,7 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 val = value;
                     if (val > 4294967040) val = 4294967040;
-                    if (val < (UInt32)0) val = (UInt32)0;
+                    if (val < 0) val = 0;
                     if (IsValidID(val)) _TIMP013Beamforming_MicNLP.ID = val;
                 }
                 if (_SendNotification) OnPropertyChanged("ID");
@@ -145,62 +145,62 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 NLP_SETTING_ParameterNumber
         {
-            get { return (UInt32)1; }
+            get { return 1; }
         }
 
         public static UInt32 NLP_SETTING_MaxParameterSize
         {
-            get { return (UInt32)3; }
+            get { return 3; }
         }
 
         public static UInt32 NLP_SETTING_PropertyID
         {
-            get { return (UInt32)1360; }
+            get { return 1360; }
         }
 
         public static UInt32 ID_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 ID_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 ID_PropertyID
         {
-            get { return (UInt32)5480; }
+            get { return 5480; }
         }
 
         public static UInt32 RmrLabel_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_PropertyID
         {
-            get { return (UInt32)65538; }
+            get { return 65538; }
         }
 
         public static UInt32 RmrType_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_PropertyID
         {
-            get { return (UInt32)65539; }
+            get { return 65539; }
         }
 
         #endregion
@@ -214,9 +214,9 @@ namespace EPATimpProtocol_V8
         {
 
 
-            NLP_SETTING = (byte) 1;
+            NLP_SETTING = 1;
 
-            ID = (UInt32) 0;
+            ID = 0;
 
             RmrLabel = "";
 
@@ -274,7 +274,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is the sub-block number 4 followed by the ID. For example, ID 7 gives
             // "4,7,".
-            string configBeginning = String.Format("{0},{1},", ((ushort)4).ToString(), ((UInt32)ID).ToString());
+            string configBeginning = String.Format("{0},{1},", ((ushort)4).ToString(), ID.ToString());
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -283,14 +283,14 @@ namespace EPATimpProtocol_V8
         {
             // Appends one CRLF-terminated line to whatever configString already holds. With prefix
             // "4,7," and NLP_SETTING 2, the line is "4,7,4,1,2".
-            configString = configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4).ToString(), ((ushort)1).ToString(), ((byte)NLP_SETTING).ToString());
+            configString = configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4).ToString(), ((ushort)1).ToString(), NLP_SETTING.ToString());
         }
 
         // Get EPAGroupConfig String 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending to it. For example, ID 7 gives "4,7".
-            configString = string.Format("{0},{1}", ((ushort)4).ToString(), ((UInt32)ID).ToString());
+            configString = string.Format("{0},{1}", ((ushort)4).ToString(), ID.ToString());
         }
 
         // Get EPAMacro String
@@ -355,11 +355,11 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
 
-            if (nlp_setting < (byte)0 || nlp_setting > (byte)3)
+            if (nlp_setting < 0 || nlp_setting > 3)
             {
                 valid = false;
             }
-            else if (nlp_setting % 1 != 0 && nlp_setting != (byte)3)
+            else if (nlp_setting % 1 != 0 && nlp_setting != 3)
             {
                 valid = false;
             }
@@ -373,11 +373,11 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
 
-            if (id < (UInt32)0 || id > (UInt32)4294967040)
+            if (id < 0 || id > 4294967040)
             {
                 valid = false;
             }
-            else if (id % 1 != 0 && id != (UInt32)4294967040)
+            else if (id % 1 != 0 && id != 4294967040)
             {
                 valid = false;
             }

@@ -93,7 +93,7 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 val = value;
                     if (val > 4294967040) val = 4294967040;
-                    if (val < (UInt32)0) val = (UInt32)0;
+                    if (val < 0) val = 0;
                     if (IsValidID(val)) _TIMP013Beamforming_MicOUTPUT_CHANNEL.ID = val;
                 }
                 if (_SendNotification) OnPropertyChanged("ID");
@@ -140,7 +140,7 @@ namespace EPATimpProtocol_V8
 
         public static UInt32 OUTPUT_CHANNEL_NUMBER_ParameterNumber
         {
-            get { return (UInt32)1; }
+            get { return 1; }
         }
 
         /// <summary>
@@ -149,57 +149,57 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 OUTPUT_CHANNEL_NUMBER_MaxParameterSize
         {
-            get { return (UInt32)6; }
+            get { return 6; }
         }
 
         public static UInt32 OUTPUT_CHANNEL_NUMBER_PropertyID
         {
-            get { return (UInt32)1378; }
+            get { return 1378; }
         }
 
         public static UInt32 ID_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 ID_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 ID_PropertyID
         {
-            get { return (UInt32)5480; }
+            get { return 5480; }
         }
 
         public static UInt32 RmrLabel_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_PropertyID
         {
-            get { return (UInt32)65538; }
+            get { return 65538; }
         }
 
         public static UInt32 RmrType_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_PropertyID
         {
-            get { return (UInt32)65539; }
+            get { return 65539; }
         }
 
         #endregion
@@ -213,9 +213,9 @@ namespace EPATimpProtocol_V8
         {
 
 
-            OUTPUT_CHANNEL_NUMBER = (byte) 0;
+            OUTPUT_CHANNEL_NUMBER = 0;
 
-            ID = (UInt32) 0;
+            ID = 0;
 
             RmrLabel = "";
 
@@ -271,7 +271,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is sub-block 9 followed by the ID. For example, ID 12 gives "9,12,".
-            string configBeginning = String.Format("{0},{1},", ((ushort)9).ToString(), ((UInt32)ID).ToString());
+            string configBeginning = String.Format("{0},{1},", ((ushort)9).ToString(), ID.ToString());
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -280,14 +280,14 @@ namespace EPATimpProtocol_V8
         {
             // Appends one CRLF-terminated line to configString. With prefix "9,12," and channel 5,
             // the line is "9,12,9,1,5".
-            configString = configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9).ToString(), ((ushort)1).ToString(), ((byte)OUTPUT_CHANNEL_NUMBER).ToString());
+            configString = configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9).ToString(), ((ushort)1).ToString(), OUTPUT_CHANNEL_NUMBER.ToString());
         }
 
         // Get EPAGroupConfig String 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString. For example, ID 12 gives "9,12".
-            configString = string.Format("{0},{1}", ((ushort)9).ToString(), ((UInt32)ID).ToString());
+            configString = string.Format("{0},{1}", ((ushort)9).ToString(), ID.ToString());
         }
 
         // Get EPAMacro String
@@ -351,11 +351,11 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
 
-            if (output_channel_number < (byte)0 || output_channel_number > (byte)16)
+            if (output_channel_number < 0 || output_channel_number > 16)
             {
                 valid = false;
             }
-            else if (output_channel_number % 1 != 0 && output_channel_number != (byte)16)
+            else if (output_channel_number % 1 != 0 && output_channel_number != 16)
             {
                 valid = false;
             }
@@ -369,11 +369,11 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
 
-            if (id < (UInt32)0 || id > (UInt32)4294967040)
+            if (id < 0 || id > 4294967040)
             {
                 valid = false;
             }
-            else if (id % 1 != 0 && id != (UInt32)4294967040)
+            else if (id % 1 != 0 && id != 4294967040)
             {
                 valid = false;
             }

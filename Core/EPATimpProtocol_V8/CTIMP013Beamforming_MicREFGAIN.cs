@@ -92,7 +92,7 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 val = value;
                     if (val > 4294967040) val = 4294967040;
-                    if (val < (UInt32)0) val = (UInt32)0;
+                    if (val < 0) val = 0;
                     if (IsValidID(val)) _TIMP013Beamforming_MicREFGAIN.ID = val;
                 }
                 if (_SendNotification) OnPropertyChanged("ID");
@@ -139,7 +139,7 @@ namespace EPATimpProtocol_V8
 
         public static UInt32 REFGAIN_GAIN_ParameterNumber
         {
-            get { return (UInt32)1; }
+            get { return 1; }
         }
 
         /// <summary>
@@ -148,57 +148,57 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 REFGAIN_GAIN_MaxParameterSize
         {
-            get { return (UInt32)8; }
+            get { return 8; }
         }
 
         public static UInt32 REFGAIN_GAIN_PropertyID
         {
-            get { return (UInt32)1362; }
+            get { return 1362; }
         }
 
         public static UInt32 ID_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 ID_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 ID_PropertyID
         {
-            get { return (UInt32)5480; }
+            get { return 5480; }
         }
 
         public static UInt32 RmrLabel_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_PropertyID
         {
-            get { return (UInt32)65538; }
+            get { return 65538; }
         }
 
         public static UInt32 RmrType_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_PropertyID
         {
-            get { return (UInt32)65539; }
+            get { return 65539; }
         }
 
         #endregion
@@ -210,9 +210,9 @@ namespace EPATimpProtocol_V8
 
 
             // A gain of 0 lies in the middle of the accepted -12..12 range.
-            REFGAIN_GAIN = (Int16) 0;
+            REFGAIN_GAIN = 0;
 
-            ID = (UInt32) 0;
+            ID = 0;
 
             RmrLabel = "";
 
@@ -268,7 +268,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is sub-block 6 followed by the ID. For example, ID 3 gives "6,3,".
-            string configBeginning = String.Format("{0},{1},", ((ushort)6).ToString(), ((UInt32)ID).ToString());
+            string configBeginning = String.Format("{0},{1},", ((ushort)6).ToString(), ID.ToString());
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -277,14 +277,14 @@ namespace EPATimpProtocol_V8
         {
             // Appends one CRLF-terminated line to configString, with the gain written as signed
             // text. With prefix "6,3," and gain -4, the line is "6,3,6,1,-4".
-            configString = configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)6).ToString(), ((ushort)1).ToString(), ((Int16)REFGAIN_GAIN).ToString());
+            configString = configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)6).ToString(), ((ushort)1).ToString(), REFGAIN_GAIN.ToString());
         }
 
         // Get EPAGroupConfig String 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString. For example, ID 3 gives "6,3".
-            configString = string.Format("{0},{1}", ((ushort)6).ToString(), ((UInt32)ID).ToString());
+            configString = string.Format("{0},{1}", ((ushort)6).ToString(), ID.ToString());
         }
 
         // Get EPAMacro String
@@ -348,11 +348,11 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
 
-            if (refgain_gain < (Int16)(-12) || refgain_gain > (Int16)12)
+            if (refgain_gain < -12 || refgain_gain > 12)
             {
                 valid = false;
             }
-            else if ((refgain_gain - (Int16)(-12)) % 1 != 0 && refgain_gain != (Int16)12)
+            else if ((refgain_gain - (-12)) % 1 != 0 && refgain_gain != 12)
             {
                 valid = false;
             }
@@ -366,11 +366,11 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
 
-            if (id < (UInt32)0 || id > (UInt32)4294967040)
+            if (id < 0 || id > 4294967040)
             {
                 valid = false;
             }
-            else if (id % 1 != 0 && id != (UInt32)4294967040)
+            else if (id % 1 != 0 && id != 4294967040)
             {
                 valid = false;
             }

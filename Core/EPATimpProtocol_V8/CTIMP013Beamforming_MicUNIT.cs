@@ -182,7 +182,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicUNIT.ID)
                 {
                     //make a copy for testing
-                    uint x = (uint)value;
+                    uint x = value;
                     //check for inside max
                     if (x > 4294967040u)
                         x = 4294967040u;
@@ -269,7 +269,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 UNIT_MODEL_ParameterNumber
         {
-            get { return (uint)(1); }
+            get { return 1; }
         }
 
         /// <summary>
@@ -278,42 +278,42 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 UNIT_MODEL_MaxParameterSize
         {
-            get { return (uint)(32); }
+            get { return 32; }
         }
 
         public static UInt32 UNIT_MODEL_PropertyID
         {
-            get { return (uint)(1420); }
+            get { return 1420; }
         }
 
         public static UInt32 UNIT_SN_ParameterNumber
         {
-            get { return (uint)(2); }
+            get { return 2; }
         }
 
         public static UInt32 UNIT_SN_MaxParameterSize
         {
-            get { return (uint)(32); }
+            get { return 32; }
         }
 
         public static UInt32 UNIT_SN_PropertyID
         {
-            get { return (uint)(1421); }
+            get { return 1421; }
         }
 
         public static UInt32 UNIT_PCB_NUMBER_ParameterNumber
         {
-            get { return (uint)(3); }
+            get { return 3; }
         }
 
         public static UInt32 UNIT_PCB_NUMBER_MaxParameterSize
         {
-            get { return (uint)(32); }
+            get { return 32; }
         }
 
         public static UInt32 UNIT_PCB_NUMBER_PropertyID
         {
-            get { return (uint)(1422); }
+            get { return 1422; }
         }
 
         /// <summary>
@@ -322,47 +322,47 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 ID_ParameterNumber
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 ID_MaxParameterSize
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 ID_PropertyID
         {
-            get { return (uint)(5480); }
+            get { return 5480; }
         }
 
         public static UInt32 RmrLabel_ParameterNumber
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_MaxParameterSize
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_PropertyID
         {
-            get { return (uint)(65538); }
+            get { return 65538; }
         }
 
         public static UInt32 RmrType_ParameterNumber
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_MaxParameterSize
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_PropertyID
         {
-            get { return (uint)(65539); }
+            get { return 65539; }
         }
         #endregion
 
@@ -452,7 +452,7 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string tempstring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)16)
+            if (subBlockNumber == 16)
             {
                 switch (parameterNumber)
                 {
@@ -526,7 +526,7 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // An empty string is valid. Only null or a length above 32 fails.
-            if (unit_model == null || unit_model.Length < 0 || (unit_model.Length > (int)32))
+            if (unit_model == null || unit_model.Length < 0 || (unit_model.Length > 32))
             {
                 valid = false;
             }
@@ -536,7 +536,7 @@ namespace EPATimpProtocol_V8
         protected bool IsValidUNIT_SN(string unit_sn)
         {
             bool valid = true;
-            if (unit_sn == null || unit_sn.Length < 0 || (unit_sn.Length > (int)32))
+            if (unit_sn == null || unit_sn.Length < 0 || (unit_sn.Length > 32))
             {
                 valid = false;
             }
@@ -546,7 +546,7 @@ namespace EPATimpProtocol_V8
         protected bool IsValidUNIT_PCB_NUMBER(string unit_pcb_number)
         {
             bool valid = true;
-            if (unit_pcb_number == null || unit_pcb_number.Length < 0 || (unit_pcb_number.Length > (int)32))
+            if (unit_pcb_number == null || unit_pcb_number.Length < 0 || (unit_pcb_number.Length > 32))
             {
                 valid = false;
             }
@@ -575,7 +575,7 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // Rmr strings allow up to 255 characters. An empty string is valid.
-            if (rmrlabel == null || rmrlabel.Length < 0 || (rmrlabel.Length > (int)255))
+            if (rmrlabel == null || rmrlabel.Length < 0 || (rmrlabel.Length > 255))
             {
                 valid = false;
             }
@@ -585,7 +585,7 @@ namespace EPATimpProtocol_V8
         protected bool IsValidRmrType(string rmrtype)
         {
             bool valid = true;
-            if (rmrtype == null || rmrtype.Length < 0 || (rmrtype.Length > (int)255))
+            if (rmrtype == null || rmrtype.Length < 0 || (rmrtype.Length > 255))
             {
                 valid = false;
             }

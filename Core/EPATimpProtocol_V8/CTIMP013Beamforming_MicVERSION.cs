@@ -178,7 +178,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicVERSION.ID)
                 {
                     //make a copy for testing
-                    uint x = (uint)value;
+                    uint x = value;
                     //check for inside max
                     if (x > 4294967040u)
                         x = 4294967040u;
@@ -264,7 +264,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 VERSION_MDO_ParameterNumber
         {
-            get { return (uint)(1); }
+            get { return 1; }
         }
 
         /// <summary>
@@ -273,42 +273,42 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 VERSION_MDO_MaxParameterSize
         {
-            get { return (uint)(128); }
+            get { return 128; }
         }
 
         public static UInt32 VERSION_MDO_PropertyID
         {
-            get { return (uint)(1423); }
+            get { return 1423; }
         }
 
         public static UInt32 VERSION_APP_ParameterNumber
         {
-            get { return (uint)(2); }
+            get { return 2; }
         }
 
         public static UInt32 VERSION_APP_MaxParameterSize
         {
-            get { return (uint)(128); }
+            get { return 128; }
         }
 
         public static UInt32 VERSION_APP_PropertyID
         {
-            get { return (uint)(1424); }
+            get { return 1424; }
         }
 
         public static UInt32 VERSION_FPGA_ParameterNumber
         {
-            get { return (uint)(3); }
+            get { return 3; }
         }
 
         public static UInt32 VERSION_FPGA_MaxParameterSize
         {
-            get { return (uint)(128); }
+            get { return 128; }
         }
 
         public static UInt32 VERSION_FPGA_PropertyID
         {
-            get { return (uint)(1425); }
+            get { return 1425; }
         }
 
         /// <summary>
@@ -316,47 +316,47 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static UInt32 ID_ParameterNumber
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 ID_MaxParameterSize
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 ID_PropertyID
         {
-            get { return (uint)(5480); }
+            get { return 5480; }
         }
 
         public static UInt32 RmrLabel_ParameterNumber
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_MaxParameterSize
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 RmrLabel_PropertyID
         {
-            get { return (uint)(65538); }
+            get { return 65538; }
         }
 
         public static UInt32 RmrType_ParameterNumber
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_MaxParameterSize
         {
-            get { return (uint)(0); }
+            get { return 0; }
         }
 
         public static UInt32 RmrType_PropertyID
         {
-            get { return (uint)(65539); }
+            get { return 65539; }
         }
         #endregion
 
@@ -454,7 +454,7 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string tempstring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)17)
+            if (subBlockNumber == 17)
             {
                 switch (parameterNumber)
                 {
@@ -526,7 +526,7 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // An empty string passes. Only null or a length above 128 fails.
-            if (version_mdo == null || version_mdo.Length < 0 || (version_mdo.Length > (int)128))
+            if (version_mdo == null || version_mdo.Length < 0 || (version_mdo.Length > 128))
             {
                 valid = false;
             }
@@ -536,7 +536,7 @@ namespace EPATimpProtocol_V8
         protected bool IsValidVERSION_APP(string version_app)
         {
             bool valid = true;
-            if (version_app == null || version_app.Length < 0 || (version_app.Length > (int)128))
+            if (version_app == null || version_app.Length < 0 || (version_app.Length > 128))
             {
                 valid = false;
             }
@@ -546,7 +546,7 @@ namespace EPATimpProtocol_V8
         protected bool IsValidVERSION_FPGA(string version_fpga)
         {
             bool valid = true;
-            if (version_fpga == null || version_fpga.Length < 0 || (version_fpga.Length > (int)128))
+            if (version_fpga == null || version_fpga.Length < 0 || (version_fpga.Length > 128))
             {
                 valid = false;
             }
@@ -575,7 +575,7 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             // Rmr strings allow up to 255 characters. An empty string passes.
-            if (rmrlabel == null || rmrlabel.Length < 0 || (rmrlabel.Length > (int)255))
+            if (rmrlabel == null || rmrlabel.Length < 0 || (rmrlabel.Length > 255))
             {
                 valid = false;
             }
@@ -585,7 +585,7 @@ namespace EPATimpProtocol_V8
         protected bool IsValidRmrType(string rmrtype)
         {
             bool valid = true;
-            if (rmrtype == null || rmrtype.Length < 0 || (rmrtype.Length > (int)255))
+            if (rmrtype == null || rmrtype.Length < 0 || (rmrtype.Length > 255))
             {
                 valid = false;
             }

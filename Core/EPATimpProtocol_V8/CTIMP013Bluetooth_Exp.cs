@@ -49,13 +49,13 @@ namespace EPATimpProtocol_V8
 					var temp = value;
 					// Out-of-range input is clamped rather than rejected. For example, 4294967295
 					// is stored as 4294967040.
-					if ((uint)temp > (uint)4294967040) 
+					if (temp > 4294967040) 
 					{ 
-						temp = (uint)4294967040; 
+						temp = 4294967040; 
 					}
-					if ((uint)temp < (uint)0) 
+					if (temp < 0) 
 					{ 
-						temp = (uint)0; 
+						temp = 0; 
 					}
 					if (IsValidID(temp))
 					{ 
@@ -131,47 +131,47 @@ namespace EPATimpProtocol_V8
 
 		public static uint ID_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint ID_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint ID_PropertyID
 		{
-			get { return (uint)5480; }
+			get { return 5480; }
 		}
 
 		public static uint RmrLabel_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint RmrLabel_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint RmrLabel_PropertyID
 		{
-			get { return (uint)65538; }
+			get { return 65538; }
 		}
 
 		public static uint RmrType_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint RmrType_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint RmrType_PropertyID
 		{
-			get { return (uint)65539; }
+			get { return 65539; }
 		}
 
 
@@ -180,7 +180,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void SetDefaultValues()
 		{
-			this.ID = (uint)0;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 
@@ -249,7 +249,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Every line starts with block number 44 and the ID. For example, ID 7 gives "44,7,".
-			string configBeginning = string.Format("{0},{1},", (ushort)44, (uint)ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)44, ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
 
@@ -270,7 +270,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Overwrites configString rather than appending, and has no trailing comma. For
 			// example, ID 7 gives "44,7".
-			configString = string.Format("{0},{1}", (ushort)44, (uint)ID);
+			configString = string.Format("{0},{1}", (ushort)44, ID);
 		}
 
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -339,13 +339,13 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidID(uint id)
 		{
 			bool isValid = true;
-			if (((uint)id < (uint)0) || ((uint)id > (uint)4294967040))
+			if ((id < 0) || (id > 4294967040))
 			{
 				isValid = false;
 			}
 			else
 			{
-				if (((uint) id % 1 != (uint)0) && ((uint) id != (uint)4294967040))
+				if ((id % 1 != 0) && (id != 4294967040))
 					isValid = false;
 			}
 			return isValid;
@@ -354,7 +354,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrLabel(string rmrlabel)
 		{
 			bool isValid = true;
-			if ((rmrlabel == null) || ((uint)rmrlabel.Length < (uint)0) || ((uint)rmrlabel.Length > (uint)255))
+			if ((rmrlabel == null) || ((uint)rmrlabel.Length < 0) || ((uint)rmrlabel.Length > 255))
 			{
 				isValid = false;
 			}
@@ -367,7 +367,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool isValid = true;
-			if ((rmrtype == null) || ((uint)rmrtype.Length < (uint)0) || ((uint)rmrtype.Length > (uint)255))
+			if ((rmrtype == null) || ((uint)rmrtype.Length < 0) || ((uint)rmrtype.Length > 255))
 			{
 				isValid = false;
 			}

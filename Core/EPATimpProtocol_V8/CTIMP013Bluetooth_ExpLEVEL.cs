@@ -60,13 +60,13 @@ public class CTIMP013Bluetooth_ExpLEVEL : INotifyPropertyChanged
 			{
 				byte timp013bluetooth_explevel_level_led = value;
 				// Out-of-range input is clamped rather than rejected, so assigning 5 stores 1.
-				if (timp013bluetooth_explevel_level_led > (byte)1)
+				if (timp013bluetooth_explevel_level_led > 1)
 				{
-					timp013bluetooth_explevel_level_led = (byte)1;
+					timp013bluetooth_explevel_level_led = 1;
 				}
-				if (timp013bluetooth_explevel_level_led < (byte)0)
+				if (timp013bluetooth_explevel_level_led < 0)
 				{
-					timp013bluetooth_explevel_level_led = (byte)0;
+					timp013bluetooth_explevel_level_led = 0;
 				}
 				if (IsValidTIMP013Bluetooth_ExpLEVEL_LEVEL_LED(timp013bluetooth_explevel_level_led))
 				{
@@ -402,7 +402,7 @@ public class CTIMP013Bluetooth_ExpLEVEL : INotifyPropertyChanged
 	protected bool IsValidTIMP013Bluetooth_ExpLEVEL_LEVEL_LABEL(string timp013bluetooth_explevel_level_label)
 	{
 		bool result = true;
-		if (timp013bluetooth_explevel_level_label == null || (long)timp013bluetooth_explevel_level_label.Length < 0L || (long)timp013bluetooth_explevel_level_label.Length > 129L)
+		if (timp013bluetooth_explevel_level_label == null || timp013bluetooth_explevel_level_label.Length < 0L || timp013bluetooth_explevel_level_label.Length > 129L)
 		{
 			result = false;
 		}
@@ -424,7 +424,7 @@ public class CTIMP013Bluetooth_ExpLEVEL : INotifyPropertyChanged
 	protected bool IsValidRmrLabel(string rmrlabel)
 	{
 		bool result = true;
-		if (rmrlabel == null || (long)rmrlabel.Length < 0L || (long)rmrlabel.Length > 255L)
+		if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L)
 		{
 			result = false;
 		}
@@ -433,7 +433,7 @@ public class CTIMP013Bluetooth_ExpLEVEL : INotifyPropertyChanged
 	protected bool IsValidRmrType(string rmrtype)
 	{
 		bool result = true;
-		if (rmrtype == null || (long)rmrtype.Length < 0L || (long)rmrtype.Length > 255L)
+		if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L)
 		{
 			result = false;
 		}

@@ -479,9 +479,9 @@ namespace EPATimpProtocol_V8
 			// Each value is written with its MaxParameterSize as the field width and its own digit
 			// count. For example, a timeout of 30 is written with width 5 and length 2.
 			// GetEPAPayloadLength and SetEPACommandPayload rely on this order and these widths.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP013Bluetooth_ExpLOCATE_LOCATE_MODE, TIMP013Bluetooth_ExpLOCATE_LOCATE_MODE_MaxParameterSize, TIMP013Bluetooth_ExpLOCATE_LOCATE_MODE.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP013Bluetooth_ExpLOCATE_LOCATE_TIMEOUT, TIMP013Bluetooth_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP013Bluetooth_ExpLOCATE_LOCATE_TIMEOUT.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP013Bluetooth_ExpLOCATE_LOCATE_ENABLE, TIMP013Bluetooth_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP013Bluetooth_ExpLOCATE_LOCATE_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP013Bluetooth_ExpLOCATE_LOCATE_MODE, TIMP013Bluetooth_ExpLOCATE_LOCATE_MODE_MaxParameterSize, TIMP013Bluetooth_ExpLOCATE_LOCATE_MODE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP013Bluetooth_ExpLOCATE_LOCATE_TIMEOUT, TIMP013Bluetooth_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP013Bluetooth_ExpLOCATE_LOCATE_TIMEOUT.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP013Bluetooth_ExpLOCATE_LOCATE_ENABLE, TIMP013Bluetooth_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP013Bluetooth_ExpLOCATE_LOCATE_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

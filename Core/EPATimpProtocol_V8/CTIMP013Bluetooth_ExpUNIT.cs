@@ -317,7 +317,7 @@ _TIMP013Bluetooth_ExpUNIT.RmrType = String.Empty;
 		{
 			// Prefix is the subblock number 2 and the ID, each followed by a comma. For example,
 			// ID 7 gives "2,7,".
-			string configBeginning = string.Format("{0},{1},", (ushort)(2), (UInt32)(ID));
+			string configBeginning = string.Format("{0},{1},", (ushort)(2), ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -345,18 +345,18 @@ _TIMP013Bluetooth_ExpUNIT.RmrType = String.Empty;
 			switch (subBlockNumber)
 			{
 
-				case (uint)(2):
+				case 2:
 					switch(parameterNumber)
 					{
-						case (uint)(1):
+						case 1:
 
 
 							break;
-						case (uint)(2):
+						case 2:
 
 
 							break;
-						case (uint)(3):
+						case 3:
 
 							break;
 					} // end of innner switch
@@ -368,7 +368,7 @@ _TIMP013Bluetooth_ExpUNIT.RmrType = String.Empty;
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sum is 32 + 32 + 32 + 0 = 96. ID adds nothing because its MaxParameterSize is 0.
-			UInt32 temp =  (UInt32)(TIMP013Bluetooth_ExpUNIT_UNIT_MODEL_MaxParameterSize + TIMP013Bluetooth_ExpUNIT_UNIT_SN_MaxParameterSize + TIMP013Bluetooth_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize + ID_MaxParameterSize);
+			UInt32 temp =  TIMP013Bluetooth_ExpUNIT_UNIT_MODEL_MaxParameterSize + TIMP013Bluetooth_ExpUNIT_UNIT_SN_MaxParameterSize + TIMP013Bluetooth_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", temp);
 		}
 

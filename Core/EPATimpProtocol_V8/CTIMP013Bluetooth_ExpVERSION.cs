@@ -626,7 +626,7 @@ namespace EPATimpProtocol_V8
 			// numbers 1 to 5 are matched, but nothing is assigned to macrostring.
 			macrostring = string.Empty;
 			string subBlockNumberMacro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (uint)4)
+			if (subBlockNumber == 4)
 			{
 				switch (parameterNumber)
 				{

@@ -60,13 +60,13 @@ namespace EPATimpProtocol_V8
                     byte val = value;
                     if (val > 16)
                     {
-                        val = (byte)16;
+                        val = 16;
                      }
                     // A byte cannot be negative, so this branch never runs; the clamp to 16 above
                     // is the only one that changes a value.
                     if (val < 0)
                     {
-                        val = (byte)0;
+                        val = 0;
                     }
                     if(IsValidTIMP013Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER(val))
                     {
@@ -99,11 +99,11 @@ namespace EPATimpProtocol_V8
                     uint val = value;
                     if (val > 4294967040)
                     {
-                        val = (uint)4294967040;
+                        val = 4294967040;
                      }
                     if (val < 0)
                     {
-                        val = (uint)0;
+                        val = 0;
                     }
                     if(IsValidID(val))
                     {
@@ -272,8 +272,8 @@ namespace EPATimpProtocol_V8
         {
             // Defaults go through the property setters, so each one raises a change event when
             // notifications are on.
-            TIMP013Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte) 0;
-            ID = (uint) 0;
+            TIMP013Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

@@ -576,7 +576,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is block "1" and the ID, for example "1,42," when ID is 42.
-            string configBeginning = string.Format("{0},{1},", (ushort)1, (UInt32)ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -604,7 +604,7 @@ namespace EPATimpProtocol_V8
         {
             // This replaces the argument instead of appending to it. The result is the block
             // number and ID only, for example "1,42".
-            configString = string.Format("{0},{1}", (ushort)1, (UInt32)ID);
+            configString = string.Format("{0},{1}", (ushort)1, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -613,33 +613,33 @@ namespace EPATimpProtocol_V8
             // 5, 6 or 7.
             macrostring = string.Empty;
             string instance = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)1)
+            if (subBlockNumber == 1)
             {
                 switch (parameterNumber)
                 {
-                    case (ushort)1:
+                    case 1:
                         {
                             // The output is the prefix and the value only, for example "p,0.0" for
                             // a gain of 0.
                             macrostring =  string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_GAIN);
                             break;
                         }
-                    case (ushort)2:
+                    case 2:
                         {
                             macrostring =  string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MUTE);
                             break;
                         }
-                    case (ushort)5:
+                    case 5:
                         {
                             macrostring =  string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN);
                             break;
                         }
-                    case (ushort)6:
+                    case 6:
                         {
                             macrostring =  string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN);
                             break;
                         }
-                    case (ushort)7:
+                    case 7:
                         {
                             macrostring =  string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_LABEL);
                             break;

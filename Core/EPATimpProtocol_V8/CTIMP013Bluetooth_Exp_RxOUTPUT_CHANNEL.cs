@@ -74,7 +74,7 @@ namespace EPATimpProtocol_V8
 				{
 					// The clamp and the range check both allow only 0 here. Any nonzero Byte is
 					// clamped to 0, so the channel number always stays 0.
-					Byte newValue = (Byte) value;
+					Byte newValue = value;
 
 					// clamp value, if need be
 					if ( newValue > 0 )
@@ -111,7 +111,7 @@ namespace EPATimpProtocol_V8
 				// 4294967295 is stored as 4294967040.
 				if ( value != _TIMP013Bluetooth_Exp_RxOUTPUT_CHANNEL.ID )
 				{
-					UInt32 newValue = (UInt32) value;
+					UInt32 newValue = value;
 
 					// clamp value, if need be
 					if ( newValue > 4294967040 )

@@ -72,7 +72,7 @@ namespace EPATimpProtocol_V8
 				// 4294967040 are clamped down to that cap.
 				if ( value != _TIMP013Bluetooth_Exp_Tx.ID )
 				{
-					UInt32 newValue = (UInt32) value;
+					UInt32 newValue = value;
 
 					// clamp value, if need be
 					if ( newValue > 4294967040 )

@@ -90,8 +90,8 @@ namespace EPATimpProtocol_V8
                     // ID is capped at 0xFFFFFF00 (4294967040); a larger value is clamped to that
                     // cap instead of being rejected. The check against zero above can never be
                     // true for an unsigned value.
-                    if(val > (UInt32)0xFFFFFFFF - 255) 
-                        val = (UInt32)0xFFFFFFFF - 255;
+                    if(val > 0xFFFFFFFF - 255) 
+                        val = 0xFFFFFFFF - 255;
                     
                     if(IsValidID(val))
                     {
@@ -344,13 +344,13 @@ namespace EPATimpProtocol_V8
 		{
             bool valid = true;
             if (((id < 0) ||
-                 (id > (UInt32)0xFFFFFFFF - 255)))
+                 (id > 0xFFFFFFFF - 255)))
             {
                 valid = false;
             }
             else
             {
-                if(id % 1 != 0 && id != (UInt32)0xFFFFFFFF - 255) 
+                if(id % 1 != 0 && id != 0xFFFFFFFF - 255) 
                     valid = false;
             }
             return valid;
@@ -457,8 +457,8 @@ namespace EPATimpProtocol_V8
                         
                     // The upper bound is 0, so every value assigned here is clamped to 0 before
                     // validation and the stored channel number stays 0.
-                    if(val > (Byte)0) 
-                        val = (Byte)0;
+                    if(val > 0) 
+                        val = 0;
                     
                     if(IsValidTIMP013Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER(val))
                     {
@@ -483,8 +483,8 @@ namespace EPATimpProtocol_V8
                     // ID is capped at 0xFFFFFF00 (4294967040); a larger value is clamped to that
                     // cap instead of being rejected. The check against zero above can never be
                     // true for an unsigned value.
-                    if(val > (UInt32)0xFFFFFFFF - 255) 
-                        val = (UInt32)0xFFFFFFFF - 255;
+                    if(val > 0xFFFFFFFF - 255) 
+                        val = 0xFFFFFFFF - 255;
                     
                     if(IsValidID(val))
                     {
@@ -709,13 +709,13 @@ namespace EPATimpProtocol_V8
 		{
             bool valid = true;
             if (((timp013bluetooth_exp_txinput_channel_input_channel_number < 0) ||
-                 (timp013bluetooth_exp_txinput_channel_input_channel_number > (Byte)0)))
+                 (timp013bluetooth_exp_txinput_channel_input_channel_number > 0)))
             {
                 valid = false;
             }
             else
             {
-                if(timp013bluetooth_exp_txinput_channel_input_channel_number % 1 != 0 && timp013bluetooth_exp_txinput_channel_input_channel_number != (Byte)0) 
+                if(timp013bluetooth_exp_txinput_channel_input_channel_number % 1 != 0 && timp013bluetooth_exp_txinput_channel_input_channel_number != 0) 
                     valid = false;
             }
             return valid;
@@ -725,13 +725,13 @@ namespace EPATimpProtocol_V8
 		{
             bool valid = true;
             if (((id < 0) ||
-                 (id > (UInt32)0xFFFFFFFF - 255)))
+                 (id > 0xFFFFFFFF - 255)))
             {
                 valid = false;
             }
             else
             {
-                if(id % 1 != 0 && id != (UInt32)0xFFFFFFFF - 255) 
+                if(id % 1 != 0 && id != 0xFFFFFFFF - 255) 
                     valid = false;
             }
             return valid;

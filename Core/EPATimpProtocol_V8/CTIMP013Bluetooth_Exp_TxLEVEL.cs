@@ -55,13 +55,13 @@ namespace EPATimpProtocol_V8
 		    // Out-of-range input is clamped first, so 25 becomes 20 and -80 becomes -65. Only a
 		    // value that still fails the step test is dropped, and then the old gain stays.
 		    decimal val = value;
-                    if (val > ((decimal)(20000) / ((decimal)(1000))))
+                    if (val > (20000 / ((decimal)(1000))))
                     {
-                        val = ((decimal)(20000) / ((decimal)(1000)));
+                        val = (20000 / ((decimal)(1000)));
                     }
-                    if (val < ((decimal)(65000) / ((decimal)(1000)) * -1))
+                    if (val < (65000 / ((decimal)(1000)) * -1))
                     {
-                        val = ((decimal)(65000) / ((decimal)(1000)) * -1);
+                        val = (65000 / ((decimal)(1000)) * -1);
                     }
                     if (IsValidTIMP013Bluetooth_Exp_TxLEVEL_LEVEL_GAIN(val))
 		    {
@@ -125,13 +125,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Bluetooth_Exp_TxLEVEL.TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN)
                 {
 		    decimal val = value;
-                    if (val > ((decimal)(20000) / ((decimal)(1000))))
+                    if (val > (20000 / ((decimal)(1000))))
                     {
-                        val = ((decimal)(20000) / ((decimal)(1000)));
+                        val = (20000 / ((decimal)(1000)));
                     }
-                    if (val < ((decimal)(65000) / ((decimal)(1000)) * -1))
+                    if (val < (65000 / ((decimal)(1000)) * -1))
                     {
-                        val = ((decimal)(65000) / ((decimal)(1000)) * -1);
+                        val = (65000 / ((decimal)(1000)) * -1);
                     }
                     if (IsValidTIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN(val))
 		    {
@@ -158,13 +158,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Bluetooth_Exp_TxLEVEL.TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN)
                 {
 		    decimal val = value;
-                    if (val > ((decimal)(20000) / ((decimal)(1000))))
+                    if (val > (20000 / ((decimal)(1000))))
                     {
-                        val = ((decimal)(20000) / ((decimal)(1000)));
+                        val = (20000 / ((decimal)(1000)));
                     }
-                    if (val < ((decimal)(65000) / ((decimal)(1000)) * -1))
+                    if (val < (65000 / ((decimal)(1000)) * -1))
                     {
-                        val = ((decimal)(65000) / ((decimal)(1000)) * -1);
+                        val = (65000 / ((decimal)(1000)) * -1);
                     }
                     if (IsValidTIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN(val))
 		    {
@@ -638,33 +638,33 @@ namespace EPATimpProtocol_V8
         macrostring = string.Empty;
         switch (subBlockNumber)
         {
-            case (uint)1:
+            case 1:
                 {
                     switch (parameterNumber)
                     {
-                        case (uint)1:
+                        case 1:
                             {
                                 // The value is formatted the same way as in the config lines, so
                                 // 20.0 stays "20.0".
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_GAIN);
                                 break;
                             }
-                        case (uint)2:
+                        case 2:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MUTE);
                                 break;
                             }
-                        case (uint)5:
+                        case 5:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN);
                                 break;
                             }
-                        case (uint)6:
+                        case 6:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN);
                                 break;
                             }
-                        case (uint)7:
+                        case 7:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_LABEL);
                                 break;
@@ -732,7 +732,7 @@ namespace EPATimpProtocol_V8
                 // The label is read as exactly 129 characters from the current position, and the
                 // zero padding is trimmed off. A payload that ends sooner makes Substring throw,
                 // and the numeric fields set before that point stay changed.
-                TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_LABEL = payload.Substring(curPos, (int)(129)).Trim('\0');
+                TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_LABEL = payload.Substring(curPos, 129).Trim('\0');
         }
 
         //

@@ -98,9 +98,9 @@ namespace EPATimpProtocol_V8
                     {
                         newTIMP013Bma360_MicAGC_AGC_GAIN = 18.000M;
                     }
-                    if ((newTIMP013Bma360_MicAGC_AGC_GAIN < (decimal)0M))
+                    if ((newTIMP013Bma360_MicAGC_AGC_GAIN < 0M))
                     {
-                        newTIMP013Bma360_MicAGC_AGC_GAIN = (decimal)0M;
+                        newTIMP013Bma360_MicAGC_AGC_GAIN = 0M;
                     }
                     // After clamping, only the 0.5 step can fail. An off-step value such as 6.3 is
                     // dropped without any error, and the previous gain stays in place.
@@ -196,9 +196,9 @@ namespace EPATimpProtocol_V8
                 {
                     decimal newTIMP013Bma360_MicAGC_AGC_THRESHOLD = value;
                     // The threshold is never positive. The range is -50 to 0 in steps of 0.5.
-                    if ((newTIMP013Bma360_MicAGC_AGC_THRESHOLD > (decimal)0M))
+                    if ((newTIMP013Bma360_MicAGC_AGC_THRESHOLD > 0M))
                     {
-                        newTIMP013Bma360_MicAGC_AGC_THRESHOLD = (decimal)0M;
+                        newTIMP013Bma360_MicAGC_AGC_THRESHOLD = 0M;
                     }
                     if ((newTIMP013Bma360_MicAGC_AGC_THRESHOLD < -50.0M))
                     {
@@ -485,7 +485,7 @@ namespace EPATimpProtocol_V8
         {
             this.TIMP013Bma360_MicAGC_AGC_GAIN = 6M;
             this.TIMP013Bma360_MicAGC_AGC_TARGET_LEVEL = 0M;
-            this.TIMP013Bma360_MicAGC_AGC_RESPONSE_TIME = ((ushort)(2000));
+            this.TIMP013Bma360_MicAGC_AGC_RESPONSE_TIME = 2000;
             this.TIMP013Bma360_MicAGC_AGC_THRESHOLD = -25.0M;
             this.ID = 0;
             this.RmrLabel = "";
@@ -665,7 +665,7 @@ namespace EPATimpProtocol_V8
             bool isvalid = true;
             // The value is scaled by 1000 and rounded to a whole number, so the range and step
             // checks work on integers. For example, 6.5 becomes 6500.
-            if (((Convert.ToInt64((timp013bma360_micagc_agc_gain * 1000M)) < Convert.ToInt64(((decimal)0M * 1000M))) 
+            if (((Convert.ToInt64((timp013bma360_micagc_agc_gain * 1000M)) < Convert.ToInt64((0M * 1000M))) 
                         || (Convert.ToInt64((timp013bma360_micagc_agc_gain * 1000M)) > Convert.ToInt64((18.000M * 1000M)))))
             {
                 isvalid = false;

@@ -1027,7 +1027,7 @@ namespace EPATimpProtocol_V8
         {
 
             macrostring=string.Empty;
-            if (subBlockNumber==(ushort)7)
+            if (subBlockNumber==7)
             {
                 switch (parameterNumber)
                 {

@@ -25,16 +25,16 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_3)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					// Comparing against a double lets any byte from 11 to 255 land on the upper
 					// bound of 10.
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					// Validation sees the value after clamping, so IsValidBF_TALKER_HEIGHT_3 only
 					// ever receives 0..10. If it rejects that value, the old value stays.
@@ -68,14 +68,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_4)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					if (IsValidBF_TALKER_HEIGHT_4(val))
 					{
@@ -104,14 +104,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_5)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					if (IsValidBF_TALKER_HEIGHT_5(val))
 					{
@@ -140,14 +140,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_6)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					if (IsValidBF_TALKER_HEIGHT_6(val))
 					{
@@ -176,14 +176,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_7)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					if (IsValidBF_TALKER_HEIGHT_7(val))
 					{
@@ -212,14 +212,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_8)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					if (IsValidBF_TALKER_HEIGHT_8(val))
 					{
@@ -248,14 +248,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_9)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					if (IsValidBF_TALKER_HEIGHT_9(val))
 					{
@@ -284,14 +284,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_10)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					if (IsValidBF_TALKER_HEIGHT_10(val))
 					{
@@ -320,14 +320,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_11)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					if (IsValidBF_TALKER_HEIGHT_11(val))
 					{
@@ -356,14 +356,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Bma360_MicBF.BF_TALKER_HEIGHT_12)
 				{
 					byte val;
-					val = (byte)value;
+					val = value;
 					if (value > (double)10)
 					{
-						val = (byte)10;
+						val = 10;
 					}
 					if (value < (double)0)
 					{
-						val = (byte)0;
+						val = 0;
 					}
 					if (IsValidBF_TALKER_HEIGHT_12(val))
 					{

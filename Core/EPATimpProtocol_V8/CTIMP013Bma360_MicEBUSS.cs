@@ -91,9 +91,9 @@ namespace EPATimpProtocol_V8
                     UInt16 newTIMP013Bma360_MicEBUSS_EBUSS_CHAN = value;
                     // A UInt16 cannot be negative, so only the upper bound ever changes the value.
                     if (newTIMP013Bma360_MicEBUSS_EBUSS_CHAN > 0x3E7)
-                        newTIMP013Bma360_MicEBUSS_EBUSS_CHAN = (UInt16)0x3E7;
+                        newTIMP013Bma360_MicEBUSS_EBUSS_CHAN = 0x3E7;
                     if (newTIMP013Bma360_MicEBUSS_EBUSS_CHAN < 0x0)
-                        newTIMP013Bma360_MicEBUSS_EBUSS_CHAN = (UInt16)0x0;
+                        newTIMP013Bma360_MicEBUSS_EBUSS_CHAN = 0x0;
                     if (IsValidTIMP013Bma360_MicEBUSS_EBUSS_CHAN(newTIMP013Bma360_MicEBUSS_EBUSS_CHAN))
                     {
                         _TIMP013Bma360_MicEBUSS.TIMP013Bma360_MicEBUSS_EBUSS_CHAN = newTIMP013Bma360_MicEBUSS_EBUSS_CHAN;
@@ -124,9 +124,9 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 newID = value;
                     if (newID > 0xFFFFFF00)
-                        newID = (UInt32)0xFFFFFF00;
+                        newID = 0xFFFFFF00;
                     if (newID < 0x0)
-                        newID = (UInt32)0x0;
+                        newID = 0x0;
                     if (IsValidID(newID))
                     {
                         _TIMP013Bma360_MicEBUSS.ID = newID;

@@ -113,10 +113,10 @@ namespace EPATimpProtocol_V8
                 {
                     byte newTIMP013Bma360_MicEXP_EXP_DISABLE = value;
                     if (newTIMP013Bma360_MicEXP_EXP_DISABLE > 0x1 )
-                        newTIMP013Bma360_MicEXP_EXP_DISABLE = (byte)0x1;
+                        newTIMP013Bma360_MicEXP_EXP_DISABLE = 0x1;
                     // A byte cannot be negative, so this bound never changes the value.
                     if (newTIMP013Bma360_MicEXP_EXP_DISABLE < 0x0)
-                        newTIMP013Bma360_MicEXP_EXP_DISABLE = (byte)0x0;
+                        newTIMP013Bma360_MicEXP_EXP_DISABLE = 0x0;
                     if (IsValidTIMP013Bma360_MicEXP_EXP_DISABLE(newTIMP013Bma360_MicEXP_EXP_DISABLE))
                     {
                         _TIMP013Bma360_MicEXP.TIMP013Bma360_MicEXP_EXP_DISABLE = newTIMP013Bma360_MicEXP_EXP_DISABLE;
@@ -145,9 +145,9 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 newID = value;
                     if (newID > 0xFFFFFF00)
-                        newID = (UInt32)0xFFFFFF00;
+                        newID = 0xFFFFFF00;
                     if (newID < 0x0)
-                        newID = (UInt32)0x0;
+                        newID = 0x0;
                     if (IsValidID(newID))
                     {
                         _TIMP013Bma360_MicEXP.ID = newID;

@@ -54,13 +54,13 @@ namespace EPATimpProtocol_V8
       {
         // The new value is clamped to 0..11 before validation. So 200 is stored as 11 rather than
         // being rejected. The < 0 branch can never fire for a byte.
-        if ((int) value != (int) this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE)
+        if (value != this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE)
         {
           byte temp = value;
-          if ((int) temp > 11)
-            temp = (byte) 11;
-          if ((int) temp < 0)
-            temp = (byte) 0;
+          if (temp > 11)
+            temp = 11;
+          if (temp < 0)
+            temp = 0;
           if (this.IsValidTIMP013Bma360_MicFILTER_1_FILTER_1_TYPE(temp))
             this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE = temp;
         }
@@ -165,13 +165,13 @@ namespace EPATimpProtocol_V8
       set
       {
         // ENABLE is clamped to 0..2, so any value above 2 is stored as 2.
-        if ((int) value != (int) this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE)
+        if (value != this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE)
         {
           byte temp = value;
-          if ((int) temp > 2)
-            temp = (byte) 2;
-          if ((int) temp < 0)
-            temp = (byte) 0;
+          if (temp > 2)
+            temp = 2;
+          if (temp < 0)
+            temp = 0;
           if (this.IsValidTIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE(temp))
             this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE = temp;
         }
@@ -187,7 +187,7 @@ namespace EPATimpProtocol_V8
       set
       {
         // ID is clamped to at most 4294967040. For example, uint.MaxValue is stored as 4294967040.
-        if ((long) value != (long) this._TIMP013Bma360_MicFILTER_1.ID)
+        if (value != (long) this._TIMP013Bma360_MicFILTER_1.ID)
         {
           uint temp = value;
           if (temp > 4294967040U)
@@ -304,13 +304,13 @@ namespace EPATimpProtocol_V8
 
     public virtual void SetDefaultValues()
     {
-      this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE = (byte) 0;
+      this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE = 0;
       this.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY = "";
       this.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN = "";
       this.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE = "";
       this.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT = "";
       this.TIMP013Bma360_MicFILTER_1_FILTER_1_BW = "";
-      this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE = (byte) 0;
+      this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE = 0;
       this.ID = 0U;
       this.RmrLabel = "";
       this.RmrType = "";
@@ -340,7 +340,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public override bool Equals(object other)
     {
-      return other is CTIMP013Bma360_MicFILTER_1 && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_BW == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_BW && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE && (long) this._TIMP013Bma360_MicFILTER_1.ID == (long) ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.ID && this._TIMP013Bma360_MicFILTER_1.RmrLabel == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.RmrLabel && this._TIMP013Bma360_MicFILTER_1.RmrType == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.RmrType;
+      return other is CTIMP013Bma360_MicFILTER_1 && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_BW == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_BW && this._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE && this._TIMP013Bma360_MicFILTER_1.ID == (long) ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.ID && this._TIMP013Bma360_MicFILTER_1.RmrLabel == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.RmrLabel && this._TIMP013Bma360_MicFILTER_1.RmrType == ((CTIMP013Bma360_MicFILTER_1) other)._TIMP013Bma360_MicFILTER_1.RmrType;
     }
 
     public override int GetHashCode() => base.GetHashCode();
@@ -399,7 +399,7 @@ namespace EPATimpProtocol_V8
       ref string macrostring)
     {
       macrostring = string.Empty;
-      if ((long) subBlockNumber != 12L)
+      if (subBlockNumber != 12L)
         return;
       switch (parameterNumber)
       {
@@ -446,13 +446,13 @@ namespace EPATimpProtocol_V8
     {
       // TYPE is padded to 3 characters by C1Packet.ConvertNumberToString. The last argument is the
       // unpadded digit count, for example 1 for the value 7 and 2 for the value 11.
-      payload += C1Packet.ConvertNumberToString((decimal) this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE, CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE, CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
       payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, char.MinValue);
       payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, char.MinValue);
       payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, char.MinValue);
       payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, char.MinValue);
       payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_BW.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_BW_MaxParameterSize, char.MinValue);
-      payload += C1Packet.ConvertNumberToString((decimal) this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE, CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE, CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
     }
 
     /// <summary>
@@ -495,9 +495,9 @@ namespace EPATimpProtocol_V8
       bool flag = true;
       // A remainder by 1 is always 0, so the second branch never rejects anything. The check
       // reduces to the range 0..11.
-      if ((int) timp013bma360_micfilter_1_filter_1_type < 0 || (int) timp013bma360_micfilter_1_filter_1_type > 11)
+      if (timp013bma360_micfilter_1_filter_1_type < 0 || timp013bma360_micfilter_1_filter_1_type > 11)
         flag = false;
-      else if ((int) timp013bma360_micfilter_1_filter_1_type % 1 != 0 && (int) timp013bma360_micfilter_1_filter_1_type != 11)
+      else if (timp013bma360_micfilter_1_filter_1_type % 1 != 0 && timp013bma360_micfilter_1_filter_1_type != 11)
         flag = false;
       return flag;
     }
@@ -508,7 +508,7 @@ namespace EPATimpProtocol_V8
       bool flag = true;
       // A length can never be negative, so the only real conditions are non-null and a length of
       // at most 10, the FCY payload width. The empty string is accepted.
-      if (timp013bma360_micfilter_1_filter_1_fcy == null || (long) timp013bma360_micfilter_1_filter_1_fcy.Length < 0L || (long) timp013bma360_micfilter_1_filter_1_fcy.Length > 10L)
+      if (timp013bma360_micfilter_1_filter_1_fcy == null || timp013bma360_micfilter_1_filter_1_fcy.Length < 0L || timp013bma360_micfilter_1_filter_1_fcy.Length > 10L)
         flag = false;
       return flag;
     }
@@ -517,7 +517,7 @@ namespace EPATimpProtocol_V8
       string timp013bma360_micfilter_1_filter_1_gain)
     {
       bool flag = true;
-      if (timp013bma360_micfilter_1_filter_1_gain == null || (long) timp013bma360_micfilter_1_filter_1_gain.Length < 0L || (long) timp013bma360_micfilter_1_filter_1_gain.Length > 7L)
+      if (timp013bma360_micfilter_1_filter_1_gain == null || timp013bma360_micfilter_1_filter_1_gain.Length < 0L || timp013bma360_micfilter_1_filter_1_gain.Length > 7L)
         flag = false;
       return flag;
     }
@@ -526,7 +526,7 @@ namespace EPATimpProtocol_V8
       string timp013bma360_micfilter_1_filter_1_slope)
     {
       bool flag = true;
-      if (timp013bma360_micfilter_1_filter_1_slope == null || (long) timp013bma360_micfilter_1_filter_1_slope.Length < 0L || (long) timp013bma360_micfilter_1_filter_1_slope.Length > 7L)
+      if (timp013bma360_micfilter_1_filter_1_slope == null || timp013bma360_micfilter_1_filter_1_slope.Length < 0L || timp013bma360_micfilter_1_filter_1_slope.Length > 7L)
         flag = false;
       return flag;
     }
@@ -535,7 +535,7 @@ namespace EPATimpProtocol_V8
       string timp013bma360_micfilter_1_filter_1_sft)
     {
       bool flag = true;
-      if (timp013bma360_micfilter_1_filter_1_sft == null || (long) timp013bma360_micfilter_1_filter_1_sft.Length < 0L || (long) timp013bma360_micfilter_1_filter_1_sft.Length > 3L)
+      if (timp013bma360_micfilter_1_filter_1_sft == null || timp013bma360_micfilter_1_filter_1_sft.Length < 0L || timp013bma360_micfilter_1_filter_1_sft.Length > 3L)
         flag = false;
       return flag;
     }
@@ -544,7 +544,7 @@ namespace EPATimpProtocol_V8
       string timp013bma360_micfilter_1_filter_1_bw)
     {
       bool flag = true;
-      if (timp013bma360_micfilter_1_filter_1_bw == null || (long) timp013bma360_micfilter_1_filter_1_bw.Length < 0L || (long) timp013bma360_micfilter_1_filter_1_bw.Length > 7L)
+      if (timp013bma360_micfilter_1_filter_1_bw == null || timp013bma360_micfilter_1_filter_1_bw.Length < 0L || timp013bma360_micfilter_1_filter_1_bw.Length > 7L)
         flag = false;
       return flag;
     }
@@ -553,9 +553,9 @@ namespace EPATimpProtocol_V8
       byte timp013bma360_micfilter_1_filter_1_enable)
     {
       bool flag = true;
-      if ((int) timp013bma360_micfilter_1_filter_1_enable < 0 || (int) timp013bma360_micfilter_1_filter_1_enable > 2)
+      if (timp013bma360_micfilter_1_filter_1_enable < 0 || timp013bma360_micfilter_1_filter_1_enable > 2)
         flag = false;
-      else if ((int) timp013bma360_micfilter_1_filter_1_enable % 1 != 0 && (int) timp013bma360_micfilter_1_filter_1_enable != 2)
+      else if (timp013bma360_micfilter_1_filter_1_enable % 1 != 0 && timp013bma360_micfilter_1_filter_1_enable != 2)
         flag = false;
       return flag;
     }
@@ -575,7 +575,7 @@ namespace EPATimpProtocol_V8
       bool flag = true;
       // The label and type text are limited to 255 characters. The limit is byte.MaxValue, not a
       // payload width, because these fields are never packed.
-      if (rmrlabel == null || (long) rmrlabel.Length < 0L || (long) rmrlabel.Length > (long) byte.MaxValue)
+      if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }
@@ -583,7 +583,7 @@ namespace EPATimpProtocol_V8
     protected bool IsValidRmrType(string rmrtype)
     {
       bool flag = true;
-      if (rmrtype == null || (long) rmrtype.Length < 0L || (long) rmrtype.Length > (long) byte.MaxValue)
+      if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }

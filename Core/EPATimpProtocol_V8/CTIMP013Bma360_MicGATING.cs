@@ -1196,17 +1196,17 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Bma360_MicGATING_GATING_GROUP, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_GROUP_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_GROUP.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Bma360_MicGATING_GATING_NONE, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_NONE_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_NONE.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Bma360_MicGATING_GATING_MODE, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_MODE_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_MODE.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Bma360_MicGATING_GATING_CHAIRMAN, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_CHAIRMAN_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_CHAIRMAN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Bma360_MicGATING_GATING_PA_ADAPT, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_PA_ADAPT_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_PA_ADAPT.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Bma360_MicGATING_GATING_ADAPT_AMB, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_ADAPT_AMB_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_ADAPT_AMB.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_GROUP, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_GROUP_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_GROUP.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_NONE, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_NONE_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_NONE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_MODE, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_MODE_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_MODE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_CHAIRMAN, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_CHAIRMAN_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_CHAIRMAN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_PA_ADAPT, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_PA_ADAPT_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_PA_ADAPT.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_ADAPT_AMB, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_ADAPT_AMB_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_ADAPT_AMB.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_AMB_LEVEL, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_AMB_LEVEL_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_AMB_LEVEL.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_OFF_ATTEN, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_OFF_ATTEN_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_OFF_ATTEN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_GATE_RATIO, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_GATE_RATIO_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_GATE_RATIO.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_HOLD_TIME, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_HOLD_TIME_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_HOLD_TIME.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Bma360_MicGATING_GATING_DECAY_RATE, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_DECAY_RATE_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_DECAY_RATE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicGATING_GATING_DECAY_RATE, CTIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_DECAY_RATE_MaxParameterSize, this.TIMP013Bma360_MicGATING_GATING_DECAY_RATE.ToString().Length);
 			// Status is appended raw, without a fixed width, so it must stay the last field for
 			// the fixed offsets before it to hold.
 			payload += this.TIMP013Bma360_MicGATING_GATING_STATUS;
@@ -1251,11 +1251,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Bma360_MicGATING_GATING_GROUP(byte timp013bma360_micgating_gating_group)
 		{
 			bool result = true;
-			if ((int)timp013bma360_micgating_gating_group < 0 || (int)timp013bma360_micgating_gating_group > 8)
+			if (timp013bma360_micgating_gating_group < 0 || timp013bma360_micgating_gating_group > 8)
 			{
 				result = false;
 			}
-			else if (timp013bma360_micgating_gating_group % 1 != 0 && (int)timp013bma360_micgating_gating_group != 8)
+			else if (timp013bma360_micgating_gating_group % 1 != 0 && timp013bma360_micgating_gating_group != 8)
 			{
 				result = false;
 			}
@@ -1265,11 +1265,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Bma360_MicGATING_GATING_NONE(byte timp013bma360_micgating_gating_none)
 		{
 			bool result = true;
-			if ((int)timp013bma360_micgating_gating_none < 0 || (int)timp013bma360_micgating_gating_none > 2)
+			if (timp013bma360_micgating_gating_none < 0 || timp013bma360_micgating_gating_none > 2)
 			{
 				result = false;
 			}
-			else if (timp013bma360_micgating_gating_none % 1 != 0 && (int)timp013bma360_micgating_gating_none != 2)
+			else if (timp013bma360_micgating_gating_none % 1 != 0 && timp013bma360_micgating_gating_none != 2)
 			{
 				result = false;
 			}
@@ -1279,11 +1279,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Bma360_MicGATING_GATING_MODE(byte timp013bma360_micgating_gating_mode)
 		{
 			bool result = true;
-			if ((int)timp013bma360_micgating_gating_mode < 1 || (int)timp013bma360_micgating_gating_mode > 3)
+			if (timp013bma360_micgating_gating_mode < 1 || timp013bma360_micgating_gating_mode > 3)
 			{
 				result = false;
 			}
-			else if ((int)(timp013bma360_micgating_gating_mode - 1) % 1 != 0 && (int)timp013bma360_micgating_gating_mode != 3)
+			else if ((timp013bma360_micgating_gating_mode - 1) % 1 != 0 && timp013bma360_micgating_gating_mode != 3)
 			{
 				result = false;
 			}
@@ -1293,11 +1293,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Bma360_MicGATING_GATING_CHAIRMAN(byte timp013bma360_micgating_gating_chairman)
 		{
 			bool result = true;
-			if ((int)timp013bma360_micgating_gating_chairman < 0 || (int)timp013bma360_micgating_gating_chairman > 2)
+			if (timp013bma360_micgating_gating_chairman < 0 || timp013bma360_micgating_gating_chairman > 2)
 			{
 				result = false;
 			}
-			else if (timp013bma360_micgating_gating_chairman % 1 != 0 && (int)timp013bma360_micgating_gating_chairman != 2)
+			else if (timp013bma360_micgating_gating_chairman % 1 != 0 && timp013bma360_micgating_gating_chairman != 2)
 			{
 				result = false;
 			}
@@ -1307,11 +1307,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Bma360_MicGATING_GATING_PA_ADAPT(byte timp013bma360_micgating_gating_pa_adapt)
 		{
 			bool result = true;
-			if ((int)timp013bma360_micgating_gating_pa_adapt < 0 || (int)timp013bma360_micgating_gating_pa_adapt > 2)
+			if (timp013bma360_micgating_gating_pa_adapt < 0 || timp013bma360_micgating_gating_pa_adapt > 2)
 			{
 				result = false;
 			}
-			else if (timp013bma360_micgating_gating_pa_adapt % 1 != 0 && (int)timp013bma360_micgating_gating_pa_adapt != 2)
+			else if (timp013bma360_micgating_gating_pa_adapt % 1 != 0 && timp013bma360_micgating_gating_pa_adapt != 2)
 			{
 				result = false;
 			}
@@ -1321,11 +1321,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Bma360_MicGATING_GATING_ADAPT_AMB(byte timp013bma360_micgating_gating_adapt_amb)
 		{
 			bool result = true;
-			if ((int)timp013bma360_micgating_gating_adapt_amb < 0 || (int)timp013bma360_micgating_gating_adapt_amb > 2)
+			if (timp013bma360_micgating_gating_adapt_amb < 0 || timp013bma360_micgating_gating_adapt_amb > 2)
 			{
 				result = false;
 			}
-			else if (timp013bma360_micgating_gating_adapt_amb % 1 != 0 && (int)timp013bma360_micgating_gating_adapt_amb != 2)
+			else if (timp013bma360_micgating_gating_adapt_amb % 1 != 0 && timp013bma360_micgating_gating_adapt_amb != 2)
 			{
 				result = false;
 			}
@@ -1409,11 +1409,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Bma360_MicGATING_GATING_DECAY_RATE(byte timp013bma360_micgating_gating_decay_rate)
 		{
 			bool result = true;
-			if ((int)timp013bma360_micgating_gating_decay_rate < 1 || (int)timp013bma360_micgating_gating_decay_rate > 3)
+			if (timp013bma360_micgating_gating_decay_rate < 1 || timp013bma360_micgating_gating_decay_rate > 3)
 			{
 				result = false;
 			}
-			else if ((int)(timp013bma360_micgating_gating_decay_rate - 1) % 1 != 0 && (int)timp013bma360_micgating_gating_decay_rate != 3)
+			else if ((timp013bma360_micgating_gating_decay_rate - 1) % 1 != 0 && timp013bma360_micgating_gating_decay_rate != 3)
 			{
 				result = false;
 			}
@@ -1426,7 +1426,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013Bma360_MicGATING_GATING_STATUS(string timp013bma360_micgating_gating_status)
 		{
 			bool result = true;
-			if (timp013bma360_micgating_gating_status == null || (long)timp013bma360_micgating_gating_status.Length < 0L || (long)timp013bma360_micgating_gating_status.Length > 0L)
+			if (timp013bma360_micgating_gating_status == null || timp013bma360_micgating_gating_status.Length < 0L || timp013bma360_micgating_gating_status.Length > 0L)
 			{
 				result = false;
 			}
@@ -1453,7 +1453,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrLabel(string rmrlabel)
 		{
 			bool result = true;
-			if (rmrlabel == null || (long)rmrlabel.Length < 0L || (long)rmrlabel.Length > 255L)
+			if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L)
 			{
 				result = false;
 			}
@@ -1463,7 +1463,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool result = true;
-			if (rmrtype == null || (long)rmrtype.Length < 0L || (long)rmrtype.Length > 255L)
+			if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L)
 			{
 				result = false;
 			}

@@ -484,7 +484,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends the channel number as a field sized by MaxParameterSize (6). The last
             // argument is the digit count, for example 2 for channel 12.
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013Bma360_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP013Bma360_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP013Bma360_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP013Bma360_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP013Bma360_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP013Bma360_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
         }
 
         /// <summary>

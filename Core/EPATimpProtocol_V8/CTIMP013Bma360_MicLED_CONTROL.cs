@@ -123,16 +123,16 @@ namespace EPATimpProtocol_V8
 				{
 					Byte tmp = value;
 					// validate for max value
-					if (tmp > (byte)8)
+					if (tmp > 8)
 					{
 						// For example, 200 is stored as 8.
-						tmp = (byte)8;
+						tmp = 8;
 					}
 					// validate for min value
-					if (tmp < (byte)1)
+					if (tmp < 1)
 					{
 						// For example, 0 is stored as 1, so a colour can never be 0.
-						tmp = (byte)1;
+						tmp = 1;
 					}
 					// Once clamped, the value always passes this check, so the store always
 					// happens here.
@@ -157,14 +157,14 @@ namespace EPATimpProtocol_V8
 				{
 					Byte tmp = value;
 					// validate for max value
-					if (tmp > (byte)8)
+					if (tmp > 8)
 					{
-						tmp = (byte)8;
+						tmp = 8;
 					}
 					// validate for min value
-					if (tmp < (byte)1)
+					if (tmp < 1)
 					{
-						tmp = (byte)1;
+						tmp = 1;
 					}
 					if (IsValidTIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR(tmp))
 						_TIMP013Bma360_MicLED_CONTROL.TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = tmp;
@@ -188,14 +188,14 @@ namespace EPATimpProtocol_V8
 				{
 					Byte tmp = value;
 					// validate for max value
-					if (tmp > (byte)3)
+					if (tmp > 3)
 					{
-						tmp = (byte)3;
+						tmp = 3;
 					}
 					// validate for min value
-					if (tmp < (byte)0)
+					if (tmp < 0)
 					{
-						tmp = (byte)0;
+						tmp = 0;
 					}
 					if (IsValidTIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS(tmp))
 						_TIMP013Bma360_MicLED_CONTROL.TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = tmp;
@@ -218,14 +218,14 @@ namespace EPATimpProtocol_V8
 				{
 					Byte tmp = value;
 					// validate for max value
-					if (tmp > (byte)3)
+					if (tmp > 3)
 					{
-						tmp = (byte)3;
+						tmp = 3;
 					}
 					// validate for min value
-					if (tmp < (byte)0)
+					if (tmp < 0)
 					{
-						tmp = (byte)0;
+						tmp = 0;
 					}
 					if (IsValidTIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS(tmp))
 						_TIMP013Bma360_MicLED_CONTROL.TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = tmp;
@@ -248,14 +248,14 @@ namespace EPATimpProtocol_V8
 				{
 					Byte tmp = value;
 					// validate for max value
-					if (tmp > (byte)1)
+					if (tmp > 1)
 					{
-						tmp = (byte)1;
+						tmp = 1;
 					}
 					// validate for min value
-					if (tmp < (byte)0)
+					if (tmp < 0)
 					{
-						tmp = (byte)0;
+						tmp = 0;
 					}
 					if (IsValidTIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK(tmp))
 						_TIMP013Bma360_MicLED_CONTROL.TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = tmp;
@@ -278,14 +278,14 @@ namespace EPATimpProtocol_V8
 				{
 					Byte tmp = value;
 					// validate for max value
-					if (tmp > (byte)1)
+					if (tmp > 1)
 					{
-						tmp = (byte)1;
+						tmp = 1;
 					}
 					// validate for min value
-					if (tmp < (byte)0)
+					if (tmp < 0)
 					{
-						tmp = (byte)0;
+						tmp = 0;
 					}
 					if (IsValidTIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK(tmp))
 						_TIMP013Bma360_MicLED_CONTROL.TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = tmp;
@@ -460,13 +460,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR = (Byte)1;
-			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = (Byte)5;
-			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = (Byte)1;
-			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = (Byte)1;
-			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = (Byte)0;
-			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = (Byte)0;
-			ID = (UInt32)0;
+			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR = 1;
+			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = 5;
+			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = 1;
+			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = 1;
+			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = 0;
+			TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}

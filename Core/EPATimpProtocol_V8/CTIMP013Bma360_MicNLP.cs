@@ -91,10 +91,10 @@ namespace EPATimpProtocol_V8
                     uint newValue = value;
                     // IDs above 0xffffff00 are stored as 0xffffff00, so the top 255 values of uint
                     // are never held.
-                    if (newValue > (uint)0xffffff00)
-                        newValue = (uint)0xffffff00;
-                    if (newValue < (uint)0x00000000)
-                        newValue = (uint)0x00000000;     
+                    if (newValue > 0xffffff00)
+                        newValue = 0xffffff00;
+                    if (newValue < 0x00000000)
+                        newValue = 0x00000000;     
                     if (IsValidID(newValue))
                         _TIMP013Bma360_MicNLP.ID = newValue;
                 }
@@ -232,7 +232,7 @@ namespace EPATimpProtocol_V8
         }
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((Decimal)TIMP013Bma360_MicNLP_NLP_SETTING, TIMP013Bma360_MicNLP_NLP_SETTING_MaxParameterSize, TIMP013Bma360_MicNLP_NLP_SETTING.ToString().Length); 
+            payload += C1Packet.ConvertNumberToString(TIMP013Bma360_MicNLP_NLP_SETTING, TIMP013Bma360_MicNLP_NLP_SETTING_MaxParameterSize, TIMP013Bma360_MicNLP_NLP_SETTING.ToString().Length); 
         }
         public virtual void SetEPACommandPayload(string payload)
         {
@@ -258,8 +258,8 @@ namespace EPATimpProtocol_V8
     		{
     			retVal = false;
     		}
-    		else if (timp013bma360_micnlp_nlp_setting % (byte)1 != 0 && 
-    		         timp013bma360_micnlp_nlp_setting != (byte)3)
+    		else if (timp013bma360_micnlp_nlp_setting % 1 != 0 && 
+    		         timp013bma360_micnlp_nlp_setting != 3)
     		{
     			retVal = false;
     		}
@@ -269,12 +269,12 @@ namespace EPATimpProtocol_V8
         {
     		bool retVal = true;
     		if ((id < 0) || 
-    		    (id > (uint)0xffffff00))
+    		    (id > 0xffffff00))
     		{
     			retVal = false;
     		}
-    		else if (id % (uint)1 != 0 && 
-    		         id != (uint)0xffffff00)
+    		else if (id % 1 != 0 && 
+    		         id != 0xffffff00)
     		{
     			retVal = false;
     		}

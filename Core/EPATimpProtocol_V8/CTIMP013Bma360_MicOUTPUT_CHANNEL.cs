@@ -91,10 +91,10 @@ namespace EPATimpProtocol_V8
                     uint newValue = value;
                     // IDs above 0xffffff00 are stored as 0xffffff00, so the top 255 uint values
                     // are never held.
-                    if (newValue > (uint)0xffffff00)
-                        newValue = (uint)0xffffff00;
-                    if (newValue < (uint)0x00000000)
-                        newValue = (uint)0x00000000;     
+                    if (newValue > 0xffffff00)
+                        newValue = 0xffffff00;
+                    if (newValue < 0x00000000)
+                        newValue = 0x00000000;     
                     if (IsValidID(newValue))
                         _TIMP013Bma360_MicOUTPUT_CHANNEL.ID = newValue;
                 }
@@ -233,7 +233,7 @@ namespace EPATimpProtocol_V8
         {
             // The channel's digit count goes in alongside the 6-character width: channel 16 has 2
             // digits, channel 3 has 1.
-            payload += C1Packet.ConvertNumberToString((Decimal)TIMP013Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP013Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP013Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length); 
+            payload += C1Packet.ConvertNumberToString(TIMP013Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP013Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP013Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length); 
         }
         public virtual void SetEPACommandPayload(string payload)
         {
@@ -258,8 +258,8 @@ namespace EPATimpProtocol_V8
     		{
     			retVal = false;
     		}
-    		else if (timp013bma360_micoutput_channel_output_channel_number % (byte)1 != 0 && 
-    		         timp013bma360_micoutput_channel_output_channel_number != (byte)16)
+    		else if (timp013bma360_micoutput_channel_output_channel_number % 1 != 0 && 
+    		         timp013bma360_micoutput_channel_output_channel_number != 16)
     		{
     			retVal = false;
     		}
@@ -269,12 +269,12 @@ namespace EPATimpProtocol_V8
         {
     		bool retVal = true;
     		if ((id < 0) || 
-    		    (id > (uint)0xffffff00))
+    		    (id > 0xffffff00))
     		{
     			retVal = false;
     		}
-    		else if (id % (uint)1 != 0 && 
-    		         id != (uint)0xffffff00)
+    		else if (id % 1 != 0 && 
+    		         id != 0xffffff00)
     		{
     			retVal = false;
     		}

@@ -784,15 +784,15 @@ namespace EPATimpProtocol_V8
 			// EPAParameter: TIMP013Bma360_MicUNIT_UNIT_PCB_NUMBER
 			payload = payload + TIMP013Bma360_MicUNIT_UNIT_PCB_NUMBER;
 			// EPAParameter: TIMP013Bma360_MicUNIT_UNIT_SWITCH
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013Bma360_MicUNIT_UNIT_SWITCH, TIMP013Bma360_MicUNIT_UNIT_SWITCH_MaxParameterSize, TIMP013Bma360_MicUNIT_UNIT_SWITCH.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP013Bma360_MicUNIT_UNIT_SWITCH, TIMP013Bma360_MicUNIT_UNIT_SWITCH_MaxParameterSize, TIMP013Bma360_MicUNIT_UNIT_SWITCH.ToString().Length);
 			// EPAParameter: TIMP013Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR, TIMP013Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR_MaxParameterSize, TIMP013Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP013Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR, TIMP013Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR_MaxParameterSize, TIMP013Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR.ToString().Length);
 			// EPAParameter: TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR, TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR_MaxParameterSize, TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR, TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR_MaxParameterSize, TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR.ToString().Length);
 			// EPAParameter: TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER, TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER_MaxParameterSize, TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER, TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER_MaxParameterSize, TIMP013Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER.ToString().Length);
 			// EPAParameter: UNIT_BRIDGE_ENABLE
-			payload = payload + C1Packet.ConvertNumberToString((decimal)UNIT_BRIDGE_ENABLE, UNIT_BRIDGE_ENABLE_MaxParameterSize, UNIT_BRIDGE_ENABLE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(UNIT_BRIDGE_ENABLE, UNIT_BRIDGE_ENABLE_MaxParameterSize, UNIT_BRIDGE_ENABLE.ToString().Length);
         }
 
         /// <summary>

@@ -104,9 +104,9 @@ namespace EPATimpProtocol_V8
                     uint    var = value;
                     
                     // Limit value if above maximum
-                                        if ( var > (uint) 4294967040 ) { var = (uint) 4294967040; }                                        
+                                        if ( var > 4294967040 ) { var = 4294967040; }                                        
                     // Limit value if below minimum
-                                        if ( var < (uint) 0 ) { var = (uint) 0; }                                        
+                                        if ( var < 0 ) { var = 0; }                                        
                     if ( IsValidID( var ) )
                     {
                         _TIMP013Bma360_Speaker.ID = var;
@@ -328,30 +328,30 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {            
-            ID = (uint) 0;            
+            ID = 0;            
             RmrLabel = "";            
             RmrType = "";            
             // The nested ID is set after the nested SetDefaultValues call, because that reset
             // would otherwise overwrite it. Each nested block therefore ends with ID 1, while this
             // speaker's own ID defaults to 0.
             TIMP013Bma360_SpeakerLEVEL.SetDefaultValues();
-            TIMP013Bma360_SpeakerLEVEL.ID = (uint) 1;            
+            TIMP013Bma360_SpeakerLEVEL.ID = 1;            
             TIMP013Bma360_SpeakerFILTER_1.SetDefaultValues();
-            TIMP013Bma360_SpeakerFILTER_1.ID = (uint) 1;            
+            TIMP013Bma360_SpeakerFILTER_1.ID = 1;            
             TIMP013Bma360_SpeakerFILTER_2.SetDefaultValues();
-            TIMP013Bma360_SpeakerFILTER_2.ID = (uint) 1;            
+            TIMP013Bma360_SpeakerFILTER_2.ID = 1;            
             TIMP013Bma360_SpeakerFILTER_3.SetDefaultValues();
-            TIMP013Bma360_SpeakerFILTER_3.ID = (uint) 1;            
+            TIMP013Bma360_SpeakerFILTER_3.ID = 1;            
             TIMP013Bma360_SpeakerFILTER_4.SetDefaultValues();
-            TIMP013Bma360_SpeakerFILTER_4.ID = (uint) 1;            
+            TIMP013Bma360_SpeakerFILTER_4.ID = 1;            
             TIMP013Bma360_SpeakerINPUT_CHANNEL.SetDefaultValues();
-            TIMP013Bma360_SpeakerINPUT_CHANNEL.ID = (uint) 1;            
+            TIMP013Bma360_SpeakerINPUT_CHANNEL.ID = 1;            
             TIMP013Bma360_SpeakerOUTPUT_CHANNEL.SetDefaultValues();
-            TIMP013Bma360_SpeakerOUTPUT_CHANNEL.ID = (uint) 1;            
+            TIMP013Bma360_SpeakerOUTPUT_CHANNEL.ID = 1;            
             TIMP013Bma360_SpeakerEBUSS.SetDefaultValues();
-            TIMP013Bma360_SpeakerEBUSS.ID = (uint) 1;            
+            TIMP013Bma360_SpeakerEBUSS.ID = 1;            
             TIMP013Bma360_SpeakerEXP.SetDefaultValues();
-            TIMP013Bma360_SpeakerEXP.ID = (uint) 1;            
+            TIMP013Bma360_SpeakerEXP.ID = 1;            
         }
 
         /// <summary>
@@ -600,12 +600,12 @@ namespace EPATimpProtocol_V8
             bool            isValid = true;
             
             // Check if outside the allowed range.
-            if ( id < (uint) 0 || id > (uint) 4294967040)
+            if ( id < 0 || id > 4294967040)
             {
                 isValid = false;
             }
             // Check if is multiple of zoom factor.
-            else if ( id % 1 != 0 && id != (uint) 4294967040)
+            else if ( id % 1 != 0 && id != 4294967040)
             {
                 isValid = false;
             }

@@ -102,7 +102,7 @@ namespace EPATimpProtocol_V8
 		  // below 0, so only the upper bound has any effect.
 		  if (newValue > 11) newValue = 11;
 		  if (newValue < 0) newValue = 0;
-		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_TYPE((byte)newValue))
+		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_TYPE(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_TYPE = newValue;
           }
@@ -267,7 +267,7 @@ namespace EPATimpProtocol_V8
 		  // Values above 2 are stored as 2, so ENABLE only ever holds 0, 1 or 2.
 		  if (newValue > 2) newValue = 2;
 		  if (newValue < 0) newValue = 0;
-		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_ENABLE((byte)newValue))
+		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_ENABLE(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_ENABLE = newValue;
           }
@@ -294,9 +294,9 @@ namespace EPATimpProtocol_V8
           uint newValue = value;
 		  // IDs above 4294967040 are stored as 4294967040. ID is written into the group prefix of
 		  // the config strings.
-		  if (newValue > (uint)4294967040) newValue = (uint)4294967040;
-		  if (newValue < (uint)0) newValue = (uint)0;
-		  if (IsValidID((uint)newValue))
+		  if (newValue > 4294967040) newValue = 4294967040;
+		  if (newValue < 0) newValue = 0;
+		  if (IsValidID(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.ID = newValue;
           }
@@ -486,14 +486,14 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void SetDefaultValues()
     {
-      TIMP013Bma360_SpeakerFILTER_3_FILTER_3_TYPE = (byte)0;
+      TIMP013Bma360_SpeakerFILTER_3_FILTER_3_TYPE = 0;
       TIMP013Bma360_SpeakerFILTER_3_FILTER_3_FCY = "";
       TIMP013Bma360_SpeakerFILTER_3_FILTER_3_GAIN = "";
       TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SLOPE = "";
       TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SFT = "";
       TIMP013Bma360_SpeakerFILTER_3_FILTER_3_BW = "";
-      TIMP013Bma360_SpeakerFILTER_3_FILTER_3_ENABLE = (byte)0;
-      ID = (uint)0;
+      TIMP013Bma360_SpeakerFILTER_3_FILTER_3_ENABLE = 0;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
     }

@@ -308,7 +308,7 @@ namespace EPATimpProtocol_V8
 
                     if (iD < 0)
                     {
-                        iD = (uint)0;
+                        iD = 0;
                     }
 
                     if (IsValidID(iD))
@@ -638,30 +638,30 @@ namespace EPATimpProtocol_V8
             string paramString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)5:
+                case 5:
                     switch (parameterNumber)
                     {
-                        case ((uint)1):
+                        case 1:
                             // Macro output is just "prefix,value". The block and parameter numbers
                             // are not repeated in it.
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE);
                             break;
-                        case ((uint)2):
+                        case 2:
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY);
                             break;
-                        case ((uint)3):
+                        case 3:
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_GAIN);
                             break;
-                        case ((uint)4):
+                        case 4:
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SLOPE);
                             break;
-                        case ((uint)5):
+                        case 5:
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SFT);
                             break;
-                        case ((uint)6):
+                        case 6:
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW);
                             break;
-                        case ((uint)7):
+                        case 7:
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE);
                             break;
                     }
@@ -678,7 +678,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
 
-            uint PayloadLength = (uint)(TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize + ID_MaxParameterSize);
+            uint PayloadLength = TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize + TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", PayloadLength);
 
         }
@@ -692,7 +692,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Write FILTER_4_TYPE..
-            payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, (int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
 
             // Write FILTER_4_FCY..
             payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
@@ -710,7 +710,7 @@ namespace EPATimpProtocol_V8
             payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 
             // Write FILTER_4_ENABLE..
-            payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, (int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
 
 
         }

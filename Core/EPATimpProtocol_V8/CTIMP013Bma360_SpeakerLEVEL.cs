@@ -506,8 +506,8 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerLEVEL_LEVEL_GAIN, TIMP013Bma360_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP013Bma360_SpeakerLEVEL_LEVEL_MUTE, TIMP013Bma360_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY, TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerLEVEL_LEVEL_MUTE, TIMP013Bma360_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY, TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN, TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             // The label is padded with NULs to the full 129-character field the reader expects

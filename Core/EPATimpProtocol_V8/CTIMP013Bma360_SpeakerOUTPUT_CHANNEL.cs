@@ -71,13 +71,13 @@ public class CTIMP013Bma360_SpeakerOUTPUT_CHANNEL : INotifyPropertyChanged
 			{
 				var newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = value;
 				// Out-of-range values are clamped rather than rejected, so 20 is stored as 16.
-				if (newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER > (byte)16)
+				if (newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER > 16)
 				{
-					newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = (byte)16;
+					newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = 16;
 				}
-				if (newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER < (byte)0)
+				if (newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER < 0)
 				{
-					newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = (byte)0;
+					newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = 0;
 				}
 				if (IsValidTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER(newTIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER))
 				{
@@ -103,13 +103,13 @@ public class CTIMP013Bma360_SpeakerOUTPUT_CHANNEL : INotifyPropertyChanged
 				var newID = value;
 				// Values above 4294967040 are clamped to it, e.g. uint.MaxValue is stored as
 				// 4294967040.
-				if (newID > (uint)4294967040)
+				if (newID > 4294967040)
 				{
-					newID = (uint)4294967040;
+					newID = 4294967040;
 				}
-				if (newID < (uint)0)
+				if (newID < 0)
 				{
-					newID = (uint)0;
+					newID = 0;
 				}
 				if (IsValidID(newID))
 				{
@@ -174,7 +174,7 @@ public class CTIMP013Bma360_SpeakerOUTPUT_CHANNEL : INotifyPropertyChanged
 	public static uint TIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_ParameterNumber
 	{
 		get
-		{ return (uint)1; }
+		{ return 1; }
 	}
 	/// <summary>
 	/// Byte width of the channel number in the command payload. GetEPAPayloadLength and both
@@ -183,18 +183,18 @@ public class CTIMP013Bma360_SpeakerOUTPUT_CHANNEL : INotifyPropertyChanged
 	public static uint TIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize
 	{
 		get
-		{ return (uint)6; }
+		{ return 6; }
 	}
 	public static uint TIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_PropertyID
 	{
 		get
-		{ return (uint)3977; }
+		{ return 3977; }
 	}
 
 	public static uint ID_ParameterNumber
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	/// <summary>
 	/// Zero, so the ID adds nothing to the payload length.
@@ -202,51 +202,51 @@ public class CTIMP013Bma360_SpeakerOUTPUT_CHANNEL : INotifyPropertyChanged
 	public static uint ID_MaxParameterSize
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint ID_PropertyID
 	{
 		get
-		{ return (uint)5480; }
+		{ return 5480; }
 	}
 
 	public static uint RmrLabel_ParameterNumber
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint RmrLabel_MaxParameterSize
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint RmrLabel_PropertyID
 	{
 		get
-		{ return (uint)65538; }
+		{ return 65538; }
 	}
 
 	public static uint RmrType_ParameterNumber
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint RmrType_MaxParameterSize
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint RmrType_PropertyID
 	{
 		get
-		{ return (uint)65539; }
+		{ return 65539; }
 	}
 
 
 	public virtual void SetDefaultValues()
 	{
-		TIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = (byte)0;
-		ID = (uint)0;
+		TIMP013Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = 0;
+		ID = 0;
 		RmrLabel = "";
 		RmrType = "";
 	}
@@ -359,9 +359,9 @@ public class CTIMP013Bma360_SpeakerOUTPUT_CHANNEL : INotifyPropertyChanged
       bool valid = true;
       // before lower bounds check, need to establish that the param is not a 1-byte enum, bitmask, etc
 
-      if ((timp013bma360_speakeroutput_channel_output_channel_number < (byte)0) || (timp013bma360_speakeroutput_channel_output_channel_number > (byte)16))
+      if ((timp013bma360_speakeroutput_channel_output_channel_number < 0) || (timp013bma360_speakeroutput_channel_output_channel_number > 16))
          valid = false;
-      else if (timp013bma360_speakeroutput_channel_output_channel_number % 1 != 0 && timp013bma360_speakeroutput_channel_output_channel_number != (byte)16)
+      else if (timp013bma360_speakeroutput_channel_output_channel_number % 1 != 0 && timp013bma360_speakeroutput_channel_output_channel_number != 16)
          valid = false;
       return valid;
    }
@@ -370,9 +370,9 @@ public class CTIMP013Bma360_SpeakerOUTPUT_CHANNEL : INotifyPropertyChanged
       bool valid = true;
       // before lower bounds check, need to establish that the param is not a 1-byte enum, bitmask, etc
 
-      if ((id < (uint)0) || (id > (uint)4294967040))
+      if ((id < 0) || (id > 4294967040))
          valid = false;
-      else if (id % 1 != 0 && id != (uint)4294967040)
+      else if (id % 1 != 0 && id != 4294967040)
          valid = false;
       return valid;
    }

@@ -81,13 +81,13 @@ public class CTIMP013Bma360_Voice_Lift : INotifyPropertyChanged
 				var newID = value;
 				// Values above 4294967040 are clamped to it, e.g. uint.MaxValue is stored as
 				// 4294967040.
-				if (newID > (uint)4294967040)
+				if (newID > 4294967040)
 				{
-					newID = (uint)4294967040;
+					newID = 4294967040;
 				}
-				if (newID < (uint)0)
+				if (newID < 0)
 				{
-					newID = (uint)0;
+					newID = 0;
 				}
 				if (IsValidID(newID))
 				{
@@ -207,49 +207,49 @@ public class CTIMP013Bma360_Voice_Lift : INotifyPropertyChanged
 	public static uint ID_ParameterNumber
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint ID_MaxParameterSize
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint ID_PropertyID
 	{
 		get
-		{ return (uint)5480; }
+		{ return 5480; }
 	}
 
 	public static uint RmrLabel_ParameterNumber
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint RmrLabel_MaxParameterSize
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint RmrLabel_PropertyID
 	{
 		get
-		{ return (uint)65538; }
+		{ return 65538; }
 	}
 
 	public static uint RmrType_ParameterNumber
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint RmrType_MaxParameterSize
 	{
 		get
-		{ return (uint)0; }
+		{ return 0; }
 	}
 	public static uint RmrType_PropertyID
 	{
 		get
-		{ return (uint)65539; }
+		{ return 65539; }
 	}
 
 	/// <summary>
@@ -257,19 +257,19 @@ public class CTIMP013Bma360_Voice_Lift : INotifyPropertyChanged
 	/// </summary>
 	public virtual void SetDefaultValues()
 	{
-		ID = (uint)0;
+		ID = 0;
 		RmrLabel = "";
 		RmrType = "";
 		TIMP013Bma360_Voice_LiftLEVEL.SetDefaultValues();
-		TIMP013Bma360_Voice_LiftLEVEL.ID = (uint)1;
+		TIMP013Bma360_Voice_LiftLEVEL.ID = 1;
 		TIMP013Bma360_Voice_LiftVOICE_LIFT.SetDefaultValues();
-		TIMP013Bma360_Voice_LiftVOICE_LIFT.ID = (uint)1;
+		TIMP013Bma360_Voice_LiftVOICE_LIFT.ID = 1;
 		TIMP013Bma360_Voice_LiftGATING.SetDefaultValues();
-		TIMP013Bma360_Voice_LiftGATING.ID = (uint)1;
+		TIMP013Bma360_Voice_LiftGATING.ID = 1;
 		TIMP013Bma360_Voice_LiftINPUT_CHANNEL.SetDefaultValues();
-		TIMP013Bma360_Voice_LiftINPUT_CHANNEL.ID = (uint)1;
+		TIMP013Bma360_Voice_LiftINPUT_CHANNEL.ID = 1;
 		TIMP013Bma360_Voice_LiftEXP.SetDefaultValues();
-		TIMP013Bma360_Voice_LiftEXP.ID = (uint)1;
+		TIMP013Bma360_Voice_LiftEXP.ID = 1;
 	}
 
 	/// <summary>
@@ -416,9 +416,9 @@ public class CTIMP013Bma360_Voice_Lift : INotifyPropertyChanged
       bool valid = true;
       // before lower bounds check, need to establish that the param is not a 1-byte enum, bitmask, etc
 
-      if ((id < (uint)0) || (id > (uint)4294967040))
+      if ((id < 0) || (id > 4294967040))
          valid = false;
-      else if (id % 1 != 0 && id != (uint)4294967040)
+      else if (id % 1 != 0 && id != 4294967040)
          valid = false;
       return valid;
    }

@@ -91,13 +91,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Bma360_Voice_LiftINPUT_CHANNEL.TIMP013Bma360_Voice_LiftINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
 				{
 					byte validValue = value;
-                    if(validValue > (byte)16)
+                    if(validValue > 16)
                     {
-                        validValue = (byte)16;
+                        validValue = 16;
                     }
-                    else if(validValue < (byte)0)
+                    else if(validValue < 0)
                     {
-                        validValue = (byte)0;
+                        validValue = 0;
                     }
                     if(IsValidTIMP013Bma360_Voice_LiftINPUT_CHANNEL_INPUT_CHANNEL_NUMBER(validValue)) 
                     {
@@ -130,13 +130,13 @@ namespace EPATimpProtocol_V8
 					uint validValue = value;
                     // A value above 4294967040 is clamped rather than rejected, so 4294967295 is
                     // stored as 4294967040.
-                    if(validValue > (uint)4294967040)
+                    if(validValue > 4294967040)
                     {
-                        validValue = (uint)4294967040;
+                        validValue = 4294967040;
                     }
-                    else if(validValue < (uint)0)
+                    else if(validValue < 0)
                     {
-                        validValue = (uint)0;
+                        validValue = 0;
                     }
                     if(IsValidID(validValue)) 
                     {
@@ -450,7 +450,7 @@ namespace EPATimpProtocol_V8
             // block or any parameter number other than 1.
             macrostring = string.Empty;
             string macroProtocolComponent = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if((ushort)4 == subBlockNumber)
+            if(4 == subBlockNumber)
             {
 				// Property level macro definitions, where each property 
 				// has different parameters / parameter sizes.

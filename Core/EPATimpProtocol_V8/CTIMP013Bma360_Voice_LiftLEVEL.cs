@@ -97,11 +97,11 @@ set {
 		// Values above 2 become 2, and 0, 1 and 2 are all stored.
 		if (tmp > 2)
 		{
-			tmp = (byte)(2);
+			tmp = 2;
 		}
 		if (tmp < 0)
 		{
-			tmp = (byte)(0);
+			tmp = 0;
 		}
 		if (IsValidTIMP013Bma360_Voice_LiftLEVEL_LEVEL_MUTE(tmp))
 		{
@@ -197,11 +197,11 @@ set {
 		// group strings.
 		if (tmp > 4294967040)
 		{
-			tmp = (uint)(4294967040);
+			tmp = 4294967040;
 		}
 		if (tmp < 0)
 		{
-			tmp = (uint)(0);
+			tmp = 0;
 		}
 		if (IsValidID(tmp))
 		{

@@ -2255,7 +2255,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrLabel(string rmrlabel)
 		{
 			bool flag = true;
-			if (rmrlabel == null || (long)rmrlabel.Length < 0L || (long)rmrlabel.Length > 255L)
+			if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L)
 			{
 				flag = false;
 			}
@@ -2264,7 +2264,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool flag = true;
-			if (rmrtype == null || (long)rmrtype.Length < 0L || (long)rmrtype.Length > 255L)
+			if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L)
 			{
 				flag = false;
 			}

@@ -9,8 +9,8 @@ public partial class CTIMP013CT_Beamforming_MicAEC : INotifyPropertyChanged
         /// The enable flag defaults to 0 here. The ALC class defaults its flag to 1.
         /// </summary>
         public virtual void SetDefaultValues() {
-            TIMP013CT_Beamforming_MicAEC_AEC_ENABLE = (byte)0;	
-            ID = (uint)0;
+            TIMP013CT_Beamforming_MicAEC_AEC_ENABLE = 0;	
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

@@ -9,8 +9,8 @@ public partial class CTIMP013CT_Beamforming_MicALC : INotifyPropertyChanged
         /// The enable flag defaults to 1 here. The AEC class defaults its flag to 0.
         /// </summary>
         public virtual void SetDefaultValues() {
-            TIMP013CT_Beamforming_MicALC_ALC_ENABLE = (byte)1;	
-            ID = (uint)0;
+            TIMP013CT_Beamforming_MicALC_ALC_ENABLE = 1;	
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

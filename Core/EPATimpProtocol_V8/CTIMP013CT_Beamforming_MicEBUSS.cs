@@ -275,14 +275,14 @@ namespace EPATimpProtocol_V8 {
         public virtual void GetEPACommandPayload( ref string payload ) {
             // The channel is written into a field 5 characters wide, matching what
             // SetEPACommandPayload reads back.
-            payload = payload + C1Packet.ConvertNumberToString( (decimal)this.TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN, (UInt32)TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize, this.TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN.ToString().Length );
+            payload = payload + C1Packet.ConvertNumberToString( this.TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN, TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize, this.TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN.ToString().Length );
         }
         public virtual void SetEPACommandPayload( string payload ) {
             int payloadOffset = 0;
             // Reading starts at offset 0 and takes 5 characters. Convert.ToUInt16 throws
             // OverflowException for values above 65535; smaller values above 999 are then clamped
             // by the setter.
-            TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN = (UInt16)Convert.ToUInt16( C1Packet.ConvertStringToNumber( payload, ref payloadOffset, TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize ) );
+            TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN = Convert.ToUInt16( C1Packet.ConvertStringToNumber( payload, ref payloadOffset, TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize ) );
         }
 
         /// <summary>

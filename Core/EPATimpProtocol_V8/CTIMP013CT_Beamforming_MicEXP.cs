@@ -298,7 +298,7 @@ namespace EPATimpProtocol_V8 {
             // The serial is appended padded with NUL to 32 characters, followed by the disable
             // flag in a field 3 characters wide.
             payload = payload + this.TIMP013CT_Beamforming_MicEXP_EXP_SN.PadRight( (int)TIMP013CT_Beamforming_MicEXP_EXP_SN_MaxParameterSize, '\0' );
-            payload = payload + C1Packet.ConvertNumberToString( (decimal)this.TIMP013CT_Beamforming_MicEXP_EXP_DISABLE, (UInt32)TIMP013CT_Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize, this.TIMP013CT_Beamforming_MicEXP_EXP_DISABLE.ToString().Length );
+            payload = payload + C1Packet.ConvertNumberToString( this.TIMP013CT_Beamforming_MicEXP_EXP_DISABLE, TIMP013CT_Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize, this.TIMP013CT_Beamforming_MicEXP_EXP_DISABLE.ToString().Length );
         }
         public virtual void SetEPACommandPayload( string payload ) {
             int payloadOffset = 0;
@@ -312,7 +312,7 @@ namespace EPATimpProtocol_V8 {
             // The flag is read from a field 3 characters wide. Convert.ToByte throws
             // OverflowException above 255; smaller nonzero values are then clamped to 1 by the
             // setter.
-            TIMP013CT_Beamforming_MicEXP_EXP_DISABLE = (byte)Convert.ToByte( C1Packet.ConvertStringToNumber( payload, ref payloadOffset, TIMP013CT_Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize ) );
+            TIMP013CT_Beamforming_MicEXP_EXP_DISABLE = Convert.ToByte( C1Packet.ConvertStringToNumber( payload, ref payloadOffset, TIMP013CT_Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize ) );
         }
 
         /// <summary>

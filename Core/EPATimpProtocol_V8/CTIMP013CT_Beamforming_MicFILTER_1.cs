@@ -83,8 +83,8 @@ namespace EPATimpProtocol_V8
                     byte timp013ct_beamforming_micfilter_1_filter_1_type = value;
                     // Values above 11 are clamped instead of rejected, so 200 is stored as 11.
                     // TYPE therefore always stays in 0 to 11.
-                    if (timp013ct_beamforming_micfilter_1_filter_1_type > (byte)11) timp013ct_beamforming_micfilter_1_filter_1_type = 11;
-                    if (timp013ct_beamforming_micfilter_1_filter_1_type < (byte)0) timp013ct_beamforming_micfilter_1_filter_1_type = 0;
+                    if (timp013ct_beamforming_micfilter_1_filter_1_type > 11) timp013ct_beamforming_micfilter_1_filter_1_type = 11;
+                    if (timp013ct_beamforming_micfilter_1_filter_1_type < 0) timp013ct_beamforming_micfilter_1_filter_1_type = 0;
                     if (IsValidTIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE(timp013ct_beamforming_micfilter_1_filter_1_type))
                     {
                         this._TIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE = timp013ct_beamforming_micfilter_1_filter_1_type;
@@ -207,8 +207,8 @@ namespace EPATimpProtocol_V8
                 {
                     byte timp013ct_beamforming_micfilter_1_filter_1_enable = value;
                     // Values above 2 are clamped, so ENABLE always stays in 0 to 2.
-                    if (timp013ct_beamforming_micfilter_1_filter_1_enable > (byte)2) timp013ct_beamforming_micfilter_1_filter_1_enable = 2;
-                    if (timp013ct_beamforming_micfilter_1_filter_1_enable < (byte)0) timp013ct_beamforming_micfilter_1_filter_1_enable = 0;
+                    if (timp013ct_beamforming_micfilter_1_filter_1_enable > 2) timp013ct_beamforming_micfilter_1_filter_1_enable = 2;
+                    if (timp013ct_beamforming_micfilter_1_filter_1_enable < 0) timp013ct_beamforming_micfilter_1_filter_1_enable = 0;
                     if (IsValidTIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE(timp013ct_beamforming_micfilter_1_filter_1_enable))
                     {
                         this._TIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE = timp013ct_beamforming_micfilter_1_filter_1_enable;
@@ -229,8 +229,8 @@ namespace EPATimpProtocol_V8
                     uint id = value;
                     // IDs above 4294967040 are clamped to 4294967040. The top 255 values of uint
                     // can therefore never be stored.
-                    if (id > (uint)4294967040) id = 4294967040;
-                    if (id < (uint)0) id = 0;
+                    if (id > 4294967040) id = 4294967040;
+                    if (id < 0) id = 0;
                     if (IsValidID(id))
                     {
                         this._TIMP013CT_Beamforming_MicFILTER_1.ID = id;
@@ -544,7 +544,7 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (ushort)11:
+                case 11:
                     switch (parameterNumber)
                     {
                         case 1:
@@ -673,7 +673,7 @@ namespace EPATimpProtocol_V8
             {
                 validValue = false;
             }
-            else if ((timp013ct_beamforming_micfilter_1_filter_1_type % (byte)1 != 0) && (!(timp013ct_beamforming_micfilter_1_filter_1_type == (byte)11)))
+            else if ((timp013ct_beamforming_micfilter_1_filter_1_type % 1 != 0) && (!(timp013ct_beamforming_micfilter_1_filter_1_type == 11)))
             {
                 validValue = false;
             }
@@ -738,7 +738,7 @@ namespace EPATimpProtocol_V8
             {
                 validValue = false;
             }
-            else if ((timp013ct_beamforming_micfilter_1_filter_1_enable % (byte)1 != 0) && (!(timp013ct_beamforming_micfilter_1_filter_1_enable == (byte)2)))
+            else if ((timp013ct_beamforming_micfilter_1_filter_1_enable % 1 != 0) && (!(timp013ct_beamforming_micfilter_1_filter_1_enable == 2)))
             {
                 validValue = false;
             }
@@ -754,7 +754,7 @@ namespace EPATimpProtocol_V8
             {
                 validValue = false;
             }
-            else if ((id % (uint)1 != 0) && (!(id == (uint)4294967040)))
+            else if ((id % 1 != 0) && (!(id == 4294967040)))
             {
                 validValue = false;
             }

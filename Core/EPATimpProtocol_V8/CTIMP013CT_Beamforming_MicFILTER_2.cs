@@ -101,11 +101,11 @@ namespace EPATimpProtocol_V8
 				{
 					byte newValue = value;
 					// Coerce the value to be within the valid range.
-					if (newValue > (byte)11)
+					if (newValue > 11)
 					{
 						newValue = 11;
 					}
-					if (newValue < (byte)0)
+					if (newValue < 0)
 					{
 						newValue = 0;
 					}
@@ -271,11 +271,11 @@ namespace EPATimpProtocol_V8
 				{
 					byte newValue = value;
 					// Coerce the value to be within the valid range.
-					if (newValue > (byte)2)
+					if (newValue > 2)
 					{
 						newValue = 2;
 					}
-					if (newValue < (byte)0)
+					if (newValue < 0)
 					{
 						newValue = 0;
 					}
@@ -305,11 +305,11 @@ namespace EPATimpProtocol_V8
 				{
 					uint newValue = value;
 					// Coerce the value to be within the valid range.
-					if (newValue > (uint)4294967040)
+					if (newValue > 4294967040)
 					{
 						newValue = 4294967040;
 					}
-					if (newValue < (uint)0)
+					if (newValue < 0)
 					{
 						newValue = 0;
 					}
@@ -894,13 +894,13 @@ namespace EPATimpProtocol_V8
 			// The numeric fields are converted to fixed-width text using their MaxParameterSize.
 			// The string fields are right-padded with NUL characters to their MaxParameterSize,
 			// so every field sits at the fixed offset that SetEPACommandPayload reads.
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, (TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE).ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, (TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE).ToString().Length);
 			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
 			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
 			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
 			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
 			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, (TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE).ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, (TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE).ToString().Length);
 		}
 
 		/// <summary>

@@ -323,14 +323,14 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE = (byte)0;
+            TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE = 0;
             TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY = "";
             TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN = "";
             TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE = "";
             TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT = "";
             TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW = "";
-            TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE = (byte)0;
-            ID = (uint)0;
+            TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -564,9 +564,9 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE(byte timp013ct_beamforming_micfilter_3_filter_3_type)
         {
             bool valid = true;
-            if (timp013ct_beamforming_micfilter_3_filter_3_type < (byte)0 || timp013ct_beamforming_micfilter_3_filter_3_type > (byte)11)
+            if (timp013ct_beamforming_micfilter_3_filter_3_type < 0 || timp013ct_beamforming_micfilter_3_filter_3_type > 11)
                 valid = false;
-            else if ((timp013ct_beamforming_micfilter_3_filter_3_type % 1) != (byte)0 && (timp013ct_beamforming_micfilter_3_filter_3_type != (byte)11))
+            else if ((timp013ct_beamforming_micfilter_3_filter_3_type % 1) != 0 && (timp013ct_beamforming_micfilter_3_filter_3_type != 11))
                 valid = false;
             return valid;
         }
@@ -627,9 +627,9 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE(byte timp013ct_beamforming_micfilter_3_filter_3_enable)
         {
             bool valid = true;
-            if (timp013ct_beamforming_micfilter_3_filter_3_enable < (byte)0 || timp013ct_beamforming_micfilter_3_filter_3_enable > (byte)2)
+            if (timp013ct_beamforming_micfilter_3_filter_3_enable < 0 || timp013ct_beamforming_micfilter_3_filter_3_enable > 2)
                 valid = false;
-            else if ((timp013ct_beamforming_micfilter_3_filter_3_enable % 1) != (byte)0 && (timp013ct_beamforming_micfilter_3_filter_3_enable != (byte)2))
+            else if ((timp013ct_beamforming_micfilter_3_filter_3_enable % 1) != 0 && (timp013ct_beamforming_micfilter_3_filter_3_enable != 2))
                 valid = false;
             return valid;
         }
@@ -640,9 +640,9 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(uint id)
         {
             bool valid = true;
-            if (id < (uint)0 || id > (uint)4294967040)
+            if (id < 0 || id > 4294967040)
                 valid = false;
-            else if ((id % 1) != (uint)0 && (id != (uint)4294967040))
+            else if ((id % 1) != 0 && (id != 4294967040))
                 valid = false;
             return valid;
         }

@@ -105,73 +105,73 @@ namespace EPATimpProtocol_V8
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_GROUP_ParameterNumber
         {
           get {
-          return (uint)1; }
+          return 1; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_NONE_ParameterNumber
         {
           get {
-          return (uint)2; }
+          return 2; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_MODE_ParameterNumber
         {
           get {
-          return (uint)3; }
+          return 3; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN_ParameterNumber
         {
           get {
-          return (uint)4; }
+          return 4; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT_ParameterNumber
         {
           get {
-          return (uint)5; }
+          return 5; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB_ParameterNumber
         {
           get {
-          return (uint)6; }
+          return 6; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL_ParameterNumber
         {
           get {
-          return (uint)7; }
+          return 7; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN_ParameterNumber
         {
           get {
-          return (uint)8; }
+          return 8; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO_ParameterNumber
         {
           get {
-          return (uint)9; }
+          return 9; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME_ParameterNumber
         {
           get {
-          return (uint)10; }
+          return 10; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE_ParameterNumber
         {
           get {
-          return (uint)11; }
+          return 11; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_STATUS_ParameterNumber
         {
           get {
-          return (uint)12; }
+          return 12; }
         }
 
         /// <summary>
@@ -181,19 +181,19 @@ namespace EPATimpProtocol_V8
         public static uint ID_ParameterNumber
         {
           get {
-          return (uint)0; }
+          return 0; }
         }
 
         public static uint RmrLabel_ParameterNumber
         {
           get {
-          return (uint)0; }
+          return 0; }
         }
 
         public static uint RmrType_ParameterNumber
         {
           get {
-          return (uint)0; }
+          return 0; }
         }
         #endregion
         #region Parameter Max Sizes
@@ -206,67 +206,67 @@ namespace EPATimpProtocol_V8
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_GROUP_MaxParameterSize
         {
           get {
-          return (uint)2; }
+          return 2; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_NONE_MaxParameterSize
         {
           get {
-          return (uint)5; }
+          return 5; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_MODE_MaxParameterSize
         {
           get {
-          return (uint)5; }
+          return 5; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN_MaxParameterSize
         {
           get {
-          return (uint)5; }
+          return 5; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT_MaxParameterSize
         {
           get {
-          return (uint)5; }
+          return 5; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB_MaxParameterSize
         {
           get {
-          return (uint)5; }
+          return 5; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL_MaxParameterSize
         {
           get {
-          return (uint)7; }
+          return 7; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN_MaxParameterSize
         {
           get {
-          return (uint)7; }
+          return 7; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO_MaxParameterSize
         {
           get {
-          return (uint)7; }
+          return 7; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME_MaxParameterSize
         {
           get {
-          return (uint)7; }
+          return 7; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE_MaxParameterSize
         {
           get {
-          return (uint)5; }
+          return 5; }
         }
 
         /// <summary>
@@ -275,25 +275,25 @@ namespace EPATimpProtocol_V8
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_STATUS_MaxParameterSize
         {
           get {
-          return (uint)0; }
+          return 0; }
         }
 
         public static uint ID_MaxParameterSize
         {
           get {
-          return (uint)0; }
+          return 0; }
         }
 
         public static uint RmrLabel_MaxParameterSize
         {
           get {
-          return (uint)0; }
+          return 0; }
         }
 
         public static uint RmrType_MaxParameterSize
         {
           get {
-          return (uint)0; }
+          return 0; }
         }
         #endregion
         #region PropertyIDs
@@ -305,91 +305,91 @@ namespace EPATimpProtocol_V8
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_GROUP_PropertyID
         {
           get {
-          return (uint)3109; }
+          return 3109; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_NONE_PropertyID
         {
           get {
-          return (uint)3110; }
+          return 3110; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_MODE_PropertyID
         {
           get {
-          return (uint)3111; }
+          return 3111; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN_PropertyID
         {
           get {
-          return (uint)3112; }
+          return 3112; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT_PropertyID
         {
           get {
-          return (uint)3113; }
+          return 3113; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB_PropertyID
         {
           get {
-          return (uint)3114; }
+          return 3114; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL_PropertyID
         {
           get {
-          return (uint)3115; }
+          return 3115; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN_PropertyID
         {
           get {
-          return (uint)3116; }
+          return 3116; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO_PropertyID
         {
           get {
-          return (uint)3117; }
+          return 3117; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME_PropertyID
         {
           get {
-          return (uint)3118; }
+          return 3118; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE_PropertyID
         {
           get {
-          return (uint)3119; }
+          return 3119; }
         }
 
         public static uint TIMP013CT_Beamforming_MicGATING_GATING_STATUS_PropertyID
         {
           get {
-          return (uint)3120; }
+          return 3120; }
         }
 
         public static uint ID_PropertyID
         {
           get {
-          return (uint)5480; }
+          return 5480; }
         }
 
         public static uint RmrLabel_PropertyID
         {
           get {
-          return (uint)65538; }
+          return 65538; }
         }
 
         public static uint RmrType_PropertyID
         {
           get {
-          return (uint)65539; }
+          return 65539; }
         }
         #endregion
         #endregion
@@ -401,20 +401,20 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP013CT_Beamforming_MicGATING_GATING_GROUP = (byte)0;
-            TIMP013CT_Beamforming_MicGATING_GATING_NONE = (byte)1;
-            TIMP013CT_Beamforming_MicGATING_GATING_MODE = (byte)1;
-            TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN = (byte)0;
-            TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT = (byte)0;
-            TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB = (byte)1;
+            TIMP013CT_Beamforming_MicGATING_GATING_GROUP = 0;
+            TIMP013CT_Beamforming_MicGATING_GATING_NONE = 1;
+            TIMP013CT_Beamforming_MicGATING_GATING_MODE = 1;
+            TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN = 0;
+            TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT = 0;
+            TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB = 1;
             TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL = -30.0M;
             TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN = 6.0M;
             TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO = 9.0M;
             // 0.3 is on the 0.1 step used by the hold time check (300 % -100 == 0).
             TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME = 0.3M;
-            TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE = (byte)2;
+            TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE = 2;
             TIMP013CT_Beamforming_MicGATING_GATING_STATUS = "";
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -535,7 +535,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             ushort subBlockNumber = 0;
-            subBlockNumber = (ushort)15;
+            subBlockNumber = 15;
             configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, subBlockNumber,(ushort)(1),TIMP013CT_Beamforming_MicGATING_GATING_GROUP);
             configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, subBlockNumber,(ushort)(2),TIMP013CT_Beamforming_MicGATING_GATING_NONE);
             configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, subBlockNumber,(ushort)(3),TIMP013CT_Beamforming_MicGATING_GATING_MODE);
@@ -559,7 +559,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             ushort subBlockNumber = 0;
-            subBlockNumber = (ushort)15;
+            subBlockNumber = 15;
             configString = string.Format("{0},{1}",subBlockNumber,ID);
         }
 
@@ -691,11 +691,11 @@ namespace EPATimpProtocol_V8
 
             // A byte can never be below 0, so only the upper bound has an effect. GROUP accepts 0
             // to 8.
-            if (timp013ct_beamforming_micgating_gating_group < (byte)0 || timp013ct_beamforming_micgating_gating_group > (byte)8)
+            if (timp013ct_beamforming_micgating_gating_group < 0 || timp013ct_beamforming_micgating_gating_group > 8)
             {
                 isValid = false;
             }
-            else if ((timp013ct_beamforming_micgating_gating_group - (byte)0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_group) != (byte)8)
+            else if ((timp013ct_beamforming_micgating_gating_group - 0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_group) != 8)
             {
                 isValid = false;
             }
@@ -707,11 +707,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
             // Accepts 0 to 2.
-            if (timp013ct_beamforming_micgating_gating_none < (byte)0 || timp013ct_beamforming_micgating_gating_none > (byte)2)
+            if (timp013ct_beamforming_micgating_gating_none < 0 || timp013ct_beamforming_micgating_gating_none > 2)
             {
                 isValid = false;
             }
-            else if ((timp013ct_beamforming_micgating_gating_none - (byte)0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_none) != (byte)2)
+            else if ((timp013ct_beamforming_micgating_gating_none - 0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_none) != 2)
             {
                 isValid = false;
             }
@@ -723,11 +723,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
             // Accepts 1 to 3, so 0 is out of range.
-            if (timp013ct_beamforming_micgating_gating_mode < (byte)1 || timp013ct_beamforming_micgating_gating_mode > (byte)3)
+            if (timp013ct_beamforming_micgating_gating_mode < 1 || timp013ct_beamforming_micgating_gating_mode > 3)
             {
                 isValid = false;
             }
-            else if ((timp013ct_beamforming_micgating_gating_mode - (byte)1) % 1 != 0 && (timp013ct_beamforming_micgating_gating_mode) != (byte)3)
+            else if ((timp013ct_beamforming_micgating_gating_mode - 1) % 1 != 0 && (timp013ct_beamforming_micgating_gating_mode) != 3)
             {
                 isValid = false;
             }
@@ -738,11 +738,11 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp013ct_beamforming_micgating_gating_chairman < (byte)0 || timp013ct_beamforming_micgating_gating_chairman > (byte)2)
+            if (timp013ct_beamforming_micgating_gating_chairman < 0 || timp013ct_beamforming_micgating_gating_chairman > 2)
             {
                 isValid = false;
             }
-            else if ((timp013ct_beamforming_micgating_gating_chairman - (byte)0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_chairman) != (byte)2)
+            else if ((timp013ct_beamforming_micgating_gating_chairman - 0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_chairman) != 2)
             {
                 isValid = false;
             }
@@ -753,11 +753,11 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp013ct_beamforming_micgating_gating_pa_adapt < (byte)0 || timp013ct_beamforming_micgating_gating_pa_adapt > (byte)2)
+            if (timp013ct_beamforming_micgating_gating_pa_adapt < 0 || timp013ct_beamforming_micgating_gating_pa_adapt > 2)
             {
                 isValid = false;
             }
-            else if ((timp013ct_beamforming_micgating_gating_pa_adapt - (byte)0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_pa_adapt) != (byte)2)
+            else if ((timp013ct_beamforming_micgating_gating_pa_adapt - 0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_pa_adapt) != 2)
             {
                 isValid = false;
             }
@@ -768,11 +768,11 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp013ct_beamforming_micgating_gating_adapt_amb < (byte)0 || timp013ct_beamforming_micgating_gating_adapt_amb > (byte)2)
+            if (timp013ct_beamforming_micgating_gating_adapt_amb < 0 || timp013ct_beamforming_micgating_gating_adapt_amb > 2)
             {
                 isValid = false;
             }
-            else if ((timp013ct_beamforming_micgating_gating_adapt_amb - (byte)0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_adapt_amb) != (byte)2)
+            else if ((timp013ct_beamforming_micgating_gating_adapt_amb - 0) % 1 != 0 && (timp013ct_beamforming_micgating_gating_adapt_amb) != 2)
             {
                 isValid = false;
             }
@@ -853,11 +853,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
             // Accepts 1 to 3.
-            if (timp013ct_beamforming_micgating_gating_decay_rate < (byte)1 || timp013ct_beamforming_micgating_gating_decay_rate > (byte)3)
+            if (timp013ct_beamforming_micgating_gating_decay_rate < 1 || timp013ct_beamforming_micgating_gating_decay_rate > 3)
             {
                 isValid = false;
             }
-            else if ((timp013ct_beamforming_micgating_gating_decay_rate - (byte)1) % 1 != 0 && (timp013ct_beamforming_micgating_gating_decay_rate) != (byte)3)
+            else if ((timp013ct_beamforming_micgating_gating_decay_rate - 1) % 1 != 0 && (timp013ct_beamforming_micgating_gating_decay_rate) != 3)
             {
                 isValid = false;
             }
@@ -883,11 +883,11 @@ namespace EPATimpProtocol_V8
 
             // The largest accepted ID is 4294967040. uint cannot be negative, so the lower check
             // never fires.
-            if (id < (uint)0 || id > (uint)4294967040)
+            if (id < 0 || id > 4294967040)
             {
                 isValid = false;
             }
-            else if ((id - (uint)0) % 1 != 0 && (id) != (uint)4294967040)
+            else if ((id - 0) % 1 != 0 && (id) != 4294967040)
             {
                 isValid = false;
             }

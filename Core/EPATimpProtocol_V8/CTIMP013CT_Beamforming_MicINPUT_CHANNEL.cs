@@ -390,7 +390,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Always 6 + 0 = 6, returned as the text "6".
-            UInt32 length = (UInt32)TIMP013CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize;
+            UInt32 length = TIMP013CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
 
@@ -465,7 +465,7 @@ namespace EPATimpProtocol_V8
             {
                 valid = false;
             }
-            else if (timp013ct_beamforming_micinput_channel_input_channel_number != ((byte)(timp013ct_beamforming_micinput_channel_input_channel_number / (byte)1)) * 1 && timp013ct_beamforming_micinput_channel_input_channel_number != 16)
+            else if (timp013ct_beamforming_micinput_channel_input_channel_number != ((byte)(timp013ct_beamforming_micinput_channel_input_channel_number / 1)) * 1 && timp013ct_beamforming_micinput_channel_input_channel_number != 16)
             {
                 valid = false;
             }
@@ -490,7 +490,7 @@ namespace EPATimpProtocol_V8
             {
                 valid = false;
             }
-            else if (id != ((uint)(id / 1u)) * 1u && id != 4294967040u)
+            else if (id != id / 1u * 1u && id != 4294967040u)
             {
                 valid = false;
             }

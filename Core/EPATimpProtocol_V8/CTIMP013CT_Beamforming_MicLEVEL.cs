@@ -390,7 +390,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN_ParameterNumber
 		{
-			get { return (uint)1; }
+			get { return 1; }
 		}
 
 		/// <summary>
@@ -401,7 +401,7 @@ namespace EPATimpProtocol_V8
 			// The sizes set how many characters each field takes in the command payload and how
 			// the payload length is computed. Changing one means writer, reader and length must
 			// still agree.
-			get { return (uint)8; }
+			get { return 8; }
 		}
 
 		/// <summary>
@@ -409,7 +409,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN_PropertyID
 		{
-			get { return (uint)3051; }
+			get { return 3051; }
 		}
 
 		/// <summary>
@@ -417,7 +417,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE_ParameterNumber
 		{
-			get { return (uint)2; }
+			get { return 2; }
 		}
 
 		/// <summary>
@@ -425,7 +425,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize
 		{
-			get { return (uint)3; }
+			get { return 3; }
 		}
 
 		/// <summary>
@@ -433,7 +433,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE_PropertyID
 		{
-			get { return (uint)3052; }
+			get { return 3052; }
 		}
 
 		/// <summary>
@@ -441,7 +441,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_ParameterNumber
 		{
-			get { return (uint)5; }
+			get { return 5; }
 		}
 
 		/// <summary>
@@ -449,7 +449,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize
 		{
-			get { return (uint)6; }
+			get { return 6; }
 		}
 
 		/// <summary>
@@ -457,7 +457,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_PropertyID
 		{
-			get { return (uint)3053; }
+			get { return 3053; }
 		}
 
 		/// <summary>
@@ -465,7 +465,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_ParameterNumber
 		{
-			get { return (uint)6; }
+			get { return 6; }
 		}
 
 		/// <summary>
@@ -473,7 +473,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize
 		{
-			get { return (uint)6; }
+			get { return 6; }
 		}
 
 		/// <summary>
@@ -481,7 +481,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_PropertyID
 		{
-			get { return (uint)3054; }
+			get { return 3054; }
 		}
 
 		/// <summary>
@@ -489,7 +489,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL_ParameterNumber
 		{
-			get { return (uint)7; }
+			get { return 7; }
 		}
 
 		/// <summary>
@@ -497,7 +497,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize
 		{
-			get { return (uint)129; }
+			get { return 129; }
 		}
 
 		/// <summary>
@@ -505,7 +505,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL_PropertyID
 		{
-			get { return (uint)3055; }
+			get { return 3055; }
 		}
 
 		/// <summary>
@@ -515,7 +515,7 @@ namespace EPATimpProtocol_V8
 		{
 			// ID, RmrLabel and RmrType have parameter number 0 and size 0, so they appear in no
 			// config line, macro or payload field.
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		/// <summary>
@@ -523,7 +523,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint ID_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		/// <summary>
@@ -531,7 +531,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint ID_PropertyID
 		{
-			get { return (uint)5480; }
+			get { return 5480; }
 		}
 
 		/// <summary>
@@ -539,7 +539,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint RmrLabel_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		/// <summary>
@@ -547,7 +547,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint RmrLabel_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		/// <summary>
@@ -555,7 +555,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint RmrLabel_PropertyID
 		{
-			get { return (uint)65538; }
+			get { return 65538; }
 		}
 
 		/// <summary>
@@ -563,7 +563,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint RmrType_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		/// <summary>
@@ -571,7 +571,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint RmrType_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		/// <summary>
@@ -579,7 +579,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint RmrType_PropertyID
 		{
-			get { return (uint)65539; }
+			get { return 65539; }
 		}
 
 		#endregion
@@ -783,7 +783,7 @@ namespace EPATimpProtocol_V8
 			uint payload = 0;
 			// The length is the sum of the fixed field sizes: 8 + 3 + 6 + 6 + 129 + 0 = 152. ID
 			// adds nothing because its size is 0.
-			payload = (uint)(TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize + TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize + TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize);
+			payload = TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize + TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize + TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
 
 			payloadLength = string.Format("{0}", payload);
 
@@ -799,7 +799,7 @@ namespace EPATimpProtocol_V8
 			// Each number is written using its MaxParameterSize width together with the length of
 			// its own text form. The label is appended last, padded with NUL characters to its size.
 			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN, TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			payload += TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
@@ -955,12 +955,12 @@ namespace EPATimpProtocol_V8
 		{
 			bool isValid = true;
 			// A uint cannot go below zero, so only the upper bound of 0xFFFFFF00 can fail.
-			if (id < (uint)0x0 || id > (uint)0xffffff00)
+			if (id < 0x0 || id > 0xffffff00)
 			{
 				//The value is out of range. Valid values are 0x0 to 0xffffff00.
 				isValid = false;
 			}
-			else if (id % (uint)1 != 0 && id != (uint)0xffffff00)
+			else if (id % 1 != 0 && id != 0xffffff00)
 			{
 				//The value can only be either 0x0, 0xffffff00, or a number in some increments of 0x1.
 				isValid = false;

@@ -526,7 +526,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString( ref string configString )
         {
-            string configBeginning = string.Format( "{0},{1}," , (int)(19), ID ) ;
+            string configBeginning = string.Format( "{0},{1}," , 19, ID ) ;
             GetEPAConfigString( configBeginning, ref configString );
         }
 
@@ -541,13 +541,13 @@ namespace EPATimpProtocol_V8
 
 
 
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(int)19, (int)1,TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE );
+   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,19, 1,TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE );
 
 
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(int)19, (int)2,TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT );
+   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,19, 2,TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT );
 
 
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(int)19, (int)3,TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE );
+   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,19, 3,TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE );
 
 
 
@@ -559,7 +559,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (int)(19), ID);
+            configString = string.Format("{0},{1}", 19, ID);
         }
  
         /// <summary>
@@ -573,7 +573,7 @@ namespace EPATimpProtocol_V8
 
             string macrostringbase = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (int)19)
+            if (subBlockNumber == 19)
             {
                 switch (parameterNumber)
                 {
@@ -584,13 +584,13 @@ namespace EPATimpProtocol_V8
 
 
 
-                    case (int)1:
+                    case 1:
                         macrostring = string.Format( "{0},{1}", prefix, TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE ); break; 
 
-                    case (int)2:
+                    case 2:
                         macrostring = string.Format( "{0},{1}", prefix, TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT ); break; 
 
-                    case (int)3:
+                    case 3:
                         macrostring = string.Format( "{0},{1}", prefix, TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE ); break; 
 
                     default:

@@ -112,7 +112,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013CT_Beamforming_MicNC.ID)
                 {
                     // IDs above 4294967040 are stored as 4294967040.
-                    uint id = (value > 4294967040) ? (uint)4294967040 : value; id = (id < 0) ? (uint)0 : id;
+                    uint id = (value > 4294967040) ? 4294967040 : value; id = (id < 0) ? 0 : id;
                     if (IsValidID(id)) { _TIMP013CT_Beamforming_MicNC.ID = id; }
                 }
                 if (_SendNotification) { OnPropertyChanged("ID"); }

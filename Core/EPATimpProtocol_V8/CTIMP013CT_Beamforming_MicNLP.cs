@@ -86,7 +86,7 @@ namespace EPATimpProtocol_V8
 			set {
                 if (value != _TIMP013CT_Beamforming_MicNLP.ID)
                 {
-                    uint id = (value > 4294967040) ? (uint)4294967040 : value; id = (id < 0) ? (uint)0 : id;
+                    uint id = (value > 4294967040) ? 4294967040 : value; id = (id < 0) ? 0 : id;
                     if (IsValidID(id)) { _TIMP013CT_Beamforming_MicNLP.ID = id; }
                 }
                 if (_SendNotification) { OnPropertyChanged("ID"); }

@@ -204,8 +204,8 @@ namespace EPATimpProtocol_V8
 					byte unit_switch = value;
 
 					// Any value above 1 is stored as 1. For example, 7 becomes 1 and 0 stays 0.
-					if( unit_switch > (byte)1 ) unit_switch = (byte)1;
-					if( unit_switch < (byte)0 ) unit_switch = (byte)0;
+					if( unit_switch > 1 ) unit_switch = 1;
+					if( unit_switch < 0 ) unit_switch = 0;
 
 					if( IsValidUNIT_SWITCH( unit_switch ) )
 						_TIMP013CT_Beamforming_MicUNIT.UNIT_SWITCH = unit_switch;
@@ -225,8 +225,8 @@ namespace EPATimpProtocol_V8
 				{
 					byte unit_poe_switch_error = value;
 
-					if( unit_poe_switch_error > (byte)1 ) unit_poe_switch_error = (byte)1;
-					if( unit_poe_switch_error < (byte)0 ) unit_poe_switch_error = (byte)0;
+					if( unit_poe_switch_error > 1 ) unit_poe_switch_error = 1;
+					if( unit_poe_switch_error < 0 ) unit_poe_switch_error = 0;
 
 					if( IsValidUNIT_POE_SWITCH_ERROR( unit_poe_switch_error ) )
 						_TIMP013CT_Beamforming_MicUNIT.UNIT_POE_SWITCH_ERROR = unit_poe_switch_error;
@@ -246,8 +246,8 @@ namespace EPATimpProtocol_V8
 				{
 					byte unit_poe_injector_error = value;
 
-					if( unit_poe_injector_error > (byte)1 ) unit_poe_injector_error = (byte)1;
-					if( unit_poe_injector_error < (byte)0 ) unit_poe_injector_error = (byte)0;
+					if( unit_poe_injector_error > 1 ) unit_poe_injector_error = 1;
+					if( unit_poe_injector_error < 0 ) unit_poe_injector_error = 0;
 
 					if( IsValidUNIT_POE_INJECTOR_ERROR( unit_poe_injector_error ) )
 						_TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_ERROR = unit_poe_injector_error;
@@ -269,8 +269,8 @@ namespace EPATimpProtocol_V8
 
 					// Values are clamped to 15..30. For example, 40 is stored as 30 and 10 is
 					// stored as 15, as long as the field already held a different value.
-					if( unit_poe_injector_power > (byte)30 ) unit_poe_injector_power = (byte)30;
-					if( unit_poe_injector_power < (byte)15 ) unit_poe_injector_power = (byte)15;
+					if( unit_poe_injector_power > 30 ) unit_poe_injector_power = 30;
+					if( unit_poe_injector_power < 15 ) unit_poe_injector_power = 15;
 
 					if( IsValidUNIT_POE_INJECTOR_POWER( unit_poe_injector_power ) )
 						_TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_POWER = unit_poe_injector_power;

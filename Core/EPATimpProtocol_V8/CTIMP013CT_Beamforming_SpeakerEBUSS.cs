@@ -112,7 +112,7 @@ namespace EPATimpProtocol_V8
 				UInt16 temp = value; 
 				// Values above 999 are clamped to 999 rather than rejected, so a setter call with
 				// 1200 stores 999. The lower clamp never fires on an unsigned type.
-				if (temp > (UInt16)999) temp = (UInt16)999; if (temp < (UInt16)0) temp = (UInt16)0; 
+				if (temp > 999) temp = 999; if (temp < 0) temp = 0; 
 				// The clamped value always passes this check. Out-of-range input is therefore
 				// narrowed, not refused.
 				if( IsValidTIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_CHAN( temp ) )
@@ -138,7 +138,7 @@ namespace EPATimpProtocol_V8
 			{
 				UInt16 temp = value; 
 				// This uses the same clamp as the channel, so 5000 is stored as 999.
-				if (temp > (UInt16)999) temp = (UInt16)999; if (temp < (UInt16)0) temp = (UInt16)0; 
+				if (temp > 999) temp = 999; if (temp < 0) temp = 0; 
 				if( IsValidTIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN( temp ) )
 				{
 					_TIMP013CT_Beamforming_SpeakerEBUSS.TIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN = temp;
@@ -162,7 +162,7 @@ namespace EPATimpProtocol_V8
 				UInt32 temp = value; 
 				// The upper bound is 255 below UInt32.MaxValue. For example, 4294967295 is stored
 				// as 4294967040.
-				if (temp > (UInt32)4294967040) temp = (UInt32)4294967040; if (temp < (UInt32)0) temp = (UInt32)0; 
+				if (temp > 4294967040) temp = 4294967040; if (temp < 0) temp = 0; 
 				if( IsValidID( temp ) )
 				{
 					_TIMP013CT_Beamforming_SpeakerEBUSS.ID = temp;
@@ -227,9 +227,9 @@ namespace EPATimpProtocol_V8
 	/// <summary>Sets the class to it's default values.</summary>
 	public virtual void SetDefaultValues()
 	{
-		TIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_CHAN = (UInt16)0;
-		TIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN = (UInt16)0;
-		ID = (UInt32)0;
+		TIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_CHAN = 0;
+		TIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN = 0;
+		ID = 0;
 		RmrLabel = "";
 		RmrType = "";
 
@@ -389,7 +389,7 @@ namespace EPATimpProtocol_V8
 	protected bool IsValidTIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_CHAN(UInt16 timp013ct_beamforming_speakerebuss_ebuss_chan )
 	{
 		bool ret_val = true;
-		if( timp013ct_beamforming_speakerebuss_ebuss_chan < (UInt16)0 || timp013ct_beamforming_speakerebuss_ebuss_chan > (UInt16)999 )
+		if( timp013ct_beamforming_speakerebuss_ebuss_chan < 0 || timp013ct_beamforming_speakerebuss_ebuss_chan > 999 )
 		{
 			 ret_val = false;
 		}
@@ -403,7 +403,7 @@ namespace EPATimpProtocol_V8
 	protected bool IsValidTIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN(UInt16 timp013ct_beamforming_speakerebuss_ebuss_ref_chan )
 	{
 		bool ret_val = true;
-		if( timp013ct_beamforming_speakerebuss_ebuss_ref_chan < (UInt16)0 || timp013ct_beamforming_speakerebuss_ebuss_ref_chan > (UInt16)999 )
+		if( timp013ct_beamforming_speakerebuss_ebuss_ref_chan < 0 || timp013ct_beamforming_speakerebuss_ebuss_ref_chan > 999 )
 		{
 			 ret_val = false;
 		}
@@ -418,7 +418,7 @@ namespace EPATimpProtocol_V8
 	protected bool IsValidID(UInt32 id )
 	{
 		bool ret_val = true;
-		if( id < (UInt32)0 || id > (UInt32)4294967040 )
+		if( id < 0 || id > 4294967040 )
 		{
 			 ret_val = false;
 		}

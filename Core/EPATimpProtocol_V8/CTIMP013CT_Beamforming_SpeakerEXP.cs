@@ -127,7 +127,7 @@ namespace EPATimpProtocol_V8
 				UInt32 temp = value; 
 				// Values above 4294967040 are stored as 4294967040. That clamped value always
 				// passes IsValidID.
-				if (temp > (UInt32)4294967040) temp = (UInt32)4294967040; if (temp < (UInt32)0) temp = (UInt32)0; 
+				if (temp > 4294967040) temp = 4294967040; if (temp < 0) temp = 0; 
 				if( IsValidID( temp ) )
 				{
 					_TIMP013CT_Beamforming_SpeakerEXP.ID = temp;
@@ -189,7 +189,7 @@ namespace EPATimpProtocol_V8
 	public virtual void SetDefaultValues()
 	{
 		TIMP013CT_Beamforming_SpeakerEXP_EXP_SN = "";
-		ID = (UInt32)0;
+		ID = 0;
 		RmrLabel = "";
 		RmrType = "";
 
@@ -349,7 +349,7 @@ namespace EPATimpProtocol_V8
 	protected bool IsValidID(UInt32 id )
 	{
 		bool ret_val = true;
-		if( id < (UInt32)0 || id > (UInt32)4294967040 )
+		if( id < 0 || id > 4294967040 )
 		{
 			 ret_val = false;
 		}

@@ -619,40 +619,40 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (ushort)2://subblock
+                case 2://subblock
                     switch (parameterNumber)
                     {
-                        case (ushort)1://Parameter
+                        case 1://Parameter
                             {
                                 macrostring = String.Format("{0},{1}", prefix, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE);
                                 break;
                             }
-                        case (ushort)2://Parameter
+                        case 2://Parameter
                             {
                                 macrostring = String.Format("{0},{1}", prefix, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY);
                                 break;
                             }
-                        case (ushort)3://Parameter
+                        case 3://Parameter
                             {
                                 macrostring = String.Format("{0},{1}", prefix, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN);
                                 break;
                             }
-                        case (ushort)4://Parameter
+                        case 4://Parameter
                             {
                                 macrostring = String.Format("{0},{1}", prefix, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE);
                                 break;
                             }
-                        case (ushort)5://Parameter
+                        case 5://Parameter
                             {
                                 macrostring = String.Format("{0},{1}", prefix, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT);
                                 break;
                             }
-                        case (ushort)6://Parameter
+                        case 6://Parameter
                             {
                                 macrostring = String.Format("{0},{1}", prefix, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW);
                                 break;
                             }
-                        case (ushort)7://Parameter
+                        case 7://Parameter
                             {
                                 macrostring = String.Format("{0},{1}", prefix, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE);
                                 break;
@@ -788,8 +788,8 @@ namespace EPATimpProtocol_V8
             bool valid = true;
 
             if (timp013ct_beamforming_speakerfilter_1_filter_1_fcy == null
-                || timp013ct_beamforming_speakerfilter_1_filter_1_fcy.Length < (int)0
-                    || timp013ct_beamforming_speakerfilter_1_filter_1_fcy.Length > (int)10)
+                || timp013ct_beamforming_speakerfilter_1_filter_1_fcy.Length < 0
+                    || timp013ct_beamforming_speakerfilter_1_filter_1_fcy.Length > 10)
                 valid = false;
 
             return valid;
@@ -800,8 +800,8 @@ namespace EPATimpProtocol_V8
             bool valid = true;
 
             if (timp013ct_beamforming_speakerfilter_1_filter_1_gain == null
-                || timp013ct_beamforming_speakerfilter_1_filter_1_gain.Length < (int)0
-                    || timp013ct_beamforming_speakerfilter_1_filter_1_gain.Length > (int)7)
+                || timp013ct_beamforming_speakerfilter_1_filter_1_gain.Length < 0
+                    || timp013ct_beamforming_speakerfilter_1_filter_1_gain.Length > 7)
                 valid = false;
 
             return valid;
@@ -812,8 +812,8 @@ namespace EPATimpProtocol_V8
             bool valid = true;
 
             if (timp013ct_beamforming_speakerfilter_1_filter_1_slope == null
-                || timp013ct_beamforming_speakerfilter_1_filter_1_slope.Length < (int)0
-                    || timp013ct_beamforming_speakerfilter_1_filter_1_slope.Length > (int)7)
+                || timp013ct_beamforming_speakerfilter_1_filter_1_slope.Length < 0
+                    || timp013ct_beamforming_speakerfilter_1_filter_1_slope.Length > 7)
                 valid = false;
 
             return valid;
@@ -824,8 +824,8 @@ namespace EPATimpProtocol_V8
             bool valid = true;
 
             if (timp013ct_beamforming_speakerfilter_1_filter_1_sft == null
-                || timp013ct_beamforming_speakerfilter_1_filter_1_sft.Length < (int)0
-                    || timp013ct_beamforming_speakerfilter_1_filter_1_sft.Length > (int)3)
+                || timp013ct_beamforming_speakerfilter_1_filter_1_sft.Length < 0
+                    || timp013ct_beamforming_speakerfilter_1_filter_1_sft.Length > 3)
                 valid = false;
 
             return valid;
@@ -836,8 +836,8 @@ namespace EPATimpProtocol_V8
             bool valid = true;
 
             if (timp013ct_beamforming_speakerfilter_1_filter_1_bw == null
-                || timp013ct_beamforming_speakerfilter_1_filter_1_bw.Length < (int)0
-                    || timp013ct_beamforming_speakerfilter_1_filter_1_bw.Length > (int)7)
+                || timp013ct_beamforming_speakerfilter_1_filter_1_bw.Length < 0
+                    || timp013ct_beamforming_speakerfilter_1_filter_1_bw.Length > 7)
                 valid = false;
 
             return valid;
@@ -905,8 +905,8 @@ namespace EPATimpProtocol_V8
             bool valid = true;
 
             if (rmrlabel == null
-                || rmrlabel.Length < (int)0
-                    || rmrlabel.Length > (int)255)
+                || rmrlabel.Length < 0
+                    || rmrlabel.Length > 255)
                 valid = false;
 
             return valid;
@@ -917,8 +917,8 @@ namespace EPATimpProtocol_V8
             bool valid = true;
 
             if (rmrtype == null
-                || rmrtype.Length < (int)0
-                    || rmrtype.Length > (int)255)
+                || rmrtype.Length < 0
+                    || rmrtype.Length > 255)
                 valid = false;
 
             return valid;

@@ -302,7 +302,7 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string parameter = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-			if (subBlockNumber == (ushort)3)
+			if (subBlockNumber == 3)
 			{
 				switch (parameterNumber)
 				{
@@ -337,13 +337,13 @@ namespace EPATimpProtocol_V8
 		{
 			// Numeric fields are formatted by C1Packet using the field's maximum size and the
 			// digit count of the current value.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
 			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
 			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
 			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
 			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
 			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

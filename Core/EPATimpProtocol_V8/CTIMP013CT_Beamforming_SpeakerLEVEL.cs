@@ -80,13 +80,13 @@ namespace EPATimpProtocol_V8
 					// limit instead of being dropped. For example, 25 is stored as 20 and -80 as
 					// -65. A value inside the range that is off the 0.5 step (such as 1.3) fails
 					// validation, so the old gain stays.
-					if(timp013ct_beamforming_speakerlevel_level_gain > (decimal)(20))
+					if(timp013ct_beamforming_speakerlevel_level_gain > 20)
 					{
-						timp013ct_beamforming_speakerlevel_level_gain = (decimal)(20);	
+						timp013ct_beamforming_speakerlevel_level_gain = 20;	
 					}
-					if(timp013ct_beamforming_speakerlevel_level_gain < (decimal)(-65))
+					if(timp013ct_beamforming_speakerlevel_level_gain < -65)
 					{
-						timp013ct_beamforming_speakerlevel_level_gain = (decimal)(-65);	
+						timp013ct_beamforming_speakerlevel_level_gain = -65;	
 					}					
 					if(IsValidTIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN(timp013ct_beamforming_speakerlevel_level_gain))
 					{
@@ -140,13 +140,13 @@ namespace EPATimpProtocol_V8
 					byte timp013ct_beamforming_speakerlevel_level_mute;
 					timp013ct_beamforming_speakerlevel_level_mute = value;	
 					// After this clamp only 0, 1 or 2 can reach validation, and all three pass.
-					if(timp013ct_beamforming_speakerlevel_level_mute > (byte)(2))
+					if(timp013ct_beamforming_speakerlevel_level_mute > 2)
 					{
-						timp013ct_beamforming_speakerlevel_level_mute = (byte)(2);	
+						timp013ct_beamforming_speakerlevel_level_mute = 2;	
 					}
-					if(timp013ct_beamforming_speakerlevel_level_mute < (byte)(0))
+					if(timp013ct_beamforming_speakerlevel_level_mute < 0)
 					{
-						timp013ct_beamforming_speakerlevel_level_mute = (byte)(0);	
+						timp013ct_beamforming_speakerlevel_level_mute = 0;	
 					}					
 					if(IsValidTIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE(timp013ct_beamforming_speakerlevel_level_mute))
 					{
@@ -195,13 +195,13 @@ namespace EPATimpProtocol_V8
 				{
 					byte timp013ct_beamforming_speakerlevel_level_polarity;
 					timp013ct_beamforming_speakerlevel_level_polarity = value;	
-					if(timp013ct_beamforming_speakerlevel_level_polarity > (byte)(2))
+					if(timp013ct_beamforming_speakerlevel_level_polarity > 2)
 					{
-						timp013ct_beamforming_speakerlevel_level_polarity = (byte)(2);	
+						timp013ct_beamforming_speakerlevel_level_polarity = 2;	
 					}
-					if(timp013ct_beamforming_speakerlevel_level_polarity < (byte)(0))
+					if(timp013ct_beamforming_speakerlevel_level_polarity < 0)
 					{
-						timp013ct_beamforming_speakerlevel_level_polarity = (byte)(0);	
+						timp013ct_beamforming_speakerlevel_level_polarity = 0;	
 					}					
 					if(IsValidTIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY(timp013ct_beamforming_speakerlevel_level_polarity))
 					{
@@ -253,13 +253,13 @@ namespace EPATimpProtocol_V8
 				{
 					decimal timp013ct_beamforming_speakerlevel_level_max_gain;
 					timp013ct_beamforming_speakerlevel_level_max_gain = value;	
-					if(timp013ct_beamforming_speakerlevel_level_max_gain > (decimal)(20))
+					if(timp013ct_beamforming_speakerlevel_level_max_gain > 20)
 					{
-						timp013ct_beamforming_speakerlevel_level_max_gain = (decimal)(20);	
+						timp013ct_beamforming_speakerlevel_level_max_gain = 20;	
 					}
-					if(timp013ct_beamforming_speakerlevel_level_max_gain < (decimal)(-65))
+					if(timp013ct_beamforming_speakerlevel_level_max_gain < -65)
 					{
-						timp013ct_beamforming_speakerlevel_level_max_gain = (decimal)(-65);	
+						timp013ct_beamforming_speakerlevel_level_max_gain = -65;	
 					}					
 					if(IsValidTIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN(timp013ct_beamforming_speakerlevel_level_max_gain))
 					{
@@ -308,13 +308,13 @@ namespace EPATimpProtocol_V8
 				{
 					decimal timp013ct_beamforming_speakerlevel_level_min_gain;
 					timp013ct_beamforming_speakerlevel_level_min_gain = value;	
-					if(timp013ct_beamforming_speakerlevel_level_min_gain > (decimal)(20))
+					if(timp013ct_beamforming_speakerlevel_level_min_gain > 20)
 					{
-						timp013ct_beamforming_speakerlevel_level_min_gain = (decimal)(20);	
+						timp013ct_beamforming_speakerlevel_level_min_gain = 20;	
 					}
-					if(timp013ct_beamforming_speakerlevel_level_min_gain < (decimal)(-65))
+					if(timp013ct_beamforming_speakerlevel_level_min_gain < -65)
 					{
-						timp013ct_beamforming_speakerlevel_level_min_gain = (decimal)(-65);	
+						timp013ct_beamforming_speakerlevel_level_min_gain = -65;	
 					}					
 					if(IsValidTIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN(timp013ct_beamforming_speakerlevel_level_min_gain))
 					{
@@ -411,13 +411,13 @@ namespace EPATimpProtocol_V8
 					UInt32 id;
 					id = value;	
 					// Values above 4294967040 are pinned to that limit.
-					if(id > (uint)(4294967040))
+					if(id > 4294967040)
 					{
-						id = (uint)(4294967040);	
+						id = 4294967040;	
 					}
-					if(id < (uint)(0))
+					if(id < 0)
 					{
-						id = (uint)(0);	
+						id = 0;	
 					}					
 					if(IsValidID(id))
 					{
@@ -555,13 +555,13 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 						
-			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN = (decimal)(0);			
-			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE = (byte)(0);			
-			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = (byte)(0);			
-			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = (decimal)(20);			
-			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = (decimal)(-65);			
+			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN = 0;			
+			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE = 0;			
+			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = 0;			
+			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = 20;			
+			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = -65;			
 			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL = @"";			
-			ID = (uint)(0);			
+			ID = 0;			
 			RmrLabel = @"";			
 			RmrType = @"";			
 		}
@@ -725,8 +725,8 @@ _TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAI
 			int lenstr = (int)TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize;
 			
 			// Trailing and leading NUL characters used as padding are removed from the label.
-			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL = (payload.Substring(i, (int)lenstr)).Trim((char)0);
-			i += (int)lenstr;			
+			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL = (payload.Substring(i, lenstr)).Trim((char)0);
+			i += lenstr;			
         }
 
         /// <summary>
@@ -764,13 +764,13 @@ _TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAI
 		{
 			bool ret = true;
 			
-			if(timp013ct_beamforming_speakerlevel_level_mute < (byte)(0) || timp013ct_beamforming_speakerlevel_level_mute > (byte)(2) )
+			if(timp013ct_beamforming_speakerlevel_level_mute < 0 || timp013ct_beamforming_speakerlevel_level_mute > 2 )
 			{
 				ret = false;				
 			}
-			else if (timp013ct_beamforming_speakerlevel_level_mute % (byte)1 != 0)
+			else if (timp013ct_beamforming_speakerlevel_level_mute % 1 != 0)
 			{
-				if(timp013ct_beamforming_speakerlevel_level_mute != (byte)2)
+				if(timp013ct_beamforming_speakerlevel_level_mute != 2)
 				{
 					ret = false;
 				}
@@ -783,13 +783,13 @@ _TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAI
 		{
 			bool ret = true;
 			
-			if(timp013ct_beamforming_speakerlevel_level_polarity < (byte)(0) || timp013ct_beamforming_speakerlevel_level_polarity > (byte)(2) )
+			if(timp013ct_beamforming_speakerlevel_level_polarity < 0 || timp013ct_beamforming_speakerlevel_level_polarity > 2 )
 			{
 				ret = false;				
 			}
-			else if (timp013ct_beamforming_speakerlevel_level_polarity % (byte)1 != 0)
+			else if (timp013ct_beamforming_speakerlevel_level_polarity % 1 != 0)
 			{
-				if(timp013ct_beamforming_speakerlevel_level_polarity != (byte)2)
+				if(timp013ct_beamforming_speakerlevel_level_polarity != 2)
 				{
 					ret = false;
 				}
@@ -860,13 +860,13 @@ _TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAI
 		{
 			bool ret = true;
 			
-			if(id < (uint)0 || id > (uint)4294967040 )
+			if(id < 0 || id > 4294967040 )
 			{
 				ret = false;				
 			}
-			else if (id % (uint)1 != 0)
+			else if (id % 1 != 0)
 			{
-				if(id != (uint)4294967040)
+				if(id != 4294967040)
 				{
 					ret = false;
 				}

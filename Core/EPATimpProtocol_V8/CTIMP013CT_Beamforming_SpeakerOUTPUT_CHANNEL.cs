@@ -332,7 +332,7 @@ namespace EPATimpProtocol_V8
             // The channel number is written into a field of MaxParameterSize (6) characters; the
             // third argument is the length of its decimal text, e.g. 12 gives "12" and a length of
             // 2.
-            payload +=  C1Packet.ConvertNumberToString((decimal)this.TIMP013CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP013CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP013CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
+            payload +=  C1Packet.ConvertNumberToString(this.TIMP013CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP013CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP013CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
           
         }
 

@@ -117,12 +117,12 @@ namespace EPATimpProtocol_V8
   							// 0xffffffff is stored as 0xffffff00. The lower check can never be
   							// true for an unsigned value.
   							UInt32 clampedValue = value;
-                    if (clampedValue > (UInt32)0xffffff00)
+                    if (clampedValue > 0xffffff00)
                         // clampedValue = max (0xffffff00)
-                        clampedValue = (UInt32)0xffffff00;
-                    if (clampedValue < (UInt32)0)
+                        clampedValue = 0xffffff00;
+                    if (clampedValue < 0)
                         // clampedValue = min (0)
-                        clampedValue = (UInt32)0;
+                        clampedValue = 0;
 
 
                         // A value that fails validation is dropped silently, and the old ID is
@@ -570,9 +570,9 @@ namespace EPATimpProtocol_V8
 												// The only range limit that matters is the upper
 												// bound, 0xffffff00. Since the setter clamps values
 												// first, any ID it passes in is valid.
-												if ((id < 0) || (id > (UInt32)0xffffff00))
+												if ((id < 0) || (id > 0xffffff00))
 					            	 isValid = false;
-            else if (id % 1 != 0 && id != (UInt32)0xffffff00)
+            else if (id % 1 != 0 && id != 0xffffff00)
                 isValid = false;
             return isValid;
         }

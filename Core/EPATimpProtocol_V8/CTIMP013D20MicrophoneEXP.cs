@@ -116,12 +116,12 @@ namespace EPATimpProtocol_V8
   							// Values above 0xffffff00 are capped. The lower check never fires for
   							// an unsigned type.
   							UInt32 clampedValue = value;
-                    if (clampedValue > (UInt32)0xffffff00)
+                    if (clampedValue > 0xffffff00)
                         // clampedValue = max (0xffffff00)
-                        clampedValue = (UInt32)0xffffff00;
-                    if (clampedValue < (UInt32)0)
+                        clampedValue = 0xffffff00;
+                    if (clampedValue < 0)
                         // clampedValue = min (0)
-                        clampedValue = (UInt32)0;
+                        clampedValue = 0;
 
 
                         if (IsValidID(clampedValue))
@@ -434,9 +434,9 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 												// With the setter's clamp in place, every value that
 												// reaches this check passes.
-												if ((id < 0) || (id > (UInt32)0xffffff00))
+												if ((id < 0) || (id > 0xffffff00))
 					            	 isValid = false;
-            else if (id % 1 != 0 && id != (UInt32)0xffffff00)
+            else if (id % 1 != 0 && id != 0xffffff00)
                 isValid = false;
             return isValid;
         }

@@ -636,21 +636,21 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP013D20MicrophoneGATING_GATING_GROUP = (Byte)0;
-            TIMP013D20MicrophoneGATING_GATING_NONE = (Byte)1;
-            TIMP013D20MicrophoneGATING_GATING_MODE = (Byte)1;
-            TIMP013D20MicrophoneGATING_GATING_CHAIRMAN = (Byte)0;
-            TIMP013D20MicrophoneGATING_GATING_PA_ADAPT = (Byte)0;
-            TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB = (Byte)1;
+            TIMP013D20MicrophoneGATING_GATING_GROUP = 0;
+            TIMP013D20MicrophoneGATING_GATING_NONE = 1;
+            TIMP013D20MicrophoneGATING_GATING_MODE = 1;
+            TIMP013D20MicrophoneGATING_GATING_CHAIRMAN = 0;
+            TIMP013D20MicrophoneGATING_GATING_PA_ADAPT = 0;
+            TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB = 1;
             // A double literal is cast to decimal here. -30.0 converts exactly to -30, which is a
             // multiple of 0.5.
             TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL = (Decimal)(-30.0);
             TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN = (Decimal)6.0;
             TIMP013D20MicrophoneGATING_GATING_GATE_RATIO = (Decimal)9.0;
             TIMP013D20MicrophoneGATING_GATING_HOLD_TIME = (Decimal)0.300;
-            TIMP013D20MicrophoneGATING_GATING_DECAY_RATE = (Byte)2;
+            TIMP013D20MicrophoneGATING_GATING_DECAY_RATE = 2;
             TIMP013D20MicrophoneGATING_GATING_STATUS = "";
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }   
@@ -882,7 +882,7 @@ namespace EPATimpProtocol_V8
             pre_string = String.Format("{0},{1},{2},",
                 prefix, subBlockNumber, parameterNumber);
 
-			if (subBlockNumber == (UInt32) 4)
+			if (subBlockNumber == 4)
 			{
                 switch (parameterNumber)
                 {
@@ -986,17 +986,17 @@ namespace EPATimpProtocol_V8
         {
             // The byte fields are cast to decimal so that one converter handles every numeric
             // field. The third argument is the length of the value's default text.
-            payload += C1Packet.ConvertNumberToString( (decimal) TIMP013D20MicrophoneGATING_GATING_GROUP, TIMP013D20MicrophoneGATING_GATING_GROUP_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_GROUP.ToString().Length );
-                        payload += C1Packet.ConvertNumberToString( (decimal) TIMP013D20MicrophoneGATING_GATING_NONE, TIMP013D20MicrophoneGATING_GATING_NONE_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_NONE.ToString().Length );
-                        payload += C1Packet.ConvertNumberToString( (decimal) TIMP013D20MicrophoneGATING_GATING_MODE, TIMP013D20MicrophoneGATING_GATING_MODE_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_MODE.ToString().Length );
-                        payload += C1Packet.ConvertNumberToString( (decimal) TIMP013D20MicrophoneGATING_GATING_CHAIRMAN, TIMP013D20MicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_CHAIRMAN.ToString().Length );
-                        payload += C1Packet.ConvertNumberToString( (decimal) TIMP013D20MicrophoneGATING_GATING_PA_ADAPT, TIMP013D20MicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_PA_ADAPT.ToString().Length );
-                        payload += C1Packet.ConvertNumberToString( (decimal) TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB, TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB.ToString().Length );
+            payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_GROUP, TIMP013D20MicrophoneGATING_GATING_GROUP_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_GROUP.ToString().Length );
+                        payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_NONE, TIMP013D20MicrophoneGATING_GATING_NONE_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_NONE.ToString().Length );
+                        payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_MODE, TIMP013D20MicrophoneGATING_GATING_MODE_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_MODE.ToString().Length );
+                        payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_CHAIRMAN, TIMP013D20MicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_CHAIRMAN.ToString().Length );
+                        payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_PA_ADAPT, TIMP013D20MicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_PA_ADAPT.ToString().Length );
+                        payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB, TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB.ToString().Length );
                         payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL, TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL.ToString().Length );
                         payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN, TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN.ToString().Length );
                         payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_GATE_RATIO, TIMP013D20MicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_GATE_RATIO.ToString().Length );
                         payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_HOLD_TIME, TIMP013D20MicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_HOLD_TIME.ToString().Length );
-                        payload += C1Packet.ConvertNumberToString( (decimal) TIMP013D20MicrophoneGATING_GATING_DECAY_RATE, TIMP013D20MicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_DECAY_RATE.ToString().Length );
+                        payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_DECAY_RATE, TIMP013D20MicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_DECAY_RATE.ToString().Length );
                 // Status is appended raw, with no fixed width, and is not read back by
                 // SetEPACommandPayload.
                 payload += TIMP013D20MicrophoneGATING_GATING_STATUS;
@@ -1021,10 +1021,10 @@ namespace EPATimpProtocol_V8
             TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB = Convert.ToByte( C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize ) );
             // The parsed decimals still go through the setters. An off-grid value, such as a hold
             // time of 0.35, is silently dropped and the old value remains.
-            TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL = (Decimal) C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize );
-            TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN = (Decimal) C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize );
-            TIMP013D20MicrophoneGATING_GATING_GATE_RATIO = (Decimal) C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize );
-            TIMP013D20MicrophoneGATING_GATING_HOLD_TIME = (Decimal) C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize );
+            TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL = C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize );
+            TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN = C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize );
+            TIMP013D20MicrophoneGATING_GATING_GATE_RATIO = C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize );
+            TIMP013D20MicrophoneGATING_GATING_HOLD_TIME = C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize );
             // Status is not parsed, so its current value is kept.
             TIMP013D20MicrophoneGATING_GATING_DECAY_RATE = Convert.ToByte( C1Packet.ConvertStringToNumber( payload, ref index, TIMP013D20MicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize ) );
         }

@@ -833,7 +833,7 @@ namespace EPATimpProtocol_V8 {
             string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // The cast to ushort matches how the sub-block number is written in
             // GetEPAConfigString.
-            if(subBlockNumber == (ushort)8) {
+            if(subBlockNumber == 8) {
                 switch(parameterNumber) {
                     case 2: // TRANSMITTER_CTRL_LOCK_BODYPACK_ParameterNumber
                         // The macro output is "prefix,value". The sub-block and parameter numbers

@@ -330,7 +330,7 @@ namespace EPATimpProtocol_V8
 			this.TIMP013D20MicrophoneUNIT_UNIT_MODEL = "";
 			this.TIMP013D20MicrophoneUNIT_UNIT_SN = "";
 			this.TIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER = "";
-			this.ID = (uint)0;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}
@@ -421,11 +421,11 @@ namespace EPATimpProtocol_V8
 				switch (parameterNumber) {
 					default:
 						break;
-					case (UInt32)1:
+					case 1:
 						break;
-					case (UInt32)2:
+					case 2:
 						break;
-					case (UInt32)3:
+					case 3:
 						break;
 				}
 			}

@@ -236,7 +236,7 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			this.VERSION_APP_TX = "";
-			this.ID = (uint)0;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}

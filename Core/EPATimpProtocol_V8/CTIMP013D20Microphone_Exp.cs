@@ -665,7 +665,7 @@ namespace EPATimpProtocol_V8
 				return;
 			// The case labels come from the same enum and must stay distinct, because C# rejects
 			// duplicate case values at compile time.
-			case (uint)33:
+			case 33:
 			{
 				//////////////////////////
 				// subBlockNumber=33 : TIMP013D20Microphone_Exp 
@@ -674,64 +674,64 @@ namespace EPATimpProtocol_V8
 			break;
 			//////////////////////////
 			// subBlockNumber=1: TIMP013D20Microphone_ExpLEVEL 
-			case (uint)1:
+			case 1:
 				// Only the parameter number is checked by the sub-block. This method only picks
 				// the target by sub-block number.
 				_TIMP013D20Microphone_ExpLEVEL.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=2: TIMP013D20Microphone_ExpLOCATE 
-			case (uint)2:
+			case 2:
 				_TIMP013D20Microphone_ExpLOCATE.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=3: TIMP013D20Microphone_ExpVERSION 
-			case (uint)3:
+			case 3:
 				_TIMP013D20Microphone_ExpVERSION.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=4: TIMP013D20Microphone_ExpUNIT 
-			case (uint)4:
+			case 4:
 				_TIMP013D20Microphone_ExpUNIT.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=5: TIMP013D20Microphone_ExpRECEIVER 
-			case (uint)5:
+			case 5:
 				_TIMP013D20Microphone_ExpRECEIVER.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=6: TIMP013D20Microphone_ExpSLOT1 
-			case (uint)6:
+			case 6:
 				_TIMP013D20Microphone_ExpSLOT1.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=7: TIMP013D20Microphone_ExpSLOT2 
-			case (uint)7:
+			case 7:
 				_TIMP013D20Microphone_ExpSLOT2.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=8: TIMP013D20Microphone_ExpGPIO_IN1 
-			case (uint)8:
+			case 8:
 				_TIMP013D20Microphone_ExpGPIO_IN1.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=9: TIMP013D20Microphone_ExpGPIO_IN2 
-			case (uint)9:
+			case 9:
 				_TIMP013D20Microphone_ExpGPIO_IN2.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=10: TIMP013D20Microphone_ExpGPIO_OUT1 
-			case (uint)10:
+			case 10:
 				_TIMP013D20Microphone_ExpGPIO_OUT1.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=11: TIMP013D20Microphone_ExpGPIO_OUT2 
-			case (uint)11:
+			case 11:
 				_TIMP013D20Microphone_ExpGPIO_OUT2.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=12: TIMP013D20Microphone_ExpEXP 
-			case (uint)12:
+			case 12:
 				_TIMP013D20Microphone_ExpEXP.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			}

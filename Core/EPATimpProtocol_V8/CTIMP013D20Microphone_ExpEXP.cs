@@ -91,7 +91,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013D20Microphone_ExpEXP.TIMP013D20Microphone_ExpEXP_EXP_DISABLE)
                 {
-                    byte new_v = (byte)value;
+                    byte new_v = value;
                     // Anything above 1 is clamped to 1 (for example 7 becomes 1), so only 0 and 1
                     // are ever stored; the check for below zero can never hit on a byte.
                     if (value > 1) new_v = 1;
@@ -113,7 +113,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013D20Microphone_ExpEXP.ID)
                 {
-                    UInt32 new_v = (UInt32)value;
+                    UInt32 new_v = value;
                     // The ID is capped at 0xFFFFFF00, so a set of 0xFFFFFFFF stores 0xFFFFFF00.
                     if (value > 0xFFFFFF00) new_v = 0xFFFFFF00;
                     if (value < 0) new_v = 0;

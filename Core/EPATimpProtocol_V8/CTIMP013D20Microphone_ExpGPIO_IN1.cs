@@ -59,7 +59,7 @@ namespace EPATimpProtocol_V8
                 // even when the value is unchanged.
                 if (value != _TIMP013D20Microphone_ExpGPIO_IN1.GPIO_IN1_MODE)
                 {
-                    byte new_v = (byte)value;
+                    byte new_v = value;
                     if (value > 1) new_v = 1;
                     if (value < 0) new_v = 0;
                     if (IsValidGPIO_IN1_MODE(new_v))
@@ -81,7 +81,7 @@ namespace EPATimpProtocol_V8
                 // to the config line.
                 if (value != _TIMP013D20Microphone_ExpGPIO_IN1.GPIO_IN1_STATE)
                 {
-                    byte new_v = (byte)value;
+                    byte new_v = value;
                     if (value > 1) new_v = 1;
                     if (value < 0) new_v = 0;
                     if (IsValidGPIO_IN1_STATE(new_v))
@@ -101,7 +101,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013D20Microphone_ExpGPIO_IN1.ID)
                 {
-                    UInt32 new_v = (UInt32)value;
+                    UInt32 new_v = value;
                     // The ID is capped at 0xFFFFFF00; a larger value stores the cap.
                     if (value > 0xFFFFFF00) new_v = 0xFFFFFF00;
                     if (value < 0) new_v = 0;

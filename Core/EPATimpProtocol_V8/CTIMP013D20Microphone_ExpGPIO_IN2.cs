@@ -69,7 +69,7 @@ namespace EPATimpProtocol_V8
 			// fires even when the value is equal or rejected.
 			if (value != _TIMP013D20Microphone_ExpGPIO_IN2.GPIO_IN2_MODE) 
 			{ 
-				byte tempTimp013d20microphone_expgpio_in2Value = (byte) value;
+				byte tempTimp013d20microphone_expgpio_in2Value = value;
 
 				// A byte cannot be negative, so only the upper bound matters: any value above 1,
 				// such as 5, is stored as 1 rather than rejected.
@@ -104,7 +104,7 @@ namespace EPATimpProtocol_V8
 		{ 
 			if (value != _TIMP013D20Microphone_ExpGPIO_IN2.GPIO_IN2_STATE) 
 			{ 
-				byte tempTimp013d20microphone_expgpio_in2Value = (byte) value;
+				byte tempTimp013d20microphone_expgpio_in2Value = value;
 
 				if ( tempTimp013d20microphone_expgpio_in2Value > 1 )
 					tempTimp013d20microphone_expgpio_in2Value = 1;
@@ -134,7 +134,7 @@ namespace EPATimpProtocol_V8
 		{ 
 			if (value != _TIMP013D20Microphone_ExpGPIO_IN2.ID) 
 			{ 
-				uint tempTimp013d20microphone_expgpio_in2Value = (uint) value;
+				uint tempTimp013d20microphone_expgpio_in2Value = value;
 
 				// IDs above 4294967040 (0xFFFFFF00) are clamped to it, so the top 255 uint values
 				// can never be stored.

@@ -65,7 +65,7 @@ namespace EPATimpProtocol_V8
 			// is raised on every set.
 			if (value != _TIMP013D20Microphone_ExpGPIO_OUT1.GPIO_OUT1_MODE) 
 			{ 
-				byte tempTimp013d20microphone_expgpio_out1Value = (byte) value;
+				byte tempTimp013d20microphone_expgpio_out1Value = value;
 
 				// Values of 2 to 255 are stored as 1, for example 200 becomes 1, because the
 				// validator then accepts the clamped value.
@@ -100,7 +100,7 @@ namespace EPATimpProtocol_V8
 		{ 
 			if (value != _TIMP013D20Microphone_ExpGPIO_OUT1.GPIO_OUT1_STATE) 
 			{ 
-				byte tempTimp013d20microphone_expgpio_out1Value = (byte) value;
+				byte tempTimp013d20microphone_expgpio_out1Value = value;
 
 				if ( tempTimp013d20microphone_expgpio_out1Value > 1 )
 					tempTimp013d20microphone_expgpio_out1Value = 1;
@@ -130,7 +130,7 @@ namespace EPATimpProtocol_V8
 		{ 
 			if (value != _TIMP013D20Microphone_ExpGPIO_OUT1.ID) 
 			{ 
-				uint tempTimp013d20microphone_expgpio_out1Value = (uint) value;
+				uint tempTimp013d20microphone_expgpio_out1Value = value;
 
 				// Clamps to 4294967040 (0xFFFFFF00) before validation, so an input of
 				// uint.MaxValue is stored as 4294967040.

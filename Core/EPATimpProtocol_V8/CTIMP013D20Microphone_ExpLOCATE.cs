@@ -61,7 +61,7 @@ namespace EPATimpProtocol_V8
             set {
 				if (value != _TIMP013D20Microphone_ExpLOCATE.TIMP013D20Microphone_ExpLOCATE_LOCATE_MODE)
                 {
-					Byte lTempTIMP013D20Microphone_ExpLOCATE_LOCATE_MODE = (byte)value;
+					Byte lTempTIMP013D20Microphone_ExpLOCATE_LOCATE_MODE = value;
 					if (lTempTIMP013D20Microphone_ExpLOCATE_LOCATE_MODE > 1)
 					{
 
@@ -93,7 +93,7 @@ namespace EPATimpProtocol_V8
             set {
 				if (value != _TIMP013D20Microphone_ExpLOCATE.TIMP013D20Microphone_ExpLOCATE_LOCATE_TIMEOUT)
                 {
-					Byte lTempTIMP013D20Microphone_ExpLOCATE_LOCATE_TIMEOUT = (byte)value;
+					Byte lTempTIMP013D20Microphone_ExpLOCATE_LOCATE_TIMEOUT = value;
 					if (lTempTIMP013D20Microphone_ExpLOCATE_LOCATE_TIMEOUT > 60)
 					{
 
@@ -125,7 +125,7 @@ namespace EPATimpProtocol_V8
             set {
 				if (value != _TIMP013D20Microphone_ExpLOCATE.TIMP013D20Microphone_ExpLOCATE_LOCATE_ENABLE)
                 {
-					Byte lTempTIMP013D20Microphone_ExpLOCATE_LOCATE_ENABLE = (byte)value;
+					Byte lTempTIMP013D20Microphone_ExpLOCATE_LOCATE_ENABLE = value;
 					if (lTempTIMP013D20Microphone_ExpLOCATE_LOCATE_ENABLE > 1)
 					{
 
@@ -157,7 +157,7 @@ namespace EPATimpProtocol_V8
             set {
 				if (value != _TIMP013D20Microphone_ExpLOCATE.ID)
                 {
-					UInt32 lTempID = (UInt32)value;
+					UInt32 lTempID = value;
 					if (lTempID > 4294967040)
 					{
 

@@ -105,15 +105,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RECEIVER_NAME_ParameterNumber
         {
-            get { return (UInt32)1; }
+            get { return 1; }
         }
         public static UInt32 RECEIVER_NAME_MaxParameterSize
         {
-            get { return (UInt32)27; }
+            get { return 27; }
         }
         public static UInt32 RECEIVER_NAME_PropertyID
         {
-            get { return (UInt32)2313; }
+            get { return 2313; }
         }
         #endregion
         #region RECEIVER_OLED_DISPLAY_MODE
@@ -127,13 +127,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013D20Microphone_ExpRECEIVER.RECEIVER_OLED_DISPLAY_MODE)
                 {
                     Byte temp = value;
-                    if (temp > (Byte)3)
+                    if (temp > 3)
                     {
-                        temp = (Byte)3;
+                        temp = 3;
                     }
-                    if (temp < (Byte)1)
+                    if (temp < 1)
                     {
-                        temp = (Byte)1;
+                        temp = 1;
                     }
                     if (IsValidRECEIVER_OLED_DISPLAY_MODE(temp) == true)
                     {
@@ -148,15 +148,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RECEIVER_OLED_DISPLAY_MODE_ParameterNumber
         {
-            get { return (UInt32)2; }
+            get { return 2; }
         }
         public static UInt32 RECEIVER_OLED_DISPLAY_MODE_MaxParameterSize
         {
-            get { return (UInt32)3; }
+            get { return 3; }
         }
         public static UInt32 RECEIVER_OLED_DISPLAY_MODE_PropertyID
         {
-            get { return (UInt32)2314; }
+            get { return 2314; }
         }
         #endregion
         #region RECEIVER_OLED_TIMER
@@ -170,13 +170,13 @@ namespace EPATimpProtocol_V8
                     Byte temp = value;
                     // The timer is clamped into the range 1 to 60, for example 0 becomes 1 and 200
                     // becomes 60.
-                    if (temp > (Byte)60)
+                    if (temp > 60)
                     {
-                        temp = (Byte)60;
+                        temp = 60;
                     }
-                    if (temp < (Byte)1)
+                    if (temp < 1)
                     {
-                        temp = (Byte)1;
+                        temp = 1;
                     }
                     if (IsValidRECEIVER_OLED_TIMER(temp) == true)
                     {
@@ -191,15 +191,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RECEIVER_OLED_TIMER_ParameterNumber
         {
-            get { return (UInt32)3; }
+            get { return 3; }
         }
         public static UInt32 RECEIVER_OLED_TIMER_MaxParameterSize
         {
-            get { return (UInt32)4; }
+            get { return 4; }
         }
         public static UInt32 RECEIVER_OLED_TIMER_PropertyID
         {
-            get { return (UInt32)2315; }
+            get { return 2315; }
         }
         #endregion
         #region RECEIVER_REDUNDANT
@@ -213,13 +213,13 @@ namespace EPATimpProtocol_V8
                     Byte temp = value;
                     // This field is clamped to at most 2. Bytes cannot go below 0, so the range is
                     // 0 to 2.
-                    if (temp > (Byte)2)
+                    if (temp > 2)
                     {
-                        temp = (Byte)2;
+                        temp = 2;
                     }
-                    if (temp < (Byte)0)
+                    if (temp < 0)
                     {
-                        temp = (Byte)0;
+                        temp = 0;
                     }
                     if (IsValidRECEIVER_REDUNDANT(temp) == true)
                     {
@@ -234,15 +234,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RECEIVER_REDUNDANT_ParameterNumber
         {
-            get { return (UInt32)4; }
+            get { return 4; }
         }
         public static UInt32 RECEIVER_REDUNDANT_MaxParameterSize
         {
-            get { return (UInt32)3; }
+            get { return 3; }
         }
         public static UInt32 RECEIVER_REDUNDANT_PropertyID
         {
-            get { return (UInt32)2316; }
+            get { return 2316; }
         }
         #endregion
         #region RECEIVER_MIXED_OUTPUT_MUTE
@@ -254,13 +254,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013D20Microphone_ExpRECEIVER.RECEIVER_MIXED_OUTPUT_MUTE)
                 {
                     Byte temp = value;
-                    if (temp > (Byte)2)
+                    if (temp > 2)
                     {
-                        temp = (Byte)2;
+                        temp = 2;
                     }
-                    if (temp < (Byte)0)
+                    if (temp < 0)
                     {
-                        temp = (Byte)0;
+                        temp = 0;
                     }
                     if (IsValidRECEIVER_MIXED_OUTPUT_MUTE(temp) == true)
                     {
@@ -275,15 +275,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RECEIVER_MIXED_OUTPUT_MUTE_ParameterNumber
         {
-            get { return (UInt32)5; }
+            get { return 5; }
         }
         public static UInt32 RECEIVER_MIXED_OUTPUT_MUTE_MaxParameterSize
         {
-            get { return (UInt32)3; }
+            get { return 3; }
         }
         public static UInt32 RECEIVER_MIXED_OUTPUT_MUTE_PropertyID
         {
-            get { return (UInt32)2317; }
+            get { return 2317; }
         }
         #endregion
         #region RECEIVER_MIXED_OUTPUT_LEVEL
@@ -297,13 +297,13 @@ namespace EPATimpProtocol_V8
                     Int16 temp = value;
                     // The level is clamped into the range -100 to 0, for example 5 becomes 0 and
                     // -150 becomes -100.
-                    if (temp > (Int16)0)
+                    if (temp > 0)
                     {
-                        temp = (Int16)0;
+                        temp = 0;
                     }
-                    if (temp < (Int16)(-100))
+                    if (temp < -100)
                     {
-                        temp = (Int16)(-100);
+                        temp = -100;
                     }
                     if (IsValidRECEIVER_MIXED_OUTPUT_LEVEL(temp) == true)
                     {
@@ -318,15 +318,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RECEIVER_MIXED_OUTPUT_LEVEL_ParameterNumber
         {
-            get { return (UInt32)6; }
+            get { return 6; }
         }
         public static UInt32 RECEIVER_MIXED_OUTPUT_LEVEL_MaxParameterSize
         {
-            get { return (UInt32)8; }
+            get { return 8; }
         }
         public static UInt32 RECEIVER_MIXED_OUTPUT_LEVEL_PropertyID
         {
-            get { return (UInt32)2318; }
+            get { return 2318; }
         }
         #endregion
         #region RECEIVER_CHANNEL_MODE
@@ -338,13 +338,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013D20Microphone_ExpRECEIVER.RECEIVER_CHANNEL_MODE)
                 {
                     Byte temp = value;
-                    if (temp > (Byte)2)
+                    if (temp > 2)
                     {
-                        temp = (Byte)2;
+                        temp = 2;
                     }
-                    if (temp < (Byte)0)
+                    if (temp < 0)
                     {
-                        temp = (Byte)0;
+                        temp = 0;
                     }
                     if (IsValidRECEIVER_CHANNEL_MODE(temp) == true)
                     {
@@ -359,15 +359,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RECEIVER_CHANNEL_MODE_ParameterNumber
         {
-            get { return (UInt32)7; }
+            get { return 7; }
         }
         public static UInt32 RECEIVER_CHANNEL_MODE_MaxParameterSize
         {
-            get { return (UInt32)3; }
+            get { return 3; }
         }
         public static UInt32 RECEIVER_CHANNEL_MODE_PropertyID
         {
-            get { return (UInt32)2319; }
+            get { return 2319; }
         }
         #endregion
         #region ID
@@ -380,13 +380,13 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 temp = value;
                     // ID values above 0xFFFFFF00 are stored as 0xFFFFFF00.
-                    if (temp > (UInt32)4294967040)
+                    if (temp > 4294967040)
                     {
-                        temp = (UInt32)4294967040;
+                        temp = 4294967040;
                     }
-                    if (temp < (UInt32)0)
+                    if (temp < 0)
                     {
-                        temp = (UInt32)0;
+                        temp = 0;
                     }
                     if (IsValidID(temp) == true)
                     {
@@ -401,15 +401,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 ID_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
         public static UInt32 ID_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
         public static UInt32 ID_PropertyID
         {
-            get { return (UInt32)5480; }
+            get { return 5480; }
         }
         #endregion
         #region RmrLabel
@@ -436,15 +436,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RmrLabel_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
         public static UInt32 RmrLabel_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
         public static UInt32 RmrLabel_PropertyID
         {
-            get { return (UInt32)65538; }
+            get { return 65538; }
         }
         #endregion
         #region RmrType
@@ -471,15 +471,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RmrType_ParameterNumber
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
         public static UInt32 RmrType_MaxParameterSize
         {
-            get { return (UInt32)0; }
+            get { return 0; }
         }
         public static UInt32 RmrType_PropertyID
         {
-            get { return (UInt32)65539; }
+            get { return 65539; }
         }
         #endregion
         #endregion
@@ -491,13 +491,13 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             this.RECEIVER_NAME = "";
-            this.RECEIVER_OLED_DISPLAY_MODE = (Byte)1;
-            this.RECEIVER_OLED_TIMER = (Byte)1;
-            this.RECEIVER_REDUNDANT = (Byte)0;
-            this.RECEIVER_MIXED_OUTPUT_MUTE = (Byte)0;
-            this.RECEIVER_MIXED_OUTPUT_LEVEL = (Int16)0;
-            this.RECEIVER_CHANNEL_MODE = (Byte)0;
-            this.ID = (UInt32)0;
+            this.RECEIVER_OLED_DISPLAY_MODE = 1;
+            this.RECEIVER_OLED_TIMER = 1;
+            this.RECEIVER_REDUNDANT = 0;
+            this.RECEIVER_MIXED_OUTPUT_MUTE = 0;
+            this.RECEIVER_MIXED_OUTPUT_LEVEL = 0;
+            this.RECEIVER_CHANNEL_MODE = 0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -693,7 +693,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetEPACommandPayload(String payload)
         {
-            Int32 payloadIndex = (Int32)0;
+            Int32 payloadIndex = 0;
             // The name always takes the first 27 characters, and trailing NUL characters are
             // stripped. Substring throws ArgumentOutOfRangeException if the payload is shorter
             // than 27.

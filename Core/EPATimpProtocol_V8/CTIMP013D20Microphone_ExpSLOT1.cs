@@ -586,46 +586,46 @@ namespace EPATimpProtocol_V8
             string macroName = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)    
             {
-                case (UInt16)6:
+                case 6:
                 {
                     switch (parameterNumber)
                     {
-                        case (UInt16) 1:
+                        case 1:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_NAME);
 
                         }
                         break;
 
-                        case (UInt16) 2:
+                        case 2:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_RF_CHAN_NUM);
 
                         }
                         break;
 
-                        case (UInt16) 3:
+                        case 3:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_TOUR_MODE);
 
                         }
                         break;
 
-                        case (UInt16) 4:
+                        case 4:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_KEY);
 
                         }
                         break;
 
-                        case (UInt16) 5:
+                        case 5:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_OUTPUT_MUTE);
 
                         }
                         break;
 
-                        case (UInt16) 6:
+                        case 6:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_OUTPUT_LEVEL);
 

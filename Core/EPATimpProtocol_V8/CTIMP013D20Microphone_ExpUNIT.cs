@@ -172,7 +172,7 @@ namespace EPATimpProtocol_V8
 				{ 
 					if (value != _TIMP013D20Microphone_ExpUNIT.ID) 
 					{
-					   UInt32 temp = (UInt32)value;
+					   UInt32 temp = value;
 						// Values above 4294967040 are clamped to that limit before validation, so
 						// IsValidID always passes here and an oversized ID is stored as the limit
 						// instead of being rejected.
@@ -433,7 +433,7 @@ namespace EPATimpProtocol_V8
 			TIMP013D20Microphone_ExpUNIT_UNIT_SN = @"";
 			TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER = @"";
 			UNIT_TEMP = @"";
-			ID = (UInt32)0;
+			ID = 0;
 			RmrLabel = @"";
 			RmrType = @"";
 		}

@@ -67,7 +67,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public byte TIMP013Dante_RxLEVEL_LEVEL_MUTE
         {
-			get { return (byte)(this._TIMP013Dante_RxLEVEL.TIMP013Dante_RxLEVEL_LEVEL_MUTE); }
+			get { return (this._TIMP013Dante_RxLEVEL.TIMP013Dante_RxLEVEL_LEVEL_MUTE); }
             set
             {
                 // The range check and the store run only when the value differs. The notification
@@ -77,8 +77,8 @@ namespace EPATimpProtocol_V8
                     // check if within range and if not, clamp
                     byte newValue = value;
                     // Values above 2 are clamped to 2 rather than rejected, so 7 becomes 2.
-                    if (newValue > (byte)2) newValue = (byte)2;
-                    if (newValue < (byte)0) newValue = (byte)0;
+                    if (newValue > 2) newValue = 2;
+                    if (newValue < 0) newValue = 0;
 
                     if (IsValidTIMP013Dante_RxLEVEL_LEVEL_MUTE(newValue))
                     {
@@ -119,7 +119,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public uint ID
         {
-			get { return (uint)(this._TIMP013Dante_RxLEVEL.ID); }
+			get { return (this._TIMP013Dante_RxLEVEL.ID); }
             set
             {
                 if (value != this._TIMP013Dante_RxLEVEL.ID)
@@ -127,8 +127,8 @@ namespace EPATimpProtocol_V8
                     // check if within range and if not, clamp
                     uint newValue = value;
                     // IDs above 4294967040 are clamped down to that value before validation.
-                    if (newValue > (uint)4294967040) newValue = (uint)4294967040;
-                    if (newValue < (uint)0) newValue = (uint)0;
+                    if (newValue > 4294967040) newValue = 4294967040;
+                    if (newValue < 0) newValue = 0;
 
                     if (IsValidID(newValue))
                     {
@@ -192,32 +192,32 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP013Dante_RxLEVEL_LEVEL_MUTE_ParameterNumber
 		{
-			get { return (uint)1; }
+			get { return 1; }
 		}
         
 		public static uint TIMP013Dante_RxLEVEL_LEVEL_MUTE_MaxParameterSize
 		{
-			get { return (uint)3; }
+			get { return 3; }
 		}
 
         public static uint TIMP013Dante_RxLEVEL_LEVEL_MUTE_PropertyID
 		{
-		    get { return (uint)1905; }
+		    get { return 1905; }
 		}
 		
 		public static uint TIMP013Dante_RxLEVEL_LEVEL_LABEL_ParameterNumber
 		{
-			get { return (uint)2; }
+			get { return 2; }
 		}
         
 		public static uint TIMP013Dante_RxLEVEL_LEVEL_LABEL_MaxParameterSize
 		{
-			get { return (uint)129; }
+			get { return 129; }
 		}
 
         public static uint TIMP013Dante_RxLEVEL_LEVEL_LABEL_PropertyID
 		{
-		    get { return (uint)1906; }
+		    get { return 1906; }
 		}
 		
 		/// <summary>
@@ -226,47 +226,47 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint ID_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
         
 		public static uint ID_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
         public static uint ID_PropertyID
 		{
-		    get { return (uint)5480; }
+		    get { return 5480; }
 		}
 		
 		public static uint RmrLabel_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
         
 		public static uint RmrLabel_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
         public static uint RmrLabel_PropertyID
 		{
-		    get { return (uint)65538; }
+		    get { return 65538; }
 		}
 		
 		public static uint RmrType_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
         
 		public static uint RmrType_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
         public static uint RmrType_PropertyID
 		{
-		    get { return (uint)65539; }
+		    get { return 65539; }
 		}
 		
 		/// <summary>
@@ -274,9 +274,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-			TIMP013Dante_RxLEVEL_LEVEL_MUTE = (byte)0;
+			TIMP013Dante_RxLEVEL_LEVEL_MUTE = 0;
 			TIMP013Dante_RxLEVEL_LEVEL_LABEL = @"";
-			ID = (uint)0;
+			ID = 0;
 			RmrLabel = @"";
 			RmrType = @"";
 		}
@@ -410,7 +410,7 @@ namespace EPATimpProtocol_V8
 		
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
-			uint length = (uint)0;
+			uint length = 0;
 			// Sums the maximum field sizes: 3 (mute) + 129 (label) + 0 (ID) = 132, so
 			// payloadLength becomes "132".
 			length += TIMP013Dante_RxLEVEL_LEVEL_MUTE_MaxParameterSize;
@@ -456,11 +456,11 @@ namespace EPATimpProtocol_V8
         {
 			bool isValid = true;
             // Accepts only 0, 1 and 2.
-            if (timp013dante_rxlevel_level_mute < (byte)0 || timp013dante_rxlevel_level_mute > (byte)2)
+            if (timp013dante_rxlevel_level_mute < 0 || timp013dante_rxlevel_level_mute > 2)
 			{
                 isValid = false;
 			}
-			else if (timp013dante_rxlevel_level_mute % (byte)1 != 0 && timp013dante_rxlevel_level_mute != (byte)2)
+			else if (timp013dante_rxlevel_level_mute % 1 != 0 && timp013dante_rxlevel_level_mute != 2)
 			{
 				isValid = false;
 			}
@@ -481,11 +481,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(uint id)
         {
 			bool isValid = true;
-            if (id < (uint)0 || id > (uint)4294967040)
+            if (id < 0 || id > 4294967040)
 			{
                 isValid = false;
 			}
-			else if (id % (uint)1 != 0 && id != (uint)4294967040)
+			else if (id % 1 != 0 && id != 4294967040)
 			{
 				isValid = false;
 			}
@@ -578,15 +578,15 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public uint ID
         {
-			get { return (uint)(this._TIMP013Dante_Tx.ID); }
+			get { return (this._TIMP013Dante_Tx.ID); }
             set
             {
                 if (value != this._TIMP013Dante_Tx.ID)
                 {
                     // check if within range and if not, clamp
                     uint newValue = value;
-                    if (newValue > (uint)4294967040) newValue = (uint)4294967040;
-                    if (newValue < (uint)0) newValue = (uint)0;
+                    if (newValue > 4294967040) newValue = 4294967040;
+                    if (newValue < 0) newValue = 0;
 
                     if (IsValidID(newValue))
                     {
@@ -651,47 +651,47 @@ namespace EPATimpProtocol_V8
 		
 		public static uint ID_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
         
 		public static uint ID_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
         public static uint ID_PropertyID
 		{
-		    get { return (uint)5480; }
+		    get { return 5480; }
 		}
 		
 		public static uint RmrLabel_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
         
 		public static uint RmrLabel_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
         public static uint RmrLabel_PropertyID
 		{
-		    get { return (uint)65538; }
+		    get { return 65538; }
 		}
 		
 		public static uint RmrType_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
         
 		public static uint RmrType_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
         public static uint RmrType_PropertyID
 		{
-		    get { return (uint)65539; }
+		    get { return 65539; }
 		}
 		
 		/// <summary>
@@ -699,13 +699,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-			ID = (uint)0;
+			ID = 0;
 			RmrLabel = @"";
 			RmrType = @"";
 			// The nested defaults are applied first and then its ID is forced to 1, so a new or
 			// reset Tx always has a level with ID 1.
 			TIMP013Dante_TxLEVEL.SetDefaultValues();
-			TIMP013Dante_TxLEVEL.ID = (uint)1;
+			TIMP013Dante_TxLEVEL.ID = 1;
 		}
 
 		/// <summary>
@@ -821,7 +821,7 @@ namespace EPATimpProtocol_V8
 		
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
-			uint length = (uint)0;
+			uint length = 0;
 			// Only the ID size is counted, and it is 0, so the result is "0".
 			length += ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", length);
@@ -849,11 +849,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(uint id)
         {
 			bool isValid = true;
-            if (id < (uint)0 || id > (uint)4294967040)
+            if (id < 0 || id > 4294967040)
 			{
                 isValid = false;
 			}
-			else if (id % (uint)1 != 0 && id != (uint)4294967040)
+			else if (id % 1 != 0 && id != 4294967040)
 			{
 				isValid = false;
 			}

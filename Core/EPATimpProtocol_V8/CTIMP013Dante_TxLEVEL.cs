@@ -90,7 +90,7 @@ namespace EPATimpProtocol_V8 {
                 // raises PropertyChanged below.
                 if (value != _TIMP013Dante_TxLEVEL.TIMP013Dante_TxLEVEL_LEVEL_MUTE)
 				{
-                    byte goodValue = (byte)value;
+                    byte goodValue = value;
                     // A byte is never below 0, so only the upper clamp to 2 has any effect. The
                     // step check in IsValid… always passes, because any integer % 1 is 0.
                     if (goodValue > 2) // Max value for TIMP013Dante_TxLEVEL_LEVEL_MUTE
@@ -142,7 +142,7 @@ namespace EPATimpProtocol_V8 {
 			{
                 if (value != _TIMP013Dante_TxLEVEL.ID)
 				{
-                    uint goodValue = (uint)value;
+                    uint goodValue = value;
                     // Values above 4294967040 are clamped to it rather than rejected; uint can
                     // never be below 0.
                     if (goodValue > 4294967040) // Max value for ID
@@ -344,7 +344,7 @@ namespace EPATimpProtocol_V8 {
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (ushort)1, (uint)this.ID); // SubBlockNumber 1 (TIMP013Dante_TxLEVEL)
+            string configBeginning = String.Format("{0},{1},", (ushort)1, this.ID); // SubBlockNumber 1 (TIMP013Dante_TxLEVEL)
             this.GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -352,13 +352,13 @@ namespace EPATimpProtocol_V8 {
         {
             // Each line has the form "<prefix>1,<param>,<value>" with CRLF. With ID 5 and mute 2
             // the line is "1,5,1,1,2".
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, (byte)this.TIMP013Dante_TxLEVEL_LEVEL_MUTE); // TIMP013Dante_TxLEVEL_LEVEL_MUTE
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, this.TIMP013Dante_TxLEVEL_LEVEL_MUTE); // TIMP013Dante_TxLEVEL_LEVEL_MUTE
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, this.TIMP013Dante_TxLEVEL_LEVEL_LABEL); // TIMP013Dante_TxLEVEL_LEVEL_LABEL
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)1, (uint)this.ID); // TIMP013Dante_TxLEVEL
+            configString = string.Format("{0},{1}", (ushort)1, this.ID); // TIMP013Dante_TxLEVEL
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -377,7 +377,7 @@ namespace EPATimpProtocol_V8 {
 						{
                             // Builds from the bare prefix rather than tmpPrefix, so the result is
                             // "<prefix>,<value>".
-                            macrostring = string.Format("{0},{1}", prefix, (byte)this.TIMP013Dante_TxLEVEL_LEVEL_MUTE);
+                            macrostring = string.Format("{0},{1}", prefix, this.TIMP013Dante_TxLEVEL_LEVEL_MUTE);
 							break;
 						}
 
@@ -468,8 +468,8 @@ namespace EPATimpProtocol_V8 {
             bool isValid = true;
 
             if ((timp013dante_txlevel_level_label == null) ||
-                (timp013dante_txlevel_level_label.Length < (int)(0)) ||
-                (timp013dante_txlevel_level_label.Length > (int)(129)))
+                (timp013dante_txlevel_level_label.Length < 0) ||
+                (timp013dante_txlevel_level_label.Length > 129))
             {
                 isValid = false;
             }
@@ -500,8 +500,8 @@ namespace EPATimpProtocol_V8 {
             bool isValid = true;
 
             if ((rmrlabel == null) ||
-                (rmrlabel.Length < (int)(0)) ||
-                (rmrlabel.Length > (int)(255)))
+                (rmrlabel.Length < 0) ||
+                (rmrlabel.Length > 255))
             {
                 isValid = false;
             }
@@ -514,8 +514,8 @@ namespace EPATimpProtocol_V8 {
             bool isValid = true;
 
             if ((rmrtype == null) ||
-                (rmrtype.Length < (int)(0)) ||
-                (rmrtype.Length > (int)(255)))
+                (rmrtype.Length < 0) ||
+                (rmrtype.Length > 255))
             {
                 isValid = false;
             }
@@ -608,7 +608,7 @@ namespace EPATimpProtocol_V8 {
 			{
                 if (value != _TIMP013Fader.ID)
 				{
-                    uint goodValue = (uint)value;
+                    uint goodValue = value;
                     if (goodValue > 4294967040) // Max value for ID
                         goodValue = 4294967040; // Max value for ID
                     if (goodValue < 0) // Min value for ID
@@ -781,7 +781,7 @@ namespace EPATimpProtocol_V8 {
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (ushort)10, (uint)this.ID); // SubBlockNumber 10 (TIMP013Fader)
+            string configBeginning = String.Format("{0},{1},", (ushort)10, this.ID); // SubBlockNumber 10 (TIMP013Fader)
             // The fader emits nothing of its own here; the nested level reuses the "10,<ID>,"
             // prefix, so each of its lines reads "10,<fader ID>,1,<param>,<value>".
             this.GetEPAConfigString(configBeginning, ref configString);
@@ -794,7 +794,7 @@ namespace EPATimpProtocol_V8 {
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)10, (uint)this.ID); // TIMP013Fader
+            configString = string.Format("{0},{1}", (ushort)10, this.ID); // TIMP013Fader
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -878,8 +878,8 @@ namespace EPATimpProtocol_V8 {
             bool isValid = true;
 
             if ((rmrlabel == null) ||
-                (rmrlabel.Length < (int)(0)) ||
-                (rmrlabel.Length > (int)(255)))
+                (rmrlabel.Length < 0) ||
+                (rmrlabel.Length > 255))
             {
                 isValid = false;
             }
@@ -892,8 +892,8 @@ namespace EPATimpProtocol_V8 {
             bool isValid = true;
 
             if ((rmrtype == null) ||
-                (rmrtype.Length < (int)(0)) ||
-                (rmrtype.Length > (int)(255)))
+                (rmrtype.Length < 0) ||
+                (rmrtype.Length > 255))
             {
                 isValid = false;
             }

@@ -641,7 +641,7 @@ namespace EPATimpProtocol_V8
         {
         	// The fields must be appended in the order SetEPACommandPayload reads them back.
         	payload = payload + C1Packet.ConvertNumberToString(TIMP013FaderLEVEL_LEVEL_GAIN, TIMP013FaderLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP013FaderLEVEL_LEVEL_GAIN.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013FaderLEVEL_LEVEL_MUTE, TIMP013FaderLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013FaderLEVEL_LEVEL_MUTE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP013FaderLEVEL_LEVEL_MUTE, TIMP013FaderLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013FaderLEVEL_LEVEL_MUTE.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013FaderLEVEL_LEVEL_MAX_GAIN, TIMP013FaderLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013FaderLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013FaderLEVEL_LEVEL_MIN_GAIN, TIMP013FaderLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013FaderLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			// The label is padded with NUL characters to its 129-character size.

@@ -570,7 +570,7 @@ using PelreTix;
             payload += TIMP013GPIO_ExpEXP_EXP_SN.PadRight((int) TIMP013GPIO_ExpEXP_EXP_SN_MaxParameterSize, '\0');
             // The disable flag is formatted by C1Packet, given the 3-character maximum size and
             // the digit count of the current value.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP013GPIO_ExpEXP_EXP_DISABLE, TIMP013GPIO_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP013GPIO_ExpEXP_EXP_DISABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013GPIO_ExpEXP_EXP_DISABLE, TIMP013GPIO_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP013GPIO_ExpEXP_EXP_DISABLE.ToString().Length);
         }
 
 

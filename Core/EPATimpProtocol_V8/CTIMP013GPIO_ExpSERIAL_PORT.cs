@@ -85,14 +85,14 @@ namespace EPATimpProtocol_V8
                   if(value != _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE)
                   {
                       UInt32 timp013gpio_expserial_port_serial_port_baud_rate = value;
-                      if ( timp013gpio_expserial_port_serial_port_baud_rate > (UInt32)115200 )
+                      if ( timp013gpio_expserial_port_serial_port_baud_rate > 115200 )
                       {
-                          timp013gpio_expserial_port_serial_port_baud_rate = (UInt32)115200;
+                          timp013gpio_expserial_port_serial_port_baud_rate = 115200;
                       }
 
-                      if ( timp013gpio_expserial_port_serial_port_baud_rate < (UInt32)9600 )
+                      if ( timp013gpio_expserial_port_serial_port_baud_rate < 9600 )
                       {
-                          timp013gpio_expserial_port_serial_port_baud_rate = (UInt32)9600;
+                          timp013gpio_expserial_port_serial_port_baud_rate = 9600;
                       }
 
                      if( IsValidTIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE(timp013gpio_expserial_port_serial_port_baud_rate) )
@@ -124,14 +124,14 @@ namespace EPATimpProtocol_V8
                       // Data bits outside 8 to 10 are pulled to the nearest bound. For example, 5
                       // becomes 8 and 12 becomes 10.
                       byte timp013gpio_expserial_port_serial_port_data_bits = value;
-                      if ( timp013gpio_expserial_port_serial_port_data_bits > (byte)10 )
+                      if ( timp013gpio_expserial_port_serial_port_data_bits > 10 )
                       {
-                          timp013gpio_expserial_port_serial_port_data_bits = (byte)10;
+                          timp013gpio_expserial_port_serial_port_data_bits = 10;
                       }
 
-                      if ( timp013gpio_expserial_port_serial_port_data_bits < (byte)8 )
+                      if ( timp013gpio_expserial_port_serial_port_data_bits < 8 )
                       {
-                          timp013gpio_expserial_port_serial_port_data_bits = (byte)8;
+                          timp013gpio_expserial_port_serial_port_data_bits = 8;
                       }
 
                      if( IsValidTIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS(timp013gpio_expserial_port_serial_port_data_bits) )
@@ -197,14 +197,14 @@ namespace EPATimpProtocol_V8
                       byte timp013gpio_expserial_port_serial_port_parity = value;
                       // Parity, flow control, echo and enable are each 0 or 1. Any byte above 1 is
                       // stored as 1, so 7 becomes 1.
-                      if ( timp013gpio_expserial_port_serial_port_parity > (byte)1 )
+                      if ( timp013gpio_expserial_port_serial_port_parity > 1 )
                       {
-                          timp013gpio_expserial_port_serial_port_parity = (byte)1;
+                          timp013gpio_expserial_port_serial_port_parity = 1;
                       }
 
-                      if ( timp013gpio_expserial_port_serial_port_parity < (byte)0 )
+                      if ( timp013gpio_expserial_port_serial_port_parity < 0 )
                       {
-                          timp013gpio_expserial_port_serial_port_parity = (byte)0;
+                          timp013gpio_expserial_port_serial_port_parity = 0;
                       }
 
                      if( IsValidTIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY(timp013gpio_expserial_port_serial_port_parity) )
@@ -231,14 +231,14 @@ namespace EPATimpProtocol_V8
                   if(value != _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL)
                   {
                       byte timp013gpio_expserial_port_serial_port_flow_control = value;
-                      if ( timp013gpio_expserial_port_serial_port_flow_control > (byte)1 )
+                      if ( timp013gpio_expserial_port_serial_port_flow_control > 1 )
                       {
-                          timp013gpio_expserial_port_serial_port_flow_control = (byte)1;
+                          timp013gpio_expserial_port_serial_port_flow_control = 1;
                       }
 
-                      if ( timp013gpio_expserial_port_serial_port_flow_control < (byte)0 )
+                      if ( timp013gpio_expserial_port_serial_port_flow_control < 0 )
                       {
-                          timp013gpio_expserial_port_serial_port_flow_control = (byte)0;
+                          timp013gpio_expserial_port_serial_port_flow_control = 0;
                       }
 
                      if( IsValidTIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL(timp013gpio_expserial_port_serial_port_flow_control) )
@@ -265,14 +265,14 @@ namespace EPATimpProtocol_V8
                   if(value != _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO)
                   {
                       byte timp013gpio_expserial_port_serial_port_echo = value;
-                      if ( timp013gpio_expserial_port_serial_port_echo > (byte)1 )
+                      if ( timp013gpio_expserial_port_serial_port_echo > 1 )
                       {
-                          timp013gpio_expserial_port_serial_port_echo = (byte)1;
+                          timp013gpio_expserial_port_serial_port_echo = 1;
                       }
 
-                      if ( timp013gpio_expserial_port_serial_port_echo < (byte)0 )
+                      if ( timp013gpio_expserial_port_serial_port_echo < 0 )
                       {
-                          timp013gpio_expserial_port_serial_port_echo = (byte)0;
+                          timp013gpio_expserial_port_serial_port_echo = 0;
                       }
 
                      if( IsValidTIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO(timp013gpio_expserial_port_serial_port_echo) )
@@ -299,14 +299,14 @@ namespace EPATimpProtocol_V8
                   if(value != _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE)
                   {
                       byte timp013gpio_expserial_port_serial_port_enable = value;
-                      if ( timp013gpio_expserial_port_serial_port_enable > (byte)1 )
+                      if ( timp013gpio_expserial_port_serial_port_enable > 1 )
                       {
-                          timp013gpio_expserial_port_serial_port_enable = (byte)1;
+                          timp013gpio_expserial_port_serial_port_enable = 1;
                       }
 
-                      if ( timp013gpio_expserial_port_serial_port_enable < (byte)0 )
+                      if ( timp013gpio_expserial_port_serial_port_enable < 0 )
                       {
-                          timp013gpio_expserial_port_serial_port_enable = (byte)0;
+                          timp013gpio_expserial_port_serial_port_enable = 0;
                       }
 
                      if( IsValidTIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE(timp013gpio_expserial_port_serial_port_enable) )
@@ -334,14 +334,14 @@ namespace EPATimpProtocol_V8
                       UInt32 id = value;
                       // IDs above this limit are clamped to it, not rejected, so the top ID values
                       // all collapse onto the same stored number.
-                      if ( id > (UInt32)4294967040 )
+                      if ( id > 4294967040 )
                       {
-                          id = (UInt32)4294967040;
+                          id = 4294967040;
                       }
 
-                      if ( id < (UInt32)0 )
+                      if ( id < 0 )
                       {
-                          id = (UInt32)0;
+                          id = 0;
                       }
 
                      if( IsValidID(id) )
@@ -759,13 +759,13 @@ RmrType = timp013gpio_expserial_port.RmrType;
                                                configBeginning,
                                                (ushort)2,
                                                (ushort)TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_ParameterNumber,
-                                               (UInt32)TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE); 
+                                               TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE); 
                                                
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", 
                                                configBeginning,
                                                (ushort)2,
                                                (ushort)TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_ParameterNumber,
-                                               (byte)TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE); 
+                                               TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE); 
                                                     
             
         } 
@@ -874,7 +874,7 @@ RmrType = timp013gpio_expserial_port.RmrType;
             // modulo by 1 test never rejects anything.
             if ( timp013gpio_expserial_port_serial_port_baud_rate < 9600 || timp013gpio_expserial_port_serial_port_baud_rate > 115200 )
             {validValue = false;}
-            else if ( ((timp013gpio_expserial_port_serial_port_baud_rate - 9600)%(UInt32)1) != 0 && timp013gpio_expserial_port_serial_port_baud_rate != 115200 )
+            else if ( ((timp013gpio_expserial_port_serial_port_baud_rate - 9600)%1) != 0 && timp013gpio_expserial_port_serial_port_baud_rate != 115200 )
             {validValue = false;}
 
         return validValue;
@@ -885,7 +885,7 @@ RmrType = timp013gpio_expserial_port.RmrType;
             // A valid data bit count is any whole number from 8 to 10 inclusive.
             if ( timp013gpio_expserial_port_serial_port_data_bits < 8 || timp013gpio_expserial_port_serial_port_data_bits > 10 )
             {validValue = false;}
-            else if ( ((timp013gpio_expserial_port_serial_port_data_bits - 8)%(byte)1) != 0 && timp013gpio_expserial_port_serial_port_data_bits != 10 )
+            else if ( ((timp013gpio_expserial_port_serial_port_data_bits - 8)%1) != 0 && timp013gpio_expserial_port_serial_port_data_bits != 10 )
             {validValue = false;}
 
         return validValue;
@@ -910,7 +910,7 @@ RmrType = timp013gpio_expserial_port.RmrType;
             // rejects a value.
             if ( timp013gpio_expserial_port_serial_port_parity < 0 || timp013gpio_expserial_port_serial_port_parity > 1 )
             {validValue = false;}
-            else if ( (timp013gpio_expserial_port_serial_port_parity%(byte)1) != 0 && timp013gpio_expserial_port_serial_port_parity != 1 )
+            else if ( (timp013gpio_expserial_port_serial_port_parity%1) != 0 && timp013gpio_expserial_port_serial_port_parity != 1 )
             {validValue = false;}
 
         return validValue;
@@ -920,7 +920,7 @@ RmrType = timp013gpio_expserial_port.RmrType;
                    bool validValue = true;
             if ( timp013gpio_expserial_port_serial_port_flow_control < 0 || timp013gpio_expserial_port_serial_port_flow_control > 1 )
             {validValue = false;}
-            else if ( (timp013gpio_expserial_port_serial_port_flow_control%(byte)1) != 0 && timp013gpio_expserial_port_serial_port_flow_control != 1 )
+            else if ( (timp013gpio_expserial_port_serial_port_flow_control%1) != 0 && timp013gpio_expserial_port_serial_port_flow_control != 1 )
             {validValue = false;}
 
         return validValue;
@@ -930,7 +930,7 @@ RmrType = timp013gpio_expserial_port.RmrType;
                    bool validValue = true;
             if ( timp013gpio_expserial_port_serial_port_echo < 0 || timp013gpio_expserial_port_serial_port_echo > 1 )
             {validValue = false;}
-            else if ( (timp013gpio_expserial_port_serial_port_echo%(byte)1) != 0 && timp013gpio_expserial_port_serial_port_echo != 1 )
+            else if ( (timp013gpio_expserial_port_serial_port_echo%1) != 0 && timp013gpio_expserial_port_serial_port_echo != 1 )
             {validValue = false;}
 
         return validValue;
@@ -940,7 +940,7 @@ RmrType = timp013gpio_expserial_port.RmrType;
                    bool validValue = true;
             if ( timp013gpio_expserial_port_serial_port_enable < 0 || timp013gpio_expserial_port_serial_port_enable > 1 )
             {validValue = false;}
-            else if ( (timp013gpio_expserial_port_serial_port_enable%(byte)1) != 0 && timp013gpio_expserial_port_serial_port_enable != 1 )
+            else if ( (timp013gpio_expserial_port_serial_port_enable%1) != 0 && timp013gpio_expserial_port_serial_port_enable != 1 )
             {validValue = false;}
 
             return validValue;
@@ -954,7 +954,7 @@ RmrType = timp013gpio_expserial_port.RmrType;
                     validValue = false;
                }
         
-               else if ((id % (UInt32)1) != 0 && id != 4294967040)
+               else if ((id % 1) != 0 && id != 4294967040)
                {
                     validValue = false;
                }

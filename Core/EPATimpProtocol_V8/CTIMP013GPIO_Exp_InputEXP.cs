@@ -286,7 +286,7 @@ namespace EPATimpProtocol_V8
         {//position
             // Invariant culture keeps the numbers free of locale formatting; with ID 7 the prefix
             // is "3,7,".
-            string configBeginning = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},", (UInt16)3, (UInt32)ID);//position blockID, Digital input ID
+            string configBeginning = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},", (UInt16)3, ID);//position blockID, Digital input ID
             GetEPAConfigString(configBeginning, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -297,7 +297,7 @@ namespace EPATimpProtocol_V8
             // Same block and ID as the config prefix but without the trailing comma, e.g. "3,7"
             // for ID 7.
             configString = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", (UInt16)3,
-                                                                                                               (UInt32)ID);
+                                                                                                               ID);
         }
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {

@@ -269,7 +269,7 @@ namespace EPATimpProtocol_V8
 			// Takes exactly 129 characters from the start and strips NUL padding at both ends. A
 			// shorter payload throws ArgumentOutOfRangeException. "Door" followed by 125 NULs
 			// reads back as "Door".
-			TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL = (payload.Substring(index, (Int32)129)).Trim('\0');
+			TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL = (payload.Substring(index, 129)).Trim('\0');
 			index += 129;			
 		}
 		

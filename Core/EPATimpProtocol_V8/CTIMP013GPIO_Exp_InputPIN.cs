@@ -245,7 +245,7 @@ namespace EPATimpProtocol_V8
 			// Parses from index 0 using the 3-character field size. The result goes through the
 			// setter, so values above 2 are clamped to 2. Convert.ToByte throws if the parsed
 			// number is above 255.
-			TIMP013GPIO_Exp_InputPIN_PIN_STATE = (Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP013GPIO_Exp_InputPIN_PIN_STATE_MaxParameterSize));
+			TIMP013GPIO_Exp_InputPIN_PIN_STATE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP013GPIO_Exp_InputPIN_PIN_STATE_MaxParameterSize));
 		}
 		
 		public virtual void SetSendNotification(bool send = true)

@@ -739,7 +739,7 @@ namespace EPATimpProtocol_V8
         virtual public void GetEPACommandPayload(ref string payload)
         {
             // Write out all fields
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP013GPIO_Exp_OutputPIN_PIN_STATE, TIMP013GPIO_Exp_OutputPIN_PIN_STATE_MaxParameterSize, TIMP013GPIO_Exp_OutputPIN_PIN_STATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013GPIO_Exp_OutputPIN_PIN_STATE, TIMP013GPIO_Exp_OutputPIN_PIN_STATE_MaxParameterSize, TIMP013GPIO_Exp_OutputPIN_PIN_STATE.ToString().Length);
         }
 
         virtual public void SetEPACommandPayload(string payload)

@@ -589,7 +589,7 @@ namespace EPATimpProtocol_V8
             {
                 isValid = false;
             }
-            else if ((((Int32)(aec_refgain - 0.0M)) % 1 != 0) && ((Decimal)((Int32)aec_refgain) != 12M))
+            else if ((((Int32)(aec_refgain - 0.0M)) % 1 != 0) && ((Int32)aec_refgain != 12M))
             {
                 isValid = false;
             }

@@ -446,7 +446,7 @@ namespace EPATimpProtocol_V8
         	// The method returns early for any other sub-block, and the default case covers an
         	// unknown parameter number. Both leave macrostring empty.
         	macrostring = string.Empty; //assume failure, so the macro looks for an empty string to see that calculation failed
-            if (subBlockNumber != (ushort)7) {
+            if (subBlockNumber != 7) {
     		    return;
     	    }
     	    // The case numbers 1 to 7 match the *_ParameterNumber values. ID, RmrLabel and RmrType
@@ -532,30 +532,30 @@ namespace EPATimpProtocol_V8
             // The payload is read in the same field order and with the same widths that
             // GetEPACommandPayload writes: TYPE, FCY (10), GAIN (7), SLOPE (7), SFT (3), BW (7),
             // ENABLE. Reordering either method alone shifts every later field.
-            FILTER_1_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref positionInPayload, (uint)FILTER_1_TYPE_MaxParameterSize));
+            FILTER_1_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref positionInPayload, FILTER_1_TYPE_MaxParameterSize));
             // The string widths here are literal and must match the MaxParameterSize values.
             // Substring throws ArgumentOutOfRangeException if the payload is shorter than the
             // running offset plus the width. Only NUL padding is trimmed, so spaces stay in the
             // value.
-            FILTER_1_FCY = payload.Substring((int)positionInPayload, (int)10).Trim(new char[] { '\0' });
+            FILTER_1_FCY = payload.Substring(positionInPayload, 10).Trim(new char[] { '\0' });
             positionInPayload += 10;
             
-            FILTER_1_GAIN = payload.Substring((int)positionInPayload, (int)7).Trim(new char[] { '\0' });
+            FILTER_1_GAIN = payload.Substring(positionInPayload, 7).Trim(new char[] { '\0' });
             positionInPayload += 7;
             
-            FILTER_1_SLOPE = payload.Substring((int)positionInPayload, (int)7).Trim(new char[] { '\0' });
+            FILTER_1_SLOPE = payload.Substring(positionInPayload, 7).Trim(new char[] { '\0' });
             positionInPayload += 7;
             
-            FILTER_1_SFT = payload.Substring((int)positionInPayload, (int)3).Trim(new char[] { '\0' });
+            FILTER_1_SFT = payload.Substring(positionInPayload, 3).Trim(new char[] { '\0' });
             positionInPayload += 3;
             
-            FILTER_1_BW = payload.Substring((int)positionInPayload, (int)7).Trim(new char[] { '\0' });
+            FILTER_1_BW = payload.Substring(positionInPayload, 7).Trim(new char[] { '\0' });
             positionInPayload += 7;
 
             // ConvertStringToNumber moves positionInPayload forward by itself, so no manual
             // advance follows the two numeric fields. Convert.ToByte throws OverflowException if
             // the parsed number does not fit in a byte.
-            FILTER_1_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref positionInPayload, (uint)FILTER_1_ENABLE_MaxParameterSize));
+            FILTER_1_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref positionInPayload, FILTER_1_ENABLE_MaxParameterSize));
         }
         
         // -------------------------

@@ -429,14 +429,14 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public void  SetValues(CTIMP013MicrophoneFILTER_2 timp013microphonefilter_2)
 		{
-			FILTER_2_TYPE = (byte)timp013microphonefilter_2.FILTER_2_TYPE;
+			FILTER_2_TYPE = timp013microphonefilter_2.FILTER_2_TYPE;
 			FILTER_2_FCY = timp013microphonefilter_2.FILTER_2_FCY;
 			FILTER_2_GAIN = timp013microphonefilter_2.FILTER_2_GAIN;
 			FILTER_2_SLOPE = timp013microphonefilter_2.FILTER_2_SLOPE;
 			FILTER_2_SFT = timp013microphonefilter_2.FILTER_2_SFT;
 			FILTER_2_BW = timp013microphonefilter_2.FILTER_2_BW;
-			FILTER_2_ENABLE = (byte)timp013microphonefilter_2.FILTER_2_ENABLE;
-			ID = (uint)timp013microphonefilter_2.ID;
+			FILTER_2_ENABLE = timp013microphonefilter_2.FILTER_2_ENABLE;
+			ID = timp013microphonefilter_2.ID;
 			RmrLabel = timp013microphonefilter_2.RmrLabel;
 			RmrType = timp013microphonefilter_2.RmrType;
 		}
@@ -546,7 +546,7 @@ namespace EPATimpProtocol_V8
 
 			String logString = String.Format("{0},{1},{2},", prefix, subBlockNumber.ToString(), parameterNumber.ToString());
 
-			if(subBlockNumber == ((ushort)8))
+			if(subBlockNumber == 8)
 			{
 				switch(parameterNumber)
 				{
@@ -627,15 +627,15 @@ namespace EPATimpProtocol_V8
 			FILTER_2_FCY = payload.Substring(parseIndex, 10).Trim('\0');
 			// The index advance must equal the width just read. If they differ, every later field
 			// is read from the wrong offset.
-			parseIndex += (int)10;
+			parseIndex += 10;
 			FILTER_2_GAIN = payload.Substring(parseIndex, 7).Trim('\0');
-			parseIndex += (int)7;
+			parseIndex += 7;
 			FILTER_2_SLOPE = payload.Substring(parseIndex, 7).Trim('\0');
-			parseIndex += (int)7;
+			parseIndex += 7;
 			FILTER_2_SFT = payload.Substring(parseIndex, 3).Trim('\0');
-			parseIndex += (int)3;
+			parseIndex += 3;
 			FILTER_2_BW = payload.Substring(parseIndex, 7).Trim('\0');
-			parseIndex += (int)7;
+			parseIndex += 7;
 			// The values pass through the setters, so an out-of-range number read here is clamped.
 			// For example, an ENABLE of 5 is stored as 2.
 			FILTER_2_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref parseIndex, FILTER_2_ENABLE_MaxParameterSize));

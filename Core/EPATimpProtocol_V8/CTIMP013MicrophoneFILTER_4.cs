@@ -437,7 +437,7 @@ namespace EPATimpProtocol_V8
 		{
 			macrostring = string.Empty;
 			string payload = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (UInt16)10)
+			if (subBlockNumber == 10)
 			{
 				switch (parameterNumber)
 				{
@@ -492,13 +492,13 @@ namespace EPATimpProtocol_V8
 		{
 			// The value, its maximum width of 3 and its own digit count (1 for a TYPE of 5) are
 			// passed to the formatter.
-			payload += C1Packet.ConvertNumberToString((Decimal)FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
 			payload += FILTER_4_FCY.PadRight((int)FILTER_4_FCY_MaxParameterSize, '\0');
 			payload += FILTER_4_GAIN.PadRight((int)FILTER_4_GAIN_MaxParameterSize, '\0');
 			payload += FILTER_4_SLOPE.PadRight((int)FILTER_4_SLOPE_MaxParameterSize, '\0');
 			payload += FILTER_4_SFT.PadRight((int)FILTER_4_SFT_MaxParameterSize, '\0');
 			payload += FILTER_4_BW.PadRight((int)FILTER_4_BW_MaxParameterSize, '\0');
-			payload += C1Packet.ConvertNumberToString((Decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

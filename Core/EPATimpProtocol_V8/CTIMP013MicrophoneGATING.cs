@@ -104,14 +104,14 @@ namespace EPATimpProtocol_V8
 
                     // Out-of-range input is pulled to the nearest limit instead of being refused;
                     // 20 is stored as 8.
-                    if (thevalue > (Byte)8)
+                    if (thevalue > 8)
                     {
-                        thevalue = (Byte)8;
+                        thevalue = 8;
                     }
 
-                    if (thevalue < (Byte)0)
+                    if (thevalue < 0)
                     {
-                        thevalue = (Byte)0;
+                        thevalue = 0;
                     }
 
                     if (IsValidGATING_GROUP(thevalue))
@@ -142,14 +142,14 @@ namespace EPATimpProtocol_V8
                 {
                     Byte thevalue = value;
 
-                    if (thevalue > (Byte)2)
+                    if (thevalue > 2)
                     {
-                        thevalue = (Byte)2;
+                        thevalue = 2;
                     }
 
-                    if (thevalue < (Byte)0)
+                    if (thevalue < 0)
                     {
-                        thevalue = (Byte)0;
+                        thevalue = 0;
                     }
 
                     if (IsValidGATING_NONE(thevalue))
@@ -179,14 +179,14 @@ namespace EPATimpProtocol_V8
                     Byte thevalue = value;
 
                     // This setting runs from 1 to 3, so 0 is raised to 1 rather than kept.
-                    if (thevalue > (Byte)3)
+                    if (thevalue > 3)
                     {
-                        thevalue = (Byte)3;
+                        thevalue = 3;
                     }
 
-                    if (thevalue < (Byte)1)
+                    if (thevalue < 1)
                     {
-                        thevalue = (Byte)1;
+                        thevalue = 1;
                     }
 
                     if (IsValidGATING_MODE(thevalue))
@@ -215,14 +215,14 @@ namespace EPATimpProtocol_V8
                 {
                     Byte thevalue = value;
 
-                    if (thevalue > (Byte)2)
+                    if (thevalue > 2)
                     {
-                        thevalue = (Byte)2;
+                        thevalue = 2;
                     }
 
-                    if (thevalue < (Byte)0)
+                    if (thevalue < 0)
                     {
-                        thevalue = (Byte)0;
+                        thevalue = 0;
                     }
 
                     if (IsValidGATING_CHAIRMAN(thevalue))
@@ -251,14 +251,14 @@ namespace EPATimpProtocol_V8
                 {
                     Byte thevalue = value;
 
-                    if (thevalue > (Byte)2)
+                    if (thevalue > 2)
                     {
-                        thevalue = (Byte)2;
+                        thevalue = 2;
                     }
 
-                    if (thevalue < (Byte)0)
+                    if (thevalue < 0)
                     {
-                        thevalue = (Byte)0;
+                        thevalue = 0;
                     }
 
                     if (IsValidGATING_PA_ADAPT(thevalue))
@@ -287,14 +287,14 @@ namespace EPATimpProtocol_V8
                 {
                     Byte thevalue = value;
 
-                    if (thevalue > (Byte)2)
+                    if (thevalue > 2)
                     {
-                        thevalue = (Byte)2;
+                        thevalue = 2;
                     }
 
-                    if (thevalue < (Byte)0)
+                    if (thevalue < 0)
                     {
-                        thevalue = (Byte)0;
+                        thevalue = 0;
                     }
 
                     if (IsValidGATING_ADAPT_AMB(thevalue))
@@ -478,14 +478,14 @@ namespace EPATimpProtocol_V8
                     Byte thevalue = value;
 
                     // Decay rate has no 0; values below 1 are raised to 1.
-                    if (thevalue > (Byte)3)
+                    if (thevalue > 3)
                     {
-                        thevalue = (Byte)3;
+                        thevalue = 3;
                     }
 
-                    if (thevalue < (Byte)1)
+                    if (thevalue < 1)
                     {
-                        thevalue = (Byte)1;
+                        thevalue = 1;
                     }
 
                     if (IsValidGATING_DECAY_RATE(thevalue))
@@ -544,14 +544,14 @@ namespace EPATimpProtocol_V8
 
                     // 4294967040 is 0xFFFFFF00, so the top 255 values of UInt32 are pulled down to
                     // it.
-                    if (thevalue > (UInt32)4294967040)
+                    if (thevalue > 4294967040)
                     {
-                        thevalue = (UInt32)4294967040;
+                        thevalue = 4294967040;
                     }
 
-                    if (thevalue < (UInt32)0)
+                    if (thevalue < 0)
                     {
-                        thevalue = (UInt32)0;
+                        thevalue = 0;
                     }
 
                     if (IsValidID(thevalue))
@@ -734,7 +734,7 @@ namespace EPATimpProtocol_V8
             GATING_HOLD_TIME = 0.3M;
             GATING_DECAY_RATE = 2;
             GATING_STATUS = "";
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -1012,13 +1012,13 @@ namespace EPATimpProtocol_V8
         {
             Boolean isValid = true; // initialize the isValid flag
 
-            if (gating_group < (Byte)0
-             || gating_group > (Byte)8)
+            if (gating_group < 0
+             || gating_group > 8)
             {
                 // the parameter, in this case gating_group, is outside the specified range for this device
                 isValid = false;
             }
-            else if ((gating_group % (Byte)1) != 0 && gating_group != (Byte)8)
+            else if ((gating_group % 1) != 0 && gating_group != 8)
             {
                 // increment size is not what was specified
                isValid = false;
@@ -1032,13 +1032,13 @@ namespace EPATimpProtocol_V8
         {
             Boolean isValid = true; // initialize the isValid flag
 
-            if (gating_none < (Byte)0
-             || gating_none > (Byte)2)
+            if (gating_none < 0
+             || gating_none > 2)
             {
                 // the parameter, in this case gating_none, is outside the specified range for this device
                 isValid = false;
             }
-            else if ((gating_none % (Byte)1) != 0 && gating_none != (Byte)2)
+            else if ((gating_none % 1) != 0 && gating_none != 2)
             {
                 // increment size is not what was specified
                isValid = false;
@@ -1052,13 +1052,13 @@ namespace EPATimpProtocol_V8
         {
             Boolean isValid = true; // initialize the isValid flag
 
-            if (gating_mode < (Byte)1
-             || gating_mode > (Byte)3)
+            if (gating_mode < 1
+             || gating_mode > 3)
             {
                 // the parameter, in this case gating_mode, is outside the specified range for this device
                 isValid = false;
             }
-            else if ((gating_mode - (Byte)1) % (Byte)1 != 0 && gating_mode != (Byte)3)
+            else if ((gating_mode - 1) % 1 != 0 && gating_mode != 3)
             {
                 // increment size is not what was specified
                isValid = false;
@@ -1072,13 +1072,13 @@ namespace EPATimpProtocol_V8
         {
             Boolean isValid = true; // initialize the isValid flag
 
-            if (gating_chairman < (Byte)0
-             || gating_chairman > (Byte)2)
+            if (gating_chairman < 0
+             || gating_chairman > 2)
             {
                 // the parameter, in this case gating_chairman, is outside the specified range for this device
                 isValid = false;
             }
-            else if ((gating_chairman % (Byte)1) != 0 && gating_chairman != (Byte)2)
+            else if ((gating_chairman % 1) != 0 && gating_chairman != 2)
             {
                 // increment size is not what was specified
                isValid = false;
@@ -1092,13 +1092,13 @@ namespace EPATimpProtocol_V8
         {
             Boolean isValid = true; // initialize the isValid flag
 
-            if (gating_pa_adapt < (Byte)0
-             || gating_pa_adapt > (Byte)2)
+            if (gating_pa_adapt < 0
+             || gating_pa_adapt > 2)
             {
                 // the parameter, in this case gating_pa_adapt, is outside the specified range for this device
                 isValid = false;
             }
-            else if ((gating_pa_adapt % (Byte)1) != 0 && gating_pa_adapt != (Byte)2)
+            else if ((gating_pa_adapt % 1) != 0 && gating_pa_adapt != 2)
             {
                 // increment size is not what was specified
                isValid = false;
@@ -1112,13 +1112,13 @@ namespace EPATimpProtocol_V8
         {
             Boolean isValid = true; // initialize the isValid flag
 
-            if (gating_adapt_amb < (Byte)0
-             || gating_adapt_amb > (Byte)2)
+            if (gating_adapt_amb < 0
+             || gating_adapt_amb > 2)
             {
                 // the parameter, in this case gating_adapt_amb, is outside the specified range for this device
                 isValid = false;
             }
-            else if ((gating_adapt_amb % (Byte)1) != 0 && gating_adapt_amb != (Byte)2)
+            else if ((gating_adapt_amb % 1) != 0 && gating_adapt_amb != 2)
             {
                 // increment size is not what was specified
                isValid = false;
@@ -1218,13 +1218,13 @@ namespace EPATimpProtocol_V8
         {
             Boolean isValid = true; // initialize the isValid flag
 
-            if (gating_decay_rate < (Byte)1
-             || gating_decay_rate > (Byte)3)
+            if (gating_decay_rate < 1
+             || gating_decay_rate > 3)
             {
                 // the parameter, in this case gating_decay_rate, is outside the specified range for this device
                 isValid = false;
             }
-            else if ((gating_decay_rate - (Byte)1) % (Byte)1 != 0 && gating_decay_rate != (Byte)3)
+            else if ((gating_decay_rate - 1) % 1 != 0 && gating_decay_rate != 3)
             {
                 // increment size is not what was specified
                isValid = false;
@@ -1257,13 +1257,13 @@ namespace EPATimpProtocol_V8
         {
             Boolean isValid = true; // initialize the isValid flag
 
-            if (id < (UInt32)0
-             || id > (UInt32)4294967040)
+            if (id < 0
+             || id > 4294967040)
             {
                 // the parameter, in this case id, is outside the specified range for this device
                 isValid = false;
             }
-            else if ((id % (UInt32)1) != 0 && id != (UInt32)4294967040)
+            else if ((id % 1) != 0 && id != 4294967040)
             {
                 // increment size is not what was specified
                isValid = false;

@@ -419,39 +419,39 @@ namespace EPATimpProtocol_V8
         }
 
         // EPA Parameter Property static readonly property class attributes
-        public static uint COMPRESSOR_ENABLE_ParameterNumber { get { return (uint)1; } }
+        public static uint COMPRESSOR_ENABLE_ParameterNumber { get { return 1; } }
         /// <summary>
         /// Each parameter has three fixed values: a parameter number (1..9), a maximum field width
         /// in characters, and a property ID. The parameter numbers must match the cases in
         /// GetEPAMacroString and the order used in GetEPAConfigString. The widths set the field
         /// sizes in the command payload.
         /// </summary>
-        public static uint COMPRESSOR_ENABLE_MaxParameterSize { get { return (uint)3; } }
-        public static uint COMPRESSOR_ENABLE_PropertyID { get { return (uint)372; } }
-        public static uint COMPRESSOR_GROUP_ParameterNumber { get { return (uint)2; } }
-        public static uint COMPRESSOR_GROUP_MaxParameterSize { get { return (uint)5; } }
-        public static uint COMPRESSOR_GROUP_PropertyID { get { return (uint)373; } }
-        public static uint COMPRESSOR_POST_GAIN_ParameterNumber { get { return (uint)3; } }
-        public static uint COMPRESSOR_POST_GAIN_MaxParameterSize { get { return (uint)6; } }
-        public static uint COMPRESSOR_POST_GAIN_PropertyID { get { return (uint)374; } }
-        public static uint COMPRESSOR_THRESHOLD_ParameterNumber { get { return (uint)4; } }
-        public static uint COMPRESSOR_THRESHOLD_MaxParameterSize { get { return (uint)7; } }
-        public static uint COMPRESSOR_THRESHOLD_PropertyID { get { return (uint)375; } }
-        public static uint COMPRESSOR_ATTACK_ParameterNumber { get { return (uint)5; } }
-        public static uint COMPRESSOR_ATTACK_MaxParameterSize { get { return (uint)7; } }
-        public static uint COMPRESSOR_ATTACK_PropertyID { get { return (uint)376; } }
-        public static uint COMPRESSOR_RATIO_ParameterNumber { get { return (uint)6; } }
-        public static uint COMPRESSOR_RATIO_MaxParameterSize { get { return (uint)6; } }
-        public static uint COMPRESSOR_RATIO_PropertyID { get { return (uint)377; } }
-        public static uint COMPRESSOR_RELEASE_ParameterNumber { get { return (uint)7; } }
-        public static uint COMPRESSOR_RELEASE_MaxParameterSize { get { return (uint)8; } }
-        public static uint COMPRESSOR_RELEASE_PropertyID { get { return (uint)378; } }
-        public static uint COMPRESSOR_DELAY_ENABLE_ParameterNumber { get { return (uint)8; } }
-        public static uint COMPRESSOR_DELAY_ENABLE_MaxParameterSize { get { return (uint)3; } }
-        public static uint COMPRESSOR_DELAY_ENABLE_PropertyID { get { return (uint)379; } }
-        public static uint COMPRESSOR_DELAY_ParameterNumber { get { return (uint)9; } }
-        public static uint COMPRESSOR_DELAY_MaxParameterSize { get { return (uint)8; } }
-        public static uint COMPRESSOR_DELAY_PropertyID { get { return (uint)380; } }
+        public static uint COMPRESSOR_ENABLE_MaxParameterSize { get { return 3; } }
+        public static uint COMPRESSOR_ENABLE_PropertyID { get { return 372; } }
+        public static uint COMPRESSOR_GROUP_ParameterNumber { get { return 2; } }
+        public static uint COMPRESSOR_GROUP_MaxParameterSize { get { return 5; } }
+        public static uint COMPRESSOR_GROUP_PropertyID { get { return 373; } }
+        public static uint COMPRESSOR_POST_GAIN_ParameterNumber { get { return 3; } }
+        public static uint COMPRESSOR_POST_GAIN_MaxParameterSize { get { return 6; } }
+        public static uint COMPRESSOR_POST_GAIN_PropertyID { get { return 374; } }
+        public static uint COMPRESSOR_THRESHOLD_ParameterNumber { get { return 4; } }
+        public static uint COMPRESSOR_THRESHOLD_MaxParameterSize { get { return 7; } }
+        public static uint COMPRESSOR_THRESHOLD_PropertyID { get { return 375; } }
+        public static uint COMPRESSOR_ATTACK_ParameterNumber { get { return 5; } }
+        public static uint COMPRESSOR_ATTACK_MaxParameterSize { get { return 7; } }
+        public static uint COMPRESSOR_ATTACK_PropertyID { get { return 376; } }
+        public static uint COMPRESSOR_RATIO_ParameterNumber { get { return 6; } }
+        public static uint COMPRESSOR_RATIO_MaxParameterSize { get { return 6; } }
+        public static uint COMPRESSOR_RATIO_PropertyID { get { return 377; } }
+        public static uint COMPRESSOR_RELEASE_ParameterNumber { get { return 7; } }
+        public static uint COMPRESSOR_RELEASE_MaxParameterSize { get { return 8; } }
+        public static uint COMPRESSOR_RELEASE_PropertyID { get { return 378; } }
+        public static uint COMPRESSOR_DELAY_ENABLE_ParameterNumber { get { return 8; } }
+        public static uint COMPRESSOR_DELAY_ENABLE_MaxParameterSize { get { return 3; } }
+        public static uint COMPRESSOR_DELAY_ENABLE_PropertyID { get { return 379; } }
+        public static uint COMPRESSOR_DELAY_ParameterNumber { get { return 9; } }
+        public static uint COMPRESSOR_DELAY_MaxParameterSize { get { return 8; } }
+        public static uint COMPRESSOR_DELAY_PropertyID { get { return 380; } }
 
         #endregion
 
@@ -460,15 +460,15 @@ namespace EPATimpProtocol_V8
         /// The hidden properties have parameter number 0 and size 0. As a result, they add nothing
         /// to the payload length and are never written to or read from the payload.
         /// </summary>
-        public static uint ID_ParameterNumber { get { return (uint)0; } }
-        public static uint ID_MaxParameterSize { get { return (uint)0; } }
-        public static uint ID_PropertyID { get { return (uint)5480; } }
-        public static uint RmrLabel_ParameterNumber { get { return (uint)0; } }
-        public static uint RmrLabel_MaxParameterSize { get { return (uint)0; } }
-        public static uint RmrLabel_PropertyID { get { return (uint)65538; } }
-        public static uint RmrType_ParameterNumber { get { return (uint)0; } }
-        public static uint RmrType_MaxParameterSize { get { return (uint)0; } }
-        public static uint RmrType_PropertyID { get { return (uint)65539; } }
+        public static uint ID_ParameterNumber { get { return 0; } }
+        public static uint ID_MaxParameterSize { get { return 0; } }
+        public static uint ID_PropertyID { get { return 5480; } }
+        public static uint RmrLabel_ParameterNumber { get { return 0; } }
+        public static uint RmrLabel_MaxParameterSize { get { return 0; } }
+        public static uint RmrLabel_PropertyID { get { return 65538; } }
+        public static uint RmrType_ParameterNumber { get { return 0; } }
+        public static uint RmrType_MaxParameterSize { get { return 0; } }
+        public static uint RmrType_PropertyID { get { return 65539; } }
         #endregion
 
         #region Public Methods
@@ -662,15 +662,15 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)COMPRESSOR_ENABLE, COMPRESSOR_ENABLE_MaxParameterSize, COMPRESSOR_ENABLE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)COMPRESSOR_GROUP, COMPRESSOR_GROUP_MaxParameterSize, COMPRESSOR_GROUP.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)COMPRESSOR_POST_GAIN, COMPRESSOR_POST_GAIN_MaxParameterSize, COMPRESSOR_POST_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)COMPRESSOR_THRESHOLD, COMPRESSOR_THRESHOLD_MaxParameterSize, COMPRESSOR_THRESHOLD.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)COMPRESSOR_ATTACK, COMPRESSOR_ATTACK_MaxParameterSize, COMPRESSOR_ATTACK.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)COMPRESSOR_RATIO, COMPRESSOR_RATIO_MaxParameterSize, COMPRESSOR_RATIO.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)COMPRESSOR_RELEASE, COMPRESSOR_RELEASE_MaxParameterSize, COMPRESSOR_RELEASE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)COMPRESSOR_DELAY_ENABLE, COMPRESSOR_DELAY_ENABLE_MaxParameterSize, COMPRESSOR_DELAY_ENABLE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)COMPRESSOR_DELAY, COMPRESSOR_DELAY_MaxParameterSize, COMPRESSOR_DELAY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(COMPRESSOR_ENABLE, COMPRESSOR_ENABLE_MaxParameterSize, COMPRESSOR_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(COMPRESSOR_GROUP, COMPRESSOR_GROUP_MaxParameterSize, COMPRESSOR_GROUP.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(COMPRESSOR_POST_GAIN, COMPRESSOR_POST_GAIN_MaxParameterSize, COMPRESSOR_POST_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(COMPRESSOR_THRESHOLD, COMPRESSOR_THRESHOLD_MaxParameterSize, COMPRESSOR_THRESHOLD.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(COMPRESSOR_ATTACK, COMPRESSOR_ATTACK_MaxParameterSize, COMPRESSOR_ATTACK.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(COMPRESSOR_RATIO, COMPRESSOR_RATIO_MaxParameterSize, COMPRESSOR_RATIO.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(COMPRESSOR_RELEASE, COMPRESSOR_RELEASE_MaxParameterSize, COMPRESSOR_RELEASE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(COMPRESSOR_DELAY_ENABLE, COMPRESSOR_DELAY_ENABLE_MaxParameterSize, COMPRESSOR_DELAY_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(COMPRESSOR_DELAY, COMPRESSOR_DELAY_MaxParameterSize, COMPRESSOR_DELAY.ToString().Length);
         }
 
         /// <summary>

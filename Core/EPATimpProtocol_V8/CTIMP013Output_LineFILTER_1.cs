@@ -72,12 +72,12 @@ namespace EPATimpProtocol_V8
 				{
 					// Values above 11 are clamped to 11 rather than rejected. Setting 200 stores
 					// 11.
-					byte temp = (byte)value;
-					if (temp > 11) temp = (byte)11;
-					if (temp < 0) temp = (byte)0;
+					byte temp = value;
+					if (temp > 11) temp = 11;
+					if (temp < 0) temp = 0;
 					if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_TYPE(temp))
 					{
-						_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_TYPE = (byte)temp;
+						_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_TYPE = temp;
 					}
 				}
 				// The change event fires even when the value is unchanged or was rejected.
@@ -223,12 +223,12 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_ENABLE)
 				{
 					// Values above 2 are clamped to 2. Setting 9 stores 2.
-					byte temp = (byte)value;
-					if (temp > 2) temp = (byte)2;
-					if (temp < 0) temp = (byte)0;
+					byte temp = value;
+					if (temp > 2) temp = 2;
+					if (temp < 0) temp = 0;
 					if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_ENABLE(temp))
 					{
-						_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_ENABLE = (byte)temp;
+						_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_ENABLE = temp;
 					}
 				}
 				if (_SendNotification)
@@ -250,9 +250,9 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013Output_LineFILTER_1.ID)
 				{
 					// IDs above 4294967040 are clamped to that ceiling instead of being rejected.
-					uint temp = (uint)value;
-					if (temp > 4294967040) temp = (uint)4294967040;
-					if (temp < 0) temp = (uint)0;
+					uint temp = value;
+					if (temp > 4294967040) temp = 4294967040;
+					if (temp < 0) temp = 0;
 					if (IsValidID(temp))
 					{
 						_TIMP013Output_LineFILTER_1.ID = temp;
@@ -751,16 +751,16 @@ namespace EPATimpProtocol_V8
 			TIMP013Output_LineFILTER_1_FILTER_1_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref count, TIMP013Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize));
 			// Text fields are taken at their full declared width, and the NUL padding is stripped.
 			// A value at most that wide then passes the length check in its setter.
-			TIMP013Output_LineFILTER_1_FILTER_1_FCY = payload.Substring(count, (int)10).Trim('\0');
-			count += (int)10;
-			TIMP013Output_LineFILTER_1_FILTER_1_GAIN = payload.Substring(count, (int)7).Trim('\0');
-			count += (int)7;
-			TIMP013Output_LineFILTER_1_FILTER_1_SLOPE = payload.Substring(count, (int)7).Trim('\0');
-			count += (int)7;
-			TIMP013Output_LineFILTER_1_FILTER_1_SFT = payload.Substring(count, (int)3).Trim('\0');
-			count += (int)3;
-			TIMP013Output_LineFILTER_1_FILTER_1_BW = payload.Substring(count, (int)7).Trim('\0');
-			count += (int)7;
+			TIMP013Output_LineFILTER_1_FILTER_1_FCY = payload.Substring(count, 10).Trim('\0');
+			count += 10;
+			TIMP013Output_LineFILTER_1_FILTER_1_GAIN = payload.Substring(count, 7).Trim('\0');
+			count += 7;
+			TIMP013Output_LineFILTER_1_FILTER_1_SLOPE = payload.Substring(count, 7).Trim('\0');
+			count += 7;
+			TIMP013Output_LineFILTER_1_FILTER_1_SFT = payload.Substring(count, 3).Trim('\0');
+			count += 3;
+			TIMP013Output_LineFILTER_1_FILTER_1_BW = payload.Substring(count, 7).Trim('\0');
+			count += 7;
 			// Convert.ToByte throws on a number above 255. A value from 3 up to 255 is clamped to
 			// 2 by the ENABLE setter.
 			TIMP013Output_LineFILTER_1_FILTER_1_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref count, TIMP013Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize));

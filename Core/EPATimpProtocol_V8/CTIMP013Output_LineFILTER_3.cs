@@ -292,7 +292,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013Output_LineFILTER_3.ID)
                 {
-                    uint temp = (uint)(value);
+                    uint temp = value;
 
                     if (temp > 4294967040)
                     {

@@ -117,8 +117,8 @@ namespace EPATimpProtocol_V8
             if (value != _TIMP013Processing.ID)
             {
               UInt32 newID = value;
-              if (newID > (uint)4294967040) { newID = (uint)4294967040; }
-              if (newID < (uint)0) { newID = (uint)0; }
+              if (newID > 4294967040) { newID = 4294967040; }
+              if (newID < 0) { newID = 0; }
               // If validation fails, the old ID is kept silently and no exception is raised.
               if (IsValidID(newID)) { _TIMP013Processing.ID = newID; }
             }
@@ -937,7 +937,7 @@ namespace EPATimpProtocol_V8
             result = false;
           }
           else
-          if ((id % (uint)1 != 0) && (id != (uint)4294967040))
+          if ((id % 1 != 0) && (id != 4294967040))
           {
             result = false;
           }

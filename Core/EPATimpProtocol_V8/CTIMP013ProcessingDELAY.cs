@@ -336,7 +336,7 @@ namespace EPATimpProtocol_V8
 			// The checks are joined with OR, so this returns true if any one field passes.
 			return IsValidTIMP013ProcessingDELAY_DELAY_ENABLE(_TIMP013ProcessingDELAY.TIMP013ProcessingDELAY_DELAY_ENABLE) 
 				|| IsValidTIMP013ProcessingDELAY_DELAY_VALUE(_TIMP013ProcessingDELAY.TIMP013ProcessingDELAY_DELAY_VALUE) 
-				|| IsValidID((uint)_TIMP013ProcessingDELAY.ID) 
+				|| IsValidID(_TIMP013ProcessingDELAY.ID) 
 				|| IsValidRmrLabel(_TIMP013ProcessingDELAY.RmrLabel) 
 				|| IsValidRmrType(_TIMP013ProcessingDELAY.RmrType) 
 				;
@@ -430,7 +430,7 @@ namespace EPATimpProtocol_V8
 			{
 				isValid = false;
 			}
-			else if (timp013processingdelay_delay_enable % 1 != 0 && (int)timp013processingdelay_delay_enable != 2)
+			else if (timp013processingdelay_delay_enable % 1 != 0 && timp013processingdelay_delay_enable != 2)
 			{
 				isValid = false;
 			}

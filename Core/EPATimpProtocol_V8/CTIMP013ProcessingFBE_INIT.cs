@@ -101,11 +101,11 @@ namespace EPATimpProtocol_V8
                 {
                     byte temp_FBE_INIT_ACTUAL_FIXED_NODES = value;
                     //Validate Max value
-                    if (temp_FBE_INIT_ACTUAL_FIXED_NODES > (byte)16)
-                        temp_FBE_INIT_ACTUAL_FIXED_NODES = (byte)16;
+                    if (temp_FBE_INIT_ACTUAL_FIXED_NODES > 16)
+                        temp_FBE_INIT_ACTUAL_FIXED_NODES = 16;
                     //Validate Min value
-                    if (temp_FBE_INIT_ACTUAL_FIXED_NODES < (byte)0)
-                        temp_FBE_INIT_ACTUAL_FIXED_NODES = (byte)0;
+                    if (temp_FBE_INIT_ACTUAL_FIXED_NODES < 0)
+                        temp_FBE_INIT_ACTUAL_FIXED_NODES = 0;
                     if (IsValidFBE_INIT_ACTUAL_FIXED_NODES(temp_FBE_INIT_ACTUAL_FIXED_NODES))
                         _TIMP013ProcessingFBE_INIT.FBE_INIT_ACTUAL_FIXED_NODES = temp_FBE_INIT_ACTUAL_FIXED_NODES;
                 }
@@ -123,7 +123,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)1;
+                return 1;
             }
         }
         /// <summary>
@@ -133,14 +133,14 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)3;
+                return 3;
             }
         }
         static public uint FBE_INIT_ACTUAL_FIXED_NODES_PropertyID
         {
             get
             {
-                return (uint)745;
+                return 745;
             }
         }
         public uint ID
@@ -155,11 +155,11 @@ namespace EPATimpProtocol_V8
                 {
                     uint temp_ID = value;
                     //Validate Max value
-                    if (temp_ID > (uint)4294967040)
-                        temp_ID = (uint)4294967040;
+                    if (temp_ID > 4294967040)
+                        temp_ID = 4294967040;
                     //Validate Min value
-                    if (temp_ID < (uint)0)
-                        temp_ID = (uint)0;
+                    if (temp_ID < 0)
+                        temp_ID = 0;
                     if (IsValidID(temp_ID))
                         _TIMP013ProcessingFBE_INIT.ID = temp_ID;
                 }
@@ -171,7 +171,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         static public uint ID_MaxParameterSize
@@ -185,7 +185,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)5480;
+                return 5480;
             }
         }
         public string RmrLabel
@@ -212,7 +212,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         static public uint RmrLabel_MaxParameterSize
@@ -226,7 +226,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65538;
+                return 65538;
             }
         }
         public string RmrType
@@ -251,7 +251,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         static public uint RmrType_MaxParameterSize
@@ -265,7 +265,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65539;
+                return 65539;
             }
         }
 
@@ -309,8 +309,8 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             String startString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if ((subBlockNumber == (uint)20) &&
-               (parameterNumber == (uint)1))
+            if ((subBlockNumber == 20) &&
+               (parameterNumber == 1))
             {
                 macrostring = string.Format("{0},{1}", prefix, FBE_INIT_ACTUAL_FIXED_NODES);
             }
@@ -453,8 +453,8 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             FBE_NODE_1_FCY = 1000.00m;
-            FBE_NODE_1_Q = (byte)10;
-            FBE_NODE_1_DEPTH = (short)-3;
+            FBE_NODE_1_Q = 10;
+            FBE_NODE_1_DEPTH = -3;
             ID = 0;
             RmrLabel = "";
             RmrType = "";
@@ -514,21 +514,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)1;
+                return 1;
             }
         }
         static public uint FBE_NODE_1_FCY_MaxParameterSize
         {
             get
             {
-                return (uint)10;
+                return 10;
             }
         }
         static public uint FBE_NODE_1_FCY_PropertyID
         {
             get
             {
-                return (uint)746;
+                return 746;
             }
         }
         public byte FBE_NODE_1_Q
@@ -545,11 +545,11 @@ namespace EPATimpProtocol_V8
                     // or 10. A value of 7 is clamped, fails the check, and the old width stays.
                     byte temp_FBE_NODE_1_Q = value;
                     //Validate Max value
-                    if (temp_FBE_NODE_1_Q > (byte)10)
-                        temp_FBE_NODE_1_Q = (byte)10;
+                    if (temp_FBE_NODE_1_Q > 10)
+                        temp_FBE_NODE_1_Q = 10;
                     //Validate Min value
-                    if (temp_FBE_NODE_1_Q < (byte)5)
-                        temp_FBE_NODE_1_Q = (byte)5;
+                    if (temp_FBE_NODE_1_Q < 5)
+                        temp_FBE_NODE_1_Q = 5;
                     if (IsValidFBE_NODE_1_Q(temp_FBE_NODE_1_Q))
                         _TIMP013ProcessingFBE_NODE_1.FBE_NODE_1_Q = temp_FBE_NODE_1_Q;
                 }
@@ -561,21 +561,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)2;
+                return 2;
             }
         }
         static public uint FBE_NODE_1_Q_MaxParameterSize
         {
             get
             {
-                return (uint)3;
+                return 3;
             }
         }
         static public uint FBE_NODE_1_Q_PropertyID
         {
             get
             {
-                return (uint)747;
+                return 747;
             }
         }
         public short FBE_NODE_1_DEPTH
@@ -593,11 +593,11 @@ namespace EPATimpProtocol_V8
                     // previous depth stays.
                     short temp_FBE_NODE_1_DEPTH = value;
                     //Validate Max value
-                    if (temp_FBE_NODE_1_DEPTH > (short)-3)
-                        temp_FBE_NODE_1_DEPTH = (short)-3;
+                    if (temp_FBE_NODE_1_DEPTH > -3)
+                        temp_FBE_NODE_1_DEPTH = -3;
                     //Validate Min value
-                    if (temp_FBE_NODE_1_DEPTH < (short)-12)
-                        temp_FBE_NODE_1_DEPTH = (short)-12;
+                    if (temp_FBE_NODE_1_DEPTH < -12)
+                        temp_FBE_NODE_1_DEPTH = -12;
                     if (IsValidFBE_NODE_1_DEPTH(temp_FBE_NODE_1_DEPTH))
                         _TIMP013ProcessingFBE_NODE_1.FBE_NODE_1_DEPTH = temp_FBE_NODE_1_DEPTH;
                 }
@@ -609,21 +609,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)3;
+                return 3;
             }
         }
         static public uint FBE_NODE_1_DEPTH_MaxParameterSize
         {
             get
             {
-                return (uint)4;
+                return 4;
             }
         }
         static public uint FBE_NODE_1_DEPTH_PropertyID
         {
             get
             {
-                return (uint)748;
+                return 748;
             }
         }
         public uint ID
@@ -638,11 +638,11 @@ namespace EPATimpProtocol_V8
                 {
                     uint temp_ID = value;
                     //Validate Max value
-                    if (temp_ID > (uint)4294967040)
-                        temp_ID = (uint)4294967040;
+                    if (temp_ID > 4294967040)
+                        temp_ID = 4294967040;
                     //Validate Min value
-                    if (temp_ID < (uint)0)
-                        temp_ID = (uint)0;
+                    if (temp_ID < 0)
+                        temp_ID = 0;
                     if (IsValidID(temp_ID))
                         _TIMP013ProcessingFBE_NODE_1.ID = temp_ID;
                 }
@@ -654,7 +654,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         static public uint ID_MaxParameterSize
@@ -668,7 +668,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)5480;
+                return 5480;
             }
         }
         public string RmrLabel
@@ -693,7 +693,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         static public uint RmrLabel_MaxParameterSize
@@ -707,7 +707,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65538;
+                return 65538;
             }
         }
         public string RmrType
@@ -732,7 +732,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         static public uint RmrType_MaxParameterSize
@@ -746,7 +746,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65539;
+                return 65539;
             }
         }
 
@@ -792,17 +792,17 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             String startString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (uint)21)
+            if (subBlockNumber == 21)
             {
                 switch (parameterNumber)
                 {
-                    case (uint)1:
+                    case 1:
                         macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_1_FCY);
                         break;
-                    case (uint)2:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, FBE_NODE_1_Q);
                         break;
-                    case (uint)3:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, FBE_NODE_1_DEPTH);
                         break;
                 }
@@ -868,7 +868,7 @@ namespace EPATimpProtocol_V8
                 (Convert.ToInt64(Value) > Convert.ToInt64(Max)))
                 result = false;
             //Is it a step value?
-            else if ((Convert.ToInt64(Value) % Convert.ToInt64(10) != 0) && (fbe_node_1_fcy != (decimal)20000))
+            else if ((Convert.ToInt64(Value) % Convert.ToInt64(10) != 0) && (fbe_node_1_fcy != 20000))
                 result = false;
             return result;
         }

@@ -507,8 +507,8 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref string payload)
     {
       payload += C1Packet.ConvertNumberToString(this.FBE_NODE_11_FCY, CTIMP013ProcessingFBE_NODE_11.FBE_NODE_11_FCY_MaxParameterSize, this.FBE_NODE_11_FCY.ToString().Length);
-      payload += C1Packet.ConvertNumberToString((decimal) this.FBE_NODE_11_Q, CTIMP013ProcessingFBE_NODE_11.FBE_NODE_11_Q_MaxParameterSize, this.FBE_NODE_11_Q.ToString().Length);
-      payload += C1Packet.ConvertNumberToString((decimal) this.FBE_NODE_11_DEPTH, CTIMP013ProcessingFBE_NODE_11.FBE_NODE_11_DEPTH_MaxParameterSize, this.FBE_NODE_11_DEPTH.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(this.FBE_NODE_11_Q, CTIMP013ProcessingFBE_NODE_11.FBE_NODE_11_Q_MaxParameterSize, this.FBE_NODE_11_Q.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(this.FBE_NODE_11_DEPTH, CTIMP013ProcessingFBE_NODE_11.FBE_NODE_11_DEPTH_MaxParameterSize, this.FBE_NODE_11_DEPTH.ToString().Length);
     }
 
     public virtual void SetEPACommandPayload(string payload)
@@ -552,9 +552,9 @@ namespace EPATimpProtocol_V8
       bool flag = true;
       // The step rule keeps only 5 and 10. A value such as 7 survives clamping but fails here, and
       // the setter then keeps the old Q.
-      if ((int) fbe_node_11_q < 5 || (int) fbe_node_11_q > 10)
+      if (fbe_node_11_q < 5 || fbe_node_11_q > 10)
         flag = false;
-      else if (((int) fbe_node_11_q - 5) % 5 != 0 && (int) fbe_node_11_q != 10)
+      else if ((fbe_node_11_q - 5) % 5 != 0 && fbe_node_11_q != 10)
         flag = false;
       return flag;
     }
@@ -564,9 +564,9 @@ namespace EPATimpProtocol_V8
       bool flag = true;
       // Valid depths are -12, -9, -6 and -3, stepping by 3 from -12. For example, -7 is inside the
       // range but fails ((-7 + 12) % 3 == 2), so the setter keeps the old depth.
-      if ((int) fbe_node_11_depth < -12 || (int) fbe_node_11_depth > -3)
+      if (fbe_node_11_depth < -12 || fbe_node_11_depth > -3)
         flag = false;
-      else if (((int) fbe_node_11_depth - -12) % 3 != 0 && (int) fbe_node_11_depth != -3)
+      else if ((fbe_node_11_depth - -12) % 3 != 0 && fbe_node_11_depth != -3)
         flag = false;
       return flag;
     }

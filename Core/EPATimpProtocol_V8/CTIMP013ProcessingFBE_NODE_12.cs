@@ -423,10 +423,10 @@ public class CTIMP013ProcessingFBE_NODE_12 : INotifyPropertyChanged {
 	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		// Both ID sizes are 0, so with the defaults the length is 10 + 3 + 4 = 17.
-		uint len = (uint)FBE_NODE_12_FCY_MaxParameterSize +
-			(uint)FBE_NODE_12_Q_MaxParameterSize +
-			(uint)FBE_NODE_12_DEPTH_MaxParameterSize +
-			(uint)ID_MaxParameterSize;
+		uint len = FBE_NODE_12_FCY_MaxParameterSize +
+			FBE_NODE_12_Q_MaxParameterSize +
+			FBE_NODE_12_DEPTH_MaxParameterSize +
+			ID_MaxParameterSize;
 		payloadLength = string.Format("{0}", len);
 	}
 
@@ -434,9 +434,9 @@ public class CTIMP013ProcessingFBE_NODE_12 : INotifyPropertyChanged {
 	{
 		// Fields are written in parameter order 1, 2, 3, each sized to its MaxParameterSize;
 		// SetEPACommandPayload must read them in the same order and widths.
-		payload += C1Packet.ConvertNumberToString((decimal)(FBE_NODE_12_FCY), FBE_NODE_12_FCY_MaxParameterSize, FBE_NODE_12_FCY.ToString().Length);
-		payload += C1Packet.ConvertNumberToString((decimal)(FBE_NODE_12_Q), FBE_NODE_12_Q_MaxParameterSize, FBE_NODE_12_Q.ToString().Length);
-		payload += C1Packet.ConvertNumberToString((decimal)(FBE_NODE_12_DEPTH), FBE_NODE_12_DEPTH_MaxParameterSize, FBE_NODE_12_DEPTH.ToString().Length);
+		payload += C1Packet.ConvertNumberToString(FBE_NODE_12_FCY, FBE_NODE_12_FCY_MaxParameterSize, FBE_NODE_12_FCY.ToString().Length);
+		payload += C1Packet.ConvertNumberToString(FBE_NODE_12_Q, FBE_NODE_12_Q_MaxParameterSize, FBE_NODE_12_Q.ToString().Length);
+		payload += C1Packet.ConvertNumberToString(FBE_NODE_12_DEPTH, FBE_NODE_12_DEPTH_MaxParameterSize, FBE_NODE_12_DEPTH.ToString().Length);
 	}
 
 	public virtual void SetEPACommandPayload(string payload)

@@ -574,7 +574,7 @@ public class CTIMP013ProcessingFBE_NODE_13 : System.ComponentModel.INotifyProper
       Int32 index = 0;
       // Each value read here still goes through its setter, so values out of range or off-step are
       // clamped or ignored just as they are for direct assignment.
-      FBE_NODE_13_FCY = (Decimal)C1Packet.ConvertStringToNumber(payload, ref index, FBE_NODE_13_FCY_MaxParameterSize);
+      FBE_NODE_13_FCY = C1Packet.ConvertStringToNumber(payload, ref index, FBE_NODE_13_FCY_MaxParameterSize);
       FBE_NODE_13_Q = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, FBE_NODE_13_Q_MaxParameterSize));
       FBE_NODE_13_DEPTH = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref index, FBE_NODE_13_DEPTH_MaxParameterSize));
     }

@@ -45,7 +45,7 @@ namespace EPATimpProtocol_V8
                 // when scaled by 1000, which is not a multiple of 10, so it is not stored.
                 if (IsValidFBE_NODE_14_FCY(newvalue) == true)
                 {
-_TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_FCY = (decimal)newvalue;
+_TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_FCY = newvalue;
                 }}
                 // This sits outside the "value changed" block. When notifications are on,
                 // PropertyChanged is raised on every assignment, including an equal value or a
@@ -83,7 +83,7 @@ _TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_FCY = (decimal)newvalue;
 
                 if (IsValidFBE_NODE_14_Q(newvalue) == true)
                 {
-_TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_Q = (byte)newvalue;
+_TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_Q = newvalue;
                 }}
                 if (_SendNotification == true)
                 {
@@ -118,7 +118,7 @@ _TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_Q = (byte)newvalue;
 
                 if (IsValidFBE_NODE_14_DEPTH(newvalue) == true)
                 {
-_TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_DEPTH = (short)newvalue;
+_TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_DEPTH = newvalue;
                 }}
                 if (_SendNotification == true)
                 {
@@ -152,7 +152,7 @@ _TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_DEPTH = (short)newvalue;
 
                 if (IsValidID(newvalue) == true)
                 {
-_TIMP013ProcessingFBE_NODE_14.ID = (uint)newvalue;
+_TIMP013ProcessingFBE_NODE_14.ID = newvalue;
                 }}
                 if (_SendNotification == true)
                 {
@@ -553,9 +553,9 @@ _TIMP013ProcessingFBE_NODE_14.RmrType = newvalue;
             // The fields are written in the order FCY, Q, DEPTH. Each is sized by its
             // MaxParameterSize, and the digit count passed in comes from the value's default
             // ToString.
-            payload += C1Packet.ConvertNumberToString((decimal)FBE_NODE_14_FCY, FBE_NODE_14_FCY_MaxParameterSize, FBE_NODE_14_FCY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)FBE_NODE_14_Q, FBE_NODE_14_Q_MaxParameterSize, FBE_NODE_14_Q.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)FBE_NODE_14_DEPTH, FBE_NODE_14_DEPTH_MaxParameterSize, FBE_NODE_14_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(FBE_NODE_14_FCY, FBE_NODE_14_FCY_MaxParameterSize, FBE_NODE_14_FCY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(FBE_NODE_14_Q, FBE_NODE_14_Q_MaxParameterSize, FBE_NODE_14_Q.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(FBE_NODE_14_DEPTH, FBE_NODE_14_DEPTH_MaxParameterSize, FBE_NODE_14_DEPTH.ToString().Length);
         }
 
         /// <summary>

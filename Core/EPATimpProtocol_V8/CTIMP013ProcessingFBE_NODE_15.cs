@@ -445,7 +445,7 @@ namespace EPATimpProtocol_V8
 
             // Decoded values go through the setters. Out-of-range numbers are clamped, and
             // off-grid numbers leave the previous value unchanged.
-            FBE_NODE_15_FCY = (decimal)C1Packet.ConvertStringToNumber(payload, ref location, FBE_NODE_15_FCY_MaxParameterSize);
+            FBE_NODE_15_FCY = C1Packet.ConvertStringToNumber(payload, ref location, FBE_NODE_15_FCY_MaxParameterSize);
             // Convert.ToByte and Convert.ToInt16 throw OverflowException if the decoded number
             // does not fit the target type. They round a fractional value to the nearest integer,
             // with ties going to the even number.

@@ -577,8 +577,8 @@ namespace EPATimpProtocol_V8
 			// The field order FCY, Q, DEPTH here must match the read order in
 			// SetEPACommandPayload.
 			payload += C1Packet.ConvertNumberToString(FBE_NODE_16_FCY, FBE_NODE_16_FCY_MaxParameterSize, FBE_NODE_16_FCY.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)FBE_NODE_16_Q, FBE_NODE_16_Q_MaxParameterSize, FBE_NODE_16_Q.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)FBE_NODE_16_DEPTH, FBE_NODE_16_DEPTH_MaxParameterSize, FBE_NODE_16_DEPTH.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(FBE_NODE_16_Q, FBE_NODE_16_Q_MaxParameterSize, FBE_NODE_16_Q.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(FBE_NODE_16_DEPTH, FBE_NODE_16_DEPTH_MaxParameterSize, FBE_NODE_16_DEPTH.ToString().Length);
         }
 
         /// <summary>

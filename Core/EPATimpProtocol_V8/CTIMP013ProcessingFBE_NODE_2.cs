@@ -451,7 +451,7 @@ namespace EPATimpProtocol_V8
         public virtual void SetEPACommandPayload(string payload)
         {
             int offset = 0;
-            FBE_NODE_2_FCY = (decimal)C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_2_FCY_MaxParameterSize);
+            FBE_NODE_2_FCY = C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_2_FCY_MaxParameterSize);
             FBE_NODE_2_Q = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_2_Q_MaxParameterSize));
             FBE_NODE_2_DEPTH = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_2_DEPTH_MaxParameterSize));
         }

@@ -318,10 +318,10 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.FBE_NODE_3_FCY = (decimal)1000.00M; // 20 to 20000 (by 0.01)
-            this.FBE_NODE_3_Q = (byte)10; // 5 to 10 (by 5)
-            this.FBE_NODE_3_DEPTH = (short)-3; // -12 to -3 (by 3)
-            this.ID = (uint)0; // 0 to 4294967040    
+            this.FBE_NODE_3_FCY = 1000.00M; // 20 to 20000 (by 0.01)
+            this.FBE_NODE_3_Q = 10; // 5 to 10 (by 5)
+            this.FBE_NODE_3_DEPTH = -3; // -12 to -3 (by 3)
+            this.ID = 0; // 0 to 4294967040    
             this.RmrLabel = "";
             this.RmrType = "";
         }

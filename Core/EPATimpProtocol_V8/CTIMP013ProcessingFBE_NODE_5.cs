@@ -155,8 +155,8 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013ProcessingFBE_NODE_5.FBE_NODE_5_Q)
                 {
-                    byte max_q = (byte)10;
-                    byte min_q = (byte)5;
+                    byte max_q = 10;
+                    byte min_q = 5;
 
                     byte q = value;
 
@@ -193,8 +193,8 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013ProcessingFBE_NODE_5.FBE_NODE_5_DEPTH)
                 {
-                    short max_depth = (short)-3;
-                    short min_depth = (short)-12;
+                    short max_depth = -3;
+                    short min_depth = -12;
 
                     short depth = value;
 
@@ -233,8 +233,8 @@ namespace EPATimpProtocol_V8
                 {
                     // The ID upper limit is 4294967040, which is 255 below UInt32.MaxValue. Larger
                     // values are clamped to this limit rather than rejected.
-                    UInt32 max_id = (UInt32)4294967040;
-                    UInt32 min_id = (UInt32)0;
+                    UInt32 max_id = 4294967040;
+                    UInt32 min_id = 0;
 
                     UInt32 id = value;
 
@@ -313,92 +313,92 @@ namespace EPATimpProtocol_V8
         /// <summary>
         ///  파라미터 개수를 돌려줍니다. 
         /// </summary>
-        public static UInt32 FBE_NODE_5_FCY_ParameterNumber { get { return (UInt32)1; } }
+        public static UInt32 FBE_NODE_5_FCY_ParameterNumber { get { return 1; } }
 
         /// <summary>
         ///  최고 파라미터 길이
         /// </summary>
-        public static UInt32 FBE_NODE_5_FCY_MaxParameterSize { get { return (UInt32)10; } }
+        public static UInt32 FBE_NODE_5_FCY_MaxParameterSize { get { return 10; } }
 
         /// <summary>
         /// 파라미터 아이디
         /// </summary>
-        public static UInt32 FBE_NODE_5_FCY_PropertyID { get { return (UInt32)758; } }
+        public static UInt32 FBE_NODE_5_FCY_PropertyID { get { return 758; } }
 
         /// <summary>
         ///  파라미터 개수를 돌려줍니다. 
         /// </summary>
-        public static UInt32 FBE_NODE_5_Q_ParameterNumber { get { return (UInt32)2; } }
+        public static UInt32 FBE_NODE_5_Q_ParameterNumber { get { return 2; } }
 
         /// <summary>
         ///  최고 파라미터 길이
         /// </summary>
-        public static UInt32 FBE_NODE_5_Q_MaxParameterSize { get { return (UInt32)3; } }
+        public static UInt32 FBE_NODE_5_Q_MaxParameterSize { get { return 3; } }
 
         /// <summary>
         /// 파라미터 아이디
         /// </summary>
-        public static UInt32 FBE_NODE_5_Q_PropertyID { get { return (UInt32)759; } }
+        public static UInt32 FBE_NODE_5_Q_PropertyID { get { return 759; } }
 
         /// <summary>
         ///  파라미터 개수를 돌려줍니다. 
         /// </summary>
-        public static UInt32 FBE_NODE_5_DEPTH_ParameterNumber { get { return (UInt32)3; } }
+        public static UInt32 FBE_NODE_5_DEPTH_ParameterNumber { get { return 3; } }
 
         /// <summary>
         ///  최고 파라미터 길이
         /// </summary>
-        public static UInt32 FBE_NODE_5_DEPTH_MaxParameterSize { get { return (UInt32)4; } }
+        public static UInt32 FBE_NODE_5_DEPTH_MaxParameterSize { get { return 4; } }
 
         /// <summary>
         /// 파라미터 아이디
         /// </summary>
-        public static UInt32 FBE_NODE_5_DEPTH_PropertyID { get { return (UInt32)760; } }
+        public static UInt32 FBE_NODE_5_DEPTH_PropertyID { get { return 760; } }
 
         /// <summary>
         ///  파라미터 개수를 돌려줍니다. 
         /// </summary>
-        public static UInt32 ID_ParameterNumber { get { return (UInt32)0; } }
+        public static UInt32 ID_ParameterNumber { get { return 0; } }
 
         /// <summary>
         ///  최고 파라미터 길이
         /// </summary>
-        public static UInt32 ID_MaxParameterSize { get { return (UInt32)0; } }
+        public static UInt32 ID_MaxParameterSize { get { return 0; } }
 
         /// <summary>
         /// 파라미터 아이디
         /// </summary>
-        public static UInt32 ID_PropertyID { get { return (UInt32)5480; } }
+        public static UInt32 ID_PropertyID { get { return 5480; } }
 
         /// <summary>
         ///  파라미터 개수를 돌려줍니다. 
         /// </summary>
-        public static UInt32 RmrLabel_ParameterNumber { get { return (UInt32)0; } }
+        public static UInt32 RmrLabel_ParameterNumber { get { return 0; } }
 
         /// <summary>
         ///  최고 파라미터 길이
         /// </summary>
-        public static UInt32 RmrLabel_MaxParameterSize { get { return (UInt32)0; } }
+        public static UInt32 RmrLabel_MaxParameterSize { get { return 0; } }
 
         /// <summary>
         /// 파라미터 아이디
         /// </summary>
-        public static UInt32 RmrLabel_PropertyID { get { return (UInt32)65538; } }
+        public static UInt32 RmrLabel_PropertyID { get { return 65538; } }
         
         /// <summary>
         ///  파라미터 개수를 돌려줍니다. 
         /// </summary>
-        public static UInt32 RmrType_ParameterNumber { get { return (UInt32)0; } }
+        public static UInt32 RmrType_ParameterNumber { get { return 0; } }
 
         /// <summary>
         ///  최고 파라미터 길이
         /// </summary>
-        public static UInt32 RmrType_MaxParameterSize { get { return (UInt32)0; } }
+        public static UInt32 RmrType_MaxParameterSize { get { return 0; } }
 
         /// <summary>
         /// 파라미터 아이디
         /// </summary>
-        public static UInt32 RmrType_PropertyID { get { return (UInt32)65539; } }
+        public static UInt32 RmrType_PropertyID { get { return 65539; } }
         
         #endregion
         #endregion
@@ -568,7 +568,7 @@ namespace EPATimpProtocol_V8
         {
             int offset = 0;
 
-            FBE_NODE_5_FCY = ((decimal)C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_5_FCY_MaxParameterSize));
+            FBE_NODE_5_FCY = C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_5_FCY_MaxParameterSize);
             FBE_NODE_5_Q = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_5_Q_MaxParameterSize));
             FBE_NODE_5_DEPTH = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_5_DEPTH_MaxParameterSize));
 
@@ -597,11 +597,11 @@ namespace EPATimpProtocol_V8
             // modulo: 1000.005 becomes 1000005, which leaves 5 mod 10 and is rejected, while
             // 1000.01 becomes 1000010 and passes. The range check here repeats the setter's clamp,
             // so after clamping only the step test can still reject a value.
-            if (Convert.ToInt64(fbe_node_5_fcy * (decimal)(1000)) < Convert.ToInt64((decimal)(20000)) || Convert.ToInt64(fbe_node_5_fcy * (decimal)(1000)) > Convert.ToInt64((decimal)(20000000)))
+            if (Convert.ToInt64(fbe_node_5_fcy * 1000) < Convert.ToInt64((decimal)(20000)) || Convert.ToInt64(fbe_node_5_fcy * 1000) > Convert.ToInt64((decimal)(20000000)))
             {
                 ret = false;
             }
-            else if ((Convert.ToInt64(fbe_node_5_fcy * (decimal)(1000)) % Convert.ToInt64((decimal)(10))) != 0 && fbe_node_5_fcy != (decimal)(20000))
+            else if ((Convert.ToInt64(fbe_node_5_fcy * 1000) % Convert.ToInt64((decimal)(10))) != 0 && fbe_node_5_fcy != 20000)
             {
                 ret = false;
             }

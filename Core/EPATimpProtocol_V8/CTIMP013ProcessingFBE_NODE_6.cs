@@ -309,7 +309,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(ref string configString)
 		{
             // The prefix is sub-block 26 followed by the ID. With ID 5, each line starts "26,5,".
-            string configBeginning = string.Format("{0},{1},", (UInt16)26, (uint)ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)26, ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -333,7 +333,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config methods, this overwrites configString.
-			configString = string.Format("{0},{1}", (UInt16)26, (uint)ID);
+			configString = string.Format("{0},{1}", (UInt16)26, ID);
 		}
 
 		/// <summary>
@@ -351,13 +351,13 @@ namespace EPATimpProtocol_V8
 					switch (parameterNumber)
 					{
 						case 1:
-							macrostring = string.Format("{0},{1}", prefix, (decimal)FBE_NODE_6_FCY);
+							macrostring = string.Format("{0},{1}", prefix, FBE_NODE_6_FCY);
 							break;
 						case 2:
-							macrostring = string.Format("{0},{1}", prefix, (byte)FBE_NODE_6_Q);
+							macrostring = string.Format("{0},{1}", prefix, FBE_NODE_6_Q);
 							break;
 						case 3:
-							macrostring = string.Format("{0},{1}", prefix, (short)FBE_NODE_6_DEPTH);
+							macrostring = string.Format("{0},{1}", prefix, FBE_NODE_6_DEPTH);
 							break;
 					}
 					break;

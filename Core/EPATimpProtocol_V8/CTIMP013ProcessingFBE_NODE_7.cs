@@ -78,15 +78,15 @@ namespace EPATimpProtocol_V8
       }
       set
       {
-        if ((int) value != (int) this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q)
+        if (value != this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q)
         {
           byte num = value;
           // Only 5 and 10 pass IsValidFBE_NODE_7_Q. A value of 7 stays within the clamp but is
           // rejected.
-          if ((int) num > 10)
-            num = (byte) 10;
-          if ((int) num < 5)
-            num = (byte) 5;
+          if (num > 10)
+            num = 10;
+          if (num < 5)
+            num = 5;
           if (this.IsValidFBE_NODE_7_Q(num))
             this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q = num;
         }
@@ -104,15 +104,15 @@ namespace EPATimpProtocol_V8
       }
       set
       {
-        if ((int) value != (int) this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH)
+        if (value != this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH)
         {
           short num = value;
           // Valid depths are -12, -9, -6 and -3. A value of -5 is rejected, and -20 is clamped to
           // -12.
-          if ((int) num > -3)
-            num = (short) -3;
-          if ((int) num < -12)
-            num = (short) -12;
+          if (num > -3)
+            num = -3;
+          if (num < -12)
+            num = -12;
           if (this.IsValidFBE_NODE_7_DEPTH(num))
             this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH = num;
         }
@@ -232,8 +232,8 @@ namespace EPATimpProtocol_V8
     public virtual void SetDefaultValues()
     {
       this.FBE_NODE_7_FCY = 1000.00M;
-      this.FBE_NODE_7_Q = (byte) 10;
-      this.FBE_NODE_7_DEPTH = (short) -3;
+      this.FBE_NODE_7_Q = 10;
+      this.FBE_NODE_7_DEPTH = -3;
       this.ID = 0U;
       this.RmrLabel = "";
       this.RmrType = "";
@@ -255,7 +255,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public override bool Equals(object other)
     {
-      return other is CTIMP013ProcessingFBE_NODE_7 && this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_FCY == ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_FCY && (int) this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q == (int) ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q && (int) this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH == (int) ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH && (int) this._TIMP013ProcessingFBE_NODE_7.ID == (int) ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.ID && this._TIMP013ProcessingFBE_NODE_7.RmrLabel == ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.RmrLabel && this._TIMP013ProcessingFBE_NODE_7.RmrType == ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.RmrType;
+      return other is CTIMP013ProcessingFBE_NODE_7 && this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_FCY == ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_FCY && this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q == ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q && this._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH == ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH && (int) this._TIMP013ProcessingFBE_NODE_7.ID == (int) ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.ID && this._TIMP013ProcessingFBE_NODE_7.RmrLabel == ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.RmrLabel && this._TIMP013ProcessingFBE_NODE_7.RmrType == ((CTIMP013ProcessingFBE_NODE_7) other)._TIMP013ProcessingFBE_NODE_7.RmrType;
     }
 
     public override int GetHashCode()
@@ -325,8 +325,8 @@ namespace EPATimpProtocol_V8
       // The write order FCY, Q, DEPTH must match the read order in SetEPACommandPayload, because
       // fields are located only by position.
       payload = payload + C1Packet.ConvertNumberToString(this.FBE_NODE_7_FCY, CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_FCY_MaxParameterSize, this.FBE_NODE_7_FCY.ToString().Length);
-      payload = payload + C1Packet.ConvertNumberToString((decimal) this.FBE_NODE_7_Q, CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q_MaxParameterSize, this.FBE_NODE_7_Q.ToString().Length);
-      payload = payload + C1Packet.ConvertNumberToString((decimal) this.FBE_NODE_7_DEPTH, CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH_MaxParameterSize, this.FBE_NODE_7_DEPTH.ToString().Length);
+      payload = payload + C1Packet.ConvertNumberToString(this.FBE_NODE_7_Q, CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q_MaxParameterSize, this.FBE_NODE_7_Q.ToString().Length);
+      payload = payload + C1Packet.ConvertNumberToString(this.FBE_NODE_7_DEPTH, CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH_MaxParameterSize, this.FBE_NODE_7_DEPTH.ToString().Length);
     }
 
     public virtual void SetEPACommandPayload(string payload)
@@ -366,9 +366,9 @@ namespace EPATimpProtocol_V8
     protected bool IsValidFBE_NODE_7_Q(byte fbe_node_7_q)
     {
       bool flag = true;
-      if ((int) fbe_node_7_q < 5 || (int) fbe_node_7_q > 10)
+      if (fbe_node_7_q < 5 || fbe_node_7_q > 10)
         flag = false;
-      else if (((int) fbe_node_7_q - 5) % 5 != 0 && (int) fbe_node_7_q != 10)
+      else if ((fbe_node_7_q - 5) % 5 != 0 && fbe_node_7_q != 10)
         flag = false;
       return flag;
     }
@@ -377,9 +377,9 @@ namespace EPATimpProtocol_V8
     {
       bool flag = true;
       // The step of 3 counts from -12, so only -12, -9, -6 and -3 pass.
-      if ((int) fbe_node_7_depth < -12 || (int) fbe_node_7_depth > -3)
+      if (fbe_node_7_depth < -12 || fbe_node_7_depth > -3)
         flag = false;
-      else if (((int) fbe_node_7_depth - -12) % 3 != 0 && (int) fbe_node_7_depth != -3)
+      else if ((fbe_node_7_depth - -12) % 3 != 0 && fbe_node_7_depth != -3)
         flag = false;
       return flag;
     }
@@ -397,7 +397,7 @@ namespace EPATimpProtocol_V8
     protected bool IsValidRmrLabel(string rmrlabel)
     {
       bool flag = true;
-      if (rmrlabel == null || (long) rmrlabel.Length < 0L || (long) rmrlabel.Length > (long) byte.MaxValue)
+      if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }
@@ -405,7 +405,7 @@ namespace EPATimpProtocol_V8
     protected bool IsValidRmrType(string rmrtype)
     {
       bool flag = true;
-      if (rmrtype == null || (long) rmrtype.Length < 0L || (long) rmrtype.Length > (long) byte.MaxValue)
+      if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }

@@ -512,9 +512,9 @@ namespace EPATimpProtocol_V8
 			bool bValid = true;
 			// The check is done in thousandths, as a whole number: the value times 1000 must lie
 			// in 20000..20000000 and be divisible by 10.
-			if((System.Convert.ToInt64(fbe_node_9_fcy * (decimal)1000) < System.Convert.ToInt64(20000.000M)) || (System.Convert.ToInt64(fbe_node_9_fcy * (decimal)1000) > System.Convert.ToInt64(20000000.000M)))
+			if((System.Convert.ToInt64(fbe_node_9_fcy * 1000) < System.Convert.ToInt64(20000.000M)) || (System.Convert.ToInt64(fbe_node_9_fcy * 1000) > System.Convert.ToInt64(20000000.000M)))
 				bValid = false;
-			else if(((System.Convert.ToInt64(fbe_node_9_fcy * (decimal)1000) % System.Convert.ToInt64(10.000M)) != 0) && (fbe_node_9_fcy != 20000.000M))
+			else if(((System.Convert.ToInt64(fbe_node_9_fcy * 1000) % System.Convert.ToInt64(10.000M)) != 0) && (fbe_node_9_fcy != 20000.000M))
 				bValid = false;
 			
 			return bValid;

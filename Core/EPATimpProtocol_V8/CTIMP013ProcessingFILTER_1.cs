@@ -323,123 +323,123 @@ namespace EPATimpProtocol_V8
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_TYPE
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_TYPE_ParameterNumber { get { return (uint)1; } }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_TYPE_ParameterNumber { get { return 1; } }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_TYPE
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize { get { return (uint)3;} }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize { get { return 3;} }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_TYPE
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_TYPE_PropertyID { get { return (uint)0x280;} } 
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_TYPE_PropertyID { get { return 0x280;} } 
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_FCY
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_FCY_ParameterNumber { get { return (uint)2; } }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_FCY_ParameterNumber { get { return 2; } }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_FCY
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize { get { return (uint)10;} }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize { get { return 10;} }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_FCY
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_FCY_PropertyID { get { return (uint)0x281;} } 
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_FCY_PropertyID { get { return 0x281;} } 
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_GAIN
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_GAIN_ParameterNumber { get { return (uint)3; } }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_GAIN_ParameterNumber { get { return 3; } }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_GAIN
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize { get { return (uint)7;} }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize { get { return 7;} }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_GAIN
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_GAIN_PropertyID { get { return (uint)0x282;} } 
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_GAIN_PropertyID { get { return 0x282;} } 
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_SLOPE
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_SLOPE_ParameterNumber { get { return (uint)4; } }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_SLOPE_ParameterNumber { get { return 4; } }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_SLOPE
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize { get { return (uint)7;} }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize { get { return 7;} }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_SLOPE
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_SLOPE_PropertyID { get { return (uint)0x283;} } 
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_SLOPE_PropertyID { get { return 0x283;} } 
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_SFT
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_SFT_ParameterNumber { get { return (uint)5; } }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_SFT_ParameterNumber { get { return 5; } }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_SFT
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize { get { return (uint)3;} }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize { get { return 3;} }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_SFT
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_SFT_PropertyID { get { return (uint)0x284;} } 
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_SFT_PropertyID { get { return 0x284;} } 
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_BW
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_BW_ParameterNumber { get { return (uint)6; } }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_BW_ParameterNumber { get { return 6; } }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_BW
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize { get { return (uint)7;} }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize { get { return 7;} }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_BW
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_BW_PropertyID { get { return (uint)0x285;} } 
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_BW_PropertyID { get { return 0x285;} } 
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_ENABLE
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_ENABLE_ParameterNumber { get { return (uint)7; } }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_ENABLE_ParameterNumber { get { return 7; } }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_ENABLE
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize { get { return (uint)6;} }
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize { get { return 6;} }
 /// <summary>
 /// Metadata for TIMP013ProcessingFILTER_1_FILTER_1_ENABLE
 /// </summary>
-public static uint TIMP013ProcessingFILTER_1_FILTER_1_ENABLE_PropertyID { get { return (uint)0x286;} } 
+public static uint TIMP013ProcessingFILTER_1_FILTER_1_ENABLE_PropertyID { get { return 0x286;} } 
 /// <summary>
 /// Metadata for ID
 /// </summary>
-public static uint ID_ParameterNumber { get { return (uint)0; } }
+public static uint ID_ParameterNumber { get { return 0; } }
 /// <summary>
 /// Metadata for ID
 /// </summary>
-public static uint ID_MaxParameterSize { get { return (uint)0;} }
+public static uint ID_MaxParameterSize { get { return 0;} }
 /// <summary>
 /// Metadata for ID
 /// </summary>
-public static uint ID_PropertyID { get { return (uint)0x1568;} } 
+public static uint ID_PropertyID { get { return 0x1568;} } 
 /// <summary>
 /// Metadata for RmrLabel
 /// </summary>
-public static uint RmrLabel_ParameterNumber { get { return (uint)0; } }
+public static uint RmrLabel_ParameterNumber { get { return 0; } }
 /// <summary>
 /// Metadata for RmrLabel
 /// </summary>
-public static uint RmrLabel_MaxParameterSize { get { return (uint)0;} }
+public static uint RmrLabel_MaxParameterSize { get { return 0;} }
 /// <summary>
 /// Metadata for RmrLabel
 /// </summary>
-public static uint RmrLabel_PropertyID { get { return (uint)0x10002;} } 
+public static uint RmrLabel_PropertyID { get { return 0x10002;} } 
 /// <summary>
 /// Metadata for RmrType
 /// </summary>
-public static uint RmrType_ParameterNumber { get { return (uint)0; } }
+public static uint RmrType_ParameterNumber { get { return 0; } }
 /// <summary>
 /// Metadata for RmrType
 /// </summary>
-public static uint RmrType_MaxParameterSize { get { return (uint)0;} }
+public static uint RmrType_MaxParameterSize { get { return 0;} }
 /// <summary>
 /// Metadata for RmrType
 /// </summary>
-public static uint RmrType_PropertyID { get { return (uint)0x10003;} } 
+public static uint RmrType_PropertyID { get { return 0x10003;} } 
 /// <summary>
 /// Encodes the data structure pointed to by the parameter to a string in a format defined by an EPA compliant EPA_CAP_TIMP013_ProcessingFILTER_1 submodule
 /// Use this function when it is necessary to send configuration data using USB transport layers that require
@@ -683,7 +683,7 @@ public virtual void GetEPAConfigString(ref string configString)
 			TIMP013ProcessingFILTER_1_FILTER_1_SFT = "";
 			TIMP013ProcessingFILTER_1_FILTER_1_BW = "";
 			TIMP013ProcessingFILTER_1_FILTER_1_ENABLE = 0;
-			ID = (uint) 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
         } // end of SetDefaultValues

@@ -79,9 +79,9 @@ namespace EPATimpProtocol_V8
                     // Values above 11 are clamped to 11 rather than rejected, so assigning 200
                     // stores 11.
                     if (newValue > 11)
-                        newValue = (Byte)11;
+                        newValue = 11;
                     if (newValue < 0)
-                        newValue = (Byte)0;
+                        newValue = 0;
                     if (IsValidFILTER_11_TYPE(newValue))
                         _TIMP013ProcessingFILTER_11.FILTER_11_TYPE = newValue;
                 }
@@ -206,9 +206,9 @@ namespace EPATimpProtocol_V8
                     // Values above 2 are clamped to 2, so the enable field only ever holds 0, 1 or
                     // 2.
                     if (newValue > 2)
-                        newValue = (Byte)2;
+                        newValue = 2;
                     if (newValue < 0)
-                        newValue = (Byte)0;
+                        newValue = 0;
                     if (IsValidFILTER_11_ENABLE(newValue))
                         _TIMP013ProcessingFILTER_11.FILTER_11_ENABLE = newValue;
                 }
@@ -230,9 +230,9 @@ namespace EPATimpProtocol_V8
                     uint newValue = value;
                     // IDs above 4294967040 are clamped to that ceiling instead of being rejected.
                     if (newValue > 4294967040)
-                        newValue = (uint)4294967040;
+                        newValue = 4294967040;
                     if (newValue < 0)
-                        newValue = (uint)0;
+                        newValue = 0;
                     if (IsValidID(newValue))
                         _TIMP013ProcessingFILTER_11.ID = newValue;
                 }
@@ -436,7 +436,7 @@ namespace EPATimpProtocol_V8
             // when the parameter number matches none of the cases below.
             macrostring = string.Empty;
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt16)14)
+            if (subBlockNumber == 14)
             {
                 // A parameter number with no matching
                 // case falls through and leaves the result empty.

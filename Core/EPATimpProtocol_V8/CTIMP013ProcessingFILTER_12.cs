@@ -406,7 +406,7 @@ namespace EPATimpProtocol_V8
             this.FILTER_12_SFT = "";
             this.FILTER_12_BW = "";
             this.FILTER_12_ENABLE = 0;
-            this.ID = (uint)0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }

@@ -433,31 +433,31 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber );
 
-            if (subBlockNumber == (ushort)16 )
+            if (subBlockNumber == 16 )
             {
                 switch (parameterNumber)
                 {
                     // The case values match the ParameterNumber statics, so renumbering a
                     // parameter means changing both places.
-                    case (ushort) 1:
+                    case 1:
                                 macrostring = String.Format("{0},{1}", prefix, FILTER_13_TYPE );
                                 break;
-                    case (ushort) 2:
+                    case 2:
                                 macrostring = String.Format("{0},{1}", prefix, FILTER_13_FCY );
                                 break;
-                    case (ushort) 3:
+                    case 3:
                                 macrostring = String.Format("{0},{1}", prefix, FILTER_13_GAIN );
                                 break;
-                    case (ushort) 4:
+                    case 4:
                                 macrostring = String.Format("{0},{1}", prefix, FILTER_13_SLOPE );
                                 break;
-                    case (ushort) 5:
+                    case 5:
                                 macrostring = String.Format("{0},{1}", prefix, FILTER_13_SFT );
                                 break;
-                    case (ushort) 6:
+                    case 6:
                                 macrostring = String.Format("{0},{1}", prefix, FILTER_13_BW );
                                 break;
-                    case (ushort) 7:
+                    case 7:
                                 macrostring = String.Format("{0},{1}", prefix, FILTER_13_ENABLE );
                                 break;
                 }
@@ -482,7 +482,7 @@ namespace EPATimpProtocol_V8
             // Numeric fields are written through C1Packet at their MaxParameterSize width, so the
             // reader can parse them back at a known position. For example, TYPE 5 is passed with a
             // width of 3 and a digit count of 1.
-            payload += C1Packet.ConvertNumberToString((decimal)FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize, FILTER_13_TYPE.ToString().Length );
+            payload += C1Packet.ConvertNumberToString(FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize, FILTER_13_TYPE.ToString().Length );
 
             // String fields are padded with NUL characters up to MaxParameterSize. The setters
             // guarantee that their length does not exceed MaxParameterSize.
@@ -496,7 +496,7 @@ namespace EPATimpProtocol_V8
 
             payload += FILTER_13_BW.PadRight((int)FILTER_13_BW_MaxParameterSize, (Char)0);
 
-            payload += C1Packet.ConvertNumberToString((decimal)FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, FILTER_13_ENABLE.ToString().Length );
+            payload += C1Packet.ConvertNumberToString(FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, FILTER_13_ENABLE.ToString().Length );
         }
         #endregion GetEPACommandPayload
         #region SetEPACommandPayload

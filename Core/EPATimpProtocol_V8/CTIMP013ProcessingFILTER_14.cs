@@ -119,8 +119,8 @@ namespace EPATimpProtocol_V8
 				{
 				    byte tmpValue = value;
 					// set saturation limits to range
-                    if(tmpValue > (byte)11) tmpValue = 11;
-                    if(tmpValue < (byte)0) tmpValue = 0;
+                    if(tmpValue > 11) tmpValue = 11;
+                    if(tmpValue < 0) tmpValue = 0;
 					
 					if (IsValidFILTER_14_TYPE(tmpValue))
 					{
@@ -248,8 +248,8 @@ namespace EPATimpProtocol_V8
 				{
 				    byte tmpValue = value;
 					// set saturation limits to range
-                    if(tmpValue > (byte)2) tmpValue = 2;
-                    if(tmpValue < (byte)0) tmpValue = 0;
+                    if(tmpValue > 2) tmpValue = 2;
+                    if(tmpValue < 0) tmpValue = 0;
 					
 					if (IsValidFILTER_14_ENABLE(tmpValue))
 					{
@@ -271,8 +271,8 @@ namespace EPATimpProtocol_V8
 				{
 				    uint tmpValue = value;
 					// set saturation limits to range
-                    if(tmpValue > (uint)4294967040) tmpValue = 4294967040;
-                    if(tmpValue < (uint)0) tmpValue = 0;
+                    if(tmpValue > 4294967040) tmpValue = 4294967040;
+                    if(tmpValue < 0) tmpValue = 0;
 					
 					if (IsValidID(tmpValue))
 					{

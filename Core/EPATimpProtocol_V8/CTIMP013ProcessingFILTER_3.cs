@@ -313,7 +313,7 @@ namespace EPATimpProtocol_V8
          {
             // Parameter numbers 1 to 7 set the line and macro order used by the config and macro
             // strings. ID, RmrLabel and RmrType use 0 and are not part of the command payload.
-            return (uint) 1;
+            return 1;
          }
       }
 
@@ -324,7 +324,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 3;
+            return 3;
          }
       }
 
@@ -335,7 +335,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 654;
+            return 654;
          }
       }
 
@@ -346,7 +346,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 2;
+            return 2;
          }
       }
 
@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 10;
+            return 10;
          }
       }
 
@@ -368,7 +368,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 655;
+            return 655;
          }
       }
 
@@ -379,7 +379,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 3;
+            return 3;
          }
       }
 
@@ -390,7 +390,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 7;
+            return 7;
          }
       }
 
@@ -401,7 +401,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 656;
+            return 656;
          }
       }
 
@@ -412,7 +412,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 4;
+            return 4;
          }
       }
 
@@ -423,7 +423,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 7;
+            return 7;
          }
       }
 
@@ -434,7 +434,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 657;
+            return 657;
          }
       }
 
@@ -445,7 +445,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 5;
+            return 5;
          }
       }
 
@@ -456,7 +456,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 3;
+            return 3;
          }
       }
 
@@ -467,7 +467,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 658;
+            return 658;
          }
       }
 
@@ -478,7 +478,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 6;
+            return 6;
          }
       }
 
@@ -489,7 +489,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 7;
+            return 7;
          }
       }
 
@@ -500,7 +500,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 659;
+            return 659;
          }
       }
 
@@ -511,7 +511,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 7;
+            return 7;
          }
       }
 
@@ -524,7 +524,7 @@ namespace EPATimpProtocol_V8
          {
             // The ENABLE field is 6 characters wide in the payload even though its value is
             // limited to 0 to 2. The payload reader and writer both depend on this width.
-            return (uint) 6;
+            return 6;
          }
       }
 
@@ -535,7 +535,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 660;
+            return 660;
          }
       }
 
@@ -546,7 +546,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 0;
+            return 0;
          }
       }
 
@@ -559,7 +559,7 @@ namespace EPATimpProtocol_V8
          {
             // ID has a width of 0, so it adds nothing to the payload length and is not written or
             // read in the payload.
-            return (uint) 0;
+            return 0;
          }
       }
 
@@ -570,7 +570,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 5480;
+            return 5480;
          }
       }
 
@@ -581,7 +581,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 0;
+            return 0;
          }
       }
 
@@ -592,7 +592,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 0;
+            return 0;
          }
       }
 
@@ -603,7 +603,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 65538;
+            return 65538;
          }
       }
 
@@ -614,7 +614,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 0;
+            return 0;
          }
       }
 
@@ -625,7 +625,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 0;
+            return 0;
          }
       }
 
@@ -636,7 +636,7 @@ namespace EPATimpProtocol_V8
       {
          get
          {
-            return (uint) 65539;
+            return 65539;
          }
       }
 

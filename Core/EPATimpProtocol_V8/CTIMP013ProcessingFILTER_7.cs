@@ -85,7 +85,7 @@ namespace EPATimpProtocol_V8
                 {
                     // Values above 11 are clamped to 11 rather than rejected. For example, 200 is
                     // stored as 11.
-                    byte upperLimitByte = (byte)value;
+                    byte upperLimitByte = value;
 
                     if (upperLimitByte > 11)
                     {
@@ -267,7 +267,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013ProcessingFILTER_7.FILTER_7_ENABLE)
                 {
                     // Values above 2 are clamped to 2. For example, 9 is stored as 2.
-                    byte upperLimitByte = (byte)value;
+                    byte upperLimitByte = value;
 
                     if (upperLimitByte > 2)
                     {
@@ -306,7 +306,7 @@ namespace EPATimpProtocol_V8
                 {
                     // Ids above 4294967040 (0xFFFFFF00) are clamped to that value instead of being
                     // refused.
-                    uint upperLimitId = (uint)value;
+                    uint upperLimitId = value;
 
                     if (upperLimitId > 4294967040U)
                     {
@@ -779,7 +779,7 @@ namespace EPATimpProtocol_V8
             // C1Packet.ConvertStringToNumber moves pos forward through its ref parameter.
             // Convert.ToByte throws OverflowException for numbers above 255. Smaller values that
             // are out of range are then clamped by the setter.
-            FILTER_7_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref pos, (uint)FILTER_7_TYPE_MaxParameterSize));
+            FILTER_7_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref pos, FILTER_7_TYPE_MaxParameterSize));
             // Each string field takes a fixed-width slice, and trailing or leading NUL padding is
             // trimmed off. If the payload is shorter than the slice needs, Substring throws
             // ArgumentOutOfRangeException and the fields read so far stay updated.
@@ -796,7 +796,7 @@ namespace EPATimpProtocol_V8
             FILTER_7_BW = payload.Substring(pos, (int)FILTER_7_BW_MaxParameterSize).Trim('\0');
             pos += (int)FILTER_7_BW_MaxParameterSize;
             // After the 10+7+7+3+7 string characters, ENABLE is read from the next 6 characters.
-            FILTER_7_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref pos, (uint)FILTER_7_ENABLE_MaxParameterSize));
+            FILTER_7_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref pos, FILTER_7_ENABLE_MaxParameterSize));
         }
 
         /// <summary>

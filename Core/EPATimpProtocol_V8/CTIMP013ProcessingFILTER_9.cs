@@ -451,7 +451,7 @@ namespace EPATimpProtocol_V8
 		{
 			// This matches the parameter number written for type in the config and macro strings.
 			// Keep these static numbers in step with the hard-coded 1 to 7 used there.
-			get{return (uint)1;}
+			get{return 1;}
 		}
 
 		/// <summary>
@@ -461,7 +461,7 @@ namespace EPATimpProtocol_V8
 		{
 			// This is the width of the type field in the command payload and counts toward the
 			// 43-character payload length.
-			get{return (uint)3;}
+			get{return 3;}
 		}
 
 		/// <summary>
@@ -469,7 +469,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_TYPE_PropertyID
 		{
-			get{return (uint)696;}
+			get{return 696;}
 		}
 
 		/// <summary>
@@ -477,7 +477,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_FCY_ParameterNumber
 		{
-			get{return (uint)2;}
+			get{return 2;}
 		}
 
 		/// <summary>
@@ -485,7 +485,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_FCY_MaxParameterSize
 		{
-			get{return (uint)10;}
+			get{return 10;}
 		}
 
 		/// <summary>
@@ -493,7 +493,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_FCY_PropertyID
 		{
-			get{return (uint)697;}
+			get{return 697;}
 		}
 
 		/// <summary>
@@ -501,7 +501,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_GAIN_ParameterNumber
 		{
-			get{return (uint)3;}
+			get{return 3;}
 		}
 
 		/// <summary>
@@ -509,7 +509,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_GAIN_MaxParameterSize
 		{
-			get{return (uint)7;}
+			get{return 7;}
 		}
 
 		/// <summary>
@@ -517,7 +517,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_GAIN_PropertyID
 		{
-			get{return (uint)698;}
+			get{return 698;}
 		}
 
 		/// <summary>
@@ -525,7 +525,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_SLOPE_ParameterNumber
 		{
-			get{return (uint)4;}
+			get{return 4;}
 		}
 
 		/// <summary>
@@ -533,7 +533,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_SLOPE_MaxParameterSize
 		{
-			get{return (uint)7;}
+			get{return 7;}
 		}
 
 		/// <summary>
@@ -541,7 +541,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_SLOPE_PropertyID
 		{
-			get{return (uint)699;}
+			get{return 699;}
 		}
 
 		/// <summary>
@@ -549,7 +549,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_SFT_ParameterNumber
 		{
-			get{return (uint)5;}
+			get{return 5;}
 		}
 
 		/// <summary>
@@ -557,7 +557,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_SFT_MaxParameterSize
 		{
-			get{return (uint)3;}
+			get{return 3;}
 		}
 
 		/// <summary>
@@ -565,7 +565,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_SFT_PropertyID
 		{
-			get{return (uint)700;}
+			get{return 700;}
 		}
 
 		/// <summary>
@@ -573,7 +573,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_BW_ParameterNumber
 		{
-			get{return (uint)6;}
+			get{return 6;}
 		}
 
 		/// <summary>
@@ -581,7 +581,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_BW_MaxParameterSize
 		{
-			get{return (uint)7;}
+			get{return 7;}
 		}
 
 		/// <summary>
@@ -589,7 +589,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_BW_PropertyID
 		{
-			get{return (uint)701;}
+			get{return 701;}
 		}
 
 		/// <summary>
@@ -597,7 +597,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_ENABLE_ParameterNumber
 		{
-			get{return (uint)7;}
+			get{return 7;}
 		}
 
 		/// <summary>
@@ -605,7 +605,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_ENABLE_MaxParameterSize
 		{
-			get{return (uint)6;}
+			get{return 6;}
 		}
 
 		/// <summary>
@@ -613,7 +613,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 FILTER_9_ENABLE_PropertyID
 		{
-			get{return (uint)702;}
+			get{return 702;}
 		}
 
 		/// <summary>
@@ -623,7 +623,7 @@ namespace EPATimpProtocol_V8
 		{
 			// ID, RmrLabel and RmrType have parameter number and size 0 because they are never
 			// part of the numbered device parameters.
-			get{return (uint)0;}
+			get{return 0;}
 		}
 
 		/// <summary>
@@ -631,7 +631,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 ID_MaxParameterSize
 		{
-			get{return (uint)0;}
+			get{return 0;}
 		}
 
 		/// <summary>
@@ -639,7 +639,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 ID_PropertyID
 		{
-			get{return (uint)5480;}
+			get{return 5480;}
 		}
 
 		/// <summary>
@@ -647,7 +647,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrLabel_ParameterNumber
 		{
-			get{return (uint)0;}
+			get{return 0;}
 		}
 
 		/// <summary>
@@ -655,7 +655,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrLabel_MaxParameterSize
 		{
-			get{return (uint)0;}
+			get{return 0;}
 		}
 
 		/// <summary>
@@ -663,7 +663,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrLabel_PropertyID
 		{
-			get{return (uint)65538;}
+			get{return 65538;}
 		}
 
 		/// <summary>
@@ -671,7 +671,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrType_ParameterNumber
 		{
-			get{return (uint)0;}
+			get{return 0;}
 		}
 
 		/// <summary>
@@ -679,7 +679,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrType_MaxParameterSize
 		{
-			get{return (uint)0;}
+			get{return 0;}
 		}
 
 		/// <summary>
@@ -687,7 +687,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrType_PropertyID
 		{
-			get{return (uint)65539;}
+			get{return 65539;}
 		}
 #endregion Properties_Hidden_From_Browser
         
@@ -901,11 +901,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
             
             // Any byte from 0 to 11 passes, because every whole number is a multiple of 1.
-            if(filter_9_type < (Byte)0 || filter_9_type > (Byte)11)
+            if(filter_9_type < 0 || filter_9_type > 11)
             {
                 isValid = false;
             }
-            else if( filter_9_type % ((Byte)1) != (Byte)0 && filter_9_type != (Byte)11)
+            else if( filter_9_type % 1 != 0 && filter_9_type != 11)
             {
                 isValid = false;
             }
@@ -974,11 +974,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
             
             // Any byte from 0 to 2 passes: 0 is LowFreqCoupled, 1 HiFreqCoupled and 2 Independent.
-            if(filter_9_enable < (Byte)0 || filter_9_enable > (Byte)2)
+            if(filter_9_enable < 0 || filter_9_enable > 2)
             {
                 isValid = false;
             }
-            else if( filter_9_enable % ((Byte)1) != (Byte)0 && filter_9_enable != (Byte)2)
+            else if( filter_9_enable % 1 != 0 && filter_9_enable != 2)
             {
                 isValid = false;
             }
@@ -990,11 +990,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
             
             // Only values above 4294967040 fail, which the ID setter's clamp already prevents.
-            if(id < (uint)0 || id > (uint)4294967040)
+            if(id < 0 || id > 4294967040)
             {
                 isValid = false;
             }
-            else if( id % ((uint)1) != (uint)0 && id != (uint)4294967040)
+            else if( id % 1 != 0 && id != 4294967040)
             {
                 isValid = false;
             }

@@ -544,8 +544,8 @@ namespace EPATimpProtocol_V8
             // The label takes a fixed 129 characters from the payload, with trailing NULs trimmed
             // off. Substring throws if fewer than 129 characters remain after the numeric fields,
             // which means the payload must be at least 7+3+6+6+129 = 151 characters long.
-            TIMP013ProcessingLEVEL_LEVEL_LABEL = payload.Substring(tIndex, (int)(129)).Trim('\0');
-            tIndex += (int)(129);
+            TIMP013ProcessingLEVEL_LEVEL_LABEL = payload.Substring(tIndex, 129).Trim('\0');
+            tIndex += 129;
         }
 
         /// <summary>

@@ -103,14 +103,14 @@ namespace EPATimpProtocol_V8
                     UInt32 Value = value;
                     // Upper bound is UInt32.MaxValue - 0xFF = 4294967040. Larger inputs are
                     // clamped down to it instead of being rejected.
-                    if (Value > (UInt32)UInt32.MaxValue - 0xFF)
+                    if (Value > UInt32.MaxValue - 0xFF)
                     {
-                        Value = (UInt32)UInt32.MaxValue - 0xFF;
+                        Value = UInt32.MaxValue - 0xFF;
                     }
                     // UInt32 cannot be below zero, so this lower clamp never changes the value.
-                    if (Value < ((UInt32)UInt32.MinValue + 0))
+                    if (Value < (UInt32.MinValue + 0))
                     {
-                        Value = (UInt32)UInt32.MinValue + 0;
+                        Value = UInt32.MinValue + 0;
                     }
                     if (IsValidID(Value))
                     {
@@ -440,7 +440,7 @@ namespace EPATimpProtocol_V8
 
             // A request aimed at this token's own sub-block type returns empty, because there are
             // no parameters at this level.
-            if (subBlockNumber != (UInt32)47)
+            if (subBlockNumber != 47)
             {
                 // Routing is by the literal numbers 1 to 9, not by the EPA constants. Each child
                 // also tests its own EPA sub-block type before answering, so both numbers have to
@@ -541,11 +541,11 @@ namespace EPATimpProtocol_V8
 
             // Accepts 0 to 4294967040 (UInt32.MaxValue - 0xFF). The setter clamps first, so this
             // check only matters for values that reach it unclamped, such as in IsValid.
-            if (id < ((UInt32)UInt32.MinValue + 0) || id > ((UInt32)UInt32.MaxValue - 0xFF))
+            if (id < (UInt32.MinValue + 0) || id > (UInt32.MaxValue - 0xFF))
             {
                 isValid = false;
             }
-            else if ((id % 1) != 0 && id != ((UInt32)UInt32.MaxValue - 0xFF))
+            else if ((id % 1) != 0 && id != (UInt32.MaxValue - 0xFF))
             {
                 isValid = false;
             }
@@ -558,7 +558,7 @@ namespace EPATimpProtocol_V8
 
             // A null string is invalid. The length limit is Char.MaxValue - 0xFF00 = 255
             // characters, and an empty string passes.
-            if (rmrlabel == null || rmrlabel.Length < (Int16)(Char.MinValue + 0) || rmrlabel.Length > (Char.MaxValue - 0xFF00))
+            if (rmrlabel == null || rmrlabel.Length < Char.MinValue + 0 || rmrlabel.Length > (Char.MaxValue - 0xFF00))
             {
                 isValid = false;
             }
@@ -570,7 +570,7 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
             // Same rule as the label: non-null and at most 255 characters.
-            if (rmrtype == null || rmrtype.Length < (Int16)(Char.MinValue + 0) || rmrtype.Length > (Char.MaxValue - 0xFF00))
+            if (rmrtype == null || rmrtype.Length < Char.MinValue + 0 || rmrtype.Length > (Char.MaxValue - 0xFF00))
             {
                 isValid = false;
             }

@@ -84,14 +84,14 @@ namespace EPATimpProtocol_V8
                     Byte Value = value;
                     // Upper bound is Byte.MaxValue - 0xFD = 2. For example, 5 is stored as 2, not
                     // rejected.
-                    if (Value > (Byte)Byte.MaxValue - 0xFD)
+                    if (Value > Byte.MaxValue - 0xFD)
                     {
-                        Value = (Byte)Byte.MaxValue - 0xFD;
+                        Value = Byte.MaxValue - 0xFD;
                     }
                     // A byte is never below 0, so this clamp has no effect.
-                    if (Value < ((Byte)Byte.MinValue + 0))
+                    if (Value < (Byte.MinValue + 0))
                     {
-                        Value = (Byte)Byte.MinValue + 0;
+                        Value = Byte.MinValue + 0;
                     }
                     if (IsValidALC_ENABLE(Value))
                     {
@@ -116,13 +116,13 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 Value = value;
                     // Same clamp as the parent: at most 4294967040.
-                    if (Value > (UInt32)UInt32.MaxValue - 0xFF)
+                    if (Value > UInt32.MaxValue - 0xFF)
                     {
-                        Value = (UInt32)UInt32.MaxValue - 0xFF;
+                        Value = UInt32.MaxValue - 0xFF;
                     }
-                    if (Value < ((UInt32)UInt32.MinValue + 0))
+                    if (Value < (UInt32.MinValue + 0))
                     {
-                        Value = (UInt32)UInt32.MinValue + 0;
+                        Value = UInt32.MinValue + 0;
                     }
                     if (IsValidID(Value))
                     {
@@ -335,7 +335,7 @@ namespace EPATimpProtocol_V8
 
             // Answers only when both the sub-block type and the parameter number match ALC enable;
             // any other pair leaves macrostring empty.
-            if(subBlockNumber == (UInt32)29 && parameterNumber == (UInt32)1)
+            if(subBlockNumber == 29 && parameterNumber == 1)
             {
                 // Built from the passed-in prefix and the value only; subBlockNumber and
                 // parameterNumber are not repeated here.
@@ -385,7 +385,7 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
             // Accepts 0, 1 or 2 only.
-            if (alc_enable < ((Byte)Byte.MinValue + 0) || alc_enable > (Byte.MaxValue - 0xFD))
+            if (alc_enable < (Byte.MinValue + 0) || alc_enable > (Byte.MaxValue - 0xFD))
             {
                 isValid = false;
             }
@@ -401,11 +401,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
             // Accepts 0 to 4294967040.
-            if (id < ((UInt32)UInt32.MinValue + 0) || id > ((UInt32)UInt32.MaxValue - 0xFF))
+            if (id < (UInt32.MinValue + 0) || id > (UInt32.MaxValue - 0xFF))
             {
                 isValid = false;
             }
-            else if ((id % 1) != 0 && id != ((UInt32)UInt32.MaxValue - 0xFF))
+            else if ((id % 1) != 0 && id != (UInt32.MaxValue - 0xFF))
             {
                 isValid = false;
             }
@@ -417,7 +417,7 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
             // Must be non-null and no longer than 255 characters; an empty string is allowed.
-            if (rmrlabel == null || rmrlabel.Length < (Int16)(Char.MinValue + 0) || rmrlabel.Length > (Char.MaxValue - 0xFF00))
+            if (rmrlabel == null || rmrlabel.Length < Char.MinValue + 0 || rmrlabel.Length > (Char.MaxValue - 0xFF00))
             {
                 isValid = false;
             }
@@ -429,7 +429,7 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
             // Same limit as the label: non-null and at most 255 characters.
-            if (rmrtype == null || rmrtype.Length < (Int16)(Char.MinValue + 0) || rmrtype.Length > (Char.MaxValue - 0xFF00))
+            if (rmrtype == null || rmrtype.Length < Char.MinValue + 0 || rmrtype.Length > (Char.MaxValue - 0xFF00))
             {
                 isValid = false;
             }

@@ -288,7 +288,7 @@ namespace EPATimpProtocol_V8
             // Only parameter 1 of this component gives a macro. Any other pair leaves macrostring
             // empty, so callers can test for an empty result to tell that the request did not
             // apply.
-            if ((subBlockNumber == (UInt16)7) && (parameterNumber == 1))
+            if ((subBlockNumber == 7) && (parameterNumber == 1))
             {
                 macrostring = $"{prefix},{CE_ENABLE}";
             }
@@ -640,7 +640,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             // Returns a non-empty string only for this component and parameter 1. Anything else
             // yields empty.
-            if ((subBlockNumber == (UInt16)7) && (parameterNumber == 1))
+            if ((subBlockNumber == 7) && (parameterNumber == 1))
             {
                 macrostring = $"{prefix},{EC_ENABLE}";
             }

@@ -109,7 +109,7 @@ namespace EPATimpProtocol_V8
 			{
 				// This matches the parameter number hard-coded for this field in
 				// GetEPAConfigString and GetEPAMacroString. Keep all three in step.
-				return (UInt32)1;;
+				return 1;;
 			}
 		}
 
@@ -118,7 +118,7 @@ namespace EPATimpProtocol_V8
 			get
 			{
 				// Every MaxParameterSize here is 0, so GetEPAPayloadLength adds up to 0.
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 KEY_KEY_CALL_PropertyID
@@ -159,7 +159,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)2;;
+				return 2;;
 			}
 		}
 
@@ -167,7 +167,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 KEY_KEY_HOOK_FLASH_PropertyID
@@ -208,7 +208,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)3;;
+				return 3;;
 			}
 		}
 
@@ -216,7 +216,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 KEY_KEY_SPEED_DIAL_PropertyID
@@ -257,7 +257,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)4;;
+				return 4;;
 			}
 		}
 
@@ -265,7 +265,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 KEY_KEY_REDIAL_PropertyID
@@ -292,14 +292,14 @@ namespace EPATimpProtocol_V8
 					System.Byte valueCurrent = value;
 					// Values above 1 are clamped to 1 rather than rejected. For example, 7 is
 					// stored as 1.
-					if (valueCurrent > (System.Byte)1)
+					if (valueCurrent > 1)
 					{
-						valueCurrent = (System.Byte)1;
+						valueCurrent = 1;
 					}
 					// A Byte is never below 0, so this branch never runs.
-					if (valueCurrent < (System.Byte)0)
+					if (valueCurrent < 0)
 					{
-						valueCurrent = (System.Byte)0;
+						valueCurrent = 0;
 					}
 					if (IsValidKEY_KEY_HOOK(valueCurrent) == true)
 					{
@@ -319,7 +319,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)5;;
+				return 5;;
 			}
 		}
 
@@ -327,7 +327,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 KEY_KEY_HOOK_PropertyID
@@ -368,7 +368,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)6;;
+				return 6;;
 			}
 		}
 
@@ -376,7 +376,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 KEY_KEY_DIGIT_PRESSED_PropertyID
@@ -417,7 +417,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)7;;
+				return 7;;
 			}
 		}
 
@@ -425,7 +425,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 KEY_KEY_DIGIT_RELEASED_PropertyID
@@ -452,14 +452,14 @@ namespace EPATimpProtocol_V8
 					System.UInt32 valueCurrent = value;
 					// Values above the maximum are clamped rather than rejected. For example,
 					// 4294967295 is stored as 4294967040.
-					if (valueCurrent > (UInt32)4294967040)
+					if (valueCurrent > 4294967040)
 					{
-						valueCurrent = (UInt32)4294967040;
+						valueCurrent = 4294967040;
 					}
 					// A UInt32 is never below 0, so this branch never runs.
-					if (valueCurrent < (UInt32)0)
+					if (valueCurrent < 0)
 					{
-						valueCurrent = (UInt32)0;
+						valueCurrent = 0;
 					}
 					if (IsValidID(valueCurrent) == true)
 					{
@@ -481,7 +481,7 @@ namespace EPATimpProtocol_V8
 			{
 				// ID, RmrLabel and RmrType have parameter number 0. ID goes only into the line
 				// prefix, and the Rmr fields are never written to the cradle strings.
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 
@@ -489,7 +489,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 ID_PropertyID
@@ -530,7 +530,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 
@@ -538,7 +538,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 RmrLabel_PropertyID
@@ -581,7 +581,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 
@@ -589,7 +589,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (UInt32)0;;
+				return 0;;
 			}
 		}
 		public static UInt32 RmrType_PropertyID
@@ -984,15 +984,15 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidKEY_KEY_HOOK(System.Byte raw_key_key_hook)
 		{
 			bool isValidKEY_KEY_HOOK = true;
-			if ((raw_key_key_hook < (Byte)0) ||
-				(raw_key_key_hook > (Byte)1) 
+			if ((raw_key_key_hook < 0) ||
+				(raw_key_key_hook > 1) 
 				)
 			{
 				isValidKEY_KEY_HOOK = false;
 			}
 			// If there is an increment value defined, check for conformance 
 			// to that 
-			else if(((raw_key_key_hook%1) != (UInt32)(0)) && (raw_key_key_hook != (Byte)1))
+			else if(((raw_key_key_hook%1) != (UInt32)(0)) && (raw_key_key_hook != 1))
 			{
 				isValidKEY_KEY_HOOK = false;
 			}
@@ -1043,15 +1043,15 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidID(System.UInt32 raw_id)
 		{
 			bool isValidID = true;
-			if ((raw_id < (UInt32)0) ||
-				(raw_id > (UInt32)4294967040) 
+			if ((raw_id < 0) ||
+				(raw_id > 4294967040) 
 				)
 			{
 				isValidID = false;
 			}
 			// If there is an increment value defined, check for conformance 
 			// to that 
-			else if(((raw_id%1) != (UInt32)(0)) && (raw_id != (UInt32)(4294967040)))
+			else if(((raw_id%1) != 0) && (raw_id != 4294967040))
 			{
 				isValidID = false;
 			}
@@ -1068,7 +1068,7 @@ namespace EPATimpProtocol_V8
 			bool isValidRmrLabel = true;
 			// null fails, and so does any text longer than 255 characters. "" is allowed.
 			if ((rawrmrlabel == null) || 
-				 ((rawrmrlabel.Length >= 0) && ((UInt32)rawrmrlabel.Length > (UInt32)255)) ||
+				 ((rawrmrlabel.Length >= 0) && ((UInt32)rawrmrlabel.Length > 255)) ||
 				 ((rawrmrlabel.Length <= 0) && ((UInt32)rawrmrlabel.Length < 0))
 				)
 			{
@@ -1086,7 +1086,7 @@ namespace EPATimpProtocol_V8
 		{
 			bool isValidRmrType = true;
 			if ((rawrmrtype == null) || 
-				 ((rawrmrtype.Length >= 0) && ((UInt32)rawrmrtype.Length > (UInt32)255)) ||
+				 ((rawrmrtype.Length >= 0) && ((UInt32)rawrmrtype.Length > 255)) ||
 				 ((rawrmrtype.Length <= 0) && ((UInt32)rawrmrtype.Length < 0))
 				)
 			{

@@ -820,7 +820,7 @@ namespace EPATimpProtocol_V8 {
         {
         	macrostring = string.Empty;            
             string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)1)
+            if (subBlockNumber == 1)
             {
                 switch (parameterNumber)
                 {

@@ -258,9 +258,9 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void SetDefaultValues()
     {
-      TIMP013Telco_RxNC_NC_ENABLE = ((byte)(0));
-      TIMP013Telco_RxNC_NC_DEPTH = ((byte)(7));
-      ID = ((uint)(0));
+      TIMP013Telco_RxNC_NC_ENABLE = 0;
+      TIMP013Telco_RxNC_NC_DEPTH = 7;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
     }

@@ -639,14 +639,14 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.NOTIFICATION_INCOMING_CALL = (byte)0;
+            this.NOTIFICATION_INCOMING_CALL = 0;
             // Defaults go through the setters, so they are validated like any other value, and
             // each raises PropertyChanged while notifications are on.
             this.NOTIFICATION_CALLER_ID = @"";
             this.NOTIFICATION_CALL_DURATION = @"";
-            this.NOTIFICATION_HOOK = (byte)0;
-            this.NOTIFICATION_RING = (byte)0;
-            this.ID = (uint)0;
+            this.NOTIFICATION_HOOK = 0;
+            this.NOTIFICATION_RING = 0;
+            this.ID = 0;
             this.RmrLabel = @"";
             this.RmrType = @"";
         }
@@ -762,25 +762,25 @@ namespace EPATimpProtocol_V8
             // number, leaves an empty string rather than the caller's earlier text.
             macrostring = string.Empty;
             string temp = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (uint)4)
+            if (subBlockNumber == 4)
             {
                 switch (parameterNumber)
                 {
-                    case (uint)1:
+                    case 1:
                         // The line carries only the prefix and the value, without the block and
                         // parameter numbers. Prefix "S" with value 1 gives "S,1".
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_INCOMING_CALL);
                         break;
-                    case (uint)2:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_CALLER_ID);
                         break;
-                    case (uint)3:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_CALL_DURATION);
                         break;
-                    case (uint)4:
+                    case 4:
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_HOOK);
                         break;
-                    case (uint)5:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_RING);
                         break;
                     default:

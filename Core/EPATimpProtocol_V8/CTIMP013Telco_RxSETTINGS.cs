@@ -105,12 +105,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 4)
                     {
-                        newSetting = (Byte)4;
+                        newSetting = 4;
                     }
                     // minimum
                     if ((decimal)newSetting < 0)
                     {
-                        newSetting = (Byte)0;
+                        newSetting = 0;
                     }
                     
                     if (IsValidSETTINGS_AUTO_ANSWER_RINGS(newSetting) == true)
@@ -137,12 +137,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 3)
                     {
-                        newSetting = (Byte)3;
+                        newSetting = 3;
                     }
                     // minimum
                     if ((decimal)newSetting < 0)
                     {
-                        newSetting = (Byte)0;
+                        newSetting = 0;
                     }
                     
                     if (IsValidSETTINGS_AUTO_DISCONNECT_MODE(newSetting) == true)
@@ -168,12 +168,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 3)
                     {
-                        newSetting = (Byte)3;
+                        newSetting = 3;
                     }
                     // minimum
                     if ((decimal)newSetting < 1)
                     {
-                        newSetting = (Byte)1;
+                        newSetting = 1;
                     }
                     
                     if (IsValidSETTINGS_RING_TYPE(newSetting) == true)
@@ -198,12 +198,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 2)
                     {
-                        newSetting = (Byte)2;
+                        newSetting = 2;
                     }
                     // minimum
                     if ((decimal)newSetting < 0)
                     {
-                        newSetting = (Byte)0;
+                        newSetting = 0;
                     }
                     
                     if (IsValidSETTINGS_ADAPT(newSetting) == true)
@@ -261,12 +261,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 2)
                     {
-                        newSetting = (Byte)2;
+                        newSetting = 2;
                     }
                     // minimum
                     if ((decimal)newSetting < 0)
                     {
-                        newSetting = (Byte)0;
+                        newSetting = 0;
                     }
                     
                     if (IsValidSETTINGS_RING_ENABLE(newSetting) == true)
@@ -323,12 +323,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 2)
                     {
-                        newSetting = (Byte)2;
+                        newSetting = 2;
                     }
                     // minimum
                     if ((decimal)newSetting < 0)
                     {
-                        newSetting = (Byte)0;
+                        newSetting = 0;
                     }
                     
                     if (IsValidSETTINGS_AUDIBLE_CONNECT_ENABLE(newSetting) == true)
@@ -353,12 +353,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 2)
                     {
-                        newSetting = (Byte)2;
+                        newSetting = 2;
                     }
                     // minimum
                     if ((decimal)newSetting < 0)
                     {
-                        newSetting = (Byte)0;
+                        newSetting = 0;
                     }
                     
                     if (IsValidSETTINGS_RING_CAD_CUST(newSetting) == true)
@@ -383,12 +383,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 7)
                     {
-                        newSetting = (Byte)7;
+                        newSetting = 7;
                     }
                     // minimum
                     if ((decimal)newSetting < 0)
                     {
-                        newSetting = (Byte)0;
+                        newSetting = 0;
                     }
                     
                     if (IsValidSETTINGS_RING_ON_TIME(newSetting) == true)
@@ -413,12 +413,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 15)
                     {
-                        newSetting = (Byte)15;
+                        newSetting = 15;
                     }
                     // minimum
                     if ((decimal)newSetting < 0)
                     {
-                        newSetting = (Byte)0;
+                        newSetting = 0;
                     }
                     
                     if (IsValidSETTINGS_RING_OFF_TIME(newSetting) == true)
@@ -444,12 +444,12 @@ namespace EPATimpProtocol_V8
                     // maximum
                     if ((decimal)newSetting > 16)
                     {
-                        newSetting = (Byte)16;
+                        newSetting = 16;
                     }
                     // minimum
                     if ((decimal)newSetting < 1)
                     {
-                        newSetting = (Byte)1;
+                        newSetting = 1;
                     }
                     
                     if (IsValidSETTINGS_COUNTRY_CODE(newSetting) == true)

@@ -223,21 +223,21 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
             TIMP013USB_ExpLEVEL.SetDefaultValues();
-            TIMP013USB_ExpLEVEL.ID = (uint) 1;
+            TIMP013USB_ExpLEVEL.ID = 1;
             TIMP013USB_ExpSERIAL_PORT.SetDefaultValues();
-            TIMP013USB_ExpSERIAL_PORT.ID = (uint) 1;
+            TIMP013USB_ExpSERIAL_PORT.ID = 1;
             TIMP013USB_ExpUNIT.SetDefaultValues();
-            TIMP013USB_ExpUNIT.ID = (uint) 1;
+            TIMP013USB_ExpUNIT.ID = 1;
             TIMP013USB_ExpLOCATE.SetDefaultValues();
-            TIMP013USB_ExpLOCATE.ID = (uint) 1;
+            TIMP013USB_ExpLOCATE.ID = 1;
             TIMP013USB_ExpVERSION.SetDefaultValues();
-            TIMP013USB_ExpVERSION.ID = (uint) 1;
+            TIMP013USB_ExpVERSION.ID = 1;
             TIMP013USB_ExpEXP.SetDefaultValues();
-            TIMP013USB_ExpEXP.ID = (uint) 1;
+            TIMP013USB_ExpEXP.ID = 1;
         }
 
         /// <summary>

@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
         {
             TIMP013USB_ExpEXP_EXP_SN = "";
             TIMP013USB_ExpEXP_EXP_DISABLE = 0;
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

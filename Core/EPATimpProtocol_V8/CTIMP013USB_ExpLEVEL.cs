@@ -415,7 +415,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string BlockConfigInfo = string.Format("{0},{1},", (ushort)1, (uint)ID);
+            string BlockConfigInfo = string.Format("{0},{1},", (ushort)1, ID);
             GetEPAConfigString(BlockConfigInfo, ref configString);
         }
 
@@ -430,7 +430,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)1, (uint)ID);
+            configString = string.Format("{0},{1}", (ushort)1, ID);
         }
 
         /// <summary>
@@ -440,7 +440,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
-            string macro = string.Format("{0},{1},{2},", prefix, (uint)subBlockNumber, (uint)parameterNumber);
+            string macro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber == 1) {
                 switch (parameterNumber) {
                 case 1: 
@@ -459,7 +459,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = TIMP013USB_ExpLEVEL_LEVEL_LED_MaxParameterSize+TIMP013USB_ExpLEVEL_LEVEL_LABEL_MaxParameterSize+ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", (uint)length);
+            payloadLength = string.Format("{0}", length);
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLEVEL_LEVEL_LED, (uint)TIMP013USB_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP013USB_ExpLEVEL_LEVEL_LED.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLEVEL_LEVEL_LED, TIMP013USB_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP013USB_ExpLEVEL_LEVEL_LED.ToString().Length);
             payload += TIMP013USB_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP013USB_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 

@@ -482,7 +482,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string BlockConfigInfo = string.Format("{0},{1},", (ushort)4, (uint)ID);
+            string BlockConfigInfo = string.Format("{0},{1},", (ushort)4, ID);
             GetEPAConfigString(BlockConfigInfo, ref configString);
         }
 
@@ -499,7 +499,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)4, (uint)ID);
+            configString = string.Format("{0},{1}", (ushort)4, ID);
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
-            string macro = string.Format("{0},{1},{2},", prefix, (uint)subBlockNumber, (uint)parameterNumber);
+            string macro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber == 4) {
                 switch (parameterNumber) {
                 case 1: 
@@ -532,7 +532,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = TIMP013USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize+TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize+TIMP013USB_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize+ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", (uint)length);
+            payloadLength = string.Format("{0}", length);
         }
 
         /// <summary>
@@ -541,9 +541,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLOCATE_LOCATE_MODE, (uint)TIMP013USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize, TIMP013USB_ExpLOCATE_LOCATE_MODE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT, (uint)TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLOCATE_LOCATE_ENABLE, (uint)TIMP013USB_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP013USB_ExpLOCATE_LOCATE_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLOCATE_LOCATE_MODE, TIMP013USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize, TIMP013USB_ExpLOCATE_LOCATE_MODE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT, TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLOCATE_LOCATE_ENABLE, TIMP013USB_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP013USB_ExpLOCATE_LOCATE_ENABLE.ToString().Length);
         }
 
         /// <summary>

@@ -92,9 +92,9 @@ namespace EPATimpProtocol_V8
                 {
                     uint newVal = value;
                     if (newVal > 115200)
-                        newVal = (uint)115200;
+                        newVal = 115200;
                     if (newVal < 9600)
-                        newVal = (uint)9600;
+                        newVal = 9600;
                     // After clamping, every whole value from 9600 to 115200 passes this check, so
                     // any such value, 57601 included, is stored as given.
                     if (IsValidSERIAL_PORT_BAUD_RATE(newVal))
@@ -118,9 +118,9 @@ namespace EPATimpProtocol_V8
                 {
                     byte newVal = value;
                     if (newVal > 10)
-                        newVal = (byte)10;
+                        newVal = 10;
                     if (newVal < 8)
-                        newVal = (byte)8;
+                        newVal = 8;
                     if (IsValidSERIAL_PORT_DATA_BITS(newVal))
                     {
                         _TIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_DATA_BITS = newVal;
@@ -170,9 +170,9 @@ namespace EPATimpProtocol_V8
                 {
                     byte newVal = value;
                     if (newVal > 1)
-                        newVal = (byte)1;
+                        newVal = 1;
                     if (newVal < 0)
-                        newVal = (byte)0;
+                        newVal = 0;
                     if (IsValidSERIAL_PORT_PARITY(newVal))
                     {
                         _TIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_PARITY = newVal;
@@ -193,9 +193,9 @@ namespace EPATimpProtocol_V8
                 {
                     byte newVal = value;
                     if (newVal > 1)
-                        newVal = (byte)1;
+                        newVal = 1;
                     if (newVal < 0)
-                        newVal = (byte)0;
+                        newVal = 0;
                     if (IsValidSERIAL_PORT_FLOW_CONTROL(newVal))
                     {
                         _TIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_FLOW_CONTROL = newVal;
@@ -216,9 +216,9 @@ namespace EPATimpProtocol_V8
                 {
                     byte newVal = value;
                     if (newVal > 1)
-                        newVal = (byte)1;
+                        newVal = 1;
                     if (newVal < 0)
-                        newVal = (byte)0;
+                        newVal = 0;
                     if (IsValidSERIAL_PORT_ECHO(newVal))
                     {
                         _TIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ECHO = newVal;
@@ -239,9 +239,9 @@ namespace EPATimpProtocol_V8
                 {
                     byte newVal = value;
                     if (newVal > 1)
-                        newVal = (byte)1;
+                        newVal = 1;
                     if (newVal < 0)
-                        newVal = (byte)0;
+                        newVal = 0;
                     if (IsValidSERIAL_PORT_ENABLE(newVal))
                     {
                         _TIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ENABLE = newVal;
@@ -265,9 +265,9 @@ namespace EPATimpProtocol_V8
                 {
                     uint newVal = value;
                     if (newVal > 4294967040)
-                        newVal = (uint)4294967040;
+                        newVal = 4294967040;
                     if (newVal < 0)
-                        newVal = (uint)0;
+                        newVal = 0;
                     if (IsValidID(newVal))
                     {
                         _TIMP013USB_ExpSERIAL_PORT.ID = newVal;

@@ -380,7 +380,7 @@ namespace EPATimpProtocol_V8
         isValid = false;
       }
       //Stepsize checking
-      else if (((Math.Truncate(id/(decimal)1)*(decimal)1!=id)&&id!=4294967040))
+      else if (((Math.Truncate(id/(decimal)1)*1!=id)&&id!=4294967040))
       {
         isValid = false;
       }
@@ -720,10 +720,10 @@ namespace EPATimpProtocol_V8
       // The serial number occupies the first 32 characters of the payload; a payload shorter than
       // 32 characters makes Substring throw. Trailing and leading NUL padding is stripped, so a
       // 32-character field "ABC" followed by 29 NULs becomes "ABC".
-      TIMP013USB_Exp_RxEXP_EXP_SN = payload.Substring(offset,(int)32).Trim('\0');
+      TIMP013USB_Exp_RxEXP_EXP_SN = payload.Substring(offset,32).Trim('\0');
       // The offset is advanced past the 32-character field but not read again, since the serial
       // number is the only payload field of this block.
-      offset += (int)32;
+      offset += 32;
     }
     public virtual void SetSendNotification(bool send = true)
     {
@@ -748,7 +748,7 @@ namespace EPATimpProtocol_V8
         isValid = false;
       }
       //Stepsize checking
-      else if (((Math.Truncate(id/(decimal)1)*(decimal)1!=id)&&id!=4294967040))
+      else if (((Math.Truncate(id/(decimal)1)*1!=id)&&id!=4294967040))
       {
         isValid = false;
       }

@@ -78,10 +78,10 @@ namespace EPATimpProtocol_V8
 					
                     // Values above 16 are clamped to 16 rather than rejected. For example, 200 is
                     // stored as 16.
-                    if (val > (byte)16)
-                        val = (byte)16;
-                    else if (val < (byte)0)
-                        val = (byte)0;
+                    if (val > 16)
+                        val = 16;
+                    else if (val < 0)
+                        val = 0;
 
                     if (IsValidTIMP013USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER(val))
                     {
@@ -107,10 +107,10 @@ namespace EPATimpProtocol_V8
                     UInt32 val = value;
 					
                     // Values above 4294967040 are clamped to that ceiling before validation.
-                    if (val > (UInt32)4294967040)
-                        val = (UInt32)4294967040;
-                    else if (val < (UInt32)0)
-                        val = (UInt32)0;
+                    if (val > 4294967040)
+                        val = 4294967040;
+                    else if (val < 0)
+                        val = 0;
 
                     if (IsValidID(val))
                     {
@@ -176,62 +176,62 @@ namespace EPATimpProtocol_V8
 		#region Public Methods
 		public static UInt32 TIMP013USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_ParameterNumber
 		{
-			get { return (UInt32)1; }
+			get { return 1; }
 		}
 
 		public static UInt32 TIMP013USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize
 		{
-			get { return (UInt32)6; }
+			get { return 6; }
 		}
 
 		public static UInt32 TIMP013USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_PropertyID
 		{
-			get { return (UInt32) 2217; }
+			get { return 2217; }
 		}
 
 		public static UInt32 ID_ParameterNumber
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 
 		public static UInt32 ID_MaxParameterSize
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 
 		public static UInt32 ID_PropertyID
 		{
-			get { return (UInt32) 5480; }
+			get { return 5480; }
 		}
 
 		public static UInt32 RmrLabel_ParameterNumber
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 
 		public static UInt32 RmrLabel_MaxParameterSize
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 
 		public static UInt32 RmrLabel_PropertyID
 		{
-			get { return (UInt32) 65538; }
+			get { return 65538; }
 		}
 
 		public static UInt32 RmrType_ParameterNumber
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 
 		public static UInt32 RmrType_MaxParameterSize
 		{
-			get { return (UInt32)0; }
+			get { return 0; }
 		}
 
 		public static UInt32 RmrType_PropertyID
 		{
-			get { return (UInt32) 65539; }
+			get { return 65539; }
 		}
 
 		/// <summary>
@@ -306,7 +306,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            const ushort subBlock = (ushort)2;
+            const ushort subBlock = 2;
             string configPrefix = String.Format("{0},{1},",subBlock, this.ID);
 
             GetEPAConfigString(configPrefix, ref configString);
@@ -318,9 +318,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            const ushort subBlock = (ushort)2;
+            const ushort subBlock = 2;
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)subBlock, (ushort)TIMP013USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_ParameterNumber, this.TIMP013USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlock, (ushort)TIMP013USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_ParameterNumber, this.TIMP013USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
 
         }
 
@@ -329,7 +329,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            const ushort subBlock = (ushort)2;
+            const ushort subBlock = 2;
             configString = String.Format("{0},{1}", subBlock, this.ID);
         }
 
@@ -341,7 +341,7 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
 
-            if (subBlockNumber == (ushort)2)
+            if (subBlockNumber == 2)
             {
                 if (parameterNumber == TIMP013USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_ParameterNumber)
                 {
@@ -398,12 +398,12 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
             // The accepted range is 0 to 16 inclusive, the same bound the setter clamps to.
-            if ((timp013usb_exp_rxinput_channel_input_channel_number < (byte)0) || (timp013usb_exp_rxinput_channel_input_channel_number > (byte)16))
+            if ((timp013usb_exp_rxinput_channel_input_channel_number < 0) || (timp013usb_exp_rxinput_channel_input_channel_number > 16))
 			{
 				isValid = false;
 			}
-            else if ((timp013usb_exp_rxinput_channel_input_channel_number % (byte)1 != (byte)0) &&
-                (timp013usb_exp_rxinput_channel_input_channel_number != (byte)16))
+            else if ((timp013usb_exp_rxinput_channel_input_channel_number % 1 != 0) &&
+                (timp013usb_exp_rxinput_channel_input_channel_number != 16))
             {
 				isValid = false;
             }
@@ -415,12 +415,12 @@ namespace EPATimpProtocol_V8
 		{
 			bool isValid = true;
 			// The accepted range is 0 to 4294967040, matching the clamp in the ID setter.
-			if ((id < (UInt32)0) || (id > (UInt32)4294967040))
+			if ((id < 0) || (id > 4294967040))
 			{
 				isValid = false;
 			}
-         else if ((id % (UInt32)1 != (UInt32)0) &&
-               (id != (UInt32)4294967040))
+         else if ((id % 1 != 0) &&
+               (id != 4294967040))
          {
 				isValid = false;
 			}

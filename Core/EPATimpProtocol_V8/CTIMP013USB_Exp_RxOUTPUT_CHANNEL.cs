@@ -49,14 +49,14 @@ namespace EPATimpProtocol_V8
                     byte timP013usb_Exp_RxOutputChannelOutputChannelNumber = value;
                     // The upper bound here is 0, so any input is stored as 0. For example, 5
                     // becomes 0, and a nonzero value read from a payload also ends up as 0.
-                    if (timP013usb_Exp_RxOutputChannelOutputChannelNumber > (byte)0)
+                    if (timP013usb_Exp_RxOutputChannelOutputChannelNumber > 0)
                     {
-                        timP013usb_Exp_RxOutputChannelOutputChannelNumber = (byte)0;
+                        timP013usb_Exp_RxOutputChannelOutputChannelNumber = 0;
                     }
 
-                    if (timP013usb_Exp_RxOutputChannelOutputChannelNumber < (byte)0)
+                    if (timP013usb_Exp_RxOutputChannelOutputChannelNumber < 0)
                     {
-                        timP013usb_Exp_RxOutputChannelOutputChannelNumber = (byte)0;
+                        timP013usb_Exp_RxOutputChannelOutputChannelNumber = 0;
                     }
 
                     // Only 0 passes this check, which matches the clamp above.
@@ -89,14 +89,14 @@ namespace EPATimpProtocol_V8
                     uint rxOutputChannelId = value;
                     // Values above 4294967040 are clamped to 4294967040 rather than rejected. For
                     // example, 4294967295 is stored as 4294967040.
-                    if (rxOutputChannelId > (uint)4294967040)
+                    if (rxOutputChannelId > 4294967040)
                     {
-                        rxOutputChannelId = (uint)4294967040;
+                        rxOutputChannelId = 4294967040;
                     }
 
-                    if (rxOutputChannelId < (uint)0)
+                    if (rxOutputChannelId < 0)
                     {
-                        rxOutputChannelId = (uint)0;
+                        rxOutputChannelId = 0;
                     }
 
                     if (this.IsValidID(rxOutputChannelId) == true)
@@ -172,21 +172,21 @@ namespace EPATimpProtocol_V8
         /// Static metadata used to build payloads. Only the channel number has a nonzero size, 6,
         /// so it is the only field written into or read from command payloads.
         /// </summary>
-        public static uint TIMP013USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_ParameterNumber { get { return (uint)1; } }
-        public static uint TIMP013USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize { get { return (uint)6; } }
-        public static uint TIMP013USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_PropertyID { get { return (uint)2218; } }
+        public static uint TIMP013USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_ParameterNumber { get { return 1; } }
+        public static uint TIMP013USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize { get { return 6; } }
+        public static uint TIMP013USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_PropertyID { get { return 2218; } }
 
-        public static uint ID_ParameterNumber { get { return (uint)0; } }
-        public static uint ID_MaxParameterSize { get { return (uint)0; } }
-        public static uint ID_PropertyID { get { return (uint)5480; } }
+        public static uint ID_ParameterNumber { get { return 0; } }
+        public static uint ID_MaxParameterSize { get { return 0; } }
+        public static uint ID_PropertyID { get { return 5480; } }
 
-        public static uint RmrLabel_ParameterNumber { get { return (uint)0; } }
-        public static uint RmrLabel_MaxParameterSize { get { return (uint)0; } }
-        public static uint RmrLabel_PropertyID { get { return (uint)65538; } }
+        public static uint RmrLabel_ParameterNumber { get { return 0; } }
+        public static uint RmrLabel_MaxParameterSize { get { return 0; } }
+        public static uint RmrLabel_PropertyID { get { return 65538; } }
 
-        public static uint RmrType_ParameterNumber { get { return (uint)0; } }
-        public static uint RmrType_MaxParameterSize { get { return (uint)0; } }
-        public static uint RmrType_PropertyID { get { return (uint)65539; } }
+        public static uint RmrType_ParameterNumber { get { return 0; } }
+        public static uint RmrType_MaxParameterSize { get { return 0; } }
+        public static uint RmrType_PropertyID { get { return 65539; } }
 
         /// <summary>
         /// Goes through the setters, so defaults are validated too and raise notifications unless
@@ -276,7 +276,7 @@ namespace EPATimpProtocol_V8
 
             string commandPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-          if (subBlockNumber == (uint)0x0003 && parameterNumber == 0x0001)
+          if (subBlockNumber == 0x0003 && parameterNumber == 0x0001)
             {
                // The macro is the caller's prefix followed by the channel number. For example,
                // prefix "P" gives "P,0".
@@ -288,9 +288,9 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum is 6 + 0, so the length string is always "6".
-            uint bufferSize = (uint)(
+            uint bufferSize = 
                   CTIMP013USB_Exp_RxOUTPUT_CHANNEL.TIMP013USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize 
-                + CTIMP013USB_Exp_RxOUTPUT_CHANNEL.ID_MaxParameterSize )
+                + CTIMP013USB_Exp_RxOUTPUT_CHANNEL.ID_MaxParameterSize 
                ;
 
             payloadLength = string.Format("{0}", bufferSize);
@@ -331,11 +331,11 @@ namespace EPATimpProtocol_V8
         {
             bool rc = true;
 
-            if (timp013usb_exp_rxoutput_channel_output_channel_number < (byte)0 || timp013usb_exp_rxoutput_channel_output_channel_number > (byte)0)
+            if (timp013usb_exp_rxoutput_channel_output_channel_number < 0 || timp013usb_exp_rxoutput_channel_output_channel_number > 0)
             {
                 rc = false;
             }
-            else if ((timp013usb_exp_rxoutput_channel_output_channel_number % (byte)1) != (byte)0 && timp013usb_exp_rxoutput_channel_output_channel_number != (byte)0)
+            else if ((timp013usb_exp_rxoutput_channel_output_channel_number % 1) != 0 && timp013usb_exp_rxoutput_channel_output_channel_number != 0)
             {
                 rc = false;
             }
@@ -350,11 +350,11 @@ namespace EPATimpProtocol_V8
         {
             bool rc = true;
 
-            if (id < (uint)0 || id > (uint)4294967040)
+            if (id < 0 || id > 4294967040)
             {
                 rc = false;
             }
-            else if ((id % (uint)1) != (uint)0 && id != (uint)4294967040)
+            else if ((id % 1) != 0 && id != 4294967040)
             {
                 rc = false;
             }
@@ -369,7 +369,7 @@ namespace EPATimpProtocol_V8
         {
             bool rc = true;
 
-            if (rmrlabel == null || rmrlabel.Length < (int)0 || rmrlabel.Length > (int)255)
+            if (rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > 255)
             {
                 rc = false;
             }
@@ -380,7 +380,7 @@ namespace EPATimpProtocol_V8
         {
             bool rc = true;
 
-            if (rmrtype == null || rmrtype.Length < (int)0 || rmrtype.Length > (int)255)
+            if (rmrtype == null || rmrtype.Length < 0 || rmrtype.Length > 255)
             {
                 rc = false;
             }
@@ -464,14 +464,14 @@ namespace EPATimpProtocol_V8
                     uint txId = value;
                     // Same clamp as the receive output channel: anything above 4294967040 is
                     // stored as 4294967040.
-                    if (txId > (uint)4294967040)
+                    if (txId > 4294967040)
                     {
-                        txId = (uint)4294967040;
+                        txId = 4294967040;
                     }
 
-                    if (txId < (uint)0)
+                    if (txId < 0)
                     {
-                        txId = (uint)0;
+                        txId = 0;
                     }
 
                     if (this.IsValidID(txId) == true)
@@ -569,17 +569,17 @@ namespace EPATimpProtocol_V8
             set { this._TIMP013USB_Exp_TxEXP = value; }
         }
 
-        public static uint ID_ParameterNumber { get { return (uint)0; } }
-        public static uint ID_MaxParameterSize { get { return (uint)0; } }
-        public static uint ID_PropertyID { get { return (uint)5480; } }
+        public static uint ID_ParameterNumber { get { return 0; } }
+        public static uint ID_MaxParameterSize { get { return 0; } }
+        public static uint ID_PropertyID { get { return 5480; } }
 
-        public static uint RmrLabel_ParameterNumber { get { return (uint)0; } }
-        public static uint RmrLabel_MaxParameterSize { get { return (uint)0; } }
-        public static uint RmrLabel_PropertyID { get { return (uint)65538; } }
+        public static uint RmrLabel_ParameterNumber { get { return 0; } }
+        public static uint RmrLabel_MaxParameterSize { get { return 0; } }
+        public static uint RmrLabel_PropertyID { get { return 65538; } }
 
-        public static uint RmrType_ParameterNumber { get { return (uint)0; } }
-        public static uint RmrType_MaxParameterSize { get { return (uint)0; } }
-        public static uint RmrType_PropertyID { get { return (uint)65539; } }
+        public static uint RmrType_ParameterNumber { get { return 0; } }
+        public static uint RmrType_MaxParameterSize { get { return 0; } }
+        public static uint RmrType_PropertyID { get { return 65539; } }
 
         /// <summary>
         /// Resets this block, then resets each child and sets its ID to 1.
@@ -688,16 +688,16 @@ namespace EPATimpProtocol_V8
             {
                 case 0x001E:
                     break;
-                                case (uint)1:
+                                case 1:
                                             this._TIMP013USB_Exp_TxLEVEL.GetEPAMacroString(commandPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                                case (uint)2:
+                                case 2:
                                             this._TIMP013USB_Exp_TxINPUT_CHANNEL.GetEPAMacroString(commandPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                                case (uint)3:
+                                case 3:
                                             this._TIMP013USB_Exp_TxOUTPUT_CHANNEL.GetEPAMacroString(commandPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                                case (uint)4:
+                                case 4:
                                             this._TIMP013USB_Exp_TxEXP.GetEPAMacroString(commandPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                                 default:
@@ -710,8 +710,8 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Only the ID size counts, and it is 0, so the length string is "0".
-            uint bufferSize = (uint)(
-                  CTIMP013USB_Exp_Tx.ID_MaxParameterSize )
+            uint bufferSize = 
+                  CTIMP013USB_Exp_Tx.ID_MaxParameterSize 
                ;
 
             payloadLength = string.Format("{0}", bufferSize);
@@ -744,11 +744,11 @@ namespace EPATimpProtocol_V8
         {
             bool rc = true;
 
-            if (id < (uint)0 || id > (uint)4294967040)
+            if (id < 0 || id > 4294967040)
             {
                 rc = false;
             }
-            else if ((id % (uint)1) != (uint)0 && id != (uint)4294967040)
+            else if ((id % 1) != 0 && id != 4294967040)
             {
                 rc = false;
             }
@@ -760,7 +760,7 @@ namespace EPATimpProtocol_V8
         {
             bool rc = true;
 
-            if (rmrlabel == null || rmrlabel.Length < (int)0 || rmrlabel.Length > (int)255)
+            if (rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > 255)
             {
                 rc = false;
             }
@@ -771,7 +771,7 @@ namespace EPATimpProtocol_V8
         {
             bool rc = true;
 
-            if (rmrtype == null || rmrtype.Length < (int)0 || rmrtype.Length > (int)255)
+            if (rmrtype == null || rmrtype.Length < 0 || rmrtype.Length > 255)
             {
                 rc = false;
             }

@@ -76,11 +76,11 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_GAIN)
 				{
 					decimal tmp = value;
-					if (tmp > (decimal)20) {
-						tmp = (decimal)20;
+					if (tmp > 20) {
+						tmp = 20;
 					}
-					if (tmp < (decimal)-65) {
-						tmp = (decimal)-65;
+					if (tmp < -65) {
+						tmp = -65;
 					}
 								if (IsValidTIMP013USB_RxLEVEL_LEVEL_GAIN(tmp))
 					{
@@ -103,11 +103,11 @@ namespace EPATimpProtocol_V8
 				{
 					byte tmp = value;
 					// Mute values above 2 become 2, so 7 is stored as 2.
-					if (tmp > (byte)2) {
-						tmp = (byte)2;
+					if (tmp > 2) {
+						tmp = 2;
 					}
-					if (tmp < (byte)0) {
-						tmp = (byte)0;
+					if (tmp < 0) {
+						tmp = 0;
 					}
 								if (IsValidTIMP013USB_RxLEVEL_LEVEL_MUTE(tmp))
 					{
@@ -127,11 +127,11 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN)
 				{
 					decimal tmp = value;
-					if (tmp > (decimal)20) {
-						tmp = (decimal)20;
+					if (tmp > 20) {
+						tmp = 20;
 					}
-					if (tmp < (decimal)-65) {
-						tmp = (decimal)-65;
+					if (tmp < -65) {
+						tmp = -65;
 					}
 								if (IsValidTIMP013USB_RxLEVEL_LEVEL_MAX_GAIN(tmp))
 					{
@@ -151,11 +151,11 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN)
 				{
 					decimal tmp = value;
-					if (tmp > (decimal)20) {
-						tmp = (decimal)20;
+					if (tmp > 20) {
+						tmp = 20;
 					}
-					if (tmp < (decimal)-65) {
-						tmp = (decimal)-65;
+					if (tmp < -65) {
+						tmp = -65;
 					}
 								if (IsValidTIMP013USB_RxLEVEL_LEVEL_MIN_GAIN(tmp))
 					{
@@ -196,11 +196,11 @@ namespace EPATimpProtocol_V8
           uint tmp = value;
           // IDs are capped at 4294967040, which is 0xFFFFFF00. Larger values are stored as that
           // cap.
-          if (tmp > (uint)4294967040) {
-            tmp = (uint)4294967040;
+          if (tmp > 4294967040) {
+            tmp = 4294967040;
           }
-          if (tmp < (uint)0) {
-            tmp = (uint)0;
+          if (tmp < 0) {
+            tmp = 0;
           }
           if (IsValidID(tmp))
           {
@@ -261,63 +261,63 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static uint TIMP013USB_RxLEVEL_LEVEL_GAIN_ParameterNumber
         {
-          get { return (uint)(1); }
+          get { return 1; }
         }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_GAIN_MaxParameterSize
           {
-			     get {return (uint)7;}
+			     get {return 7;}
           }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_GAIN_PropertyID
           {
-			     get {return (uint)1668;}
+			     get {return 1668;}
           }
         public static uint TIMP013USB_RxLEVEL_LEVEL_MUTE_ParameterNumber
         {
-          get { return (uint)(2); }
+          get { return 2; }
         }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_MUTE_MaxParameterSize
           {
-			     get {return (uint)3;}
+			     get {return 3;}
           }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_MUTE_PropertyID
           {
-			     get {return (uint)1669;}
+			     get {return 1669;}
           }
         public static uint TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber
         {
-          get { return (uint)(5); }
+          get { return 5; }
         }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize
           {
-			     get {return (uint)6;}
+			     get {return 6;}
           }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN_PropertyID
           {
-			     get {return (uint)1670;}
+			     get {return 1670;}
           }
         public static uint TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber
         {
-          get { return (uint)(6); }
+          get { return 6; }
         }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize
           {
-			     get {return (uint)6;}
+			     get {return 6;}
           }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN_PropertyID
           {
-			     get {return (uint)1671;}
+			     get {return 1671;}
           }
         public static uint TIMP013USB_RxLEVEL_LEVEL_LABEL_ParameterNumber
         {
-          get { return (uint)(7); }
+          get { return 7; }
         }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_LABEL_MaxParameterSize
           {
-			     get {return (uint)129;}
+			     get {return 129;}
           }
 			    public static uint TIMP013USB_RxLEVEL_LEVEL_LABEL_PropertyID
           {
-			     get {return (uint)1672;}
+			     get {return 1672;}
           }
         /// <summary>
         /// ID, RmrLabel and RmrType have parameter number 0 and size 0. They are not written into
@@ -325,39 +325,39 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static uint ID_ParameterNumber
         {
-          get { return (uint)(0); }
+          get { return 0; }
         }
         public static uint ID_MaxParameterSize
         {
-          get { return (uint)0; }
+          get { return 0; }
         }
 		    public static uint ID_PropertyID
         {
-          get { return (uint)5480; }
+          get { return 5480; }
         }
 		public static uint RmrLabel_ParameterNumber
         {
-          get { return (uint)(0); }
+          get { return 0; }
         }
         public static uint RmrLabel_MaxParameterSize
         {
-          get { return (uint)0; }
+          get { return 0; }
         }
 		    public static uint RmrLabel_PropertyID
         {
-          get { return (uint)65538; }
+          get { return 65538; }
         }
 		public static uint RmrType_ParameterNumber
         {
-          get { return (uint)(0); }
+          get { return 0; }
         }
         public static uint RmrType_MaxParameterSize
         {
-          get { return (uint)0; }
+          get { return 0; }
         }
 		    public static uint RmrType_PropertyID
         {
-          get { return (uint)65539; }
+          get { return 65539; }
         }
         #endregion
 
@@ -445,10 +445,10 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_GAIN_ParameterNumber, (decimal)TIMP013USB_RxLEVEL_LEVEL_GAIN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_MUTE_ParameterNumber, (byte)TIMP013USB_RxLEVEL_LEVEL_MUTE);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, (decimal)TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, (decimal)TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_GAIN_ParameterNumber, TIMP013USB_RxLEVEL_LEVEL_GAIN);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_MUTE_ParameterNumber, TIMP013USB_RxLEVEL_LEVEL_MUTE);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_LABEL_ParameterNumber, TIMP013USB_RxLEVEL_LEVEL_LABEL);
 		}
 
@@ -563,11 +563,11 @@ namespace EPATimpProtocol_V8
 			bool valid = true;
 			// Convert.ToInt64 rounds to the nearest whole number. 3.5004 becomes 3500 and is
 			// therefore accepted.
-			if (Convert.ToInt64(timp013usb_rxlevel_level_gain * (decimal)1000) < Convert.ToInt64((decimal)-65000) || Convert.ToInt64(timp013usb_rxlevel_level_gain * (decimal)1000) > Convert.ToInt64((decimal)20000))
+			if (Convert.ToInt64(timp013usb_rxlevel_level_gain * 1000) < Convert.ToInt64((decimal)-65000) || Convert.ToInt64(timp013usb_rxlevel_level_gain * 1000) > Convert.ToInt64((decimal)20000))
 			{
 				valid = false;
 			}
-			else if (Convert.ToInt64(timp013usb_rxlevel_level_gain * (decimal)1000) % Convert.ToInt64((decimal)500) != 0 && timp013usb_rxlevel_level_gain != (decimal)20)
+			else if (Convert.ToInt64(timp013usb_rxlevel_level_gain * 1000) % Convert.ToInt64((decimal)500) != 0 && timp013usb_rxlevel_level_gain != 20)
 			{
 				valid = false;
 			}
@@ -576,7 +576,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013USB_RxLEVEL_LEVEL_MUTE(byte timp013usb_rxlevel_level_mute)
 		{
 			bool valid = true;
-			if ((timp013usb_rxlevel_level_mute < (byte)0) || (timp013usb_rxlevel_level_mute > (byte)2))
+			if ((timp013usb_rxlevel_level_mute < 0) || (timp013usb_rxlevel_level_mute > 2))
 			{
 				valid = false;
 			}
@@ -589,11 +589,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013USB_RxLEVEL_LEVEL_MAX_GAIN(decimal timp013usb_rxlevel_level_max_gain)
 		{
 			bool valid = true;
-			if (Convert.ToInt64(timp013usb_rxlevel_level_max_gain * (decimal)1000) < Convert.ToInt64((decimal)-65000) || Convert.ToInt64(timp013usb_rxlevel_level_max_gain * (decimal)1000) > Convert.ToInt64((decimal)20000))
+			if (Convert.ToInt64(timp013usb_rxlevel_level_max_gain * 1000) < Convert.ToInt64((decimal)-65000) || Convert.ToInt64(timp013usb_rxlevel_level_max_gain * 1000) > Convert.ToInt64((decimal)20000))
 			{
 				valid = false;
 			}
-			else if (Convert.ToInt64(timp013usb_rxlevel_level_max_gain * (decimal)1000) % Convert.ToInt64((decimal)500) != 0 && timp013usb_rxlevel_level_max_gain != (decimal)20)
+			else if (Convert.ToInt64(timp013usb_rxlevel_level_max_gain * 1000) % Convert.ToInt64((decimal)500) != 0 && timp013usb_rxlevel_level_max_gain != 20)
 			{
 				valid = false;
 			}
@@ -602,11 +602,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP013USB_RxLEVEL_LEVEL_MIN_GAIN(decimal timp013usb_rxlevel_level_min_gain)
 		{
 			bool valid = true;
-			if (Convert.ToInt64(timp013usb_rxlevel_level_min_gain * (decimal)1000) < Convert.ToInt64((decimal)-65000) || Convert.ToInt64(timp013usb_rxlevel_level_min_gain * (decimal)1000) > Convert.ToInt64((decimal)20000))
+			if (Convert.ToInt64(timp013usb_rxlevel_level_min_gain * 1000) < Convert.ToInt64((decimal)-65000) || Convert.ToInt64(timp013usb_rxlevel_level_min_gain * 1000) > Convert.ToInt64((decimal)20000))
 			{
 				valid = false;
 			}
-			else if (Convert.ToInt64(timp013usb_rxlevel_level_min_gain * (decimal)1000) % Convert.ToInt64((decimal)500) != 0 && timp013usb_rxlevel_level_min_gain != (decimal)20)
+			else if (Convert.ToInt64(timp013usb_rxlevel_level_min_gain * 1000) % Convert.ToInt64((decimal)500) != 0 && timp013usb_rxlevel_level_min_gain != 20)
 			{
 				valid = false;
 			}
@@ -626,11 +626,11 @@ namespace EPATimpProtocol_V8
     protected bool IsValidID(uint id)
     {
       bool valid = true;
-      if ((id < (uint)0) || (id > (uint)4294967040))
+      if ((id < 0) || (id > 4294967040))
       {
         valid = false;
       }
-      else if (id % 1 != 0 && id != (uint)4294967040)
+      else if (id % 1 != 0 && id != 4294967040)
       {
         valid = false;
       }

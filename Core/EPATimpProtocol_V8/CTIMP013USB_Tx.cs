@@ -58,19 +58,19 @@ namespace EPATimpProtocol_V8
                 // event below.
                 if (value != m_TIMP013USB_Tx.ID)
                 {
-                    UInt32 newValue = (UInt32)value;
+                    UInt32 newValue = value;
 
                     // Clamps to the top of the allowed range, for example 0xFFFFFFFF becomes
                     // 0xFFFFFF00. A UInt32 is never below zero, so the next test never changes the
                     // value.
                     if (newValue > 0xffffff00)
                     {
-                        newValue = (UInt32)0xffffff00;
+                        newValue = 0xffffff00;
                     }
 
                     if (newValue < 0)
                     {
-                        newValue = (UInt32)0;
+                        newValue = 0;
                     }
 
 
@@ -78,7 +78,7 @@ namespace EPATimpProtocol_V8
                     // stored.
                     if (IsValidID(newValue))
                     {
-                        m_TIMP013USB_Tx.ID = (UInt32)newValue;
+                        m_TIMP013USB_Tx.ID = newValue;
                     }
                 }
 
@@ -301,9 +301,9 @@ TIMP013USB_TxLEVEL.GetEPAConfigString(nodeString, ref configString);
             switch (subBlockNumber)
 
             {
-    case (uint)15:
+    case 15:
         break;
-    case (uint)1:
+    case 1:
         TIMP013USB_TxLEVEL.GetEPAMacroString(parameterString, subBlockNumber, parameterNumber, ref macrostring);
         break;
 }
@@ -342,11 +342,11 @@ TIMP013USB_TxLEVEL.GetEPAConfigString(nodeString, ref configString);
 
             // This test is never true for a UInt32 clamped by the setter, and n % 1 is always 0,
             // so every UInt32 is reported valid.
-            if ((id < (UInt32)0) || (id > (UInt32)0xffffff00))
+            if ((id < 0) || (id > 0xffffff00))
             {
                 isValid = false;
             }
-            else if (((UInt32)id) % 1 != 0)
+            else if (id % 1 != 0)
             {
                 // Hack to allow init values
                 if (id != 0xffffff00)

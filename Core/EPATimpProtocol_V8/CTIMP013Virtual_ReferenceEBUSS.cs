@@ -263,8 +263,8 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
 		{
-            TIMP013Virtual_ReferenceEBUSS_EBUSS_REF_CHAN = (UInt16)0;
-            ID = (UInt32)0;
+            TIMP013Virtual_ReferenceEBUSS_EBUSS_REF_CHAN = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

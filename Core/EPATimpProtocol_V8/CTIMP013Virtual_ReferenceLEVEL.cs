@@ -238,7 +238,7 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
 		{
             TIMP013Virtual_ReferenceLEVEL_LEVEL_LABEL = "";
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

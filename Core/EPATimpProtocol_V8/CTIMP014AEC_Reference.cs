@@ -313,7 +313,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
             // Length limit is 255 characters; an empty string is accepted, a null is not.
-            if (rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > (int)255)
+            if (rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > 255)
             {
                 isValid = false;
             }
@@ -328,7 +328,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
             // Same rule as the label: up to 255 characters, empty allowed, null refused.
-            if (rmrtype == null || rmrtype.Length < 0 || rmrtype.Length > (int)255)
+            if (rmrtype == null || rmrtype.Length < 0 || rmrtype.Length > 255)
             {
                 isValid = false;
             }

@@ -654,14 +654,14 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{			
-			TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE = (byte)0;
+			TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE = 0;
 			TIMP014Beamforming_MicFILTER_3_FILTER_3_FCY = "";
 			TIMP014Beamforming_MicFILTER_3_FILTER_3_GAIN = "";
 			TIMP014Beamforming_MicFILTER_3_FILTER_3_SLOPE = "";
 			TIMP014Beamforming_MicFILTER_3_FILTER_3_SFT = "";
 			TIMP014Beamforming_MicFILTER_3_FILTER_3_BW = "";
-			TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE = (byte)0;
-			ID = (uint)0;
+			TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -820,41 +820,41 @@ namespace EPATimpProtocol_V8
 
 			// subBlockNumber is compared against the block mapping value, not the sub-struct
 			// mapping.
-			if (subBlockNumber == (UInt16)12)
+			if (subBlockNumber == 12)
 			{					
 				switch (parameterNumber)
 				{
-					case (UInt32)1:
+					case 1:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE);
 						break;
 					}
-					case (UInt32)2:
+					case 2:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_FCY);
 						break;
 					}
-					case (UInt32)3:
+					case 3:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_GAIN);
 						break;
 					}
-					case (UInt32)4:
+					case 4:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_SLOPE);
 						break;
 					}
-					case (UInt32)5:
+					case 5:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_SFT);
 						break;
 					}
-					case (UInt32)6:
+					case 6:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_BW);
 						break;
 					}
-					case (UInt32)7:
+					case 7:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE);
 						break;
@@ -884,7 +884,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The byte is passed as a number with its MaxParameterSize as the width and its own
 			// digit count, so it takes a fixed 3-character slot in the payload.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE, TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE, TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
 			// The string fields are padded with NUL to their MaxParameterSize, so
 			// SetEPACommandPayload can read them back at fixed offsets.
 			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
@@ -892,7 +892,7 @@ namespace EPATimpProtocol_V8
 			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
 			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
 			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP014Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE, TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE, TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload(string payload)

@@ -1049,10 +1049,10 @@ namespace EPATimpProtocol_V8
             this.TIMP014Beamforming_MicGATING_GATING_ADAPT_AMB = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_ADAPT_AMB_MaxParameterSize), CultureInfo.CurrentCulture);
             // The decimal fields go through their setters, so values off the step grid are refused
             // and the previous value is kept.
-            this.TIMP014Beamforming_MicGATING_GATING_AMB_LEVEL = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_AMB_LEVEL_MaxParameterSize);
-            this.TIMP014Beamforming_MicGATING_GATING_OFF_ATTEN = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_OFF_ATTEN_MaxParameterSize);
-            this.TIMP014Beamforming_MicGATING_GATING_GATE_RATIO = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_GATE_RATIO_MaxParameterSize);
-            this.TIMP014Beamforming_MicGATING_GATING_HOLD_TIME = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_HOLD_TIME_MaxParameterSize);
+            this.TIMP014Beamforming_MicGATING_GATING_AMB_LEVEL = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_AMB_LEVEL_MaxParameterSize);
+            this.TIMP014Beamforming_MicGATING_GATING_OFF_ATTEN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_OFF_ATTEN_MaxParameterSize);
+            this.TIMP014Beamforming_MicGATING_GATING_GATE_RATIO = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_GATE_RATIO_MaxParameterSize);
+            this.TIMP014Beamforming_MicGATING_GATING_HOLD_TIME = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_HOLD_TIME_MaxParameterSize);
             // STATUS, ID, RmrLabel and RmrType are not taken from the payload and keep their
             // current values.
             this.TIMP014Beamforming_MicGATING_GATING_DECAY_RATE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Beamforming_MicGATING_GATING_DECAY_RATE_MaxParameterSize), CultureInfo.CurrentCulture);

@@ -319,8 +319,8 @@ namespace EPATimpProtocol_V8
 
             string macroBeginning = $"{prefix},{subBlockNumber},{parameterNumber},";
 
-            if (subBlockNumber == (ushort)8 &&
-                parameterNumber == (ushort)1)
+            if (subBlockNumber == 8 &&
+                parameterNumber == 1)
             {
                 // Only the prefix and the channel number are returned here, not the sub-block or
                 // parameter numbers.

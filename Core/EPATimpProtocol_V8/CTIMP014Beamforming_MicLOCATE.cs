@@ -452,9 +452,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {                        
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014Beamforming_MicLOCATE_LOCATE_MODE, TIMP014Beamforming_MicLOCATE_LOCATE_MODE_MaxParameterSize, TIMP014Beamforming_MicLOCATE_LOCATE_MODE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014Beamforming_MicLOCATE_LOCATE_TIMEOUT, TIMP014Beamforming_MicLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP014Beamforming_MicLOCATE_LOCATE_TIMEOUT.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014Beamforming_MicLOCATE_LOCATE_ENABLE, TIMP014Beamforming_MicLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP014Beamforming_MicLOCATE_LOCATE_ENABLE.ToString().Length);}
+            payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLOCATE_LOCATE_MODE, TIMP014Beamforming_MicLOCATE_LOCATE_MODE_MaxParameterSize, TIMP014Beamforming_MicLOCATE_LOCATE_MODE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLOCATE_LOCATE_TIMEOUT, TIMP014Beamforming_MicLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP014Beamforming_MicLOCATE_LOCATE_TIMEOUT.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLOCATE_LOCATE_ENABLE, TIMP014Beamforming_MicLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP014Beamforming_MicLOCATE_LOCATE_ENABLE.ToString().Length);}
 
         /// <summary>
         /// Reads the fields in a fixed sequence from the start of the payload.

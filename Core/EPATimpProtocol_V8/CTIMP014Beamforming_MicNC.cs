@@ -401,7 +401,7 @@ namespace EPATimpProtocol_V8
 			switch (subBlockNumber)
 			{
 		case 2:
-			switch ((UInt32)parameterNumber)
+			switch (parameterNumber)
 			{
 			   case 1:
 			       macrostring = string.Format("{0},{1}", prefix, this.TIMP014Beamforming_MicNC_NC_ENABLE);

@@ -320,7 +320,7 @@ namespace EPATimpProtocol_V8
 			switch (subBlockNumber)
 			{
 		case 4:
-			switch ((UInt32)parameterNumber)
+			switch (parameterNumber)
 			{
 			   case 1:
 			       macrostring = string.Format("{0},{1}", prefix, this.TIMP014Beamforming_MicNLP_NLP_SETTING);

@@ -214,7 +214,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT)
                 {
-                    UInt16 NewVal = (UInt16)value;
+                    UInt16 NewVal = value;
 
                     #region attempt to fix the value so it's a valid value
                     // Out-of-range input is clamped into 1..3600 rather than rejected. A value of
@@ -258,7 +258,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT)
                 {
-                    UInt16 NewVal = (UInt16)value;
+                    UInt16 NewVal = value;
 
                     #region attempt to fix the value so it's a valid value
                     // Clamping works the same way as for the out-of-range timeout: 0 becomes 1,
@@ -301,7 +301,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE)
                 {
-                    Byte NewVal = (Byte)value;
+                    Byte NewVal = value;
 
                     #region attempt to fix the value so it's a valid value
                     // Any nonzero byte is clamped to 1. A Byte can never be below 0, so the lower
@@ -344,7 +344,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE)
                 {
-                    Byte NewVal = (Byte)value;
+                    Byte NewVal = value;
 
                     #region attempt to fix the value so it's a valid value
                     if (NewVal > 1)
@@ -385,7 +385,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.TIMP014Bluetooth_ExpEXP_EXP_DISABLE)
                 {
-                    Byte NewVal = (Byte)value;
+                    Byte NewVal = value;
 
                     #region attempt to fix the value so it's a valid value
                     // Values above 2 are clamped to 2, which is "Based Off Switch".
@@ -427,7 +427,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.ID)
                 {
-                    UInt32 NewVal = (UInt32)value;
+                    UInt32 NewVal = value;
 
                     #region attempt to fix the value so it's a valid value
                     // IDs above 4294967040 are clamped down to that value instead of being stored
@@ -1127,12 +1127,12 @@ using PelreTix;
             // Only the pair name, the two timeouts and the three switches are emitted, one line
             // each, in the form "beginning,5,parameterNumber,value". The serial number, radio
             // address and device paired name never appear in the configuration text.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (int)3, TIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME );
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (int)5, TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT );
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (int)6, TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT );
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (int)7, TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE );
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (int)8, TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE );
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (int)9, TIMP014Bluetooth_ExpEXP_EXP_DISABLE );
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 3, TIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME );
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 5, TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT );
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 6, TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT );
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 7, TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE );
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 8, TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE );
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 9, TIMP014Bluetooth_ExpEXP_EXP_DISABLE );
         }
 
 
@@ -1162,28 +1162,28 @@ using PelreTix;
             macrostring = string.Empty;
             // newprefix is built here, but every case formats with the original prefix.
             string newprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt32)5)
+            if (subBlockNumber == 5)
             {
                 switch (parameterNumber)
                 {
-                    case (UInt32)3:// TIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME
+                    case 3:// TIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME
                        // Only the prefix and the value are joined here; the sub-block and
                        // parameter number are not repeated in the result.
                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME);
                         break;
-                    case (UInt32)5:// TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT
+                    case 5:// TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT
                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT);
                         break;
-                    case (UInt32)6:// TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT
+                    case 6:// TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT
                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT);
                         break;
-                    case (UInt32)7:// TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE
+                    case 7:// TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE
                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE);
                         break;
-                    case (UInt32)8:// TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE
+                    case 8:// TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE
                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE);
                         break;
-                    case (UInt32)9:// TIMP014Bluetooth_ExpEXP_EXP_DISABLE
+                    case 9:// TIMP014Bluetooth_ExpEXP_EXP_DISABLE
                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bluetooth_ExpEXP_EXP_DISABLE);
                         break;
                 }

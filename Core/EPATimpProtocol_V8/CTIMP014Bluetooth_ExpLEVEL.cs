@@ -84,7 +84,7 @@ namespace EPATimpProtocol_V8
                 {
                     byte _value = value;
                     // A byte can never be below zero, so only the upper clamp has an effect here.
-                    if (_value > ((byte)1))
+                    if (_value > 1)
                         _value = 1;
                     if (_value < 0)
                         _value = 0;
@@ -124,7 +124,7 @@ namespace EPATimpProtocol_V8
                     UInt32 _value = value;
                     // IDs above 4294967040 are clamped to that ceiling, so the top 255 uint values
                     // can never be stored.
-                    if (_value > ((UInt32)4294967040))
+                    if (_value > 4294967040)
                         _value = 4294967040;
                     if (_value < 0)
                         _value = 0;
@@ -249,9 +249,9 @@ namespace EPATimpProtocol_V8
 
         public virtual void SetDefaultValues()
         {
-            this.TIMP014Bluetooth_ExpLEVEL_LEVEL_LED = ((Byte)0);
+            this.TIMP014Bluetooth_ExpLEVEL_LEVEL_LED = 0;
             this.TIMP014Bluetooth_ExpLEVEL_LEVEL_LABEL = "";
-            this.ID = ((UInt32)0);
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -360,7 +360,7 @@ namespace EPATimpProtocol_V8
             // The indicator is written as a number padded to its 3-character maximum size. The
             // label follows, NUL-padded to its 129-character field, matching the fixed 3 + 129
             // layout that SetEPACommandPayload reads back.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014Bluetooth_ExpLEVEL_LEVEL_LED, TIMP014Bluetooth_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP014Bluetooth_ExpLEVEL_LEVEL_LED.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Bluetooth_ExpLEVEL_LEVEL_LED, TIMP014Bluetooth_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP014Bluetooth_ExpLEVEL_LEVEL_LED.ToString().Length);
             payload += TIMP014Bluetooth_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Bluetooth_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 

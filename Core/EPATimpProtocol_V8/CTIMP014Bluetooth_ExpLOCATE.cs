@@ -362,7 +362,7 @@ namespace EPATimpProtocol_V8
 			string substring		= string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			switch ( subBlockNumber )
 			{
-				case (uint)(3):
+				case 3:
 					switch ( parameterNumber )
 					{
 						case 1:

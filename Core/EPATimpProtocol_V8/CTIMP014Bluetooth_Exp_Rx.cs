@@ -97,7 +97,7 @@ namespace EPATimpProtocol_V8
           // Check Max UInt32 value
           if (backup_v > 4294967040)
           {
-            backup_v = (UInt32)4294967040;
+            backup_v = 4294967040;
           }
 
           // Check Min UInt32 value
@@ -236,17 +236,17 @@ namespace EPATimpProtocol_V8
     public static UInt32 ID_ParameterNumber
     {
       // A size of 0 keeps ID out of the payload length sum.
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 ID_MaxParameterSize
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 ID_PropertyID
     {
-      get {return (UInt32)5480; }
+      get {return 5480; }
     }
 
     //
@@ -254,19 +254,19 @@ namespace EPATimpProtocol_V8
     //
     public static UInt32 RmrLabel_ParameterNumber
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 RmrLabel_MaxParameterSize
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 RmrLabel_PropertyID
     {
       // RmrLabel and RmrType carry property IDs but no parameter number or size, so they do not
       // take part in payload building.
-      get {return (UInt32)65538; }
+      get {return 65538; }
     }
 
     //
@@ -274,17 +274,17 @@ namespace EPATimpProtocol_V8
     //
     public static UInt32 RmrType_ParameterNumber
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 RmrType_MaxParameterSize
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 RmrType_PropertyID
     {
-      get {return (UInt32)65539; }
+      get {return 65539; }
     }
     #endregion
 
@@ -295,20 +295,20 @@ namespace EPATimpProtocol_V8
     {
       // This runs inside the constructor, before any handler can subscribe, so these notifications
       // reach no one. It also runs again on explicit calls.
-      ID = (UInt32)0;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
 
       TIMP014Bluetooth_Exp_RxLEVEL.SetDefaultValues();
       // Each sub-block gets ID 1 after its own defaults, which would otherwise have reset its ID
       // to 0. This order must be kept.
-      TIMP014Bluetooth_Exp_RxLEVEL.ID = (UInt32)1;
+      TIMP014Bluetooth_Exp_RxLEVEL.ID = 1;
       TIMP014Bluetooth_Exp_RxINPUT_CHANNEL.SetDefaultValues();
-      TIMP014Bluetooth_Exp_RxINPUT_CHANNEL.ID = (UInt32)1;
+      TIMP014Bluetooth_Exp_RxINPUT_CHANNEL.ID = 1;
       TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.SetDefaultValues();
-      TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.ID = (UInt32)1;
+      TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.ID = 1;
       TIMP014Bluetooth_Exp_RxEXP.SetDefaultValues();
-      TIMP014Bluetooth_Exp_RxEXP.ID = (UInt32)1;
+      TIMP014Bluetooth_Exp_RxEXP.ID = 1;
     }
 
     // Copies the values from timp014bluetooth_exp_rx
@@ -656,7 +656,7 @@ namespace EPATimpProtocol_V8
           // Check Max UInt32 value
           if (backup_v > 4294967040)
           {
-            backup_v = (UInt32)4294967040;
+            backup_v = 4294967040;
           }
 
           // Check Min UInt32 value
@@ -754,17 +754,17 @@ namespace EPATimpProtocol_V8
     {
       // The serial is parameter 1 with a maximum size of 32. ID, RmrLabel and RmrType use
       // parameter number 0 and size 0, so they add nothing to the payload.
-      get {return (UInt32)1; }
+      get {return 1; }
     }
 
     public static UInt32 TIMP014Bluetooth_Exp_RxEXP_EXP_SN_MaxParameterSize
     {
-      get {return (UInt32)32; }
+      get {return 32; }
     }
 
     public static UInt32 TIMP014Bluetooth_Exp_RxEXP_EXP_SN_PropertyID
     {
-      get {return (UInt32)2876; }
+      get {return 2876; }
     }
 
     //
@@ -772,17 +772,17 @@ namespace EPATimpProtocol_V8
     //
     public static UInt32 ID_ParameterNumber
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 ID_MaxParameterSize
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 ID_PropertyID
     {
-      get {return (UInt32)5480; }
+      get {return 5480; }
     }
 
     //
@@ -790,17 +790,17 @@ namespace EPATimpProtocol_V8
     //
     public static UInt32 RmrLabel_ParameterNumber
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 RmrLabel_MaxParameterSize
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 RmrLabel_PropertyID
     {
-      get {return (UInt32)65538; }
+      get {return 65538; }
     }
 
     //
@@ -808,17 +808,17 @@ namespace EPATimpProtocol_V8
     //
     public static UInt32 RmrType_ParameterNumber
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 RmrType_MaxParameterSize
     {
-      get {return (UInt32)0; }
+      get {return 0; }
     }
 
     public static UInt32 RmrType_PropertyID
     {
-      get {return (UInt32)65539; }
+      get {return 65539; }
     }
     #endregion
 
@@ -828,7 +828,7 @@ namespace EPATimpProtocol_V8
     public virtual void SetDefaultValues()
     {
       TIMP014Bluetooth_Exp_RxEXP_EXP_SN = "";
-      ID = (UInt32)0;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
     }
@@ -931,10 +931,10 @@ namespace EPATimpProtocol_V8
       // ArgumentOutOfRangeException. The 32-character field is cut and its trailing NUL padding
       // trimmed, so "AB" followed by 30 '\0' characters becomes "AB". The result then goes through
       // the setter, so it is validated and raises a notification.
-      TIMP014Bluetooth_Exp_RxEXP_EXP_SN = payload.Substring(Index, (int)32).Trim('\0');
+      TIMP014Bluetooth_Exp_RxEXP_EXP_SN = payload.Substring(Index, 32).Trim('\0');
       // Index is advanced so that any fields added after the serial would read from offset 32
       // onward.
-      Index += (int)32;
+      Index += 32;
     }
 
     public virtual void SetSendNotification(bool send = true)

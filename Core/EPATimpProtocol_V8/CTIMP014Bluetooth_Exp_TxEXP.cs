@@ -330,7 +330,7 @@ namespace EPATimpProtocol_V8
       bool flag = true;
       // The length can never be negative. The only real limits are null and a length over 32, and
       // an empty string is accepted.
-      if (timp014bluetooth_exp_txexp_exp_sn == null || (long) timp014bluetooth_exp_txexp_exp_sn.Length < 0L || (long) timp014bluetooth_exp_txexp_exp_sn.Length > 32L)
+      if (timp014bluetooth_exp_txexp_exp_sn == null || timp014bluetooth_exp_txexp_exp_sn.Length < 0L || timp014bluetooth_exp_txexp_exp_sn.Length > 32L)
         flag = false;
       return flag;
     }
@@ -351,7 +351,7 @@ namespace EPATimpProtocol_V8
     {
       bool flag = true;
       // Labels of up to 255 characters are accepted, and null is rejected.
-      if (rmrlabel == null || (long) rmrlabel.Length < 0L || (long) rmrlabel.Length > (long) byte.MaxValue)
+      if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }
@@ -359,7 +359,7 @@ namespace EPATimpProtocol_V8
     protected bool IsValidRmrType(string rmrtype)
     {
       bool flag = true;
-      if (rmrtype == null || (long) rmrtype.Length < 0L || (long) rmrtype.Length > (long) byte.MaxValue)
+      if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }

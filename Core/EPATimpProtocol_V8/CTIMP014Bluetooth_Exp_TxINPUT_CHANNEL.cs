@@ -44,15 +44,15 @@ namespace EPATimpProtocol_V8
       }
       set
       {
-        if ((int) value != (int) this._TIMP014Bluetooth_Exp_TxINPUT_CHANNEL.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
+        if (value != this._TIMP014Bluetooth_Exp_TxINPUT_CHANNEL.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
         {
           byte numberTxInputChannelInputChannelNumber = value;
           // Any value above 0 is clamped to 0, and the validator accepts only 0. As a result the
           // channel number stored here is always 0.
-          if (numberTxInputChannelInputChannelNumber > (byte) 0)
-            numberTxInputChannelInputChannelNumber = (byte) 0;
-          if (numberTxInputChannelInputChannelNumber < (byte) 0)
-            numberTxInputChannelInputChannelNumber = (byte) 0;
+          if (numberTxInputChannelInputChannelNumber > 0)
+            numberTxInputChannelInputChannelNumber = 0;
+          if (numberTxInputChannelInputChannelNumber < 0)
+            numberTxInputChannelInputChannelNumber = 0;
           if (this.IsValidTIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER(numberTxInputChannelInputChannelNumber))
             this._TIMP014Bluetooth_Exp_TxINPUT_CHANNEL.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = numberTxInputChannelInputChannelNumber;
         }
@@ -235,7 +235,7 @@ namespace EPATimpProtocol_V8
     {
       // This assignment goes through the setter, so it raises a notification unless notifications
       // are turned off.
-      this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte) 0;
+      this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 0;
       this.ID = 0U;
       this.RmrLabel = "";
       this.RmrType = "";
@@ -317,7 +317,7 @@ namespace EPATimpProtocol_V8
     {
       // The field is MaxParameterSize (6) wide, and the channel's digit count is passed along. How
       // ConvertNumberToString pads or fills the field is handled inside C1Packet.
-      payload = payload + C1Packet.ConvertNumberToString((decimal) this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
+      payload = payload + C1Packet.ConvertNumberToString(this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
     }
 
     public virtual void SetEPACommandPayload(string payload)
@@ -337,9 +337,9 @@ namespace EPATimpProtocol_V8
     {
       bool flag = true;
       // Only 0 passes this check, because the modulo-1 branch below it can never reject anything.
-      if ((int) timp014bluetooth_exp_txinput_channel_input_channel_number < 0 || (int) timp014bluetooth_exp_txinput_channel_input_channel_number > 0)
+      if (timp014bluetooth_exp_txinput_channel_input_channel_number < 0 || timp014bluetooth_exp_txinput_channel_input_channel_number > 0)
         flag = false;
-      else if ((int) timp014bluetooth_exp_txinput_channel_input_channel_number % 1 != 0 && (int) timp014bluetooth_exp_txinput_channel_input_channel_number != 0)
+      else if (timp014bluetooth_exp_txinput_channel_input_channel_number % 1 != 0 && timp014bluetooth_exp_txinput_channel_input_channel_number != 0)
         flag = false;
       return flag;
     }
@@ -359,7 +359,7 @@ namespace EPATimpProtocol_V8
     {
       bool flag = true;
       // Labels of up to 255 characters are accepted, and null is rejected.
-      if (rmrlabel == null || (long) rmrlabel.Length < 0L || (long) rmrlabel.Length > (long) byte.MaxValue)
+      if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }
@@ -367,7 +367,7 @@ namespace EPATimpProtocol_V8
     protected bool IsValidRmrType(string rmrtype)
     {
       bool flag = true;
-      if (rmrtype == null || (long) rmrtype.Length < 0L || (long) rmrtype.Length > (long) byte.MaxValue)
+      if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }

@@ -428,12 +428,12 @@ namespace EPATimpProtocol_V8
                 case 2u:
                     switch (parameterNumber)
                     {
-                        case (UInt32)1: 
+                        case 1: 
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicAEC_AEC_ENABLE);
                                 break;
                             }
-                        case (UInt32)2: 
+                        case 2: 
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicAEC_AEC_REFGAIN);
                                 break;

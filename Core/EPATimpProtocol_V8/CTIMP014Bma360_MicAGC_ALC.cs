@@ -42,7 +42,7 @@ namespace EPATimpProtocol_V8
 			        byte val = value;
 			        // Values above 2 are clamped to 2 before validation, so assigning 7 stores 2
 			        // rather than being rejected. The lower bound can never trigger for a byte.
-			        if (val > (byte)2) val = (byte)2; 
+			        if (val > 2) val = 2; 
 					else if (val < 0) val = 0; 
 					 
 					if(IsValidTIMP014Bma360_MicAGC_ALC_AGC_ALC_MODE(val))
@@ -87,7 +87,7 @@ namespace EPATimpProtocol_V8
 			        UInt32 val = value;
 			        // IDs above 4294967040 are clamped to that ceiling, so uint.MaxValue is stored
 			        // as 4294967040.
-			        if (val > (UInt32)4294967040) val = (UInt32)4294967040; 
+			        if (val > 4294967040) val = 4294967040; 
 					else if (val < 0) val = 0; 
 					 
 					if(IsValidID(val))
@@ -333,7 +333,7 @@ namespace EPATimpProtocol_V8
 
 			// The mode is encoded in a field of at most 3 characters. The last argument is the
 			// digit count of the current value, for example 1 for mode 2.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP014Bma360_MicAGC_ALC_AGC_ALC_MODE, TIMP014Bma360_MicAGC_ALC_AGC_ALC_MODE_MaxParameterSize, TIMP014Bma360_MicAGC_ALC_AGC_ALC_MODE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_MicAGC_ALC_AGC_ALC_MODE, TIMP014Bma360_MicAGC_ALC_AGC_ALC_MODE_MaxParameterSize, TIMP014Bma360_MicAGC_ALC_AGC_ALC_MODE.ToString().Length);
 		} 
 
 		// This function generates a this Class from a string containing the payload for a Get command response.
@@ -363,9 +363,9 @@ namespace EPATimpProtocol_V8
 			bool isValid = true;
 			// A byte can never be below 0, and any number modulo 1 is 0, so in effect this accepts
 			// only 0, 1 or 2.
-			if (timp014bma360_micagc_alc_agc_alc_mode < 0 || timp014bma360_micagc_alc_agc_alc_mode > (byte)2)
+			if (timp014bma360_micagc_alc_agc_alc_mode < 0 || timp014bma360_micagc_alc_agc_alc_mode > 2)
 		        isValid = false;
-            else if (timp014bma360_micagc_alc_agc_alc_mode % ((byte)1) != 0 && timp014bma360_micagc_alc_agc_alc_mode != (byte)2)
+            else if (timp014bma360_micagc_alc_agc_alc_mode % 1 != 0 && timp014bma360_micagc_alc_agc_alc_mode != 2)
                     isValid = false;
 			return isValid;
 		}
@@ -374,9 +374,9 @@ namespace EPATimpProtocol_V8
 		{
 			// Valid ranges for egde nodes
 			bool isValid = true;
-			if (id < 0 || id > (uint)4294967040)
+			if (id < 0 || id > 4294967040)
 		        isValid = false;
-            else if (id % ((uint)1) != 0 && id != (uint)4294967040)
+            else if (id % 1 != 0 && id != 4294967040)
                     isValid = false;
 			return isValid;
 		}

@@ -65,7 +65,7 @@ namespace EPATimpProtocol_V8
                     // Out-of-range values are clamped to 0..10000 rather than rejected. The lower
                     // check can never be true for an unsigned type. Example: 12000 is stored as
                     // 10000.
-                    UInt16 value2 = (UInt16)(value); if (value2 > 10000) value2 = 10000; if (value2 < 0) value2 = 0;
+                    UInt16 value2 = value; if (value2 > 10000) value2 = 10000; if (value2 < 0) value2 = 0;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_PATTERN(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_PATTERN = value2;
@@ -87,7 +87,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_SIZE)
                 {
                     // Values are clamped to 1..12, so 0 becomes 1 and 200 becomes 12.
-                    Byte value2 = (Byte)(value); if (value2 > 12) value2 = 12; if (value2 < 1) value2 = 1;
+                    Byte value2 = value; if (value2 > 12) value2 = 12; if (value2 < 1) value2 = 1;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_SIZE(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_SIZE = value2;
@@ -108,7 +108,7 @@ namespace EPATimpProtocol_V8
                 {
                     // Height is clamped to 7..20. The validator then rejects anything that is not
                     // a whole number of 0.01 steps, so 7.005 is clamped in range but not stored.
-                    Decimal value2 = (Decimal)(value); if (value2 > 20.000m) value2 = 20.000m; if (value2 < 7.000m) value2 = 7.000m;
+                    Decimal value2 = value; if (value2 > 20.000m) value2 = 20.000m; if (value2 < 7.000m) value2 = 7.000m;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_HEIGHT(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_HEIGHT = value2;
@@ -129,7 +129,7 @@ namespace EPATimpProtocol_V8
                 {
                     // Rotation is clamped to -180..180. Example: 270 becomes 180, and -300 becomes
                     // -180.
-                    Int16 value2 = (Int16)(value); if (value2 > 180) value2 = 180; if (value2 < -180) value2 = -180;
+                    Int16 value2 = value; if (value2 > 180) value2 = 180; if (value2 < -180) value2 = -180;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_ROTATION(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_ROTATION = value2;
@@ -149,7 +149,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_HIGH_PASS)
                 {
                     // Filter selectors are clamped to 0..2. Example: 5 is stored as 2.
-                    Byte value2 = (Byte)(value); if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
+                    Byte value2 = value; if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_HIGH_PASS(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_HIGH_PASS = value2;
@@ -168,7 +168,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_LOW_PASS)
                 {
-                    Byte value2 = (Byte)(value); if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
+                    Byte value2 = value; if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_LOW_PASS(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_LOW_PASS = value2;
@@ -187,7 +187,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_HUM_FILTER)
                 {
-                    Byte value2 = (Byte)(value); if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
+                    Byte value2 = value; if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_HUM_FILTER(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_HUM_FILTER = value2;
@@ -208,7 +208,7 @@ namespace EPATimpProtocol_V8
                 {
                     // The upper bound is -12, so any value above it, including 0 or positive
                     // numbers, becomes -12. Values below -100 become -100.
-                    Decimal value2 = (Decimal)(value); if (value2 > -12.000m) value2 = -12.000m; if (value2 < -100.000m) value2 = -100.000m;
+                    Decimal value2 = value; if (value2 > -12.000m) value2 = -12.000m; if (value2 < -100.000m) value2 = -100.000m;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_OFF_ATTEN(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_OFF_ATTEN = value2;
@@ -228,7 +228,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_SENSITIVITY)
                 {
                     // Sensitivity is clamped to 1..10.
-                    Byte value2 = (Byte)(value); if (value2 > 10) value2 = 10; if (value2 < 1) value2 = 1;
+                    Byte value2 = value; if (value2 > 10) value2 = 10; if (value2 < 1) value2 = 1;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_SENSITIVITY(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_SENSITIVITY = value2;
@@ -249,7 +249,7 @@ namespace EPATimpProtocol_V8
                 {
                     // Hold time is clamped to 10..2000. Example: 5 becomes 10, and 5000 becomes
                     // 2000.
-                    UInt16 value2 = (UInt16)(value); if (value2 > 2000) value2 = 2000; if (value2 < 10) value2 = 10;
+                    UInt16 value2 = value; if (value2 > 2000) value2 = 2000; if (value2 < 10) value2 = 10;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_HOLD_TIME(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_HOLD_TIME = value2;
@@ -269,7 +269,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_MAX_ACTIVE)
                 {
                     // Max-active is clamped to 1..2, so 0 becomes 1.
-                    Byte value2 = (Byte)(value); if (value2 > 2) value2 = 2; if (value2 < 1) value2 = 1;
+                    Byte value2 = value; if (value2 > 2) value2 = 2; if (value2 < 1) value2 = 1;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_MAX_ACTIVE(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_MAX_ACTIVE = value2;
@@ -288,7 +288,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_LAST_ON)
                 {
-                    Byte value2 = (Byte)(value); if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
+                    Byte value2 = value; if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_LAST_ON(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_LAST_ON = value2;
@@ -347,7 +347,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS)
                 {
-                    Byte value2 = (Byte)(value); if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
+                    Byte value2 = value; if (value2 > 2) value2 = 2; if (value2 < 0) value2 = 0;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS = value2;
@@ -370,7 +370,7 @@ namespace EPATimpProtocol_V8
                 {
                     // ID is clamped to 4294967040, which is 0xFFFFFF00, so the top 255 values of
                     // the UInt32 range are not reachable.
-                    UInt32 value2 = (UInt32)(value); if (value2 > 4294967040) value2 = 4294967040; if (value2 < 0) value2 = 0;
+                    UInt32 value2 = value; if (value2 > 4294967040) value2 = 4294967040; if (value2 < 0) value2 = 0;
                     if (IsValidID(value2)) 
                     { 
                         _TIMP014Bma360_MicBEAMS.ID = value2; 

@@ -27,7 +27,7 @@ namespace EPATimpProtocol_V8
             String macroString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only the settings sub-block is mapped. Any other sub-block number falls through and
             // leaves macrostring empty.
-            if(subBlockNumber==(UInt32)8 )
+            if(subBlockNumber==8 )
             {
                 // Each case compares against a constant, so every BF_ parameter number must be
                 // unique. C# rejects duplicate case labels at compile time, so a clash shows up as

@@ -346,7 +346,7 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string macroPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if ((subBlockNumber == (uint)21 )&& (parameterNumber != TIMP014Bma360_MicEXP_EXP_SN_ParameterNumber)) 
+            if ((subBlockNumber == 21 )&& (parameterNumber != TIMP014Bma360_MicEXP_EXP_SN_ParameterNumber)) 
             {
             }
         }

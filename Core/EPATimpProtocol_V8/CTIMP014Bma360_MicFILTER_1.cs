@@ -378,14 +378,14 @@ namespace EPATimpProtocol_V8
     {
       // Applied through the setters, so defaults follow the same checks as any other assignment.
       // Empty strings pass every string check.
-      TIMP014Bma360_MicFILTER_1_FILTER_1_TYPE = (byte)0;
+      TIMP014Bma360_MicFILTER_1_FILTER_1_TYPE = 0;
       TIMP014Bma360_MicFILTER_1_FILTER_1_FCY = "";
       TIMP014Bma360_MicFILTER_1_FILTER_1_GAIN = "";
       TIMP014Bma360_MicFILTER_1_FILTER_1_SLOPE = "";
       TIMP014Bma360_MicFILTER_1_FILTER_1_SFT = "";
       TIMP014Bma360_MicFILTER_1_FILTER_1_BW = "";
-      TIMP014Bma360_MicFILTER_1_FILTER_1_ENABLE = (byte)0;
-      ID = (uint)0;
+      TIMP014Bma360_MicFILTER_1_FILTER_1_ENABLE = 0;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
     }
@@ -496,31 +496,31 @@ namespace EPATimpProtocol_V8
             return;
 
 
-          case (UInt32)1:
+          case 1:
             macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicFILTER_1_FILTER_1_TYPE);
             break;
 
-          case (UInt32)2:
+          case 2:
             macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicFILTER_1_FILTER_1_FCY);
             break;
 
-          case (UInt32)3:
+          case 3:
             macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicFILTER_1_FILTER_1_GAIN);
             break;
 
-          case (UInt32)4:
+          case 4:
             macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicFILTER_1_FILTER_1_SLOPE);
             break;
 
-          case (UInt32)5:
+          case 5:
             macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicFILTER_1_FILTER_1_SFT);
             break;
 
-          case (UInt32)6:
+          case 6:
             macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicFILTER_1_FILTER_1_BW);
             break;
 
-          case (UInt32)7:
+          case 7:
             macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicFILTER_1_FILTER_1_ENABLE);
             break;
         }

@@ -450,14 +450,14 @@ namespace EPATimpProtocol_V8
 		#region C1Functions
 		public virtual void SetDefaultValues()
 		{
-			TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE = (byte)0;
+			TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE = 0;
 			TIMP014Bma360_MicFILTER_2_FILTER_2_FCY = string.Empty;
 			TIMP014Bma360_MicFILTER_2_FILTER_2_GAIN = string.Empty;
 			TIMP014Bma360_MicFILTER_2_FILTER_2_SLOPE = string.Empty;
 			TIMP014Bma360_MicFILTER_2_FILTER_2_SFT = string.Empty;
 			TIMP014Bma360_MicFILTER_2_FILTER_2_BW = string.Empty;
-			TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE = (byte)0;
-			ID = (uint)0;
+			TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE = 0;
+			ID = 0;
 			RmrLabel = string.Empty;
 			RmrType = string.Empty;
 		}
@@ -558,29 +558,29 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 
 			string macrobeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == ((UInt16)13))
+			if (subBlockNumber == 13)
 			{
 				switch (parameterNumber)
 				{
-				case (UInt32)((UInt16)1):
+				case (UInt16)1:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE);
 					break;
-				case (UInt32)((UInt16)2):
+				case (UInt16)2:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_FCY);
 					break;
-				case (UInt32)((UInt16)3):
+				case (UInt16)3:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_GAIN);
 					break;
-				case (UInt32)((UInt16)4):
+				case (UInt16)4:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_SLOPE);
 					break;
-				case (UInt32)((UInt16)5):
+				case (UInt16)5:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_SFT);
 					break;
-				case (UInt32)((UInt16)6):
+				case (UInt16)6:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_BW);
 					break;
-				case (UInt32)((UInt16)7):
+				case (UInt16)7:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE);
 					break;
 				}
@@ -600,13 +600,13 @@ namespace EPATimpProtocol_V8
 			// TYPE and ENABLE are written as numbers sized to MaxParameterSize (3 and 6). The
 			// string fields are padded with '\0' to their MaxParameterSize, so each keeps its fixed
 			// width in the payload.
-			payload = payload + C1Packet.ConvertNumberToString((int)TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE, TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE, TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
 			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
 			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
 			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
 			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
 			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
-			payload = payload + C1Packet.ConvertNumberToString((int)TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE, TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE, TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload(string payload)

@@ -408,7 +408,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)(1);
+                return 1;
             }
         }
         /// <summary>
@@ -419,119 +419,119 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)(3);
+                return 3;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR_PropertyID
         {
             get
             {
-                return (uint)(3705);
+                return 3705;
             } // 0x00000E79
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_ParameterNumber
         {
             get
             {
-                return (uint)(2);
+                return 2;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_MaxParameterSize
         {
             get
             {
-                return (uint)(3);
+                return 3;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_PropertyID
         {
             get
             {
-                return (uint)(3706);
+                return 3706;
             } // 0x00000E7A
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_ParameterNumber
         {
             get
             {
-                return (uint)(3);
+                return 3;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_MaxParameterSize
         {
             get
             {
-                return (uint)(3);
+                return 3;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_PropertyID
         {
             get
             {
-                return (uint)(3707);
+                return 3707;
             } // 0x00000E7B
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_ParameterNumber
         {
             get
             {
-                return (uint)(4);
+                return 4;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_MaxParameterSize
         {
             get
             {
-                return (uint)(3);
+                return 3;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_PropertyID
         {
             get
             {
-                return (uint)(3708);
+                return 3708;
             } // 0x00000E7C
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK_ParameterNumber
         {
             get
             {
-                return (uint)(5);
+                return 5;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK_MaxParameterSize
         {
             get
             {
-                return (uint)(3);
+                return 3;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK_PropertyID
         {
             get
             {
-                return (uint)(3709);
+                return 3709;
             } // 0x00000E7D
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_ParameterNumber
         {
             get
             {
-                return (uint)(6);
+                return 6;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_MaxParameterSize
         {
             get
             {
-                return (uint)(3);
+                return 3;
             }
         }
         public static uint TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_PropertyID
         {
             get
             {
-                return (uint)(3710);
+                return 3710;
             } // 0x00000E7E
         }
         /// <summary>
@@ -542,21 +542,21 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)(0);
+                return 0;
             }
         }
         public static uint ID_MaxParameterSize
         {
             get
             {
-                return (uint)(0);
+                return 0;
             }
         }
         public static uint ID_PropertyID
         {
             get
             {
-                return (uint)(5480);
+                return 5480;
             } // 0x00001568
         }
         /// <summary>
@@ -567,42 +567,42 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)(0);
+                return 0;
             }
         }
         public static uint RmrLabel_MaxParameterSize
         {
             get
             {
-                return (uint)(0);
+                return 0;
             }
         }
         public static uint RmrLabel_PropertyID
         {
             get
             {
-                return (uint)(65538);
+                return 65538;
             } // 0x00010002
         }
         public static uint RmrType_ParameterNumber
         {
             get
             {
-                return (uint)(0);
+                return 0;
             }
         }
         public static uint RmrType_MaxParameterSize
         {
             get
             {
-                return (uint)(0);
+                return 0;
             }
         }
         public static uint RmrType_PropertyID
         {
             get
             {
-                return (uint)(65539);
+                return 65539;
             } // 0x00010003
         }
         #endregion
@@ -614,12 +614,12 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR = (byte)(1);
-            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = (byte)(5);
-            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = (byte)(1);
-            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = (byte)(1);
-            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = (byte)(0);
-            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = (byte)(0);
+            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR = 1;
+            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = 5;
+            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = 1;
+            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = 1;
+            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = 0;
+            TIMP014Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = 0;
             ID = 0;
             RmrLabel = "";
             RmrType = "";

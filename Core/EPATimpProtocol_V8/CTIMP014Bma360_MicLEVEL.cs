@@ -470,7 +470,7 @@ namespace EPATimpProtocol_V8
 			
 	        var macroPrefix = string.Format("{0},{1},{2},",
 	              prefix,               subBlockNumber,               parameterNumber);
-	        if (subBlockNumber == (uint)1)
+	        if (subBlockNumber == 1)
 	        {
     			switch(parameterNumber)
     			{
@@ -526,8 +526,8 @@ namespace EPATimpProtocol_V8
 	        TIMP014Bma360_MicLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload,ref index, TIMP014Bma360_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
 	        // The label is read as a fixed 129-character field, so the payload must be at least
 	        // index + 129 characters long or Substring throws. Trailing NUL padding is trimmed.
-	        TIMP014Bma360_MicLEVEL_LEVEL_LABEL = payload.Substring(index, (int)129).Trim('\0');
-	        index += (int)129;
+	        TIMP014Bma360_MicLEVEL_LEVEL_LABEL = payload.Substring(index, 129).Trim('\0');
+	        index += 129;
 	    }
 	
 	    /// <summary>

@@ -383,10 +383,10 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			// The timeout default of 30 lies inside its 1..60 range; mode and enable start at 0.
-			TIMP014Bma360_MicLOCATE_LOCATE_MODE = (byte)(0);
-			TIMP014Bma360_MicLOCATE_LOCATE_TIMEOUT = (byte)(30);
-			TIMP014Bma360_MicLOCATE_LOCATE_ENABLE = (byte)(0);
-			ID = (uint)(0);
+			TIMP014Bma360_MicLOCATE_LOCATE_MODE = 0;
+			TIMP014Bma360_MicLOCATE_LOCATE_TIMEOUT = 30;
+			TIMP014Bma360_MicLOCATE_LOCATE_ENABLE = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -501,15 +501,15 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			if(20 == subBlockNumber)
 			{
-				if (parameterNumber == (uint)CTIMP014Bma360_MicLOCATE.TIMP014Bma360_MicLOCATE_LOCATE_MODE_ParameterNumber)
+				if (parameterNumber == CTIMP014Bma360_MicLOCATE.TIMP014Bma360_MicLOCATE_LOCATE_MODE_ParameterNumber)
 				{
 					macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicLOCATE_LOCATE_MODE);
 				}
-				else if (parameterNumber == (uint)CTIMP014Bma360_MicLOCATE.TIMP014Bma360_MicLOCATE_LOCATE_TIMEOUT_ParameterNumber)
+				else if (parameterNumber == CTIMP014Bma360_MicLOCATE.TIMP014Bma360_MicLOCATE_LOCATE_TIMEOUT_ParameterNumber)
 				{
 					macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicLOCATE_LOCATE_TIMEOUT);
 				}
-				else if (parameterNumber == (uint)CTIMP014Bma360_MicLOCATE.TIMP014Bma360_MicLOCATE_LOCATE_ENABLE_ParameterNumber)
+				else if (parameterNumber == CTIMP014Bma360_MicLOCATE.TIMP014Bma360_MicLOCATE_LOCATE_ENABLE_ParameterNumber)
 				{
 					macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicLOCATE_LOCATE_ENABLE);
 				}
@@ -523,7 +523,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Sums the fixed field widths: 3 + 5 + 3 + 0 = 11. ID adds 0 because it is not part of
 			// the payload.
-			uint length = (uint)(0);
+			uint length = 0;
 			length += CTIMP014Bma360_MicLOCATE.TIMP014Bma360_MicLOCATE_LOCATE_MODE_MaxParameterSize;
 			length += CTIMP014Bma360_MicLOCATE.TIMP014Bma360_MicLOCATE_LOCATE_TIMEOUT_MaxParameterSize;
 			length += CTIMP014Bma360_MicLOCATE.TIMP014Bma360_MicLOCATE_LOCATE_ENABLE_MaxParameterSize;

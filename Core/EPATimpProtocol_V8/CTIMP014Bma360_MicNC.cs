@@ -321,10 +321,10 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			TIMP014Bma360_MicNC_NC_ENABLE = (byte)(0);
+			TIMP014Bma360_MicNC_NC_ENABLE = 0;
 			// The depth default is 6, the lowest allowed value; 0 would be clamped up to 6 anyway.
-			TIMP014Bma360_MicNC_NC_DEPTH = (byte)(6);
-			ID = (uint)(0);
+			TIMP014Bma360_MicNC_NC_DEPTH = 6;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -429,11 +429,11 @@ namespace EPATimpProtocol_V8
 			// empty.
 			if(3 == subBlockNumber)
 			{
-				if (parameterNumber == (uint)CTIMP014Bma360_MicNC.TIMP014Bma360_MicNC_NC_ENABLE_ParameterNumber)
+				if (parameterNumber == CTIMP014Bma360_MicNC.TIMP014Bma360_MicNC_NC_ENABLE_ParameterNumber)
 				{
 					macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicNC_NC_ENABLE);
 				}
-				else if (parameterNumber == (uint)CTIMP014Bma360_MicNC.TIMP014Bma360_MicNC_NC_DEPTH_ParameterNumber)
+				else if (parameterNumber == CTIMP014Bma360_MicNC.TIMP014Bma360_MicNC_NC_DEPTH_ParameterNumber)
 				{
 					macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicNC_NC_DEPTH);
 				}
@@ -446,7 +446,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// The total width is 3 + 6 + 0 = 9 because the ID has no payload width.
-			uint length = (uint)(0);
+			uint length = 0;
 			length += CTIMP014Bma360_MicNC.TIMP014Bma360_MicNC_NC_ENABLE_MaxParameterSize;
 			length += CTIMP014Bma360_MicNC.TIMP014Bma360_MicNC_NC_DEPTH_MaxParameterSize;
 			length += CTIMP014Bma360_MicNC.ID_MaxParameterSize;

@@ -289,7 +289,7 @@ namespace EPATimpProtocol_V8
 		}
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP014Bma360_MicNLP_NLP_SETTING, TIMP014Bma360_MicNLP_NLP_SETTING_MaxParameterSize,TIMP014Bma360_MicNLP_NLP_SETTING.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_MicNLP_NLP_SETTING, TIMP014Bma360_MicNLP_NLP_SETTING_MaxParameterSize,TIMP014Bma360_MicNLP_NLP_SETTING.ToString().Length);
 		}
 		public virtual void SetEPACommandPayload(string payload)
 		{
@@ -643,7 +643,7 @@ namespace EPATimpProtocol_V8
 		}
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP014Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP014Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize,TIMP014Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP014Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize,TIMP014Bma360_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
 		}
 		public virtual void SetEPACommandPayload(string payload)
 		{

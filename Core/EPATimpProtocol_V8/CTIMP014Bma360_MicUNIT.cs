@@ -119,7 +119,7 @@ namespace EPATimpProtocol_V8
         }       
         public static uint TIMP014Bma360_MicUNIT_UNIT_MODEL_PropertyID 
         {
-            get {return(uint) 3754;}
+            get {return 3754;}
         }	
 		// **********************
 		private const string _ConstTIMP014Bma360_MicUNIT_UNIT_SN = "TIMP014Bma360_MicUNIT_UNIT_SN";
@@ -157,7 +157,7 @@ namespace EPATimpProtocol_V8
         }       
         public static uint TIMP014Bma360_MicUNIT_UNIT_SN_PropertyID 
         {
-            get {return(uint) 3755;}
+            get {return 3755;}
         }	
 		// **********************
 		private const string _ConstTIMP014Bma360_MicUNIT_UNIT_PCB_NUMBER = "TIMP014Bma360_MicUNIT_UNIT_PCB_NUMBER";
@@ -195,7 +195,7 @@ namespace EPATimpProtocol_V8
         }       
         public static uint TIMP014Bma360_MicUNIT_UNIT_PCB_NUMBER_PropertyID 
         {
-            get {return(uint) 3756;}
+            get {return 3756;}
         }	
 		// **********************
 		public const byte ConstTIMP014Bma360_MicUNIT_UNIT_SWITCH_Default =  0;
@@ -242,7 +242,7 @@ namespace EPATimpProtocol_V8
         }       
         public static uint TIMP014Bma360_MicUNIT_UNIT_SWITCH_PropertyID 
         {
-            get {return(uint) 3757;}
+            get {return 3757;}
         }	
 		// **********************
 		public const byte ConstTIMP014Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR_Default =  0;
@@ -286,7 +286,7 @@ namespace EPATimpProtocol_V8
         }       
         public static uint TIMP014Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR_PropertyID 
         {
-            get {return(uint) 3758;}
+            get {return 3758;}
         }	
 		// **********************
 		public const byte ConstTIMP014Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR_Default =  0;
@@ -330,7 +330,7 @@ namespace EPATimpProtocol_V8
         }       
         public static uint TIMP014Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR_PropertyID 
         {
-            get {return(uint) 3759;}
+            get {return 3759;}
         }	
 		// **********************
 		public const byte ConstTIMP014Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER_Default =  0;
@@ -381,7 +381,7 @@ namespace EPATimpProtocol_V8
         }       
         public static uint TIMP014Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER_PropertyID 
         {
-            get {return(uint) 3760;}
+            get {return 3760;}
         }	
 		// **********************
 		public const byte ConstTIMP014Bma360_MicUNIT_UNIT_BRIDGE_ENABLE_Default =  0;
@@ -425,7 +425,7 @@ namespace EPATimpProtocol_V8
         }       
         public static uint TIMP014Bma360_MicUNIT_UNIT_BRIDGE_ENABLE_PropertyID 
         {
-            get {return(uint) 3761;}
+            get {return 3761;}
         }	
 		// **********************
     	// ID
@@ -477,7 +477,7 @@ namespace EPATimpProtocol_V8
         }               
         public static uint ID_PropertyID 
         {
-            get {return(uint) 5480;}
+            get {return 5480;}
         }    
 		// **********************
 		private const string _ConstRmrLabel = "RmrLabel";
@@ -515,7 +515,7 @@ namespace EPATimpProtocol_V8
         }                    
         public static uint RmrLabel_PropertyID 
         {
-            get {return (uint) 65538;}
+            get {return 65538;}
         }       
 		// **********************
 		private const string _ConstRmrType = "RmrType";
@@ -553,7 +553,7 @@ namespace EPATimpProtocol_V8
         }                    
         public static uint RmrType_PropertyID 
         {
-            get {return (uint) 65539;}
+            get {return 65539;}
         }            
 
 
@@ -683,19 +683,19 @@ namespace EPATimpProtocol_V8
 		
 			// Only this sub block yields output. For any other sub block number, macrostring stays
 			// empty.
-			if (subBlockNumber == (ushort)18)
+			if (subBlockNumber == 18)
 			{
 				switch(parameterNumber)
 				{
-                    case (ushort)1:
-                    case (ushort)2:
-                    case (ushort)3:
-                    case (ushort)4:
-                    case (ushort)5:
-                    case (ushort)6:
-                    case (ushort)7:
+                    case 1:
+                    case 2:
+                    case 3:
+                    case 4:
+                    case 5:
+                    case 6:
+                    case 7:
                         break;
-                    case (ushort)8:
+                    case 8:
                         // Only the bridge enable parameter produces a macro. The other known
                         // parameters and unknown numbers leave macrostring empty. The header built
                         // above is not used in the result.

@@ -339,29 +339,29 @@ namespace EPATimpProtocol_V8
       /// </summary>
       public virtual void SetDefaultValues()
       {
-        ID = (UInt32)0;
+        ID = 0;
         RmrLabel = "";
         RmrType = "";
         TIMP014Bma360_SpeakerLEVEL.SetDefaultValues();
         // The child ID is set to 1 after the child's own defaults have run, so this value
         // overrides whatever ID the child's SetDefaultValues chose.
-        TIMP014Bma360_SpeakerLEVEL.ID = (UInt32)1;
+        TIMP014Bma360_SpeakerLEVEL.ID = 1;
         TIMP014Bma360_SpeakerFILTER_1.SetDefaultValues();
-        TIMP014Bma360_SpeakerFILTER_1.ID = (UInt32)1;
+        TIMP014Bma360_SpeakerFILTER_1.ID = 1;
         TIMP014Bma360_SpeakerFILTER_2.SetDefaultValues();
-        TIMP014Bma360_SpeakerFILTER_2.ID = (UInt32)1;
+        TIMP014Bma360_SpeakerFILTER_2.ID = 1;
         TIMP014Bma360_SpeakerFILTER_3.SetDefaultValues();
-        TIMP014Bma360_SpeakerFILTER_3.ID = (UInt32)1;
+        TIMP014Bma360_SpeakerFILTER_3.ID = 1;
         TIMP014Bma360_SpeakerFILTER_4.SetDefaultValues();
-        TIMP014Bma360_SpeakerFILTER_4.ID = (UInt32)1;
+        TIMP014Bma360_SpeakerFILTER_4.ID = 1;
         TIMP014Bma360_SpeakerINPUT_CHANNEL.SetDefaultValues();
-        TIMP014Bma360_SpeakerINPUT_CHANNEL.ID = (UInt32)1;
+        TIMP014Bma360_SpeakerINPUT_CHANNEL.ID = 1;
         TIMP014Bma360_SpeakerOUTPUT_CHANNEL.SetDefaultValues();
-        TIMP014Bma360_SpeakerOUTPUT_CHANNEL.ID = (UInt32)1;
+        TIMP014Bma360_SpeakerOUTPUT_CHANNEL.ID = 1;
         TIMP014Bma360_SpeakerEBUSS.SetDefaultValues();
-        TIMP014Bma360_SpeakerEBUSS.ID = (UInt32)1;
+        TIMP014Bma360_SpeakerEBUSS.ID = 1;
         TIMP014Bma360_SpeakerEXP.SetDefaultValues();
-        TIMP014Bma360_SpeakerEXP.ID = (UInt32)1;
+        TIMP014Bma360_SpeakerEXP.ID = 1;
       }
 
       /// <summary>

@@ -269,7 +269,7 @@ namespace EPATimpProtocol_V8
 			// Writes the channel number in a field of at most 6 characters, using its decimal
 			// digit count as the length, so channel 3 passes length 1 and channel 16 passes length
 			// 2. Only the channel number is written; the ID is not part of the payload.
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014Bma360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP014Bma360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP014Bma360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP014Bma360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP014Bma360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload(string payload)

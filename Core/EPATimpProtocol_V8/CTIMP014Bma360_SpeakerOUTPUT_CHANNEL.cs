@@ -63,7 +63,7 @@ namespace EPATimpProtocol_V8
                 // below.
                 if (value != _TIMP014Bma360_SpeakerOUTPUT_CHANNEL.TIMP014Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER)
                 {
-                    byte tempTIMP014Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = (byte)value;
+                    byte tempTIMP014Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = value;
                     
                     // Input above the range is clamped, not rejected: setting 20 stores 16. After
                     // clamping, the validity check always passes for this field.
@@ -99,7 +99,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_SpeakerOUTPUT_CHANNEL.ID)
                 {
-                    uint tempID = (uint)value;
+                    uint tempID = value;
             
                     // 4294967040 is 0xFFFFFF00, so an ID of 0xFFFFFFFF is stored as 4294967040.
                     if ( tempID > 4294967040 )

@@ -66,7 +66,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_Voice_Lift.ID)
                 {
-                    uint tempID = (uint)value;
+                    uint tempID = value;
             
                     // IDs above 4294967040 (0xFFFFFF00) are stored as 4294967040.
                     if ( tempID > 4294967040 )

@@ -309,7 +309,7 @@ namespace EPATimpProtocol_V8
             // The output is always reset to empty first.
             macrostring = string.Empty;
             string helpstring = string.Format("{0},{1},{2},", prefix,subBlockNumber,parameterNumber);
-            if ((subBlockNumber == (ushort)5 ))
+            if ((subBlockNumber == 5 ))
             {
 
             }

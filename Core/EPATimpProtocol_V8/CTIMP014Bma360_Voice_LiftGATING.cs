@@ -70,13 +70,13 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_GROUP) {
 					{
-						byte validValue = (byte)value;
-						if (validValue > (byte)8)
-							{ validValue = (byte)8; } 
-						if (validValue < (byte)0)
-							{ validValue = (byte)0; }
+						byte validValue = value;
+						if (validValue > 8)
+							{ validValue = 8; } 
+						if (validValue < 0)
+							{ validValue = 0; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_GROUP(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_GROUP = (byte)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_GROUP = validValue;
 						}
 						else
 						{}
@@ -95,13 +95,13 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_NONE) {
 					{
-						byte validValue = (byte)value;
-						if (validValue > (byte)2)
-							{ validValue = (byte)2; } 
-						if (validValue < (byte)0)
-							{ validValue = (byte)0; }
+						byte validValue = value;
+						if (validValue > 2)
+							{ validValue = 2; } 
+						if (validValue < 0)
+							{ validValue = 0; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_NONE(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_NONE = (byte)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_NONE = validValue;
 						}
 						else
 						{}
@@ -117,15 +117,15 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_MODE) {
 					{
-						byte validValue = (byte)value;
-						if (validValue > (byte)3)
-							{ validValue = (byte)3; } 
+						byte validValue = value;
+						if (validValue > 3)
+							{ validValue = 3; } 
 						// Mode has no zero value. A 0 is clamped up to 1, which is also the
 						// default.
-						if (validValue < (byte)1)
-							{ validValue = (byte)1; }
+						if (validValue < 1)
+							{ validValue = 1; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_MODE(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_MODE = (byte)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_MODE = validValue;
 						}
 						else
 						{}
@@ -141,13 +141,13 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_CHAIRMAN) {
 					{
-						byte validValue = (byte)value;
-						if (validValue > (byte)2)
-							{ validValue = (byte)2; } 
-						if (validValue < (byte)0)
-							{ validValue = (byte)0; }
+						byte validValue = value;
+						if (validValue > 2)
+							{ validValue = 2; } 
+						if (validValue < 0)
+							{ validValue = 0; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_CHAIRMAN(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_CHAIRMAN = (byte)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_CHAIRMAN = validValue;
 						}
 						else
 						{}
@@ -163,13 +163,13 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_PA_ADAPT) {
 					{
-						byte validValue = (byte)value;
-						if (validValue > (byte)2)
-							{ validValue = (byte)2; } 
-						if (validValue < (byte)0)
-							{ validValue = (byte)0; }
+						byte validValue = value;
+						if (validValue > 2)
+							{ validValue = 2; } 
+						if (validValue < 0)
+							{ validValue = 0; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_PA_ADAPT(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_PA_ADAPT = (byte)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_PA_ADAPT = validValue;
 						}
 						else
 						{}
@@ -185,13 +185,13 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_ADAPT_AMB) {
 					{
-						byte validValue = (byte)value;
-						if (validValue > (byte)2)
-							{ validValue = (byte)2; } 
-						if (validValue < (byte)0)
-							{ validValue = (byte)0; }
+						byte validValue = value;
+						if (validValue > 2)
+							{ validValue = 2; } 
+						if (validValue < 0)
+							{ validValue = 0; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_ADAPT_AMB(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_ADAPT_AMB = (byte)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_ADAPT_AMB = validValue;
 						}
 						else
 						{}
@@ -210,13 +210,13 @@ namespace EPATimpProtocol_V8
 						// Clamping uses a literal with three decimal places, and that scale is
 						// kept. Setting -100 stores -80.000, which the config line then writes as
 						// "-80.000" rather than "-80".
-						decimal validValue = (decimal)value;
-						if (validValue > (decimal)0.000m)
-							{ validValue = (decimal)0.000m; } 
-						if (validValue < (decimal)-80.000m)
-							{ validValue = (decimal)-80.000m; }
+						decimal validValue = value;
+						if (validValue > 0.000m)
+							{ validValue = 0.000m; } 
+						if (validValue < -80.000m)
+							{ validValue = -80.000m; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_AMB_LEVEL(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_AMB_LEVEL = (decimal)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_AMB_LEVEL = validValue;
 						}
 						else
 						{}
@@ -232,13 +232,13 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN) {
 					{
-						decimal validValue = (decimal)value;
-						if (validValue > (decimal)60.000m)
-							{ validValue = (decimal)60.000m; } 
-						if (validValue < (decimal)0.000m)
-							{ validValue = (decimal)0.000m; }
+						decimal validValue = value;
+						if (validValue > 60.000m)
+							{ validValue = 60.000m; } 
+						if (validValue < 0.000m)
+							{ validValue = 0.000m; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN = (decimal)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN = validValue;
 						}
 						else
 						{}
@@ -254,13 +254,13 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO) {
 					{
-						decimal validValue = (decimal)value;
-						if (validValue > (decimal)50.000m)
-							{ validValue = (decimal)50.000m; } 
-						if (validValue < (decimal)0.000m)
-							{ validValue = (decimal)0.000m; }
+						decimal validValue = value;
+						if (validValue > 50.000m)
+							{ validValue = 50.000m; } 
+						if (validValue < 0.000m)
+							{ validValue = 0.000m; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO = (decimal)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO = validValue;
 						}
 						else
 						{}
@@ -278,13 +278,13 @@ namespace EPATimpProtocol_V8
 					{
 						// Anything below 0.1 is raised to 0.100, so a hold time of 0 can never be
 						// stored.
-						decimal validValue = (decimal)value;
-						if (validValue > (decimal)8.000m)
-							{ validValue = (decimal)8.000m; } 
-						if (validValue < (decimal)0.100m)
-							{ validValue = (decimal)0.100m; }
+						decimal validValue = value;
+						if (validValue > 8.000m)
+							{ validValue = 8.000m; } 
+						if (validValue < 0.100m)
+							{ validValue = 0.100m; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_HOLD_TIME(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_HOLD_TIME = (decimal)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_HOLD_TIME = validValue;
 						}
 						else
 						{}
@@ -300,14 +300,14 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_DECAY_RATE) {
 					{
-						byte validValue = (byte)value;
-						if (validValue > (byte)3)
-							{ validValue = (byte)3; } 
+						byte validValue = value;
+						if (validValue > 3)
+							{ validValue = 3; } 
 						// Works like mode: the range is 1 to 3, and 0 becomes 1.
-						if (validValue < (byte)1)
-							{ validValue = (byte)1; }
+						if (validValue < 1)
+							{ validValue = 1; }
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_DECAY_RATE(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_DECAY_RATE = (byte)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_DECAY_RATE = validValue;
 						}
 						else
 						{}
@@ -343,13 +343,13 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.ID) {
 					{
-						UInt32 validValue = (UInt32)value;
-						if (validValue > (UInt32)4294967040)
-							{ validValue = (UInt32)4294967040; } 
-						if (validValue < (UInt32)0)
-							{ validValue = (UInt32)0; }
+						UInt32 validValue = value;
+						if (validValue > 4294967040)
+							{ validValue = 4294967040; } 
+						if (validValue < 0)
+							{ validValue = 0; }
 						if (IsValidID(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.ID = (UInt32)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.ID = validValue;
 						}
 						else
 						{}
@@ -646,10 +646,10 @@ namespace EPATimpProtocol_V8
 			TIMP014Bma360_Voice_LiftGATING_GATING_CHAIRMAN = 0;
 			TIMP014Bma360_Voice_LiftGATING_GATING_PA_ADAPT = 0;
 			TIMP014Bma360_Voice_LiftGATING_GATING_ADAPT_AMB = 1;
-			TIMP014Bma360_Voice_LiftGATING_GATING_AMB_LEVEL = (decimal)-30.0m;
-			TIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN = (decimal)6.0m;
-			TIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO = (decimal)9.0m;
-			TIMP014Bma360_Voice_LiftGATING_GATING_HOLD_TIME = (decimal)0.3m;
+			TIMP014Bma360_Voice_LiftGATING_GATING_AMB_LEVEL = -30.0m;
+			TIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN = 6.0m;
+			TIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO = 9.0m;
+			TIMP014Bma360_Voice_LiftGATING_GATING_HOLD_TIME = 0.3m;
 			TIMP014Bma360_Voice_LiftGATING_GATING_DECAY_RATE = 2;
 			TIMP014Bma360_Voice_LiftGATING_GATING_STATUS = "";
 			ID = 0;
@@ -859,10 +859,10 @@ namespace EPATimpProtocol_V8
 			TIMP014Bma360_Voice_LiftGATING_GATING_ADAPT_AMB = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_ADAPT_AMB_MaxParameterSize)); 
 			// A decimal field is taken only if it lands on its step. An ambient level of -30.25 is
 			// off the 0.5 step, so it is dropped silently and the old level stays.
-			TIMP014Bma360_Voice_LiftGATING_GATING_AMB_LEVEL = (decimal)C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_AMB_LEVEL_MaxParameterSize); 
-			TIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN = (decimal)C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN_MaxParameterSize); 
-			TIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO = (decimal)C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO_MaxParameterSize); 
-			TIMP014Bma360_Voice_LiftGATING_GATING_HOLD_TIME = (decimal)C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_HOLD_TIME_MaxParameterSize); 
+			TIMP014Bma360_Voice_LiftGATING_GATING_AMB_LEVEL = C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_AMB_LEVEL_MaxParameterSize); 
+			TIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN = C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_OFF_ATTEN_MaxParameterSize); 
+			TIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO = C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_GATE_RATIO_MaxParameterSize); 
+			TIMP014Bma360_Voice_LiftGATING_GATING_HOLD_TIME = C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_HOLD_TIME_MaxParameterSize); 
 			TIMP014Bma360_Voice_LiftGATING_GATING_DECAY_RATE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offset, TIMP014Bma360_Voice_LiftGATING_GATING_DECAY_RATE_MaxParameterSize)); 
 		}
 
@@ -962,7 +962,7 @@ namespace EPATimpProtocol_V8
 			isValid = false;
 			}
  
-			else if ((((Convert.ToInt64(timp014bma360_voice_liftgating_gating_amb_level*1000)%((long)(500)))) != 0)&& (timp014bma360_voice_liftgating_gating_amb_level != 0.000m)			)
+			else if ((((Convert.ToInt64(timp014bma360_voice_liftgating_gating_amb_level*1000)%500)) != 0)&& (timp014bma360_voice_liftgating_gating_amb_level != 0.000m)			)
 			{
 			isValid = false;
 			}
@@ -977,7 +977,7 @@ namespace EPATimpProtocol_V8
 			isValid = false;
 			}
  
-			else if ((((Convert.ToInt64(timp014bma360_voice_liftgating_gating_off_atten*1000)%((long)(500)))) != 0)&& (timp014bma360_voice_liftgating_gating_off_atten != 60.000m)			)
+			else if ((((Convert.ToInt64(timp014bma360_voice_liftgating_gating_off_atten*1000)%500)) != 0)&& (timp014bma360_voice_liftgating_gating_off_atten != 60.000m)			)
 			{
 			isValid = false;
 			}
@@ -992,7 +992,7 @@ namespace EPATimpProtocol_V8
 			isValid = false;
 			}
  
-			else if ((((Convert.ToInt64(timp014bma360_voice_liftgating_gating_gate_ratio*1000)%((long)(500)))) != 0)&& (timp014bma360_voice_liftgating_gating_gate_ratio != 50.000m)			)
+			else if ((((Convert.ToInt64(timp014bma360_voice_liftgating_gating_gate_ratio*1000)%500)) != 0)&& (timp014bma360_voice_liftgating_gating_gate_ratio != 50.000m)			)
 			{
 			isValid = false;
 			}
@@ -1008,7 +1008,7 @@ namespace EPATimpProtocol_V8
 			isValid = false;
 			}
  
-			else if ((((Convert.ToInt64(timp014bma360_voice_liftgating_gating_hold_time*1000)%((long)(100)))) != 0)&& (timp014bma360_voice_liftgating_gating_hold_time != 8.000m)			)
+			else if ((((Convert.ToInt64(timp014bma360_voice_liftgating_gating_hold_time*1000)%100)) != 0)&& (timp014bma360_voice_liftgating_gating_hold_time != 8.000m)			)
 			{
 			isValid = false;
 			}

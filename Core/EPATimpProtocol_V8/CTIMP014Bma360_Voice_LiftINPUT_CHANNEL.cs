@@ -72,8 +72,8 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP014Bma360_Voice_LiftINPUT_CHANNEL.TIMP014Bma360_Voice_LiftINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
                 {
                     byte newValue = value;
-                    if (newValue > (byte)16) newValue = (byte)16;
-                    if (newValue < (byte)0) newValue = (byte)0;
+                    if (newValue > 16) newValue = 16;
+                    if (newValue < 0) newValue = 0;
 
                     if (IsValidTIMP014Bma360_Voice_LiftINPUT_CHANNEL_INPUT_CHANNEL_NUMBER(newValue))
                         _TIMP014Bma360_Voice_LiftINPUT_CHANNEL.TIMP014Bma360_Voice_LiftINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = newValue;

@@ -411,12 +411,12 @@ namespace EPATimpProtocol_V8
             // Fields must be read in this order, because each ConvertStringToNumber call advances
             // index past the field it read. Every value goes through its setter, so data read from
             // the unit gets the same clamping and step rules.
-            TIMP014Bma360_Voice_LiftLEVEL_LEVEL_GAIN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_GAIN_MaxParameterSize));
+            TIMP014Bma360_Voice_LiftLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_GAIN_MaxParameterSize);
             // Convert.ToByte throws OverflowException for a number outside 0 to 255, before the
             // setter can clamp it to 2.
             TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MUTE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MUTE_MaxParameterSize));
-            TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN_MaxParameterSize));
-            TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN_MaxParameterSize));
+            TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
+            TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
             // The label is read as a fixed 129-character field, with NUL characters trimmed from
             // both ends. If fewer than 129 characters remain after the four numbers, Substring
             // throws ArgumentOutOfRangeException.

@@ -381,7 +381,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends one field of width 3 for the enable value. The last argument is the digit
             // count of the current value, for example 1 for "2".
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamforming_MicAEC_AEC_ENABLE, TIMP014CT_Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_MicAEC_AEC_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicAEC_AEC_ENABLE, TIMP014CT_Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_MicAEC_AEC_ENABLE.ToString().Length);
         }
        
         /// <summary>

@@ -388,7 +388,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends one field of width 3 for the enable value. The last argument is the digit
             // count of the current value, for example 1 for "1".
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamforming_MicALC_ALC_ENABLE, TIMP014CT_Beamforming_MicALC_ALC_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_MicALC_ALC_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicALC_ALC_ENABLE, TIMP014CT_Beamforming_MicALC_ALC_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_MicALC_ALC_ENABLE.ToString().Length);
         }
        
         /// <summary>

@@ -144,10 +144,10 @@ namespace EPATimpProtocol_V8
 					// Out-of-range input is clamped, not rejected. For example, setting 1500
 					// stores 999. The minimum check cannot trigger for an unsigned value with a
 					// minimum of 0.
-					if(val > (ushort)MaxTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN)
-						val = (ushort)MaxTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN;
-					if(val < (ushort)MinTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN)
-						val = (ushort)MinTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN;
+					if(val > MaxTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN)
+						val = MaxTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN;
+					if(val < MinTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN)
+						val = MinTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN;
 
 					if(IsValidTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN(val))
 					{
@@ -177,10 +177,10 @@ namespace EPATimpProtocol_V8
 				{
 					// Check for max property set value. If property is set to a value greater than the max value then set property to max value.
 					System.UInt32 val = value;
-					if(val > (uint)MaxID)
-						val = (uint)MaxID;
-					if(val < (uint)MinID)
-						val = (uint)MinID;
+					if(val > MaxID)
+						val = MaxID;
+					if(val < MinID)
+						val = MinID;
 
 					if(IsValidID(val))
 					{
@@ -429,7 +429,7 @@ namespace EPATimpProtocol_V8
 		virtual public void GetEPAConfigString(ref string configString)
 		{
 			// The prefix has the form "16,<ID>,". For example, ID 3 gives "16,3,".
-			string configBeginning = string.Format("{0},{1},", (ushort)CTIMP014CT_Beamforming_MicEBUSS.SerialBlockID, ID);
+			string configBeginning = string.Format("{0},{1},", CTIMP014CT_Beamforming_MicEBUSS.SerialBlockID, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -443,7 +443,7 @@ namespace EPATimpProtocol_V8
 			// Appends one line in the form prefix, block ID, parameter 1, channel. For example,
 			// with ID 3 and channel 7 the line is "16,3,16,1,7\r\n". The string is appended to,
 			// not replaced.
-			configString	+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTIMP014CT_Beamforming_MicEBUSS.SerialBlockID, (ushort)1, TIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN);
+			configString	+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, CTIMP014CT_Beamforming_MicEBUSS.SerialBlockID, (ushort)1, TIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN);
 
 		}
 
@@ -455,7 +455,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Replaces the output with "16,<ID>". This differs from GetEPAConfigString, which
 			// appends.
-			configString = string.Format("{0},{1}", (ushort)CTIMP014CT_Beamforming_MicEBUSS.SerialBlockID, ID);
+			configString = string.Format("{0},{1}", CTIMP014CT_Beamforming_MicEBUSS.SerialBlockID, ID);
 		}
 
 		/// <summary>
@@ -472,7 +472,7 @@ namespace EPATimpProtocol_V8
 			string preString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// Output is produced only for this block and parameter 1. Any other pair leaves
 			// macrostring empty.
-			if (subBlockNumber == (uint)CTIMP014CT_Beamforming_MicEBUSS.SerialBlockID && parameterNumber == 1)
+			if (subBlockNumber == CTIMP014CT_Beamforming_MicEBUSS.SerialBlockID && parameterNumber == 1)
 			{
 				macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN);
 			} // end if			
@@ -527,9 +527,9 @@ namespace EPATimpProtocol_V8
 		{
 			var ret = true;
 			// The step is 1, so the modulo test never rejects a value that is in range.
-			if(timp014ct_beamforming_micebuss_ebuss_chan < (ushort)MinTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN || timp014ct_beamforming_micebuss_ebuss_chan > (ushort)MaxTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN)
+			if(timp014ct_beamforming_micebuss_ebuss_chan < MinTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN || timp014ct_beamforming_micebuss_ebuss_chan > MaxTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN)
 				ret = false;
-			else if(timp014ct_beamforming_micebuss_ebuss_chan % (ushort)StepTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN != 0 && timp014ct_beamforming_micebuss_ebuss_chan != (ushort)MaxTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN)
+			else if(timp014ct_beamforming_micebuss_ebuss_chan % StepTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN != 0 && timp014ct_beamforming_micebuss_ebuss_chan != MaxTIMP014CT_Beamforming_MicEBUSS_EBUSS_CHAN)
 				ret = false;
 			return ret;
 		}
@@ -541,9 +541,9 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidID(System.UInt32 id)
 		{
 			var ret = true;
-			if(id < (uint)MinID || id > (uint)MaxID)
+			if(id < MinID || id > MaxID)
 				ret = false;
-			else if(id % (uint)StepID != 0 && id != (uint)MaxID)
+			else if(id % StepID != 0 && id != MaxID)
 				ret = false;
 			return ret;
 		}

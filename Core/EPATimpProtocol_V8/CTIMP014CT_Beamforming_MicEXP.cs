@@ -163,10 +163,10 @@ namespace EPATimpProtocol_V8
 					System.Byte val = value;
 					// Setting 5 stores 1. The minimum branch cannot trigger for a byte with a
 					// minimum of 0.
-					if(val > (byte)MaxTIMP014CT_Beamforming_MicEXP_EXP_DISABLE)
-						val = (byte)MaxTIMP014CT_Beamforming_MicEXP_EXP_DISABLE;
-					if(val < (byte)MinTIMP014CT_Beamforming_MicEXP_EXP_DISABLE)
-						val = (byte)MinTIMP014CT_Beamforming_MicEXP_EXP_DISABLE;
+					if(val > MaxTIMP014CT_Beamforming_MicEXP_EXP_DISABLE)
+						val = MaxTIMP014CT_Beamforming_MicEXP_EXP_DISABLE;
+					if(val < MinTIMP014CT_Beamforming_MicEXP_EXP_DISABLE)
+						val = MinTIMP014CT_Beamforming_MicEXP_EXP_DISABLE;
 
 					if(IsValidTIMP014CT_Beamforming_MicEXP_EXP_DISABLE(val))
 					{
@@ -195,10 +195,10 @@ namespace EPATimpProtocol_V8
 					// Check for max property set value. If property is set to a value greater than the max value then set property to max value.
 					System.UInt32 val = value;
 					// IDs above 0xFFFFFF00 are clamped to that value before validation.
-					if(val > (uint)MaxID)
-						val = (uint)MaxID;
-					if(val < (uint)MinID)
-						val = (uint)MinID;
+					if(val > MaxID)
+						val = MaxID;
+					if(val < MinID)
+						val = MinID;
 
 					if(IsValidID(val))
 					{
@@ -471,7 +471,7 @@ namespace EPATimpProtocol_V8
 		virtual public void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is "20,<ID>,". The overload it passes to appends nothing for this block.
-			string configBeginning = string.Format("{0},{1},", (ushort)CTIMP014CT_Beamforming_MicEXP.SerialBlockID, ID);
+			string configBeginning = string.Format("{0},{1},", CTIMP014CT_Beamforming_MicEXP.SerialBlockID, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -491,7 +491,7 @@ namespace EPATimpProtocol_V8
 		virtual public void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces the output with "20,<ID>". For example, ID 4 gives "20,4".
-			configString = string.Format("{0},{1}", (ushort)CTIMP014CT_Beamforming_MicEXP.SerialBlockID, ID);
+			configString = string.Format("{0},{1}", CTIMP014CT_Beamforming_MicEXP.SerialBlockID, ID);
 		}
 
 		/// <summary>
@@ -506,7 +506,7 @@ namespace EPATimpProtocol_V8
 
 			string preString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// The branch body is empty, so this method always leaves macrostring empty.
-			if (subBlockNumber == (uint)CTIMP014CT_Beamforming_MicEXP.SerialBlockID && parameterNumber != 1)
+			if (subBlockNumber == CTIMP014CT_Beamforming_MicEXP.SerialBlockID && parameterNumber != 1)
 			{
 			} // end if			
 		}
@@ -582,9 +582,9 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP014CT_Beamforming_MicEXP_EXP_DISABLE(System.Byte timp014ct_beamforming_micexp_exp_disable)
 		{
 			var ret = true;
-			if(timp014ct_beamforming_micexp_exp_disable < (byte)MinTIMP014CT_Beamforming_MicEXP_EXP_DISABLE || timp014ct_beamforming_micexp_exp_disable > (byte)MaxTIMP014CT_Beamforming_MicEXP_EXP_DISABLE)
+			if(timp014ct_beamforming_micexp_exp_disable < MinTIMP014CT_Beamforming_MicEXP_EXP_DISABLE || timp014ct_beamforming_micexp_exp_disable > MaxTIMP014CT_Beamforming_MicEXP_EXP_DISABLE)
 				ret = false;
-			else if(timp014ct_beamforming_micexp_exp_disable % (byte)StepTIMP014CT_Beamforming_MicEXP_EXP_DISABLE != 0 && timp014ct_beamforming_micexp_exp_disable != (byte)MaxTIMP014CT_Beamforming_MicEXP_EXP_DISABLE)
+			else if(timp014ct_beamforming_micexp_exp_disable % StepTIMP014CT_Beamforming_MicEXP_EXP_DISABLE != 0 && timp014ct_beamforming_micexp_exp_disable != MaxTIMP014CT_Beamforming_MicEXP_EXP_DISABLE)
 				ret = false;
 			return ret;
 		}
@@ -596,9 +596,9 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidID(System.UInt32 id)
 		{
 			var ret = true;
-			if(id < (uint)MinID || id > (uint)MaxID)
+			if(id < MinID || id > MaxID)
 				ret = false;
-			else if(id % (uint)StepID != 0 && id != (uint)MaxID)
+			else if(id % StepID != 0 && id != MaxID)
 				ret = false;
 			return ret;
 		}

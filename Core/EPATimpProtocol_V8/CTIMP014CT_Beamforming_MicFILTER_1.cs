@@ -530,7 +530,7 @@ namespace EPATimpProtocol_V8
             {
                 #region BlockMigration
 
-                case (uint)0:
+                case 0:
                     // Only parameter numbers 1..7 give a value; any other number leaves
                     // macrostring empty.
                     switch (parameterNumber)

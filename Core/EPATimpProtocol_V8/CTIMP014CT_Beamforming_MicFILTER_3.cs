@@ -263,14 +263,14 @@ namespace EPATimpProtocol_V8
 				{
 					UInt32 id = value;
 
-					if(id > (UInt32)0xFFFFFF00)
+					if(id > 0xFFFFFF00)
 					{
-						id = (UInt32)0xFFFFFF00;
+						id = 0xFFFFFF00;
 					}
 
-					if(id < (UInt32)0x00000000)
+					if(id < 0x00000000)
 					{
-						id = (UInt32)0x00000000;
+						id = 0x00000000;
 					}
 
 					if(IsValidID(id))
@@ -339,39 +339,39 @@ namespace EPATimpProtocol_V8
 		/// ParameterNumber is the index used in config lines and macro lookups. MaxParameterSize is
 		/// the fixed width of the field in the command payload.
 		/// </summary>
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_ParameterNumber { get {return (UInt32)1;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize { get {return (UInt32)3;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_PropertyID { get {return (UInt32)3181;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY_ParameterNumber { get {return (UInt32)2;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize { get {return (UInt32)10;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY_PropertyID { get {return (UInt32)3182;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_ParameterNumber { get {return (UInt32)3;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize { get {return (UInt32)7;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_PropertyID { get {return (UInt32)3183;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_ParameterNumber { get {return (UInt32)4;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize { get {return (UInt32)7;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_PropertyID { get {return (UInt32)3184;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT_ParameterNumber { get {return (UInt32)5;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize { get {return (UInt32)3;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT_PropertyID { get {return (UInt32)3185;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW_ParameterNumber { get {return (UInt32)6;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize { get {return (UInt32)7;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW_PropertyID { get {return (UInt32)3186;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_ParameterNumber { get {return (UInt32)7;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize { get {return (UInt32)6;}}
-		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_PropertyID { get {return (UInt32)3187;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_ParameterNumber { get {return 1;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize { get {return 3;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_PropertyID { get {return 3181;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY_ParameterNumber { get {return 2;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize { get {return 10;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY_PropertyID { get {return 3182;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_ParameterNumber { get {return 3;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize { get {return 7;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_PropertyID { get {return 3183;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_ParameterNumber { get {return 4;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize { get {return 7;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_PropertyID { get {return 3184;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT_ParameterNumber { get {return 5;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize { get {return 3;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT_PropertyID { get {return 3185;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW_ParameterNumber { get {return 6;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize { get {return 7;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW_PropertyID { get {return 3186;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_ParameterNumber { get {return 7;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize { get {return 6;}}
+		static public UInt32 TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_PropertyID { get {return 3187;}}
 		/// <summary>
 		/// ID, RmrLabel and RmrType have width 0, so they never take space in the command payload.
 		/// </summary>
-		static public UInt32 ID_ParameterNumber { get {return (UInt32)0;}}
-		static public UInt32 ID_MaxParameterSize { get {return (UInt32)0;}}
-		static public UInt32 ID_PropertyID { get {return (UInt32)5480;}}
-		static public UInt32 RmrLabel_ParameterNumber { get {return (UInt32)0;}}
-		static public UInt32 RmrLabel_MaxParameterSize { get {return (UInt32)0;}}
-		static public UInt32 RmrLabel_PropertyID { get {return (UInt32)65538;}}
-		static public UInt32 RmrType_ParameterNumber { get {return (UInt32)0;}}
-		static public UInt32 RmrType_MaxParameterSize { get {return (UInt32)0;}}
-		static public UInt32 RmrType_PropertyID { get {return (UInt32)65539;}}
+		static public UInt32 ID_ParameterNumber { get {return 0;}}
+		static public UInt32 ID_MaxParameterSize { get {return 0;}}
+		static public UInt32 ID_PropertyID { get {return 5480;}}
+		static public UInt32 RmrLabel_ParameterNumber { get {return 0;}}
+		static public UInt32 RmrLabel_MaxParameterSize { get {return 0;}}
+		static public UInt32 RmrLabel_PropertyID { get {return 65538;}}
+		static public UInt32 RmrType_ParameterNumber { get {return 0;}}
+		static public UInt32 RmrType_MaxParameterSize { get {return 0;}}
+		static public UInt32 RmrType_PropertyID { get {return 65539;}}
 
 		#endregion
 
@@ -389,7 +389,7 @@ namespace EPATimpProtocol_V8
 			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT = "";
 			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW = "";
 			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE = 0;
-			ID = (UInt32)0x00000000;
+			ID = 0x00000000;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -578,15 +578,15 @@ namespace EPATimpProtocol_V8
 			// Trailing and leading NUL padding is stripped, so a field padded to full width with
 			// '\0' comes back at its real length. That length must still be within the setter's
 			// limit, or the old value is kept.
-			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY = payload.Substring((int)start, (int)10).Trim('\0');
+			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY = payload.Substring(start, 10).Trim('\0');
 			start += 10;
-			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN = payload.Substring((int)start, (int)7).Trim('\0');
+			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN = payload.Substring(start, 7).Trim('\0');
 			start += 7;
-			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE = payload.Substring((int)start, (int)7).Trim('\0');
+			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE = payload.Substring(start, 7).Trim('\0');
 			start += 7;
-			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT = payload.Substring((int)start, (int)3).Trim('\0');
+			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT = payload.Substring(start, 3).Trim('\0');
 			start += 3;
-			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW = payload.Substring((int)start, (int)7).Trim('\0');
+			TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW = payload.Substring(start, 7).Trim('\0');
 			start += 7;
 			// This must stay last because it reads from the offset left after BW. A value above 2
 			// is clamped to 2 by the setter.
@@ -686,11 +686,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidID(UInt32 id)
 		{
 			bool valid = true;  
-			if (id < (UInt32)0x00000000 ||  id > (UInt32)0xFFFFFF00 )
+			if (id < 0x00000000 ||  id > 0xFFFFFF00 )
 			{
 				valid = false;
 			}
-			else if (id % 1 != 0 && id != (UInt32)0xFFFFFF00)
+			else if (id % 1 != 0 && id != 0xFFFFFF00)
 			{
 				valid = false;
 			}

@@ -78,13 +78,13 @@ namespace EPATimpProtocol_V8
                     // stores 16 and never throws.
                     if (16 < correctTIMP014CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
                     {
-                        correctTIMP014CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte)16;
+                        correctTIMP014CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 16;
                     }
                     // A byte is never negative, so this branch cannot run; the clamp above is the
                     // only limit that acts.
                     if (0 > correctTIMP014CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
                     {
-                        correctTIMP014CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte)0;
+                        correctTIMP014CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 0;
                     }
 
 
@@ -117,11 +117,11 @@ namespace EPATimpProtocol_V8
                     // top 255 uint values all store as that ceiling.
                     if (4294967040 < correctID)
                     {
-                        correctID = (uint)4294967040;
+                        correctID = 4294967040;
                     }
                     if (0 > correctID)
                     {
-                        correctID = (uint)0;
+                        correctID = 0;
                     }
 
 
@@ -195,55 +195,55 @@ namespace EPATimpProtocol_V8
 
         public static uint TIMP014CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_ParameterNumber
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
 
         public static uint TIMP014CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize
         {
-            get { return (uint)6; }
+            get { return 6; }
         }
         public static uint TIMP014CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_PropertyID
         {
-            get { return (uint)3165; }
+            get { return 3165; }
         }
         public static uint ID_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint ID_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint ID_PropertyID
         {
-            get { return (uint)5480; }
+            get { return 5480; }
         }
         public static uint RmrLabel_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint RmrLabel_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrLabel_PropertyID
         {
-            get { return (uint)65538; }
+            get { return 65538; }
         }
         public static uint RmrType_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint RmrType_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrType_PropertyID
         {
-            get { return (uint)65539; }
+            get { return 65539; }
         }
 
         #endregion

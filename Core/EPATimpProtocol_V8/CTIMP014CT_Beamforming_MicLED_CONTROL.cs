@@ -581,7 +581,7 @@ namespace EPATimpProtocol_V8
         {
             // The full path begins "<property set>,<ID>,", and the overload below then adds the
             // property set again before each parameter.
-            string configBeginning = string.Format("{0},{1},", (ushort) 8, (uint) ID);
+            string configBeginning = string.Format("{0},{1},", (ushort) 8, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -608,7 +608,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike GetEPAConfigString, this replaces configString, and the result has no
             // trailing comma or newline.
-            configString = string.Format("{0},{1}", (ushort) 8, (uint) ID);
+            configString = string.Format("{0},{1}", (ushort) 8, ID);
         }
 
         /// <summary>
@@ -625,28 +625,28 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (uint)8:
+                case 8:
                     {
                         switch (parameterNumber)
                         {
-                    case (uint)1:
+                    case 1:
 			            // The result is "<prefix>,<value>"; for example, prefix "P" with mute
 			            // colour 3 gives "P,3".
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR);
 			        break;
-                    case (uint)2:
+                    case 2:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR);
 			        break;
-                    case (uint)3:
+                    case 3:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS);
 			        break;
-                    case (uint)4:
+                    case 4:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS);
 			        break;
-                    case (uint)5:
+                    case 5:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK);
 			        break;
-                    case (uint)6:
+                    case 6:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK);
 			        break;
                     default :
@@ -690,12 +690,12 @@ namespace EPATimpProtocol_V8
 	        // Each field is written with a width of 3, in the order mute colour, unmute colour,
 	        // mute brightness, unmute brightness, mute blink, unmute blink; SetEPACommandPayload
 	        // depends on this order. ID is not part of the payload.
-	        payload += C1Packet.ConvertNumberToString((decimal) TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR.ToString().Length);
-	        payload += C1Packet.ConvertNumberToString((decimal) TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR.ToString().Length);
-	        payload += C1Packet.ConvertNumberToString((decimal) TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS.ToString().Length);
-	        payload += C1Packet.ConvertNumberToString((decimal) TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS.ToString().Length);
-	        payload += C1Packet.ConvertNumberToString((decimal) TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK.ToString().Length);
-	        payload += C1Packet.ConvertNumberToString((decimal) TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK.ToString().Length);
+	        payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR.ToString().Length);
+	        payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR.ToString().Length);
+	        payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS.ToString().Length);
+	        payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS.ToString().Length);
+	        payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK.ToString().Length);
+	        payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_MaxParameterSize, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK.ToString().Length);
 		
         }
 
@@ -709,15 +709,15 @@ namespace EPATimpProtocol_V8
             // Values go through the property setters, so an out-of-range number such as 12 is
             // clamped to 8 before it is stored, and a notification is raised for each field unless
             // notifications are off.
-            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR_MaxParameterSize));
-            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_MaxParameterSize));
-            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_MaxParameterSize));
+            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR_MaxParameterSize));
+            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_MaxParameterSize));
+            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_MaxParameterSize));
             // Each read advances index by the field's max size of 3, so the six fields must be
             // read in this same order as GetEPACommandPayload writes them; ID, RmrLabel and
             // RmrType are not read back.
-            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_MaxParameterSize));
-            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK_MaxParameterSize));
-            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_MaxParameterSize));
+            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_MaxParameterSize));
+            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK_MaxParameterSize));
+            TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_MaxParameterSize));
         }
 
         /// <summary>

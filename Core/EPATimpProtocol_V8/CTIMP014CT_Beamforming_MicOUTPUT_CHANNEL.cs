@@ -50,7 +50,7 @@ namespace EPATimpProtocol_V8
 				// An equal value skips storing but still raises the notification below.
 				if (value != _TIMP014CT_Beamforming_MicOUTPUT_CHANNEL.TIMP014CT_Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER)
 				{
-					byte temp = (byte)value;
+					byte temp = value;
 					// Out-of-range input is clamped rather than rejected: for example 200 is
 					// stored as 16.
 					if (temp > 16)  temp = 16;
@@ -76,7 +76,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014CT_Beamforming_MicOUTPUT_CHANNEL.ID)
 				{
-					uint temp = (uint)value;
+					uint temp = value;
 					// Values above 0xFFFFFF00 are clamped to 0xFFFFFF00, so that value is stored
 					// for any larger input.
 					if (temp > 0xFFFFFF00)  temp = 0xFFFFFF00;
@@ -482,7 +482,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014CT_Beamforming_MicREFGAIN.TIMP014CT_Beamforming_MicREFGAIN_REFGAIN_GAIN)
 				{
-					short temp = (short)value;
+					short temp = value;
 					// Input is clamped to the range, not refused: 20 is stored as 12 and -30 as
 					// -12.
 					if (temp > 12)  temp = 12;
@@ -508,7 +508,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014CT_Beamforming_MicREFGAIN.ID)
 				{
-					uint temp = (uint)value;
+					uint temp = value;
 					// Values above 0xFFFFFF00 are clamped to 0xFFFFFF00.
 					if (temp > 0xFFFFFF00)  temp = 0xFFFFFF00;
 					if (temp < 0)  temp = 0;

@@ -129,7 +129,7 @@ using PelreTix;
 				{
 					/// Filter 1 
                     /// Check Range for TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE field
-					var fVal0 = (byte)value;
+					var fVal0 = value;
                     // Values above 11 are clamped to 11 rather than rejected, so 200 is stored as
                     // 11. A byte is never below 0, so the lower clamp never changes anything.
                     if (fVal0 > 11)
@@ -295,7 +295,7 @@ using PelreTix;
 				{
 					/// Filter 1 
                     /// Check Range for TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE field
-					var fVal6 = (byte)value;
+					var fVal6 = value;
                     // ENABLE is clamped to the range 0 to 2, so 5 is stored as 2.
                     if (fVal6 > 2)
                     {
@@ -328,7 +328,7 @@ using PelreTix;
 				if (value != this._TIMP014CT_Beamforming_SpeakerFILTER_1.ID)
 				{
                     /// Check Range for ID field
-					var fVal7 = (uint)value;
+					var fVal7 = value;
                     // IDs above 4294967040 are clamped down to it, so uint.MaxValue, 4294967295,
                     // is stored as 4294967040.
                     if (fVal7 > 4294967040)
@@ -767,37 +767,37 @@ using PelreTix;
    			macrostring = string.Empty;
    			string macroBuilder = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             
-			if (subBlockNumber == (ushort)2) 
+			if (subBlockNumber == 2) 
 			{
 				switch (parameterNumber)
 				{
 					 // The output is "prefix,value" only. The sub-block and parameter numbers are
 					 // not part of it.
-					 case (ushort)1 : 
+					 case 1 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE);
 						break;
-					 case (ushort)2 : 
+					 case 2 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY);
 						break;
-					 case (ushort)3 : 
+					 case 3 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN);
 						break;
-					 case (ushort)4 : 
+					 case 4 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE);
 						break;
-					 case (ushort)5 : 
+					 case 5 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT);
 						break;
-					 case (ushort)6 : 
+					 case 6 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW);
 						break;
-					 case (ushort)7 : 
+					 case 7 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE);
 						break;

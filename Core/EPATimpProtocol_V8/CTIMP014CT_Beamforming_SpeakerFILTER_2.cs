@@ -94,7 +94,7 @@ namespace EPATimpProtocol_V8
 						byte tmpValue;
 						unchecked
 						{
-							tmpValue = (byte)value_valid;
+							tmpValue = value_valid;
 						}
 					
                         _TIMP014CT_Beamforming_SpeakerFILTER_2.TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE = tmpValue;
@@ -215,7 +215,7 @@ namespace EPATimpProtocol_V8
 						byte tmpValue;
 						unchecked
 						{
-							tmpValue = (byte)value_valid;
+							tmpValue = value_valid;
 						}
 					
                         _TIMP014CT_Beamforming_SpeakerFILTER_2.TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE = tmpValue;
@@ -247,7 +247,7 @@ namespace EPATimpProtocol_V8
 						uint tmpValue;
 						unchecked
 						{
-							tmpValue = (uint)value_valid;
+							tmpValue = value_valid;
 						}
 					
                         _TIMP014CT_Beamforming_SpeakerFILTER_2.ID = tmpValue;
@@ -301,7 +301,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_ParameterNumber
 		{
-			get { return (uint)1; }
+			get { return 1; }
 		}
 
 		/// <summary>
@@ -311,102 +311,102 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize
 		{
-			get { return (uint)3; }
+			get { return 3; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_PropertyID
 		{
-			get { return (uint)3361; }
+			get { return 3361; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_ParameterNumber
 		{
-			get { return (uint)2; }
+			get { return 2; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize
 		{
-			get { return (uint)10; }
+			get { return 10; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_PropertyID
 		{
-			get { return (uint)3362; }
+			get { return 3362; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN_ParameterNumber
 		{
-			get { return (uint)3; }
+			get { return 3; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize
 		{
-			get { return (uint)7; }
+			get { return 7; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN_PropertyID
 		{
-			get { return (uint)3363; }
+			get { return 3363; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_ParameterNumber
 		{
-			get { return (uint)4; }
+			get { return 4; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize
 		{
-			get { return (uint)7; }
+			get { return 7; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_PropertyID
 		{
-			get { return (uint)3364; }
+			get { return 3364; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_ParameterNumber
 		{
-			get { return (uint)5; }
+			get { return 5; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize
 		{
-			get { return (uint)3; }
+			get { return 3; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_PropertyID
 		{
-			get { return (uint)3365; }
+			get { return 3365; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW_ParameterNumber
 		{
-			get { return (uint)6; }
+			get { return 6; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize
 		{
-			get { return (uint)7; }
+			get { return 7; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW_PropertyID
 		{
-			get { return (uint)3366; }
+			get { return 3366; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_ParameterNumber
 		{
-			get { return (uint)7; }
+			get { return 7; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize
 		{
-			get { return (uint)6; }
+			get { return 6; }
 		}
 
 		public static uint TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_PropertyID
 		{
-			get { return (uint)3367; }
+			get { return 3367; }
 		}
 
 		/// <summary>
@@ -415,47 +415,47 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint ID_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint ID_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint ID_PropertyID
 		{
-			get { return (uint)5480; }
+			get { return 5480; }
 		}
 
 		public static uint RmrLabel_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint RmrLabel_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint RmrLabel_PropertyID
 		{
-			get { return (uint)65538; }
+			get { return 65538; }
 		}
 
 		public static uint RmrType_ParameterNumber
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint RmrType_MaxParameterSize
 		{
-			get { return (uint)0; }
+			get { return 0; }
 		}
 
 		public static uint RmrType_PropertyID
 		{
-			get { return (uint)65539; }
+			get { return 65539; }
 		}
 
         /// <summary>

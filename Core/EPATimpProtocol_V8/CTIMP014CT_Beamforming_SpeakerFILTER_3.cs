@@ -739,7 +739,7 @@ namespace EPATimpProtocol_V8
             {
                 valueValid = false;
             }
-            else if ((timp014ct_beamforming_speakerfilter_3_filter_3_type % (Byte)1) != 0 && timp014ct_beamforming_speakerfilter_3_filter_3_type != 11)
+            else if ((timp014ct_beamforming_speakerfilter_3_filter_3_type % 1) != 0 && timp014ct_beamforming_speakerfilter_3_filter_3_type != 11)
             {
                 valueValid = false;
             }
@@ -815,7 +815,7 @@ namespace EPATimpProtocol_V8
             {
                 valueValid = false;
             }
-            else if ((timp014ct_beamforming_speakerfilter_3_filter_3_enable % (Byte)1) != 0 && timp014ct_beamforming_speakerfilter_3_filter_3_enable != 2)
+            else if ((timp014ct_beamforming_speakerfilter_3_filter_3_enable % 1) != 0 && timp014ct_beamforming_speakerfilter_3_filter_3_enable != 2)
             {
                 valueValid = false;
             }
@@ -830,7 +830,7 @@ namespace EPATimpProtocol_V8
             {
                 valueValid = false;
             }
-            else if ((id % (UInt32)1) != 0 && id != 4294967040)
+            else if ((id % 1) != 0 && id != 4294967040)
             {
                 valueValid = false;
             }

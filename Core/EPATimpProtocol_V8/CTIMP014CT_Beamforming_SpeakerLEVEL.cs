@@ -378,7 +378,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN_ParameterNumber
 {
     get
     {
-        return (uint)1;
+        return 1;
     }
 }
 
@@ -390,7 +390,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSiz
 {
     get
     {
-        return (uint)7;
+        return 7;
     }
 }
 
@@ -398,7 +398,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN_PropertyID
 {
     get
     {
-        return (uint)3348;
+        return 3348;
     }
 }
 
@@ -406,7 +406,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE_ParameterNumber
 {
     get
     {
-        return (uint)2;
+        return 2;
     }
 }
 
@@ -414,7 +414,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSiz
 {
     get
     {
-        return (uint)3;
+        return 3;
     }
 }
 
@@ -422,7 +422,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE_PropertyID
 {
     get
     {
-        return (uint)3349;
+        return 3349;
     }
 }
 
@@ -430,7 +430,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_ParameterNu
 {
     get
     {
-        return (uint)3;
+        return 3;
     }
 }
 
@@ -438,7 +438,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParamete
 {
     get
     {
-        return (uint)3;
+        return 3;
     }
 }
 
@@ -446,7 +446,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_PropertyID
 {
     get
     {
-        return (uint)3350;
+        return 3350;
     }
 }
 
@@ -454,7 +454,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_ParameterNu
 {
     get
     {
-        return (uint)4;
+        return 4;
     }
 }
 
@@ -462,7 +462,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParamete
 {
     get
     {
-        return (uint)6;
+        return 6;
     }
 }
 
@@ -470,7 +470,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_PropertyID
 {
     get
     {
-        return (uint)3351;
+        return 3351;
     }
 }
 
@@ -478,7 +478,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_ParameterNu
 {
     get
     {
-        return (uint)5;
+        return 5;
     }
 }
 
@@ -486,7 +486,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParamete
 {
     get
     {
-        return (uint)6;
+        return 6;
     }
 }
 
@@ -494,7 +494,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_PropertyID
 {
     get
     {
-        return (uint)3352;
+        return 3352;
     }
 }
 
@@ -502,7 +502,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL_ParameterNumbe
 {
     get
     {
-        return (uint)6;
+        return 6;
     }
 }
 
@@ -510,7 +510,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSi
 {
     get
     {
-        return (uint)129;
+        return 129;
     }
 }
 
@@ -518,7 +518,7 @@ public static uint TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL_PropertyID
 {
     get
     {
-        return (uint)3353;
+        return 3353;
     }
 }
 
@@ -530,7 +530,7 @@ public static uint ID_ParameterNumber
 {
     get
     {
-        return (uint)0;
+        return 0;
     }
 }
 
@@ -538,7 +538,7 @@ public static uint ID_MaxParameterSize
 {
     get
     {
-        return (uint)0;
+        return 0;
     }
 }
 
@@ -546,7 +546,7 @@ public static uint ID_PropertyID
 {
     get
     {
-        return (uint)5480;
+        return 5480;
     }
 }
 
@@ -554,7 +554,7 @@ public static uint RmrLabel_ParameterNumber
 {
     get
     {
-        return (uint)0;
+        return 0;
     }
 }
 
@@ -562,7 +562,7 @@ public static uint RmrLabel_MaxParameterSize
 {
     get
     {
-        return (uint)0;
+        return 0;
     }
 }
 
@@ -570,7 +570,7 @@ public static uint RmrLabel_PropertyID
 {
     get
     {
-        return (uint)65538;
+        return 65538;
     }
 }
 
@@ -578,7 +578,7 @@ public static uint RmrType_ParameterNumber
 {
     get
     {
-        return (uint)0;
+        return 0;
     }
 }
 
@@ -586,7 +586,7 @@ public static uint RmrType_MaxParameterSize
 {
     get
     {
-        return (uint)0;
+        return 0;
     }
 }
 
@@ -594,7 +594,7 @@ public static uint RmrType_PropertyID
 {
     get
     {
-        return (uint)65539;
+        return 65539;
     }
 }
 
@@ -606,12 +606,12 @@ public virtual void SetDefaultValues()
 {
     // 0.0m keeps one decimal place, so it formats as "0.0" in config and macro strings.
     TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN = 0.0m;
-TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE = (byte)0;
-TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = (byte)0;
+TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE = 0;
+TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = 0;
 TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = 20.0m;
 TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = -65.0m;
 TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL = "";
-ID = (uint)0;
+ID = 0;
 RmrLabel = "";
 RmrType = "";
 }
@@ -767,8 +767,8 @@ public virtual void GetEPACommandPayload(ref string payload)
     payload = payload + C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN.ToString().Length);
 // Mute and polarity are widened to decimal so that one number converter serves every numeric
 // field.
-payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
-payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
+payload = payload + C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
+payload = payload + C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
 payload = payload + C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 payload = payload + C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 // The label goes last, padded with NUL to its fixed width, after the 25 characters of numeric fields.

@@ -133,15 +133,15 @@ using PelreTix;
         /// </summary>
         public static uint TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_ParameterNumber
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         public static uint TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize
         {
-            get { return (uint)6; }
+            get { return 6; }
         }
         public static uint TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_PropertyID
         {
-            get { return (uint)3383; }
+            get { return 3383; }
         }
         public static uint ID_ParameterNumber
         {
@@ -153,7 +153,7 @@ using PelreTix;
         }
         public static uint ID_PropertyID
         {
-            get { return (uint)5480; }
+            get { return 5480; }
         }
         public static uint RmrLabel_ParameterNumber
         {
@@ -165,7 +165,7 @@ using PelreTix;
         }
         public static uint RmrLabel_PropertyID
         {
-            get { return (uint)65538; }
+            get { return 65538; }
         }
         public static uint RmrType_ParameterNumber
         {
@@ -177,7 +177,7 @@ using PelreTix;
         }
         public static uint RmrType_PropertyID
         {
-            get { return (uint)65539; }
+            get { return 65539; }
         }
 
 
@@ -256,14 +256,14 @@ using PelreTix;
                         // The payload length is the sum of the max parameter sizes: 6 + 0 = 6,
                         // returned as "6". Only the channel number contributes, because ID has a
                         // max size of 0.
-                        if (subBlockNumber == (UInt32)7 && parameterNumber == (UInt32)1)            {                macrostring = string.Format("{0},{1}", prefix, this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);            }        }        public virtual void GetEPAPayloadLength(ref string payloadLength)        {            ulong length = TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize;            payloadLength = string.Format("{0}", length);        }
+                        if (subBlockNumber == 7 && parameterNumber == 1)            {                macrostring = string.Format("{0},{1}", prefix, this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);            }        }        public virtual void GetEPAPayloadLength(ref string payloadLength)        {            ulong length = TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize;            payloadLength = string.Format("{0}", length);        }
 
         /// <summary>
         /// Appends the channel number encoded in a field of MaxParameterSize (6). The digit count
         /// of the current value is passed as well, for example 1 for 3 and 2 for 16.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
-        {              payload = payload + C1Packet.ConvertNumberToString(this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, (uint)CTIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length); 
+        {              payload = payload + C1Packet.ConvertNumberToString(this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, CTIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length); 
         }
 
         /// <summary>

@@ -536,7 +536,7 @@ namespace EPATimpProtocol_V8
             // This is an empty string, not null, so the label is valid and stays usable in string
             // formatting.
             this.TIMP014D20MicrophoneLEVEL_LEVEL_LABEL = "";
-            this.ID = (uint)0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -693,27 +693,27 @@ namespace EPATimpProtocol_V8
             partialPath = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // The value is only produced when subBlockNumber is this block's config number.
-            if(subBlockNumber == (uint)1)
+            if(subBlockNumber == 1)
             {
                 switch(parameterNumber)
                 {
-                    case (uint)1:
+                    case 1:
                         // The output is "prefix,value". partialPath is not part of it.
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_GAIN);
                         break;
-                    case (uint)2:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_MUTE);
                         break;
-                    case (uint)5:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_MAX_GAIN);
                         break;
-                    case (uint)6:
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN);
                         break;
-                    case (uint)7:
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_MODE);
                         break;
-                    case (uint)8:
+                    case 8:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_LABEL);
                         break;
                 }

@@ -359,8 +359,8 @@ namespace EPATimpProtocol_V8
             // Length is never negative, so the lower bound never rejects anything; empty strings
             // are valid and only null or more than 32 characters fail.
             if ((timp014d20microphoneunit_unit_model == null)
-                || (timp014d20microphoneunit_unit_model.Length < (int)0)
-                || (timp014d20microphoneunit_unit_model.Length > (int)32))
+                || (timp014d20microphoneunit_unit_model.Length < 0)
+                || (timp014d20microphoneunit_unit_model.Length > 32))
             {
                 bIsValid = false;
             }
@@ -374,8 +374,8 @@ namespace EPATimpProtocol_V8
             bool bIsValid = true;
             
             if ((timp014d20microphoneunit_unit_sn == null)
-                || (timp014d20microphoneunit_unit_sn.Length < (int)0)
-                || (timp014d20microphoneunit_unit_sn.Length > (int)32))
+                || (timp014d20microphoneunit_unit_sn.Length < 0)
+                || (timp014d20microphoneunit_unit_sn.Length > 32))
             {
                 bIsValid = false;
             }
@@ -389,8 +389,8 @@ namespace EPATimpProtocol_V8
             bool bIsValid = true;
             
             if ((timp014d20microphoneunit_unit_pcb_number == null)
-                || (timp014d20microphoneunit_unit_pcb_number.Length < (int)0)
-                || (timp014d20microphoneunit_unit_pcb_number.Length > (int)32))
+                || (timp014d20microphoneunit_unit_pcb_number.Length < 0)
+                || (timp014d20microphoneunit_unit_pcb_number.Length > 32))
             {
                 bIsValid = false;
             }
@@ -405,11 +405,11 @@ namespace EPATimpProtocol_V8
             
             // The first test never holds for UInt32, and x % 1 is always 0, so this only rejects
             // values above 4294967040.
-            if ((id < (UInt32)0) || (id > (UInt32)4294967040))
+            if ((id < 0) || (id > 4294967040))
             {
                 bIsValid = false;
             }
-            else if (((id % (UInt32)1) != (UInt32)0) && (id != (UInt32)4294967040))
+            else if (((id % 1) != 0) && (id != 4294967040))
             {
                 bIsValid = false;
             }
@@ -423,8 +423,8 @@ namespace EPATimpProtocol_V8
             bool bIsValid = true;
             
             if ((rmrlabel == null)
-                || (rmrlabel.Length < (int)0)
-                || (rmrlabel.Length > (int)0xFF))
+                || (rmrlabel.Length < 0)
+                || (rmrlabel.Length > 0xFF))
             {
                 bIsValid = false;
             }
@@ -437,8 +437,8 @@ namespace EPATimpProtocol_V8
             bool bIsValid = true;
             
             if ((rmrtype == null)
-                || (rmrtype.Length < (int)0)
-                || (rmrtype.Length > (int)0xFF))
+                || (rmrtype.Length < 0)
+                || (rmrtype.Length > 0xFF))
             {
                 bIsValid = false;
             }

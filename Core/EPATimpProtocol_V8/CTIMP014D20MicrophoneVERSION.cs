@@ -260,8 +260,8 @@ namespace EPATimpProtocol_V8
             
             // Empty text is valid; only null or more than 128 characters are rejected.
             if ((timp014d20microphoneversion_version_app_tx == null)
-                || (timp014d20microphoneversion_version_app_tx.Length < (int)0)
-                || (timp014d20microphoneversion_version_app_tx.Length > (int)128))
+                || (timp014d20microphoneversion_version_app_tx.Length < 0)
+                || (timp014d20microphoneversion_version_app_tx.Length > 128))
             {
                 bIsValid = false;
             }
@@ -276,11 +276,11 @@ namespace EPATimpProtocol_V8
             
             // Effectively only rejects values above 4294967040, because the other tests can never
             // be true for UInt32.
-            if ((id < (UInt32)0) || (id > (UInt32)4294967040))
+            if ((id < 0) || (id > 4294967040))
             {
                 bIsValid = false;
             }
-            else if (((id % (UInt32)1) != (UInt32)0) && (id != (UInt32)4294967040))
+            else if (((id % 1) != 0) && (id != 4294967040))
             {
                 bIsValid = false;
             }
@@ -294,8 +294,8 @@ namespace EPATimpProtocol_V8
             bool bIsValid = true;
             
             if ((rmrlabel == null)
-                || (rmrlabel.Length < (int)0)
-                || (rmrlabel.Length > (int)0xFF))
+                || (rmrlabel.Length < 0)
+                || (rmrlabel.Length > 0xFF))
             {
                 bIsValid = false;
             }
@@ -308,8 +308,8 @@ namespace EPATimpProtocol_V8
             bool bIsValid = true;
             
             if ((rmrtype == null)
-                || (rmrtype.Length < (int)0)
-                || (rmrtype.Length > (int)0xFF))
+                || (rmrtype.Length < 0)
+                || (rmrtype.Length > 0xFF))
             {
                 bIsValid = false;
             }

@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string newPrefix = $"{prefix},{subBlockNumber},{parameterNumber},";
 
-            if (subBlockNumber == (ushort)12)
+            if (subBlockNumber == 12)
             {
             }
         }

@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
             // newPrefix is built here but the macro is formed from prefix alone.
             string newPrefix = $"{prefix},{subBlockNumber},{parameterNumber},";
 
-            if (subBlockNumber == (ushort)8)
+            if (subBlockNumber == 8)
             {
                 // Only parameter 1, the mode, produces a macro. Any other parameter leaves
                 // macrostring empty.

@@ -448,11 +448,11 @@ namespace EPATimpProtocol_V8
             string baseMacroString = string.Format( "{0},{1},{2}," , prefix, subBlockNumber, parameterNumber );
             
 	        //Setting/Config Strings
-	        if( subBlockNumber == ( UInt16 )10)
+	        if( subBlockNumber == 10)
 	        {
 	        switch( parameterNumber )
 	        {
-	        case (uint)1:
+	        case 1:
 			        macrostring = string.Format( "{0},{1}" , prefix, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE );
 
 	        break;
@@ -480,8 +480,8 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
 	        //Convert value to command format from class
-	        payload += C1Packet.ConvertNumberToString((decimal)TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE_MaxParameterSize, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE.ToString().Length);
-	        payload += C1Packet.ConvertNumberToString((decimal)TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_STATE, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_STATE_MaxParameterSize, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_STATE.ToString().Length);
+	        payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE_MaxParameterSize, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE.ToString().Length);
+	        payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_STATE, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_STATE_MaxParameterSize, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_STATE.ToString().Length);
 
         }
         /// <summary>

@@ -63,9 +63,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP014D20Microphone_ExpLOCATE_LOCATE_MODE	= (byte)0;
-            TIMP014D20Microphone_ExpLOCATE_LOCATE_TIMEOUT	= (byte)30;
-            TIMP014D20Microphone_ExpLOCATE_LOCATE_ENABLE	= (byte)0;
+            TIMP014D20Microphone_ExpLOCATE_LOCATE_MODE	= 0;
+            TIMP014D20Microphone_ExpLOCATE_LOCATE_TIMEOUT	= 30;
+            TIMP014D20Microphone_ExpLOCATE_LOCATE_ENABLE	= 0;
             ID			= 0;
             RmrLabel			= "";
             RmrType			= "";

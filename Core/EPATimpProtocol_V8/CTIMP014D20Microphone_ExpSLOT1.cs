@@ -550,9 +550,9 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string mask = string.Format( "{0},{1},{2},", prefix, subBlockNumber, parameterNumber );
 
-			if ( subBlockNumber == (UInt16)0x06 )
+			if ( subBlockNumber == 0x06 )
 			{
-				switch ( (UInt32)parameterNumber )
+				switch ( parameterNumber )
 				{
 					case 1:	macrostring = string.Format ( "{0},{1}", prefix, TIMP014D20Microphone_ExpSLOT1_SLOT1_NAME ); break;
 					case 2:	macrostring = string.Format ( "{0},{1}", prefix, TIMP014D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM ); break;

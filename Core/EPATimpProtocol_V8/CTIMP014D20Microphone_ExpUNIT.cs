@@ -178,13 +178,13 @@ namespace EPATimpProtocol_V8
 					// Values above 4294967040 are clamped to it rather than rejected, so the
 					// stored ID never exceeds that ceiling. A uint can never be below 0, so the
 					// lower clamp never applies.
-					if (newID > (UInt32) 4294967040)
+					if (newID > 4294967040)
 					{
-						newID = (UInt32) 4294967040;
+						newID = 4294967040;
 					}
-					if (newID < (UInt32) 0)
+					if (newID < 0)
 					{
-						newID = (UInt32) 0;
+						newID = 0;
 					}
 					if (IsValidID(newID))
 					{
@@ -247,35 +247,35 @@ namespace EPATimpProtocol_V8
 		/// MaxParameterSize values must match the slot widths used in SetEPACommandPayload and the
 		/// validator limits.
 		/// </summary>
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_MODEL_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 1; } }
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_MODEL_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 32; } }
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_MODEL_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 2351; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_MODEL_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return 1; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_MODEL_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return 32; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_MODEL_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return 2351; } }
 
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_SN_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 2; } }
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_SN_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 32; } }
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_SN_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 2352; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_SN_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return 2; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_SN_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return 32; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_SN_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return 2352; } }
 
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 3; } }
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 32; } }
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 2353; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return 3; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return 32; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return 2353; } }
 
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_TEMP_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 4; } }
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_TEMP_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 8; } }
-		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_TEMP_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 2354; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_TEMP_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return 4; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_TEMP_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return 8; } }
+		public static uint TIMP014D20Microphone_ExpUNIT_UNIT_TEMP_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return 2354; } }
 
 
 		// Expansion Unit Parameters
-		public static uint ID_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 0; } }
-		public static uint ID_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 0; } }
-		public static uint ID_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 5480; } }
+		public static uint ID_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return 0; } }
+		public static uint ID_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return 0; } }
+		public static uint ID_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return 5480; } }
 
-		public static uint RmrLabel_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 0; } }
-		public static uint RmrLabel_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 0; } }
-		public static uint RmrLabel_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 65538; } }
+		public static uint RmrLabel_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return 0; } }
+		public static uint RmrLabel_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return 0; } }
+		public static uint RmrLabel_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return 65538; } }
 
-		public static uint RmrType_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 0; } }
-		public static uint RmrType_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 0; } }
-		public static uint RmrType_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return (uint) 65539; } }
+		public static uint RmrType_ParameterNumber { [global::System.Diagnostics.DebuggerStepThrough] get { return 0; } }
+		public static uint RmrType_MaxParameterSize { [global::System.Diagnostics.DebuggerStepThrough] get { return 0; } }
+		public static uint RmrType_PropertyID { [global::System.Diagnostics.DebuggerStepThrough] get { return 65539; } }
 
 
 		public virtual void SetDefaultValues()
@@ -284,7 +284,7 @@ namespace EPATimpProtocol_V8
 			TIMP014D20Microphone_ExpUNIT_UNIT_SN = "";
 			TIMP014D20Microphone_ExpUNIT_UNIT_PCB_NUMBER = "";
 			TIMP014D20Microphone_ExpUNIT_UNIT_TEMP = "";
-			ID = (UInt32) 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -373,7 +373,7 @@ namespace EPATimpProtocol_V8
 			string prefixVar = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
 			// Expansion Unit
-			if (subBlockNumber == (uint) 4)
+			if (subBlockNumber == 4)
 			{
 				switch (parameterNumber)
 				{
@@ -482,11 +482,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidID(UInt32 id)
 		{
 			bool valid = true;
-			if (id < (UInt32) 0 || id > (UInt32) 4294967040)
+			if (id < 0 || id > 4294967040)
 			{
 				valid = false;
 			}
-			else if ((id % (UInt32) 1) != (UInt32) 0 && id != (UInt32) 4294967040)
+			else if ((id % 1) != 0 && id != 4294967040)
 			{
 				valid = false;
 			}

@@ -118,13 +118,13 @@ namespace EPATimpProtocol_V8
                 if (value != this._TIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MUTE)
                 {
                     Byte bounded_value = value;
-                    if(bounded_value > (byte) 2)
+                    if(bounded_value > 2)
                     {
-                        bounded_value = (byte) 2;
+                        bounded_value = 2;
                     }
-                    if(bounded_value < (byte) 0)
+                    if(bounded_value < 0)
                     {
-                        bounded_value = (byte) 0;
+                        bounded_value = 0;
                     }
                     if( IsValidTIMP014FaderLEVEL_LEVEL_MUTE (bounded_value) )
                     {
@@ -238,13 +238,13 @@ namespace EPATimpProtocol_V8
                 if (value != this._TIMP014FaderLEVEL.ID)
                 {
                     UInt32 bounded_value = value;
-                    if(bounded_value > (UInt32) 4294967040)
+                    if(bounded_value > 4294967040)
                     {
-                        bounded_value = (UInt32) 4294967040;
+                        bounded_value = 4294967040;
                     }
-                    if(bounded_value < (UInt32) 0)
+                    if(bounded_value < 0)
                     {
-                        bounded_value = (UInt32) 0;
+                        bounded_value = 0;
                     }
                     if( IsValidID (bounded_value) )
                     {
@@ -316,7 +316,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 1;
+                return 1;
             }
         }
 
@@ -329,7 +329,7 @@ namespace EPATimpProtocol_V8
             // Changing it alters every later field's offset.
             get
             {
-                return (uint) 7;
+                return 7;
             }
         }
 
@@ -340,7 +340,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 1337;
+                return 1337;
             }
         }
 
@@ -351,7 +351,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 2;
+                return 2;
             }
         }
 
@@ -362,7 +362,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 3;
+                return 3;
             }
         }
 
@@ -373,7 +373,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 1338;
+                return 1338;
             }
         }
 
@@ -384,7 +384,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 6;
+                return 6;
             }
         }
 
@@ -395,7 +395,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 6;
+                return 6;
             }
         }
 
@@ -406,7 +406,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 1339;
+                return 1339;
             }
         }
 
@@ -417,7 +417,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 7;
+                return 7;
             }
         }
 
@@ -428,7 +428,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 6;
+                return 6;
             }
         }
 
@@ -439,7 +439,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 1340;
+                return 1340;
             }
         }
 
@@ -450,7 +450,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 8;
+                return 8;
             }
         }
 
@@ -463,7 +463,7 @@ namespace EPATimpProtocol_V8
             // IsValidTIMP014FaderLEVEL_LEVEL_LABEL.
             get
             {
-                return (uint) 129;
+                return 129;
             }
         }
 
@@ -474,7 +474,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 1341;
+                return 1341;
             }
         }
 
@@ -487,7 +487,7 @@ namespace EPATimpProtocol_V8
             // encoded in the command payload or in per-parameter config lines.
             get
             {
-                return (uint) 0;
+                return 0;
             }
         }
 
@@ -498,7 +498,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 0;
+                return 0;
             }
         }
 
@@ -509,7 +509,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 5480;
+                return 5480;
             }
         }
 
@@ -520,7 +520,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 0;
+                return 0;
             }
         }
 
@@ -531,7 +531,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 0;
+                return 0;
             }
         }
 
@@ -542,7 +542,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 65538;
+                return 65538;
             }
         }
 
@@ -553,7 +553,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 0;
+                return 0;
             }
         }
 
@@ -564,7 +564,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 0;
+                return 0;
             }
         }
 
@@ -575,7 +575,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint) 65539;
+                return 65539;
             }
         }
 
@@ -591,11 +591,11 @@ namespace EPATimpProtocol_V8
             // Max and min default to the ends of the allowed range, and gain defaults to 0 with
             // mute 0.
             this.TIMP014FaderLEVEL_LEVEL_GAIN = (Decimal) (0.000000);
-            this.TIMP014FaderLEVEL_LEVEL_MUTE = (byte) (0);
+            this.TIMP014FaderLEVEL_LEVEL_MUTE = 0;
             this.TIMP014FaderLEVEL_LEVEL_MAX_GAIN = (Decimal) (20.000000);
             this.TIMP014FaderLEVEL_LEVEL_MIN_GAIN = (Decimal) (-65.000000);
             this.TIMP014FaderLEVEL_LEVEL_LABEL = "";
-            this.ID = (UInt32) 0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -732,7 +732,7 @@ namespace EPATimpProtocol_V8
             // number has no case below.
             macrostring = string.Empty;
             string linePrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (uint) 1)
+            if (subBlockNumber == 1)
             {
                 switch(parameterNumber)
                 {
@@ -794,13 +794,13 @@ namespace EPATimpProtocol_V8
             // The fields are written in the same order and with the same width constants that
             // SetEPACommandPayload reads them with. The third argument is the length of the
             // value's text, for example 3 for -65 ("-65").
-            payload += C1Packet.ConvertNumberToString((Decimal) TIMP014FaderLEVEL_LEVEL_GAIN,
+            payload += C1Packet.ConvertNumberToString(TIMP014FaderLEVEL_LEVEL_GAIN,
                 TIMP014FaderLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014FaderLEVEL_LEVEL_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((Decimal) TIMP014FaderLEVEL_LEVEL_MUTE,
+            payload += C1Packet.ConvertNumberToString(TIMP014FaderLEVEL_LEVEL_MUTE,
                 TIMP014FaderLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014FaderLEVEL_LEVEL_MUTE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((Decimal) TIMP014FaderLEVEL_LEVEL_MAX_GAIN,
+            payload += C1Packet.ConvertNumberToString(TIMP014FaderLEVEL_LEVEL_MAX_GAIN,
                 TIMP014FaderLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014FaderLEVEL_LEVEL_MAX_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((Decimal) TIMP014FaderLEVEL_LEVEL_MIN_GAIN,
+            payload += C1Packet.ConvertNumberToString(TIMP014FaderLEVEL_LEVEL_MIN_GAIN,
                 TIMP014FaderLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014FaderLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             // The label is appended after the four numeric fields, NUL-padded to its fixed width.
             payload += TIMP014FaderLEVEL_LEVEL_LABEL.PadRight((int) TIMP014FaderLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
@@ -816,15 +816,15 @@ namespace EPATimpProtocol_V8
             Int32 iPayloadOffset = 0;
             // Parsed values go through the setters, so they are clamped and step-checked like any
             // other set. Each one raises a notification while notification is on.
-            TIMP014FaderLEVEL_LEVEL_GAIN = (Decimal) C1Packet.ConvertStringToNumber(payload,
+            TIMP014FaderLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload,
                 ref iPayloadOffset, TIMP014FaderLEVEL_LEVEL_GAIN_MaxParameterSize);
             // Convert.ToByte throws OverflowException when the parsed number does not fit in a
             // byte. Anything from 3 to 255 is then clamped to 2 by the setter.
             TIMP014FaderLEVEL_LEVEL_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload,
                 ref iPayloadOffset, TIMP014FaderLEVEL_LEVEL_MUTE_MaxParameterSize));
-            TIMP014FaderLEVEL_LEVEL_MAX_GAIN = (Decimal) C1Packet.ConvertStringToNumber(payload,
+            TIMP014FaderLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload,
                 ref iPayloadOffset, TIMP014FaderLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
-            TIMP014FaderLEVEL_LEVEL_MIN_GAIN = (Decimal) C1Packet.ConvertStringToNumber(payload,
+            TIMP014FaderLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload,
                 ref iPayloadOffset, TIMP014FaderLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
             // The label field is read at its full 129-character width. Substring throws
             // ArgumentOutOfRangeException if the payload ends before the field does. Trim removes

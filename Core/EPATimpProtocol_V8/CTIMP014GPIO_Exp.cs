@@ -434,27 +434,27 @@ namespace EPATimpProtocol_V8
       // With prefix "P", sub-block 6 and parameter 2 this gives "P,6,2,", and that is passed down
       // as the sub-block's prefix.
       string subMacroPrefix = string.Format ("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-      if (subBlockNumber == (uint)1)
+      if (subBlockNumber == 1)
       {
         _TIMP014GPIO_ExpLEVEL.GetEPAMacroString (subMacroPrefix, subBlockNumber, parameterNumber, ref macrostring);
       }
-      else if (subBlockNumber == (uint)2)
+      else if (subBlockNumber == 2)
       {
         _TIMP014GPIO_ExpSERIAL_PORT.GetEPAMacroString (subMacroPrefix, subBlockNumber, parameterNumber, ref macrostring);
       }
-      else if (subBlockNumber == (uint)3)
+      else if (subBlockNumber == 3)
       {
         _TIMP014GPIO_ExpUNIT.GetEPAMacroString (subMacroPrefix, subBlockNumber, parameterNumber, ref macrostring);
       }
-      else if (subBlockNumber == (uint)4)
+      else if (subBlockNumber == 4)
       {
         _TIMP014GPIO_ExpLOCATE.GetEPAMacroString (subMacroPrefix, subBlockNumber, parameterNumber, ref macrostring);
       }
-      else if (subBlockNumber == (uint)5)
+      else if (subBlockNumber == 5)
       {
         _TIMP014GPIO_ExpVERSION.GetEPAMacroString (subMacroPrefix, subBlockNumber, parameterNumber, ref macrostring);
       }
-      else if (subBlockNumber == (uint)6)
+      else if (subBlockNumber == 6)
       {
         _TIMP014GPIO_ExpEXP.GetEPAMacroString (subMacroPrefix, subBlockNumber, parameterNumber, ref macrostring);
       }

@@ -395,11 +395,11 @@ namespace EPATimpProtocol_V8
       string subMacroPrefix = string.Format ("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
       // Only sub-block 6 is looked at, and neither branch writes anything, so the result is always
       // the empty string.
-      if (subBlockNumber == (uint)6)
+      if (subBlockNumber == 6)
       {
         switch (parameterNumber)
         {
-          case (uint)1:
+          case 1:
             break;
           default:
             break;

@@ -71,8 +71,8 @@ namespace EPATimpProtocol_V8
                     {
                         // Values above 1 are clamped to 1 before validation, so 5 is stored as 1
                         // and is not rejected.
-                        Byte maxValue = (Byte)1;
-                        Byte minValue = (Byte)0;
+                        Byte maxValue = 1;
+                        Byte minValue = 0;
                         if (value > maxValue)
                             value = maxValue;
                         if (value < minValue)
@@ -97,8 +97,8 @@ namespace EPATimpProtocol_V8
                     {
                         // The timeout range is 1 to 60: 0 becomes 1 and 200 becomes 60, so every
                         // byte value ends up stored.
-                        Byte maxValue = (Byte)60;
-                        Byte minValue = (Byte)1;
+                        Byte maxValue = 60;
+                        Byte minValue = 1;
                         if (value > maxValue)
                             value = maxValue;
                         if (value < minValue)
@@ -121,8 +121,8 @@ namespace EPATimpProtocol_V8
             set {
                     if (value != _TIMP014GPIO_ExpLOCATE.TIMP014GPIO_ExpLOCATE_LOCATE_ENABLE)
                     {
-                        Byte maxValue = (Byte)1;
-                        Byte minValue = (Byte)0;
+                        Byte maxValue = 1;
+                        Byte minValue = 0;
                         if (value > maxValue)
                             value = maxValue;
                         if (value < minValue)
@@ -147,8 +147,8 @@ namespace EPATimpProtocol_V8
                     {
                         // The upper limit is 4294967040, which is UInt32.MaxValue minus 255;
                         // larger IDs are clamped down to it.
-                        UInt32 maxValue = (UInt32)4294967040;
-                        UInt32 minValue = (UInt32)0;
+                        UInt32 maxValue = 4294967040;
+                        UInt32 minValue = 0;
                         if (value > maxValue)
                             value = maxValue;
                         if (value < minValue)

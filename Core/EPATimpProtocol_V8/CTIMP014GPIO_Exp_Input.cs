@@ -802,7 +802,7 @@ namespace EPATimpProtocol_V8
                 TIMP014GPIO_Exp_InputEXP_EXP_SN = payload.Substring(currIndex, 32).Trim('\0');
                 // Advances past the 32-character serial field, so that any field added after it
                 // would start reading at index 32.
-                currIndex += (int)32;
+                currIndex += 32;
         }
 
         public virtual void SetSendNotification(bool send=true)

@@ -99,15 +99,15 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014GPIO_Exp_OutputEXP.ID)
 				{
-					UInt32 new_value = (UInt32)value;
+					UInt32 new_value = value;
 					// Ensure the value is within range.
-					if (new_value > (UInt32)4294967040)
+					if (new_value > 4294967040)
 					{
-						new_value = (UInt32)4294967040;
+						new_value = 4294967040;
 					}
-					if (new_value < (UInt32)0)
+					if (new_value < 0)
 					{
-						new_value = (UInt32)0;
+						new_value = 0;
 					}
 					// Now check the value against a validity test.
 					if (IsValidID(new_value))
@@ -326,7 +326,7 @@ namespace EPATimpProtocol_V8
 			string newprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			switch (subBlockNumber)
 			{
-				case (uint)3:
+				case 3:
 				{
 					break;
 				}

@@ -252,10 +252,10 @@ namespace EPATimpProtocol_V8
                     decimal _TIMP014MicrophoneAEC_AEC_PTT_THR = value;
                     // A positive threshold is clamped down to 0, and a value below -120 is raised
                     // to -120.
-                    if (_TIMP014MicrophoneAEC_AEC_PTT_THR > (decimal)0)
-                        _TIMP014MicrophoneAEC_AEC_PTT_THR = (decimal)0;
-                    if (_TIMP014MicrophoneAEC_AEC_PTT_THR < (decimal)-120)
-                        _TIMP014MicrophoneAEC_AEC_PTT_THR = (decimal)-120;
+                    if (_TIMP014MicrophoneAEC_AEC_PTT_THR > 0)
+                        _TIMP014MicrophoneAEC_AEC_PTT_THR = 0;
+                    if (_TIMP014MicrophoneAEC_AEC_PTT_THR < -120)
+                        _TIMP014MicrophoneAEC_AEC_PTT_THR = -120;
                     // Clamping does not snap the value to the 0.5 step. Input such as -50.3 stays
                     // out of step and fails the check, and the old value is kept.
                     if (IsValidTIMP014MicrophoneAEC_AEC_PTT_THR(_TIMP014MicrophoneAEC_AEC_PTT_THR))
@@ -283,10 +283,10 @@ namespace EPATimpProtocol_V8
                     decimal _TIMP014MicrophoneAEC_AEC_REFGAIN = value;
                     // Input is clamped to the range -12 to +12. For example, 20 is stored as 12
                     // and -15 is stored as -12.
-                    if (_TIMP014MicrophoneAEC_AEC_REFGAIN > (decimal)12)
-                        _TIMP014MicrophoneAEC_AEC_REFGAIN = (decimal)12;
-                    if (_TIMP014MicrophoneAEC_AEC_REFGAIN < (decimal)-12)
-                        _TIMP014MicrophoneAEC_AEC_REFGAIN = (decimal)-12;
+                    if (_TIMP014MicrophoneAEC_AEC_REFGAIN > 12)
+                        _TIMP014MicrophoneAEC_AEC_REFGAIN = 12;
+                    if (_TIMP014MicrophoneAEC_AEC_REFGAIN < -12)
+                        _TIMP014MicrophoneAEC_AEC_REFGAIN = -12;
                     if (IsValidTIMP014MicrophoneAEC_AEC_REFGAIN(_TIMP014MicrophoneAEC_AEC_REFGAIN))
                     {
                         _TIMP014MicrophoneAEC.TIMP014MicrophoneAEC_AEC_REFGAIN = _TIMP014MicrophoneAEC_AEC_REFGAIN;
@@ -767,11 +767,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
             // The valid range is 0 to 2. Every whole number is a multiple of 1, so the step test
             // below rejects nothing.
-            if ((timp014microphoneaec_aec_enable < (byte)0) || (timp014microphoneaec_aec_enable > (byte)2))
+            if ((timp014microphoneaec_aec_enable < 0) || (timp014microphoneaec_aec_enable > 2))
             {
                 isValid = false;
             }
-            else if (timp014microphoneaec_aec_enable % (byte)1 != (byte)0 && timp014microphoneaec_aec_enable != (byte)2)
+            else if (timp014microphoneaec_aec_enable % 1 != 0 && timp014microphoneaec_aec_enable != 2)
             {
                 isValid = false;
             }
@@ -789,11 +789,11 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
             // The valid range is 0 to 3.
-            if ((timp014microphoneaec_aec_nlp < (byte)0) || (timp014microphoneaec_aec_nlp > (byte)3))
+            if ((timp014microphoneaec_aec_nlp < 0) || (timp014microphoneaec_aec_nlp > 3))
             {
                 isValid = false;
             }
-            else if (timp014microphoneaec_aec_nlp % (byte)1 != (byte)0 && timp014microphoneaec_aec_nlp != (byte)3)
+            else if (timp014microphoneaec_aec_nlp % 1 != 0 && timp014microphoneaec_aec_nlp != 3)
             {
                 isValid = false;
             }
@@ -811,11 +811,11 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
             // The valid range is 0 to 2.
-            if ((timp014microphoneaec_aec_ptt < (byte)0) || (timp014microphoneaec_aec_ptt > (byte)2))
+            if ((timp014microphoneaec_aec_ptt < 0) || (timp014microphoneaec_aec_ptt > 2))
             {
                 isValid = false;
             }
-            else if (timp014microphoneaec_aec_ptt % (byte)1 != (byte)0 && timp014microphoneaec_aec_ptt != (byte)2)
+            else if (timp014microphoneaec_aec_ptt % 1 != 0 && timp014microphoneaec_aec_ptt != 2)
             {
                 isValid = false;
             }
@@ -878,11 +878,11 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
             // The valid range is 0 to 4294967040, the same limit as the clamp in the ID setter.
-            if ((id < (uint)0) || (id > (uint)4294967040))
+            if ((id < 0) || (id > 4294967040))
             {
                 isValid = false;
             }
-            else if (id % (uint)1 != (uint)0 && id != (uint)4294967040)
+            else if (id % 1 != 0 && id != 4294967040)
             {
                 isValid = false;
             }

@@ -274,14 +274,14 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 tmpID = value;
                     // maximum value check
-                    if (tmpID > (UInt32)  4294967040)
+                    if (tmpID > 4294967040)
                     {
-                        tmpID = (UInt32)  4294967040;
+                        tmpID = 4294967040;
                     }
                     // minimum value check
-                    if (tmpID < (UInt32)  0)
+                    if (tmpID < 0)
                     {
-                        tmpID = (UInt32)  0;
+                        tmpID = 0;
                     }
                     if (IsValidID(tmpID))
                     {
@@ -616,13 +616,13 @@ namespace EPATimpProtocol_V8
         {
             // The total is the sum of the fixed field widths: 6 + 7 + 7 + 7 + 0 = 27. The label
             // and type strings are not part of the payload.
-            UInt32 totalLength = (UInt32)(
+            UInt32 totalLength = 
                   TIMP014MicrophoneAGC_AGC_GAIN_MaxParameterSize
                 + TIMP014MicrophoneAGC_AGC_TARGET_LEVEL_MaxParameterSize
                 + TIMP014MicrophoneAGC_AGC_RESPONSE_TIME_MaxParameterSize
                 + TIMP014MicrophoneAGC_AGC_THRESHOLD_MaxParameterSize
                 + ID_MaxParameterSize
-				);
+				;
 
             payloadLength = string.Format("{0}", totalLength);
         }

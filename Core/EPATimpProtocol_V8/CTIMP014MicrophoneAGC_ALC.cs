@@ -352,7 +352,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            uint length = ((uint)(TIMP014MicrophoneAGC_ALC_AGC_ALC_MODE_MaxParameterSize) + ((uint)(ID_MaxParameterSize)));
+            uint length = (TIMP014MicrophoneAGC_ALC_AGC_ALC_MODE_MaxParameterSize + ID_MaxParameterSize);
             payloadLength = String.Format("{0}", length);
         }
 

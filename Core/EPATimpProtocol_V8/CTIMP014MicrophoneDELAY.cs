@@ -413,7 +413,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            uint length = ((uint)(TIMP014MicrophoneDELAY_DELAY_ENABLE_MaxParameterSize) + ((uint)(TIMP014MicrophoneDELAY_DELAY_VALUE_MaxParameterSize) + ((uint)(ID_MaxParameterSize))));
+            uint length = (TIMP014MicrophoneDELAY_DELAY_ENABLE_MaxParameterSize + (TIMP014MicrophoneDELAY_DELAY_VALUE_MaxParameterSize + ID_MaxParameterSize));
             payloadLength = String.Format("{0}", length);
         }
 

@@ -317,7 +317,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
-			uint payloadlength = (uint)TIMP014MicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize +
+			uint payloadlength = TIMP014MicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize +
 				ID_MaxParameterSize;
 
 			payloadLength = string.Format("{0}", payloadlength);

@@ -83,10 +83,10 @@ public class CTIMP014MicrophoneFILTER_1: INotifyPropertyChanged
                 // Byte cannot be negative, so only this upper clamp can change the value. For
                 // example, 200 is stored as 11.
                 if(tmpValue>0x0B) {
-                    tmpValue = (Byte)(0x0B);
+                    tmpValue = 0x0B;
                 }
                 if(tmpValue<0x00) {
-                    tmpValue = (Byte)(0x00);
+                    tmpValue = 0x00;
                 }
                 
                 if (IsValidTIMP014MicrophoneFILTER_1_FILTER_1_TYPE(tmpValue))
@@ -232,10 +232,10 @@ public class CTIMP014MicrophoneFILTER_1: INotifyPropertyChanged
                 var tmpValue = value;
                 // ENABLE is clamped to 0..2, so 5 is stored as 2.
                 if(tmpValue>2) {
-                    tmpValue = (Byte)(2);
+                    tmpValue = 2;
                 }
                 if(tmpValue<0) {
-                    tmpValue = (Byte)(0);
+                    tmpValue = 0;
                 }
                 
                 if (IsValidTIMP014MicrophoneFILTER_1_FILTER_1_ENABLE(tmpValue))
@@ -262,10 +262,10 @@ public class CTIMP014MicrophoneFILTER_1: INotifyPropertyChanged
                 // The ID is capped at 4294967040, which is 0xFFFFFF00. Larger values are stored as
                 // that cap.
                 if(tmpValue>4294967040) {
-                    tmpValue = (UInt32)(4294967040);
+                    tmpValue = 4294967040;
                 }
                 if(tmpValue<0) {
-                    tmpValue = (UInt32)(0);
+                    tmpValue = 0;
                 }
                 
                 if (IsValidID(tmpValue))
@@ -332,147 +332,147 @@ public class CTIMP014MicrophoneFILTER_1: INotifyPropertyChanged
     {
         get
         {
-            return ((uint)(1));
+            return 1;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_TYPE_MaxParameterSize
     {
         get
         {
-            return ((uint)(3));
+            return 3;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_TYPE_PropertyID
     {
         get
         {
-            return ((uint)(100));
+            return 100;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_FCY_ParameterNumber
     {
         get
         {
-            return ((uint)(2));
+            return 2;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_FCY_MaxParameterSize
     {
         get
         {
-            return ((uint)(10));
+            return 10;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_FCY_PropertyID
     {
         get
         {
-            return ((uint)(101));
+            return 101;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_GAIN_ParameterNumber
     {
         get
         {
-            return ((uint)(3));
+            return 3;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_GAIN_MaxParameterSize
     {
         get
         {
-            return ((uint)(7));
+            return 7;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_GAIN_PropertyID
     {
         get
         {
-            return ((uint)(102));
+            return 102;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE_ParameterNumber
     {
         get
         {
-            return ((uint)(4));
+            return 4;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE_MaxParameterSize
     {
         get
         {
-            return ((uint)(7));
+            return 7;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE_PropertyID
     {
         get
         {
-            return ((uint)(103));
+            return 103;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_SFT_ParameterNumber
     {
         get
         {
-            return ((uint)(5));
+            return 5;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_SFT_MaxParameterSize
     {
         get
         {
-            return ((uint)(3));
+            return 3;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_SFT_PropertyID
     {
         get
         {
-            return ((uint)(104));
+            return 104;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_BW_ParameterNumber
     {
         get
         {
-            return ((uint)(6));
+            return 6;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_BW_MaxParameterSize
     {
         get
         {
-            return ((uint)(7));
+            return 7;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_BW_PropertyID
     {
         get
         {
-            return ((uint)(105));
+            return 105;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE_ParameterNumber
     {
         get
         {
-            return ((uint)(7));
+            return 7;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE_MaxParameterSize
     {
         get
         {
-            return ((uint)(6));
+            return 6;
         }
     }
     public static uint TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE_PropertyID
     {
         get
         {
-            return ((uint)(106));
+            return 106;
         }
     }
     /// <summary>
@@ -483,63 +483,63 @@ public class CTIMP014MicrophoneFILTER_1: INotifyPropertyChanged
     {
         get
         {
-            return ((uint)(0));
+            return 0;
         }
     }
     public static uint ID_MaxParameterSize
     {
         get
         {
-            return ((uint)(0));
+            return 0;
         }
     }
     public static uint ID_PropertyID
     {
         get
         {
-            return ((uint)(5480));
+            return 5480;
         }
     }
     public static uint RmrLabel_ParameterNumber
     {
         get
         {
-            return ((uint)(0));
+            return 0;
         }
     }
     public static uint RmrLabel_MaxParameterSize
     {
         get
         {
-            return ((uint)(0));
+            return 0;
         }
     }
     public static uint RmrLabel_PropertyID
     {
         get
         {
-            return ((uint)(65538));
+            return 65538;
         }
     }
     public static uint RmrType_ParameterNumber
     {
         get
         {
-            return ((uint)(0));
+            return 0;
         }
     }
     public static uint RmrType_MaxParameterSize
     {
         get
         {
-            return ((uint)(0));
+            return 0;
         }
     }
     public static uint RmrType_PropertyID
     {
         get
         {
-            return ((uint)(65539));
+            return 65539;
         }
     }
 

@@ -46,9 +46,9 @@ namespace EPATimpProtocol_V8
                     byte desiredValue = value;
                     // Values above 11 are clamped down to 11 rather than rejected. Because byte is
                     // unsigned, the lower check never fires.
-                    if (desiredValue > (byte)11)
+                    if (desiredValue > 11)
                     {
-                        desiredValue = (byte)11;
+                        desiredValue = 11;
                     }
                     if (desiredValue < 0)
                     {
@@ -215,9 +215,9 @@ namespace EPATimpProtocol_V8
                     byte desiredValue = value;
                     // Values above 2 are clamped to 2, so the stored value always stays in the
                     // range 0 to 2.
-                    if (desiredValue > (byte)2)
+                    if (desiredValue > 2)
                     {
-                        desiredValue = (byte)2;
+                        desiredValue = 2;
                     }
                     if (desiredValue < 0)
                     {
@@ -680,7 +680,7 @@ namespace EPATimpProtocol_V8
             // append the common stuff: 
             String. Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Requests for any other sub-block are ignored and return an empty string.
-            if(subBlockNumber == (UInt32)8)
+            if(subBlockNumber == 8)
             {
                 switch(parameterNumber)
                 {

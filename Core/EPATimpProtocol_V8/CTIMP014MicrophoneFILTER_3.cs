@@ -117,7 +117,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        byte valueCasted = ((byte)(value));
+                        byte valueCasted = value;
                         // Values above 11 are clamped to 11 rather than rejected. For example,
                         // assigning 200 stores 11.
                         if ((valueCasted > 11))
@@ -291,7 +291,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        byte valueCasted = ((byte)(value));
+                        byte valueCasted = value;
                         // Values above 2 are clamped to 2. The range 0 to 2 follows the struct
                         // comment, where 2 stands for a no-command state that some layouts need.
                         if ((valueCasted > 2))
@@ -327,7 +327,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        uint valueCasted = ((uint)(value));
+                        uint valueCasted = value;
                         // The ceiling 4294967040 is UInt32.MaxValue minus 255. Larger IDs are
                         // pulled down to it, not rejected.
                         if ((valueCasted > 4294967040))

@@ -112,7 +112,7 @@ namespace EPATimpProtocol_V8
                     {
 						// An out-of-range value is clamped to 0..8 and stored only if the clamped
 						// value is valid. For example, 12 is stored as 8.
-						TSTIMP014MicrophoneGATING_GATING_GROUP newvalue = (byte)value;
+						TSTIMP014MicrophoneGATING_GATING_GROUP newvalue = value;
 						if (newvalue > 8)
 						    newvalue = 8;
 
@@ -148,7 +148,7 @@ namespace EPATimpProtocol_V8
                     else
                     {
 						// Clamped to 0..2. For example, 7 is stored as 2.
-						TSTIMP014MicrophoneGATING_GATING_NONE newvalue = (byte)value;
+						TSTIMP014MicrophoneGATING_GATING_NONE newvalue = value;
 						if (newvalue > 2)
 						    newvalue = 2;
 
@@ -182,7 +182,7 @@ namespace EPATimpProtocol_V8
                     else
                     {
 						// Clamped to 1..3. For example, 0 becomes 1 and 9 becomes 3.
-						TSTIMP014MicrophoneGATING_GATING_MODE newvalue = (byte)value;
+						TSTIMP014MicrophoneGATING_GATING_MODE newvalue = value;
 						if (newvalue > 3)
 						    newvalue = 3;
 
@@ -216,7 +216,7 @@ namespace EPATimpProtocol_V8
                     else
                     {
 						// Clamped to 0..2. For example, 5 is stored as 2.
-						TSTIMP014MicrophoneGATING_GATING_CHAIRMAN newvalue = (byte)value;
+						TSTIMP014MicrophoneGATING_GATING_CHAIRMAN newvalue = value;
 						if (newvalue > 2)
 						    newvalue = 2;
 
@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
                     else
                     {
 						// Clamped to 0..2. For example, 5 is stored as 2.
-						TSTIMP014MicrophoneGATING_GATING_PA_ADAPT newvalue = (byte)value;
+						TSTIMP014MicrophoneGATING_GATING_PA_ADAPT newvalue = value;
 						if (newvalue > 2)
 						    newvalue = 2;
 
@@ -284,7 +284,7 @@ namespace EPATimpProtocol_V8
                     else
                     {
 						// Clamped to 0..2. For example, 5 is stored as 2.
-						TSTIMP014MicrophoneGATING_GATING_ADAPT_AMB newvalue = (byte)value;
+						TSTIMP014MicrophoneGATING_GATING_ADAPT_AMB newvalue = value;
 						if (newvalue > 2)
 						    newvalue = 2;
 
@@ -320,7 +320,7 @@ namespace EPATimpProtocol_V8
 						// Clamped to -80..0, then re-checked against the 0.5 step. -95 becomes -80
 						// and is stored. -30.25 is inside the range but off the step, so it fails
 						// the re-check and the previous value is kept.
-						TSTIMP014MicrophoneGATING_GATING_AMB_LEVEL newvalue = (decimal)value;
+						TSTIMP014MicrophoneGATING_GATING_AMB_LEVEL newvalue = value;
 						if (newvalue > 0.000M)
 						    newvalue = 0.000M;
 
@@ -355,7 +355,7 @@ namespace EPATimpProtocol_V8
                     {
 						// Clamped to 0..60. 75 becomes 60. An in-range value off the 0.5 step,
 						// such as 6.2, keeps the previous value.
-						TSTIMP014MicrophoneGATING_GATING_OFF_ATTEN newvalue = (decimal)value;
+						TSTIMP014MicrophoneGATING_GATING_OFF_ATTEN newvalue = value;
 						if (newvalue > 60.000M)
 						    newvalue = 60.000M;
 
@@ -390,7 +390,7 @@ namespace EPATimpProtocol_V8
                     {
 						// Clamped to 0..50. 80 becomes 50. An in-range value off the 0.5 step,
 						// such as 9.3, keeps the previous value.
-						TSTIMP014MicrophoneGATING_GATING_GATE_RATIO newvalue = (decimal)value;
+						TSTIMP014MicrophoneGATING_GATING_GATE_RATIO newvalue = value;
 						if (newvalue > 50.000M)
 						    newvalue = 50.000M;
 
@@ -425,7 +425,7 @@ namespace EPATimpProtocol_V8
                     {
 						// Clamped to 0.1..8. 0.05 becomes 0.1 and 12 becomes 8. A value off the
 						// 0.1 grid, such as 0.25, keeps the previous value.
-						TSTIMP014MicrophoneGATING_GATING_HOLD_TIME newvalue = (decimal)value;
+						TSTIMP014MicrophoneGATING_GATING_HOLD_TIME newvalue = value;
 						if (newvalue > 8.000M)
 						    newvalue = 8.000M;
 
@@ -459,7 +459,7 @@ namespace EPATimpProtocol_V8
                     else
                     {
 						// Clamped to 1..3. For example, 0 becomes 1 and 9 becomes 3.
-						TSTIMP014MicrophoneGATING_GATING_DECAY_RATE newvalue = (byte)value;
+						TSTIMP014MicrophoneGATING_GATING_DECAY_RATE newvalue = value;
 						if (newvalue > 3)
 						    newvalue = 3;
 
@@ -520,7 +520,7 @@ namespace EPATimpProtocol_V8
                     {
 						// Values above 4294967040 are clamped down to it. For example,
 						// uint.MaxValue is stored as 4294967040.
-						TSID newvalue = (uint)value;
+						TSID newvalue = value;
 						if (newvalue > 4294967040)
 						    newvalue = 4294967040;
 
@@ -906,13 +906,13 @@ namespace EPATimpProtocol_V8
         {
             bool retVal = true;
             // Validate timp014microphonegating_gating_group parameter
-            if (timp014microphonegating_gating_group < (byte)0 || timp014microphonegating_gating_group > (byte)8)  // Range: 0 - 8
+            if (timp014microphonegating_gating_group < 0 || timp014microphonegating_gating_group > 8)  // Range: 0 - 8
             {
                 retVal = false;
             }
-            else if ((timp014microphonegating_gating_group - (byte)0) % (byte)1 != 0) 
+            else if ((timp014microphonegating_gating_group - 0) % 1 != 0) 
             {
-				if (timp014microphonegating_gating_group != (byte)8)
+				if (timp014microphonegating_gating_group != 8)
 				{
 					retVal = false;
 				}
@@ -923,13 +923,13 @@ namespace EPATimpProtocol_V8
         {
             bool retVal = true;
             // Validate timp014microphonegating_gating_none parameter
-            if (timp014microphonegating_gating_none < (byte)0 || timp014microphonegating_gating_none > (byte)2)  // Range: 0 - 2
+            if (timp014microphonegating_gating_none < 0 || timp014microphonegating_gating_none > 2)  // Range: 0 - 2
             {
                 retVal = false;
             }
-            else if ((timp014microphonegating_gating_none - (byte)0) % (byte)1 != 0) 
+            else if ((timp014microphonegating_gating_none - 0) % 1 != 0) 
             {
-				if (timp014microphonegating_gating_none != (byte)2)
+				if (timp014microphonegating_gating_none != 2)
 				{
 					retVal = false;
 				}
@@ -940,13 +940,13 @@ namespace EPATimpProtocol_V8
         {
             bool retVal = true;
             // Validate timp014microphonegating_gating_mode parameter
-            if (timp014microphonegating_gating_mode < (byte)1 || timp014microphonegating_gating_mode > (byte)3)  // Range: 1 - 3
+            if (timp014microphonegating_gating_mode < 1 || timp014microphonegating_gating_mode > 3)  // Range: 1 - 3
             {
                 retVal = false;
             }
-            else if ((timp014microphonegating_gating_mode - (byte)1) % (byte)1 != 0) 
+            else if ((timp014microphonegating_gating_mode - 1) % 1 != 0) 
             {
-				if (timp014microphonegating_gating_mode != (byte)3)
+				if (timp014microphonegating_gating_mode != 3)
 				{
 					retVal = false;
 				}
@@ -957,13 +957,13 @@ namespace EPATimpProtocol_V8
         {
             bool retVal = true;
             // Validate timp014microphonegating_gating_chairman parameter
-            if (timp014microphonegating_gating_chairman < (byte)0 || timp014microphonegating_gating_chairman > (byte)2)  // Range: 0 - 2
+            if (timp014microphonegating_gating_chairman < 0 || timp014microphonegating_gating_chairman > 2)  // Range: 0 - 2
             {
                 retVal = false;
             }
-            else if ((timp014microphonegating_gating_chairman - (byte)0) % (byte)1 != 0) 
+            else if ((timp014microphonegating_gating_chairman - 0) % 1 != 0) 
             {
-				if (timp014microphonegating_gating_chairman != (byte)2)
+				if (timp014microphonegating_gating_chairman != 2)
 				{
 					retVal = false;
 				}
@@ -974,13 +974,13 @@ namespace EPATimpProtocol_V8
         {
             bool retVal = true;
             // Validate timp014microphonegating_gating_pa_adapt parameter
-            if (timp014microphonegating_gating_pa_adapt < (byte)0 || timp014microphonegating_gating_pa_adapt > (byte)2)  // Range: 0 - 2
+            if (timp014microphonegating_gating_pa_adapt < 0 || timp014microphonegating_gating_pa_adapt > 2)  // Range: 0 - 2
             {
                 retVal = false;
             }
-            else if ((timp014microphonegating_gating_pa_adapt - (byte)0) % (byte)1 != 0) 
+            else if ((timp014microphonegating_gating_pa_adapt - 0) % 1 != 0) 
             {
-				if (timp014microphonegating_gating_pa_adapt != (byte)2)
+				if (timp014microphonegating_gating_pa_adapt != 2)
 				{
 					retVal = false;
 				}
@@ -991,13 +991,13 @@ namespace EPATimpProtocol_V8
         {
             bool retVal = true;
             // Validate timp014microphonegating_gating_adapt_amb parameter
-            if (timp014microphonegating_gating_adapt_amb < (byte)0 || timp014microphonegating_gating_adapt_amb > (byte)2)  // Range: 0 - 2
+            if (timp014microphonegating_gating_adapt_amb < 0 || timp014microphonegating_gating_adapt_amb > 2)  // Range: 0 - 2
             {
                 retVal = false;
             }
-            else if ((timp014microphonegating_gating_adapt_amb - (byte)0) % (byte)1 != 0) 
+            else if ((timp014microphonegating_gating_adapt_amb - 0) % 1 != 0) 
             {
-				if (timp014microphonegating_gating_adapt_amb != (byte)2)
+				if (timp014microphonegating_gating_adapt_amb != 2)
 				{
 					retVal = false;
 				}
@@ -1076,13 +1076,13 @@ namespace EPATimpProtocol_V8
         {
             bool retVal = true;
             // Validate timp014microphonegating_gating_decay_rate parameter
-            if (timp014microphonegating_gating_decay_rate < (byte)1 || timp014microphonegating_gating_decay_rate > (byte)3)  // Range: 1 - 3
+            if (timp014microphonegating_gating_decay_rate < 1 || timp014microphonegating_gating_decay_rate > 3)  // Range: 1 - 3
             {
                 retVal = false;
             }
-            else if ((timp014microphonegating_gating_decay_rate - (byte)1) % (byte)1 != 0) 
+            else if ((timp014microphonegating_gating_decay_rate - 1) % 1 != 0) 
             {
-				if (timp014microphonegating_gating_decay_rate != (byte)3)
+				if (timp014microphonegating_gating_decay_rate != 3)
 				{
 					retVal = false;
 				}
@@ -1112,13 +1112,13 @@ namespace EPATimpProtocol_V8
         {
             bool retVal = true;
             // Validate id parameter
-            if (id < (uint)0 || id > (uint)4294967040)  // Range: 0 - 4294967040
+            if (id < 0 || id > 4294967040)  // Range: 0 - 4294967040
             {
                 retVal = false;
             }
-            else if ((id - (uint)0) % (uint)1 != 0) 
+            else if ((id - 0) % 1 != 0) 
             {
-				if (id != (uint)4294967040)
+				if (id != 4294967040)
 				{
 					retVal = false;
 				}

@@ -393,7 +393,7 @@ public class CTIMP014Output_Line : INotifyPropertyChanged
 		{
 				// Assigning through the setters raises a PropertyChanged event for each field
 				// unless notifications have been switched off first.
-				ID = (UInt32)0;
+				ID = 0;
 				RmrLabel = "";
 				RmrType = "";
 				TIMP014Output_LineLEVEL.SetDefaultValues();

@@ -53,8 +53,8 @@ namespace EPATimpProtocol_V8
                 {
                     // The value is clamped to 0..11 before validation, so an out-of-range input
                     // such as 200 is stored as 11 rather than rejected.
-                    var input = (byte)Math.Min(value, (byte)11);
-                    var num = (byte)Math.Max(input, (byte)0);
+                    var input = Math.Min(value, (byte)11);
+                    var num = Math.Max(input, (byte)0);
                     if (IsValidTIMP014Output_LineFILTER_2_FILTER_2_TYPE(num))
                         _TIMP014Output_LineFILTER_2.TIMP014Output_LineFILTER_2_FILTER_2_TYPE = num;
                 }
@@ -179,8 +179,8 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP014Output_LineFILTER_2.TIMP014Output_LineFILTER_2_FILTER_2_ENABLE)
                 {
                     // Clamped to 0..2 before validation, so any input above 2 is stored as 2.
-                    var input = (byte)Math.Min(value, (byte)2);
-                    var num = (byte)Math.Max(input, (byte)0);
+                    var input = Math.Min(value, (byte)2);
+                    var num = Math.Max(input, (byte)0);
                     if (IsValidTIMP014Output_LineFILTER_2_FILTER_2_ENABLE(num))
                         _TIMP014Output_LineFILTER_2.TIMP014Output_LineFILTER_2_FILTER_2_ENABLE = num;
                 }
@@ -507,13 +507,13 @@ namespace EPATimpProtocol_V8
 
         public virtual void SetDefaultValues()
         {
-            TIMP014Output_LineFILTER_2_FILTER_2_TYPE = (byte)0;
+            TIMP014Output_LineFILTER_2_FILTER_2_TYPE = 0;
             TIMP014Output_LineFILTER_2_FILTER_2_FCY = "";
             TIMP014Output_LineFILTER_2_FILTER_2_GAIN = "";
             TIMP014Output_LineFILTER_2_FILTER_2_SLOPE = "";
             TIMP014Output_LineFILTER_2_FILTER_2_SFT = "";
             TIMP014Output_LineFILTER_2_FILTER_2_BW = "";
-            TIMP014Output_LineFILTER_2_FILTER_2_ENABLE = (byte)0;
+            TIMP014Output_LineFILTER_2_FILTER_2_ENABLE = 0;
             ID = 0U;
             RmrLabel = "";
             RmrType = "";
@@ -684,7 +684,7 @@ namespace EPATimpProtocol_V8
             var flag = true;
             // The % 1 test is always 0 for an integer, so in practice only the 0..11 range decides
             // the result.
-            if (timp014output_linefilter_2_filter_2_type < (byte)0 || timp014output_linefilter_2_filter_2_type > (byte)11)
+            if (timp014output_linefilter_2_filter_2_type < 0 || timp014output_linefilter_2_filter_2_type > 11)
                 flag = false;
             else if (timp014output_linefilter_2_filter_2_type % 1 != 0 && timp014output_linefilter_2_filter_2_type != 11)
                 flag = false;
@@ -742,7 +742,7 @@ namespace EPATimpProtocol_V8
           byte timp014output_linefilter_2_filter_2_enable)
         {
             var flag = true;
-            if (timp014output_linefilter_2_filter_2_enable < (byte)0 || timp014output_linefilter_2_filter_2_enable > (byte)2)
+            if (timp014output_linefilter_2_filter_2_enable < 0 || timp014output_linefilter_2_filter_2_enable > 2)
                 flag = false;
             else if (timp014output_linefilter_2_filter_2_enable % 1 != 0 && timp014output_linefilter_2_filter_2_enable != 2)
                 flag = false;

@@ -62,13 +62,13 @@ namespace EPATimpProtocol_V8
                 {
                     byte _lvtimp014output_linefilter_3_filter_3_type = value;
                     // Values above 11 are stored as 11, not rejected.
-                    if (_lvtimp014output_linefilter_3_filter_3_type > (byte)11)
+                    if (_lvtimp014output_linefilter_3_filter_3_type > 11)
                     {
-                        _lvtimp014output_linefilter_3_filter_3_type = (byte)11;
+                        _lvtimp014output_linefilter_3_filter_3_type = 11;
                     }
-                    else if (_lvtimp014output_linefilter_3_filter_3_type < (byte)0)
+                    else if (_lvtimp014output_linefilter_3_filter_3_type < 0)
                     {
-                        _lvtimp014output_linefilter_3_filter_3_type = (byte)0;
+                        _lvtimp014output_linefilter_3_filter_3_type = 0;
                     }
                     if (IsValidTIMP014Output_LineFILTER_3_FILTER_3_TYPE(_lvtimp014output_linefilter_3_filter_3_type))
                     {
@@ -168,13 +168,13 @@ namespace EPATimpProtocol_V8
                 {
                     byte _lvtimp014output_linefilter_3_filter_3_enable = value;
                     // Values above 2 are stored as 2, not rejected.
-                    if (_lvtimp014output_linefilter_3_filter_3_enable > (byte)2)
+                    if (_lvtimp014output_linefilter_3_filter_3_enable > 2)
                     {
-                        _lvtimp014output_linefilter_3_filter_3_enable = (byte)2;
+                        _lvtimp014output_linefilter_3_filter_3_enable = 2;
                     }
-                    else if (_lvtimp014output_linefilter_3_filter_3_enable < (byte)0)
+                    else if (_lvtimp014output_linefilter_3_filter_3_enable < 0)
                     {
-                        _lvtimp014output_linefilter_3_filter_3_enable = (byte)0;
+                        _lvtimp014output_linefilter_3_filter_3_enable = 0;
                     }
                     if (IsValidTIMP014Output_LineFILTER_3_FILTER_3_ENABLE(_lvtimp014output_linefilter_3_filter_3_enable))
                     {
@@ -194,13 +194,13 @@ namespace EPATimpProtocol_V8
                     uint _lvid = value;
                     // 4294967040 is the largest accepted ID, and anything above it is stored as
                     // that value.
-                    if (_lvid > (uint)4294967040)
+                    if (_lvid > 4294967040)
                     {
-                        _lvid = (uint)4294967040;
+                        _lvid = 4294967040;
                     }
-                    else if (_lvid < (uint)0)
+                    else if (_lvid < 0)
                     {
-                        _lvid = (uint)0;
+                        _lvid = 0;
                     }
                     if (IsValidID(_lvid))
                     {
@@ -287,13 +287,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP014Output_LineFILTER_3_FILTER_3_TYPE = (byte)0;
+            TIMP014Output_LineFILTER_3_FILTER_3_TYPE = 0;
             TIMP014Output_LineFILTER_3_FILTER_3_FCY = "";
             TIMP014Output_LineFILTER_3_FILTER_3_GAIN = "";
             TIMP014Output_LineFILTER_3_FILTER_3_SLOPE = "";
             TIMP014Output_LineFILTER_3_FILTER_3_SFT = "";
             TIMP014Output_LineFILTER_3_FILTER_3_BW = "";
-            TIMP014Output_LineFILTER_3_FILTER_3_ENABLE = (byte)0;
+            TIMP014Output_LineFILTER_3_FILTER_3_ENABLE = 0;
             ID = 0;
             RmrLabel = "";
             RmrType = "";
@@ -392,7 +392,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             {
                 string lvprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-                if (subBlockNumber == (uint)4)
+                if (subBlockNumber == 4)
                 {
                     switch (parameterNumber)
                     {
@@ -493,11 +493,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP014Output_LineFILTER_3_FILTER_3_TYPE(byte timp014output_linefilter_3_filter_3_type)
         {
             bool isvalid = true;
-            if ((timp014output_linefilter_3_filter_3_type < (byte)0) || (timp014output_linefilter_3_filter_3_type > (byte)11))
+            if ((timp014output_linefilter_3_filter_3_type < 0) || (timp014output_linefilter_3_filter_3_type > 11))
             {
                 isvalid = false;
             }
-            else if ((timp014output_linefilter_3_filter_3_type % (byte)1 != (byte)0) && (timp014output_linefilter_3_filter_3_type != (byte)11))
+            else if ((timp014output_linefilter_3_filter_3_type % 1 != 0) && (timp014output_linefilter_3_filter_3_type != 11))
             {
                 isvalid = false;
             }
@@ -570,11 +570,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP014Output_LineFILTER_3_FILTER_3_ENABLE(byte timp014output_linefilter_3_filter_3_enable)
         {
             bool isvalid = true;
-            if ((timp014output_linefilter_3_filter_3_enable < (byte)0) || (timp014output_linefilter_3_filter_3_enable > (byte)2))
+            if ((timp014output_linefilter_3_filter_3_enable < 0) || (timp014output_linefilter_3_filter_3_enable > 2))
             {
                 isvalid = false;
             }
-            else if ((timp014output_linefilter_3_filter_3_enable % (byte)1 != (byte)0) && (timp014output_linefilter_3_filter_3_enable != (byte)2))
+            else if ((timp014output_linefilter_3_filter_3_enable % 1 != 0) && (timp014output_linefilter_3_filter_3_enable != 2))
             {
                 isvalid = false;
             }
@@ -586,11 +586,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(uint id)
         {
             bool isvalid = true;
-            if ((id < (uint)0) || (id > (uint)4294967040))
+            if ((id < 0) || (id > 4294967040))
             {
                 isvalid = false;
             }
-            else if ((id % (uint)1 != (uint)0) && (id != (uint)4294967040))
+            else if ((id % 1 != 0) && (id != 4294967040))
             {
                 isvalid = false;
             }

@@ -441,8 +441,8 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014Output_LineLIMITER_LIMITER_ENABLE, TIMP014Output_LineLIMITER_LIMITER_ENABLE_MaxParameterSize, TIMP014Output_LineLIMITER_LIMITER_ENABLE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014Output_LineLIMITER_LIMITER_THRESHOLD, TIMP014Output_LineLIMITER_LIMITER_THRESHOLD_MaxParameterSize, TIMP014Output_LineLIMITER_LIMITER_THRESHOLD.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLIMITER_LIMITER_ENABLE, TIMP014Output_LineLIMITER_LIMITER_ENABLE_MaxParameterSize, TIMP014Output_LineLIMITER_LIMITER_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLIMITER_LIMITER_THRESHOLD, TIMP014Output_LineLIMITER_LIMITER_THRESHOLD_MaxParameterSize, TIMP014Output_LineLIMITER_LIMITER_THRESHOLD.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)
         {
@@ -487,11 +487,11 @@ namespace EPATimpProtocol_V8
             // The threshold is scaled to thousandths so the range and step can be tested as
             // integers. For example, -10.5 becomes -10500, and -10500 % 500 is 0, so the value is
             // valid. Convert.ToInt64 rounds any digits finer than a thousandth.
-            if ((Convert.ToInt64(timp014output_linelimiter_limiter_threshold * (decimal)1000) < Convert.ToInt64(-65.000M * (decimal)1000)) || (Convert.ToInt64(timp014output_linelimiter_limiter_threshold * (decimal)1000) > Convert.ToInt64(20.000M * (decimal)1000)))
+            if ((Convert.ToInt64(timp014output_linelimiter_limiter_threshold * 1000) < Convert.ToInt64(-65.000M * 1000)) || (Convert.ToInt64(timp014output_linelimiter_limiter_threshold * 1000) > Convert.ToInt64(20.000M * 1000)))
             {
                 isValid = false;
             }
-            else if ((Convert.ToInt64(timp014output_linelimiter_limiter_threshold * (decimal)1000) % Convert.ToInt64(0.5M * (decimal)1000) != 0) && timp014output_linelimiter_limiter_threshold != 20.000M)
+            else if ((Convert.ToInt64(timp014output_linelimiter_limiter_threshold * 1000) % Convert.ToInt64(0.5M * 1000) != 0) && timp014output_linelimiter_limiter_threshold != 20.000M)
             {
                 isValid = false;
             }

@@ -389,27 +389,27 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
 
             // Only sub-block 1 exists in this block.
-            if (subBlockNumber == (uint)(1))
+            if (subBlockNumber == 1)
             {
                 switch (parameterNumber)
                 {
-                    case (uint)(1):
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014PLink_InLEVEL_LEVEL_GAIN);
                         break;
 
-                    case (uint)(2):
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014PLink_InLEVEL_LEVEL_MUTE);
                         break;
 
-                    case (uint)(5):
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014PLink_InLEVEL_LEVEL_MAX_GAIN);
                         break;
 
-                    case (uint)(6):
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014PLink_InLEVEL_LEVEL_MIN_GAIN);
                         break;
 
-                    case (uint)(7):
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014PLink_InLEVEL_LEVEL_LABEL);
                         break;
 
@@ -443,7 +443,7 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP014PLink_InLEVEL_LEVEL_MAX_GAIN, TIMP014PLink_InLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014PLink_InLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014PLink_InLEVEL_LEVEL_MIN_GAIN, TIMP014PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014PLink_InLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             // The label is padded with NULs to its 129-character slot.
-            payload += TIMP014PLink_InLEVEL_LEVEL_LABEL.PadRight((int)(129), '\0');
+            payload += TIMP014PLink_InLEVEL_LEVEL_LABEL.PadRight(129, '\0');
         }
 
         /// <summary>
@@ -462,8 +462,8 @@ namespace EPATimpProtocol_V8
             TIMP014PLink_InLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
             // The label is read as exactly 129 characters, and padding NULs are stripped.
             // Substring throws if the payload is shorter than index + 129.
-            TIMP014PLink_InLEVEL_LEVEL_LABEL = payload.Substring(index, (int)(129)).Trim('\0');
-            index += (int)(129);
+            TIMP014PLink_InLEVEL_LEVEL_LABEL = payload.Substring(index, 129).Trim('\0');
+            index += 129;
         }
 
         /// <summary>

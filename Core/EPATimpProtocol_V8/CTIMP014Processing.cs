@@ -910,153 +910,153 @@ namespace EPATimpProtocol_V8
 
             // A request for the processing block itself yields the empty string, because this
             // block has no macro parameters of its own.
-            if (subBlockNumber != (ushort)9)
+            if (subBlockNumber != 9)
             {
                 // The cases cast the enum to ushort, so subBlockNumber must hold that same numeric
                 // value. A value above ushort range matches no case.
                 switch (subBlockNumber)
                 {
-                    case (ushort)1:
+                    case 1:
                         TIMP014ProcessingLEVEL.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)2:
+                    case 2:
                         TIMP014ProcessingDELAY.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)3:
+                    case 3:
                         TIMP014ProcessingCOMPRESSOR.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)4:
+                    case 4:
                         TIMP014ProcessingFILTER_1.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)5:
+                    case 5:
                         TIMP014ProcessingFILTER_2.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)6:
+                    case 6:
                         TIMP014ProcessingFILTER_3.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)7:
+                    case 7:
                         TIMP014ProcessingFILTER_4.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)8:
+                    case 8:
                         TIMP014ProcessingFILTER_5.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)9:
+                    case 9:
                         TIMP014ProcessingFILTER_6.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)10:
+                    case 10:
                         TIMP014ProcessingFILTER_7.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)11:
+                    case 11:
                         TIMP014ProcessingFILTER_8.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)12:
+                    case 12:
                         TIMP014ProcessingFILTER_9.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)13:
+                    case 13:
                         TIMP014ProcessingFILTER_10.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)14:
+                    case 14:
                         TIMP014ProcessingFILTER_11.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)15:
+                    case 15:
                         TIMP014ProcessingFILTER_12.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)16:
+                    case 16:
                         TIMP014ProcessingFILTER_13.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)17:
+                    case 17:
                         TIMP014ProcessingFILTER_14.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)18:
+                    case 18:
                         TIMP014ProcessingFILTER_15.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)20:
+                    case 20:
                         TIMP014ProcessingFBE_INIT.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)21:
+                    case 21:
                         TIMP014ProcessingFBE_NODE_1.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)22:
+                    case 22:
                         TIMP014ProcessingFBE_NODE_2.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)23:
+                    case 23:
                         TIMP014ProcessingFBE_NODE_3.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)24:
+                    case 24:
                         TIMP014ProcessingFBE_NODE_4.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)25:
+                    case 25:
                         TIMP014ProcessingFBE_NODE_5.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)26:
+                    case 26:
                         TIMP014ProcessingFBE_NODE_6.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)27:
+                    case 27:
                         TIMP014ProcessingFBE_NODE_7.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)28:
+                    case 28:
                         TIMP014ProcessingFBE_NODE_8.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)29:
+                    case 29:
                         TIMP014ProcessingFBE_NODE_9.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)30:
+                    case 30:
                         TIMP014ProcessingFBE_NODE_10.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)31:
+                    case 31:
                         TIMP014ProcessingFBE_NODE_11.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)32:
+                    case 32:
                         TIMP014ProcessingFBE_NODE_12.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)33:
+                    case 33:
                         TIMP014ProcessingFBE_NODE_13.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)34:
+                    case 34:
                         TIMP014ProcessingFBE_NODE_14.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)35:
+                    case 35:
                         TIMP014ProcessingFBE_NODE_15.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)36:
+                    case 36:
                         TIMP014ProcessingFBE_NODE_16.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)37:
+                    case 37:
                         TIMP014ProcessingFBE.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
                 }

@@ -934,7 +934,7 @@ namespace EPATimpProtocol_V8
 		{
 			macrostring = string.Empty;
 			string basic_string = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber );
-			if ( subBlockNumber == (uint)3 )
+			if ( subBlockNumber == 3 )
 			{
 				switch ( parameterNumber )
 				{

@@ -509,8 +509,8 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_FCY, CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_FCY_MaxParameterSize, this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_FCY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)(this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q), CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q_MaxParameterSize, this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)(this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH), CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH_MaxParameterSize, this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q, CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q_MaxParameterSize, this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH, CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH_MaxParameterSize, this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH.ToString().Length);
         }
         /// <summary>
         /// Fields are read in the same order and widths that GetEPACommandPayload writes them: 10,
@@ -548,8 +548,8 @@ namespace EPATimpProtocol_V8
             // value to an integer first.
             if
             (
-                Convert.ToInt64(timp014processingfbe_node_1_fbe_node_1_fcy*(decimal)1000) < Convert.ToInt64((decimal)(20000000/1000))
-                || Convert.ToInt64(timp014processingfbe_node_1_fbe_node_1_fcy*(decimal)1000) > Convert.ToInt64(20000000.000m)
+                Convert.ToInt64(timp014processingfbe_node_1_fbe_node_1_fcy*1000) < Convert.ToInt64((decimal)(20000000/1000))
+                || Convert.ToInt64(timp014processingfbe_node_1_fbe_node_1_fcy*1000) > Convert.ToInt64(20000000.000m)
             )
             {
                 isvalid = false;
@@ -561,8 +561,8 @@ namespace EPATimpProtocol_V8
                 // 1000005 and is rejected. The upper limit 20000 is also always accepted.
                 if
                 (
-                    (Convert.ToInt64(timp014processingfbe_node_1_fbe_node_1_fcy*(decimal)1000) % Convert.ToInt64((decimal)(10000/1000) )) != 0
-                    && timp014processingfbe_node_1_fbe_node_1_fcy != (decimal)(20000000/1000)
+                    (Convert.ToInt64(timp014processingfbe_node_1_fbe_node_1_fcy*1000) % Convert.ToInt64((decimal)(10000/1000) )) != 0
+                    && timp014processingfbe_node_1_fbe_node_1_fcy != 20000000/1000
                 )
                 {
                     isvalid = false;
@@ -576,8 +576,8 @@ namespace EPATimpProtocol_V8
         
             if
             (
-                timp014processingfbe_node_1_fbe_node_1_q < (byte)(5)
-                || timp014processingfbe_node_1_fbe_node_1_q > (byte)(10)
+                timp014processingfbe_node_1_fbe_node_1_q < 5
+                || timp014processingfbe_node_1_fbe_node_1_q > 10
             )
             {
                 isvalid = false;
@@ -589,7 +589,7 @@ namespace EPATimpProtocol_V8
                 if
                 (
                     (timp014processingfbe_node_1_fbe_node_1_q % 5) != 0
-                    && timp014processingfbe_node_1_fbe_node_1_q != (byte)(10)
+                    && timp014processingfbe_node_1_fbe_node_1_q != 10
                 )
                 {
                     isvalid = false;
@@ -603,8 +603,8 @@ namespace EPATimpProtocol_V8
         
             if
             (
-                timp014processingfbe_node_1_fbe_node_1_depth < (short)(-12)
-                || timp014processingfbe_node_1_fbe_node_1_depth > (short)(-3)
+                timp014processingfbe_node_1_fbe_node_1_depth < -12
+                || timp014processingfbe_node_1_fbe_node_1_depth > -3
             )
             {
                 isvalid = false;
@@ -616,7 +616,7 @@ namespace EPATimpProtocol_V8
                 if
                 (
                     (timp014processingfbe_node_1_fbe_node_1_depth % 3) != 0
-                    && timp014processingfbe_node_1_fbe_node_1_depth != (short)(-3)
+                    && timp014processingfbe_node_1_fbe_node_1_depth != -3
                 )
                 {
                     isvalid = false;
@@ -630,8 +630,8 @@ namespace EPATimpProtocol_V8
         
             if
             (
-                id < (uint)(0)
-                || id > (uint)(4294967040)
+                id < 0
+                || id > 4294967040
             )
             {
                 isvalid = false;
@@ -641,7 +641,7 @@ namespace EPATimpProtocol_V8
                 if
                 (
                     (id % 1) != 0
-                    && id != (uint)(4294967040)
+                    && id != 4294967040
                 )
                 {
                     isvalid = false;

@@ -161,8 +161,8 @@ namespace EPATimpProtocol_V8
                     uint data = value;
 
                     // make sure user can't set value outside of range
-                    data = (data > 4294967040) ? (uint)4294967040 : data;
-                    data = (data < 0x0) ? (uint)0 : data;
+                    data = (data > 4294967040) ? 4294967040 : data;
+                    data = (data < 0x0) ? 0 : data;
 
                     // set the value in the structure
                     if (IsValidID(data))

@@ -374,10 +374,10 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (UInt32)31:
+                case 31:
                     switch (parameterNumber)
                     {
-                        case (UInt32)1:
+                        case 1:
                         {
                             // The output is the prefix and the value only. The subblock and
                             // parameter numbers are not included.
@@ -386,14 +386,14 @@ namespace EPATimpProtocol_V8
                         }
                         break;
 
-                        case (UInt32)2:
+                        case 2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_Q);
                             
                         }
                         break;
 
-                        case (UInt32)3:
+                        case 3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH);
                             

@@ -391,7 +391,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint totalLength = TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_FCY_MaxParameterSize + TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_Q_MaxParameterSize + TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH_MaxParameterSize + ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", (uint)(totalLength));
+            payloadLength = string.Format("{0}", totalLength);
         }
 
         /// <summary>

@@ -337,19 +337,19 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
 
-            if (subBlockNumber == (uint)35)
+            if (subBlockNumber == 35)
             {
                 switch (parameterNumber)
                 {
                     // Parameter numbers are matched against COMMAND_TYPE values, not against the
                     // *_ParameterNumber properties.
-                    case (uint)1:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_FCY);
                         break;
-                    case (uint)2:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_Q);
                         break;
-                    case (uint)3:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH);
                         break;
                 }

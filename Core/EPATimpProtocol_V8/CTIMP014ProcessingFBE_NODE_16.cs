@@ -439,7 +439,7 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (uint)36:
+                case 36:
                 {
                     switch (parameterNumber)
                     {

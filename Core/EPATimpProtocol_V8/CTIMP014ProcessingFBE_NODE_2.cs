@@ -125,13 +125,13 @@ _TIMP014ProcessingFBE_NODE_2.RmrType = string.Empty ;
             {
             byte _val = value;
             
-            if (_val > (byte)10)
+            if (_val > 10)
             {
-				_val = (byte)10;            
+				_val = 10;            
 			}
-			if (_val < (byte)5)
+			if (_val < 5)
             {
-				_val = (byte)5;            
+				_val = 5;            
 			}
 			
 				if (IsValidTIMP014ProcessingFBE_NODE_2_FBE_NODE_2_Q(_val))
@@ -164,13 +164,13 @@ _TIMP014ProcessingFBE_NODE_2.RmrType = string.Empty ;
             {
             short _val = value;
             
-            if (_val > (short)-3)
+            if (_val > -3)
             {
-				_val = (short)-3;            
+				_val = -3;            
 			}
-			if (_val < (short)-12)
+			if (_val < -12)
             {
-				_val = (short)-12;            
+				_val = -12;            
 			}
 			
 				if (IsValidTIMP014ProcessingFBE_NODE_2_FBE_NODE_2_DEPTH(_val))
@@ -201,9 +201,9 @@ _TIMP014ProcessingFBE_NODE_2.RmrType = string.Empty ;
             {
             uint _val = value;
             
-            if (_val > (uint)4294967040 )
+            if (_val > 4294967040 )
             {
-				_val = (uint)4294967040 ;            
+				_val = 4294967040 ;            
 			}
 			if (_val < (uint)0e0 )
             {
@@ -421,11 +421,11 @@ TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_FCY = 1000.00m ;
  
 
     
-TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_Q = (byte)10 ;
+TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_Q = 10 ;
  
 
     
-TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_DEPTH = (short)-3 ;
+TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_DEPTH = -3 ;
  
 
     
@@ -662,11 +662,11 @@ protected Boolean IsValidTIMP014ProcessingFBE_NODE_2_FBE_NODE_2_FCY(decimal timp
 protected Boolean IsValidTIMP014ProcessingFBE_NODE_2_FBE_NODE_2_Q(byte timp014processingfbe_node_2_fbe_node_2_q)
        {		Boolean valid = true;
         
-       if (  timp014processingfbe_node_2_fbe_node_2_q < (byte)5 ||  timp014processingfbe_node_2_fbe_node_2_q > (byte)10 )
+       if (  timp014processingfbe_node_2_fbe_node_2_q < 5 ||  timp014processingfbe_node_2_fbe_node_2_q > 10 )
 			  {
 		valid = false;
 			  }
-       else if( (uint) timp014processingfbe_node_2_fbe_node_2_q   % (uint)(5)  != (uint)0   && timp014processingfbe_node_2_fbe_node_2_q  != (byte)10 )
+       else if( timp014processingfbe_node_2_fbe_node_2_q   % (uint)(5)  != 0   && timp014processingfbe_node_2_fbe_node_2_q  != 10 )
 			  {
 		valid = false;
 			  }
@@ -677,11 +677,11 @@ protected Boolean IsValidTIMP014ProcessingFBE_NODE_2_FBE_NODE_2_Q(byte timp014pr
 protected Boolean IsValidTIMP014ProcessingFBE_NODE_2_FBE_NODE_2_DEPTH(short timp014processingfbe_node_2_fbe_node_2_depth)
        {		Boolean valid = true;
         
-       if (  timp014processingfbe_node_2_fbe_node_2_depth < (short)-12 ||  timp014processingfbe_node_2_fbe_node_2_depth > (short)-3 )
+       if (  timp014processingfbe_node_2_fbe_node_2_depth < -12 ||  timp014processingfbe_node_2_fbe_node_2_depth > -3 )
 			  {
 		valid = false;
 			  }
-       else if( (short) timp014processingfbe_node_2_fbe_node_2_depth   % (short)(3)  != (short)0   && timp014processingfbe_node_2_fbe_node_2_depth  != (short)-3 )
+       else if( timp014processingfbe_node_2_fbe_node_2_depth   % 3  != 0   && timp014processingfbe_node_2_fbe_node_2_depth  != -3 )
 			  {
 		valid = false;
 			  }
@@ -692,11 +692,11 @@ protected Boolean IsValidTIMP014ProcessingFBE_NODE_2_FBE_NODE_2_DEPTH(short timp
 protected Boolean IsValidID(uint id)
        {		Boolean valid = true;
         
-       if ( (uint) id < (uint)0e0 || (uint) id > (uint)4294967040 )
+       if ( id < (uint)0e0 || id > 4294967040 )
 			  {
 		valid = false;
 			  }
-       else if( id % (uint)(1)  != (uint)0  && id != (uint)4294967040 )
+       else if( id % 1  != 0  && id != 4294967040 )
 			  {
 		valid = false;
 			  }

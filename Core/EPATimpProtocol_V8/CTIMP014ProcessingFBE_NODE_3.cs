@@ -162,9 +162,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload = payload + C1Packet.ConvertNumberToString(((decimal)(TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY)), TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY_MaxParameterSize, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY.ToString().Length);
-            payload = payload + C1Packet.ConvertNumberToString(((decimal)(TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q)), TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q_MaxParameterSize, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q.ToString().Length);
-            payload = payload + C1Packet.ConvertNumberToString(((decimal)(TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH)), TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH_MaxParameterSize, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY_MaxParameterSize, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q_MaxParameterSize, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH_MaxParameterSize, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH.ToString().Length);
         }
         /// <summary>
         /// nPos moves forward through the payload as each field is read, so the read order has to
@@ -175,9 +175,9 @@ namespace EPATimpProtocol_V8
             int nPos = 0;
             // The value goes through the setter, so it is clamped and validated and may leave the
             // stored value unchanged.
-            TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY = (decimal)(System.Convert.ToDecimal(C1Packet.ConvertStringToNumber(payload, ref nPos, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY_MaxParameterSize)));
-            TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q = (byte)(System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nPos, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q_MaxParameterSize)));
-            TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = (short)(System.Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref nPos, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH_MaxParameterSize)));
+            TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY = System.Convert.ToDecimal(C1Packet.ConvertStringToNumber(payload, ref nPos, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_FCY_MaxParameterSize));
+            TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nPos, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_Q_MaxParameterSize));
+            TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = System.Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref nPos, TIMP014ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH_MaxParameterSize));
 
         }
         #endregion

@@ -234,14 +234,14 @@ namespace EPATimpProtocol_V8
 
 					// Values above 4294967040 are stored as 4294967040. Every other uint is
 					// accepted.
-					if (id > (uint)4294967040)
+					if (id > 4294967040)
 					{
-						id = (uint)4294967040;
+						id = 4294967040;
 					}
 
-					if (id < (uint)0)
+					if (id < 0)
 					{
-						id = (uint)0;
+						id = 0;
 					}
 
 					if (IsValidID(id))
@@ -485,9 +485,9 @@ namespace EPATimpProtocol_V8
 			 // These go through the setters, so each default must lie in range and on its step or
 			 // it would be dropped. All six listed here pass.
 			 TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_FCY = (decimal)1000.00;
-			 TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q = (byte)10;
-			 TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH = (short)-3;
-			 ID = (uint)0;
+			 TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q = 10;
+			 TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH = -3;
+			 ID = 0;
 			 RmrLabel = "";
 			 RmrType = "";
 		}	// End of SetDefaultValues
@@ -593,23 +593,23 @@ namespace EPATimpProtocol_V8
 
 			string cmd_a = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-			if (subBlockNumber == (uint)24)
+			if (subBlockNumber == 24)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)1:
+					case 1:
 						// Only the prefix and the value are returned; the sub-block and parameter
 						// numbers are not included.
 						macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_FCY);
 						break;
 
 
-					case (uint)2:
+					case 2:
 						macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q);
 						break;
 
 
-					case (uint)3:
+					case 3:
 						macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH);
 						break;
 
@@ -639,9 +639,9 @@ namespace EPATimpProtocol_V8
         {
             payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_FCY, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_FCY_MaxParameterSize, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_FCY.ToString().Length);
 
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q_MaxParameterSize, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q_MaxParameterSize, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q.ToString().Length);
 
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH_MaxParameterSize, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH_MaxParameterSize, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH.ToString().Length);
         }	// End of GetCommandPayload
 
         /// <summary>
@@ -766,11 +766,11 @@ namespace EPATimpProtocol_V8
 		{
 			bool validationResult = true;
 
-			if (id < (uint)0 || id > (uint)4294967040)
+			if (id < 0 || id > 4294967040)
 			{
 				validationResult = false;
 			}
-			else if (id % (uint)1 != 0 && id != (uint)4294967040)
+			else if (id % 1 != 0 && id != 4294967040)
 			{
 				validationResult = false;
 			}

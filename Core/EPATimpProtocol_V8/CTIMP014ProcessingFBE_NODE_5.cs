@@ -480,8 +480,8 @@ namespace EPATimpProtocol_V8
             // Each call receives the value, its maximum width and the length of the value's
             // current text form.
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_FCY, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_FCY_MaxParameterSize, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_FCY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_Q, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_Q_MaxParameterSize, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_Q.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_DEPTH, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_DEPTH_MaxParameterSize, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_Q, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_Q_MaxParameterSize, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_Q.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_DEPTH, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_DEPTH_MaxParameterSize, TIMP014ProcessingFBE_NODE_5_FBE_NODE_5_DEPTH.ToString().Length);
         }
 
         /// <summary>

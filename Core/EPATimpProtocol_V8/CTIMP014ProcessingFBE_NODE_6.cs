@@ -134,13 +134,13 @@ using PelreTix;
 	            //
                // Clip newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q value if needed based upon max and/or min PV specification
 	            //
-               if (newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q > (byte)10)
+               if (newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q > 10)
                {
-                     newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q = (byte)10;    // Clip to max PV for TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q TIMP014ProcessingFBE_NODE_6
+                     newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q = 10;    // Clip to max PV for TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q TIMP014ProcessingFBE_NODE_6
                }
-               if (newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q < (byte)5)
+               if (newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q < 5)
                {
-                     newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q = (byte)5;    // Clip to min PV for TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q TIMP014ProcessingFBE_NODE_6
+                     newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q = 5;    // Clip to min PV for TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q TIMP014ProcessingFBE_NODE_6
                }
 
                // Validate setting of new TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q setting
@@ -179,13 +179,13 @@ using PelreTix;
 	            //
                // Clip newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH value if needed based upon max and/or min PV specification
 	            //
-               if (newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH > (short)-3)
+               if (newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH > -3)
                {
-                     newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH = (short)-3;    // Clip to max PV for TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH TIMP014ProcessingFBE_NODE_6
+                     newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH = -3;    // Clip to max PV for TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH TIMP014ProcessingFBE_NODE_6
                }
-               if (newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH < (short)-12)
+               if (newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH < -12)
                {
-                     newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH = (short)-12;    // Clip to min PV for TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH TIMP014ProcessingFBE_NODE_6
+                     newTIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH = -12;    // Clip to min PV for TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH TIMP014ProcessingFBE_NODE_6
                }
 
                // Validate setting of new TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH setting
@@ -221,9 +221,9 @@ using PelreTix;
                //
                // Clip ID value if needed based upon max and/or min PV specification
                //
-               if (newID > (UInt32)0xffffff00)
+               if (newID > 0xffffff00)
                {
-                     newID = (UInt32)0xffffff00;    // Clip to max PV 
+                     newID = 0xffffff00;    // Clip to max PV 
                }
                if (newID < 0)
                {
@@ -473,7 +473,7 @@ using PelreTix;
 		//		Type		- 	byte
 		//	Parameter number		- 	2
 		//	Parameter type		- 	UNSIGNED_INT_8
-		TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q = (byte)10;
+		TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q = 10;
 		///
 		//	Parameter 3 access code
 		///
@@ -481,7 +481,7 @@ using PelreTix;
 		//		Type		- 	short
 		//	Parameter number		- 	3
 		//	Parameter type		- 	INTEGER_32
-		TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH = (short)-3;
+		TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH = -3;
 		// EPA Network ID 
 
 		// Property ID 	- 	5480
@@ -660,8 +660,8 @@ using PelreTix;
 	      // match the read order in SetEPACommandPayload. The third argument is the length of the
 	      // value's default ToString text, so a value such as 1000.00 passes 7.
 	      payload +=  C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_FCY,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_FCY_MaxParameterSize,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_FCY.ToString().Length);
-	      payload +=  C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q_MaxParameterSize,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q.ToString().Length);
-	      payload +=  C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH_MaxParameterSize,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH.ToString().Length);
+	      payload +=  C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q_MaxParameterSize,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_Q.ToString().Length);
+	      payload +=  C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH_MaxParameterSize,TIMP014ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH.ToString().Length);
       }
 
       public virtual void SetEPACommandPayload(string payload)
@@ -695,15 +695,15 @@ using PelreTix;
          // and passes the step check, since 1000000 % 10 == 0. A value with a finer fraction, such
          // as 20.0005, gives 20000.5, and Convert.ToInt64 rounds that to the nearest integer
          // before the modulo is taken.
-         if(Convert.ToInt64(timp014processingfbe_node_6_fbe_node_6_fcy*(decimal)1000) < Convert.ToInt64(20000.000m)) 
+         if(Convert.ToInt64(timp014processingfbe_node_6_fbe_node_6_fcy*1000) < Convert.ToInt64(20000.000m)) 
          {                                                 
             validStatus = false;
          }
-         else if(Convert.ToInt64(timp014processingfbe_node_6_fbe_node_6_fcy*(decimal)1000) > Convert.ToInt64(20000000.000m))       
+         else if(Convert.ToInt64(timp014processingfbe_node_6_fbe_node_6_fcy*1000) > Convert.ToInt64(20000000.000m))       
          {
             validStatus = false;
          }
-         else if((Convert.ToInt64(timp014processingfbe_node_6_fbe_node_6_fcy*(decimal)1000) % Convert.ToInt64(10.000m)) != 0 && timp014processingfbe_node_6_fbe_node_6_fcy != 20000.000m) 
+         else if((Convert.ToInt64(timp014processingfbe_node_6_fbe_node_6_fcy*1000) % Convert.ToInt64(10.000m)) != 0 && timp014processingfbe_node_6_fbe_node_6_fcy != 20000.000m) 
          {                                                                                                 
              validStatus = false;
          }

@@ -787,7 +787,7 @@ namespace EPATimpProtocol_V8
         	{
             	ret = false;
         	}
-        	else if ((double)timp014processingfilter_1_filter_1_type % 1.0 != 0 && timp014processingfilter_1_filter_1_type != 11)
+        	else if (timp014processingfilter_1_filter_1_type % 1.0 != 0 && timp014processingfilter_1_filter_1_type != 11)
         	{
             	ret = false;
         	}
@@ -882,7 +882,7 @@ namespace EPATimpProtocol_V8
         	{
             	ret = false;
         	}
-        	else if ((double)timp014processingfilter_1_filter_1_enable % 1.0 != 0 && timp014processingfilter_1_filter_1_enable != 2)
+        	else if (timp014processingfilter_1_filter_1_enable % 1.0 != 0 && timp014processingfilter_1_filter_1_enable != 2)
         	{
             	ret = false;
         	}
@@ -902,7 +902,7 @@ namespace EPATimpProtocol_V8
         	{
             	ret = false;
         	}
-        	else if ((double)id % 1.0 != 0 && id != 4294967040)
+        	else if (id % 1.0 != 0 && id != 4294967040)
         	{
             	ret = false;
         	}

@@ -332,7 +332,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_TYPE_ParameterNumber
 		{
-			get {return (uint)1;}
+			get {return 1;}
 		}
 
 		/// <summary>
@@ -341,102 +341,102 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_TYPE_MaxParameterSize
 		{
-			get {return (uint)3;}
+			get {return 3;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_TYPE_PropertyID
 		{
-			get {return (uint)880;}
+			get {return 880;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_FCY_ParameterNumber
 		{
-			get {return (uint)2;}
+			get {return 2;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_FCY_MaxParameterSize
 		{
-			get {return (uint)10;}
+			get {return 10;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_FCY_PropertyID
 		{
-			get {return (uint)881;}
+			get {return 881;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_GAIN_ParameterNumber
 		{
-			get {return (uint)3;}
+			get {return 3;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_GAIN_MaxParameterSize
 		{
-			get {return (uint)7;}
+			get {return 7;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_GAIN_PropertyID
 		{
-			get {return (uint)882;}
+			get {return 882;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_SLOPE_ParameterNumber
 		{
-			get {return (uint)4;}
+			get {return 4;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_SLOPE_MaxParameterSize
 		{
-			get {return (uint)7;}
+			get {return 7;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_SLOPE_PropertyID
 		{
-			get {return (uint)883;}
+			get {return 883;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_SFT_ParameterNumber
 		{
-			get {return (uint)5;}
+			get {return 5;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_SFT_MaxParameterSize
 		{
-			get {return (uint)3;}
+			get {return 3;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_SFT_PropertyID
 		{
-			get {return (uint)884;}
+			get {return 884;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_BW_ParameterNumber
 		{
-			get {return (uint)6;}
+			get {return 6;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_BW_MaxParameterSize
 		{
-			get {return (uint)7;}
+			get {return 7;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_BW_PropertyID
 		{
-			get {return (uint)885;}
+			get {return 885;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_ENABLE_ParameterNumber
 		{
-			get {return (uint)7;}
+			get {return 7;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_ENABLE_MaxParameterSize
 		{
-			get {return (uint)6;}
+			get {return 6;}
 		}
 
 		public static uint TIMP014ProcessingFILTER_10_FILTER_10_ENABLE_PropertyID
 		{
-			get {return (uint)886;}
+			get {return 886;}
 		}
 
 		/// <summary>
@@ -445,47 +445,47 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static uint ID_ParameterNumber
 		{
-			get {return (uint)0;}
+			get {return 0;}
 		}
 
 		public static uint ID_MaxParameterSize
 		{
-			get {return (uint)0;}
+			get {return 0;}
 		}
 
 		public static uint ID_PropertyID
 		{
-			get {return (uint)5480;}
+			get {return 5480;}
 		}
 
 		public static uint RmrLabel_ParameterNumber
 		{
-			get {return (uint)0;}
+			get {return 0;}
 		}
 
 		public static uint RmrLabel_MaxParameterSize
 		{
-			get {return (uint)0;}
+			get {return 0;}
 		}
 
 		public static uint RmrLabel_PropertyID
 		{
-			get {return (uint)65538;}
+			get {return 65538;}
 		}
 
 		public static uint RmrType_ParameterNumber
 		{
-			get {return (uint)0;}
+			get {return 0;}
 		}
 
 		public static uint RmrType_MaxParameterSize
 		{
-			get {return (uint)0;}
+			get {return 0;}
 		}
 
 		public static uint RmrType_PropertyID
 		{
-			get {return (uint)65539;}
+			get {return 65539;}
 		}
 
 		#endregion
@@ -498,14 +498,14 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			TIMP014ProcessingFILTER_10_FILTER_10_TYPE = (byte)0;
+			TIMP014ProcessingFILTER_10_FILTER_10_TYPE = 0;
 			TIMP014ProcessingFILTER_10_FILTER_10_FCY = "";
 			TIMP014ProcessingFILTER_10_FILTER_10_GAIN = "";
 			TIMP014ProcessingFILTER_10_FILTER_10_SLOPE = "";
 			TIMP014ProcessingFILTER_10_FILTER_10_SFT = "";
 			TIMP014ProcessingFILTER_10_FILTER_10_BW = "";
-			TIMP014ProcessingFILTER_10_FILTER_10_ENABLE = (byte)0;
-			ID = (uint)0;
+			TIMP014ProcessingFILTER_10_FILTER_10_ENABLE = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -615,7 +615,7 @@ namespace EPATimpProtocol_V8
 		{
 			macrostring = string.Empty;
 			string prefix_and_param_num = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (ushort)13)
+			if (subBlockNumber == 13)
 			{
 				switch(parameterNumber)
 				{

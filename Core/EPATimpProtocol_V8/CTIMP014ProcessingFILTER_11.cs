@@ -668,7 +668,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// get the payload (command)
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP014ProcessingFILTER_11_FILTER_11_TYPE, TIMP014ProcessingFILTER_11_FILTER_11_TYPE_MaxParameterSize, this.TIMP014ProcessingFILTER_11_FILTER_11_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP014ProcessingFILTER_11_FILTER_11_TYPE, TIMP014ProcessingFILTER_11_FILTER_11_TYPE_MaxParameterSize, this.TIMP014ProcessingFILTER_11_FILTER_11_TYPE.ToString().Length);
 			// The string fields are appended exactly as stored, without padding. The fixed offsets
 			// read back by SetEPACommandPayload line up only when each string fills its full width
 			// (10, 7, 7, 3 and 7).
@@ -677,7 +677,7 @@ namespace EPATimpProtocol_V8
 			payload += this.TIMP014ProcessingFILTER_11_FILTER_11_SLOPE;
 			payload += this.TIMP014ProcessingFILTER_11_FILTER_11_SFT;
 			payload += this.TIMP014ProcessingFILTER_11_FILTER_11_BW;
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE, TIMP014ProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize, this.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE, TIMP014ProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize, this.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

@@ -766,7 +766,7 @@ namespace EPATimpProtocol_V8
             // Only the two numeric fields go through the converter, sized by their
             // MaxParameterSize (3 for type, 6 for enable). The strings are padded with NUL up to
             // their MaxParameterSize, so the reader's fixed offsets line up.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFILTER_13_FILTER_13_TYPE, TIMP014ProcessingFILTER_13_FILTER_13_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_13_FILTER_13_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_13_FILTER_13_TYPE, TIMP014ProcessingFILTER_13_FILTER_13_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_13_FILTER_13_TYPE.ToString().Length);
             // The order type, FCY, GAIN, SLOPE, SFT, BW, ENABLE is the order SetEPACommandPayload
             // reads back.
             payload += TIMP014ProcessingFILTER_13_FILTER_13_FCY.PadRight((int)TIMP014ProcessingFILTER_13_FILTER_13_FCY_MaxParameterSize, '\0');
@@ -774,7 +774,7 @@ namespace EPATimpProtocol_V8
             payload += TIMP014ProcessingFILTER_13_FILTER_13_SLOPE.PadRight((int)TIMP014ProcessingFILTER_13_FILTER_13_SLOPE_MaxParameterSize, '\0');
             payload += TIMP014ProcessingFILTER_13_FILTER_13_SFT.PadRight((int)TIMP014ProcessingFILTER_13_FILTER_13_SFT_MaxParameterSize, '\0');
             payload += TIMP014ProcessingFILTER_13_FILTER_13_BW.PadRight((int)TIMP014ProcessingFILTER_13_FILTER_13_BW_MaxParameterSize, '\0');
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFILTER_13_FILTER_13_ENABLE, TIMP014ProcessingFILTER_13_FILTER_13_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_13_FILTER_13_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_13_FILTER_13_ENABLE, TIMP014ProcessingFILTER_13_FILTER_13_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_13_FILTER_13_ENABLE.ToString().Length);
         }
         
         public virtual void SetEPACommandPayload(string payload)

@@ -346,7 +346,7 @@ namespace EPATimpProtocol_V8
 			this.TIMP014ProcessingFILTER_14_FILTER_14_SFT = "";
 			this.TIMP014ProcessingFILTER_14_FILTER_14_BW = "";
 			this.TIMP014ProcessingFILTER_14_FILTER_14_ENABLE = 0;
-			this.ID = (uint)0;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}
@@ -446,13 +446,13 @@ namespace EPATimpProtocol_V8
 		{
 			// Each parameter is written on its own CRLF-terminated line as prefix, sub-block 17,
 			// parameter number, value. The text is appended, so configString must not be null.
-			configString += string.Format(("{0}{1},{2},{3}" + "\r\n"), configBeginning, (ushort)17,(ushort)CTIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_TYPE_ParameterNumber, (byte)TIMP014ProcessingFILTER_14_FILTER_14_TYPE);
+			configString += string.Format(("{0}{1},{2},{3}" + "\r\n"), configBeginning, (ushort)17,(ushort)CTIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_TYPE_ParameterNumber, TIMP014ProcessingFILTER_14_FILTER_14_TYPE);
 			configString += string.Format(("{0}{1},{2},{3}" + "\r\n"), configBeginning, (ushort)17,(ushort)CTIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_FCY_ParameterNumber, TIMP014ProcessingFILTER_14_FILTER_14_FCY);
 			configString += string.Format(("{0}{1},{2},{3}" + "\r\n"), configBeginning, (ushort)17,(ushort)CTIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_GAIN_ParameterNumber, TIMP014ProcessingFILTER_14_FILTER_14_GAIN);
 			configString += string.Format(("{0}{1},{2},{3}" + "\r\n"), configBeginning, (ushort)17,(ushort)CTIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SLOPE_ParameterNumber, TIMP014ProcessingFILTER_14_FILTER_14_SLOPE);
 			configString += string.Format(("{0}{1},{2},{3}" + "\r\n"), configBeginning, (ushort)17,(ushort)CTIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SFT_ParameterNumber, TIMP014ProcessingFILTER_14_FILTER_14_SFT);
 			configString += string.Format(("{0}{1},{2},{3}" + "\r\n"), configBeginning, (ushort)17,(ushort)CTIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_BW_ParameterNumber, TIMP014ProcessingFILTER_14_FILTER_14_BW);
-			configString += string.Format(("{0}{1},{2},{3}" + "\r\n"), configBeginning, (ushort)17,(ushort)CTIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_ENABLE_ParameterNumber, (byte)TIMP014ProcessingFILTER_14_FILTER_14_ENABLE);
+			configString += string.Format(("{0}{1},{2},{3}" + "\r\n"), configBeginning, (ushort)17,(ushort)CTIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_ENABLE_ParameterNumber, TIMP014ProcessingFILTER_14_FILTER_14_ENABLE);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
@@ -503,14 +503,14 @@ namespace EPATimpProtocol_V8
 			// Sums the fixed widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds nothing because
 			// its size is 0.
 			uint length = 0;
-			length += (uint)TIMP014ProcessingFILTER_14_FILTER_14_TYPE_MaxParameterSize; 
-			length += (uint)TIMP014ProcessingFILTER_14_FILTER_14_FCY_MaxParameterSize; 
-			length += (uint)TIMP014ProcessingFILTER_14_FILTER_14_GAIN_MaxParameterSize; 
-			length += (uint)TIMP014ProcessingFILTER_14_FILTER_14_SLOPE_MaxParameterSize; 
-			length += (uint)TIMP014ProcessingFILTER_14_FILTER_14_SFT_MaxParameterSize; 
-			length += (uint)TIMP014ProcessingFILTER_14_FILTER_14_BW_MaxParameterSize; 
-			length += (uint)TIMP014ProcessingFILTER_14_FILTER_14_ENABLE_MaxParameterSize; 
-			length += (uint)ID_MaxParameterSize; 
+			length += TIMP014ProcessingFILTER_14_FILTER_14_TYPE_MaxParameterSize; 
+			length += TIMP014ProcessingFILTER_14_FILTER_14_FCY_MaxParameterSize; 
+			length += TIMP014ProcessingFILTER_14_FILTER_14_GAIN_MaxParameterSize; 
+			length += TIMP014ProcessingFILTER_14_FILTER_14_SLOPE_MaxParameterSize; 
+			length += TIMP014ProcessingFILTER_14_FILTER_14_SFT_MaxParameterSize; 
+			length += TIMP014ProcessingFILTER_14_FILTER_14_BW_MaxParameterSize; 
+			length += TIMP014ProcessingFILTER_14_FILTER_14_ENABLE_MaxParameterSize; 
+			length += ID_MaxParameterSize; 
 			payloadLength = string.Format("{0}",length);
 		}
 		public virtual void GetEPACommandPayload(ref string payload)

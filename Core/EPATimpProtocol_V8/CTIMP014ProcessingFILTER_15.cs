@@ -1007,10 +1007,10 @@ using PelreTix;
             Boolean _isValid = true;
 
             //If Byte is within the range, can skip the enum check
-            if((timp014processingfilter_15_filter_15_type < (Byte)0x00)||(timp014processingfilter_15_filter_15_type > (Byte)0x0B))
+            if((timp014processingfilter_15_filter_15_type < 0x00)||(timp014processingfilter_15_filter_15_type > 0x0B))
                 _isValid = false;
             //The Byte is within the valid range, check if the enum exists
-            else if((timp014processingfilter_15_filter_15_type%1 != 0)&&(timp014processingfilter_15_filter_15_type != (Byte)0x0B))
+            else if((timp014processingfilter_15_filter_15_type%1 != 0)&&(timp014processingfilter_15_filter_15_type != 0x0B))
                 _isValid = false;
             
             return _isValid;		
@@ -1065,10 +1065,10 @@ using PelreTix;
             Boolean _isValid = true;
 
             //If Byte is within the range, can skip the enum check
-            if((timp014processingfilter_15_filter_15_enable < (Byte)0x00)||(timp014processingfilter_15_filter_15_enable > (Byte)0x02))
+            if((timp014processingfilter_15_filter_15_enable < 0x00)||(timp014processingfilter_15_filter_15_enable > 0x02))
                 _isValid = false;
             //The Byte is within the valid range, check if the enum exists
-            else if((timp014processingfilter_15_filter_15_enable%1 != 0)&&(timp014processingfilter_15_filter_15_enable != (Byte)0x02))
+            else if((timp014processingfilter_15_filter_15_enable%1 != 0)&&(timp014processingfilter_15_filter_15_enable != 0x02))
                 _isValid = false;
             
             return _isValid;		
@@ -1078,10 +1078,10 @@ using PelreTix;
             Boolean _isValid = true;
 
             //If UInt32 is within the range, can skip the enum check
-            if((id < (UInt32)0x00000000)||(id > (UInt32)0xFFFFFF00))
+            if((id < 0x00000000)||(id > 0xFFFFFF00))
                 _isValid = false;
             //The UInt32 is within the valid range, check if the enum exists
-            else if((id%1 != 0)&&(id != (UInt32)0xFFFFFF00))
+            else if((id%1 != 0)&&(id != 0xFFFFFF00))
                 _isValid = false;
             
             return _isValid;		

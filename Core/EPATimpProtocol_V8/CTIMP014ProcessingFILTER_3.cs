@@ -400,14 +400,14 @@ namespace EPATimpProtocol_V8
         #region Methods
 	    public virtual void SetDefaultValues()
 		{
-			TIMP014ProcessingFILTER_3_FILTER_3_TYPE = (byte)0;
+			TIMP014ProcessingFILTER_3_FILTER_3_TYPE = 0;
 			TIMP014ProcessingFILTER_3_FILTER_3_FCY = "";
 			TIMP014ProcessingFILTER_3_FILTER_3_GAIN = "";
 			TIMP014ProcessingFILTER_3_FILTER_3_SLOPE = "";
 			TIMP014ProcessingFILTER_3_FILTER_3_SFT = "";
 			TIMP014ProcessingFILTER_3_FILTER_3_BW = "";
-			TIMP014ProcessingFILTER_3_FILTER_3_ENABLE = (byte)0;
-			ID = (uint)0;
+			TIMP014ProcessingFILTER_3_FILTER_3_ENABLE = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -532,28 +532,28 @@ namespace EPATimpProtocol_V8
 
 			switch (subBlockNumber)
 			{
-				case (ushort)6:
+				case 6:
 					switch (parameterNumber)
 					{
-						case (ushort)1:
+						case 1:
 							macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFILTER_3_FILTER_3_TYPE);
 							break;
-						case (ushort)2:
+						case 2:
 							macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFILTER_3_FILTER_3_FCY);
 							break;
-						case (ushort)3:
+						case 3:
 							macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFILTER_3_FILTER_3_GAIN);
 							break;
-						case (ushort)4:
+						case 4:
 							macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFILTER_3_FILTER_3_SLOPE);
 							break;
-						case (ushort)5:
+						case 5:
 							macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFILTER_3_FILTER_3_SFT);
 							break;
-						case (ushort)6:
+						case 6:
 							macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFILTER_3_FILTER_3_BW);
 							break;
-						case (ushort)7:
+						case 7:
 							macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE);
 							break;
 					}

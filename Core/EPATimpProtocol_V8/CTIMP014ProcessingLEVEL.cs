@@ -50,10 +50,10 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_GAIN)
 				{
 					decimal tmpValue = value;
-					if (tmpValue > (decimal)20)
-						tmpValue = (decimal)20;
-					if (tmpValue < (decimal)-65)
-						tmpValue = (decimal)-65;
+					if (tmpValue > 20)
+						tmpValue = 20;
+					if (tmpValue < -65)
+						tmpValue = -65;
 					// make sure it is valid
 					if (IsValidTIMP014ProcessingLEVEL_LEVEL_GAIN(tmpValue))
 						_TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_GAIN = tmpValue;
@@ -75,10 +75,10 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MUTE)
 				{
 					byte tmpValue = value;
-					if (tmpValue > (byte)2)
-						tmpValue = (byte)2;
-					if (tmpValue < (byte)0)
-						tmpValue = (byte)0;
+					if (tmpValue > 2)
+						tmpValue = 2;
+					if (tmpValue < 0)
+						tmpValue = 0;
 					// make sure it is valid
 					if (IsValidTIMP014ProcessingLEVEL_LEVEL_MUTE(tmpValue))
 						_TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MUTE = tmpValue;
@@ -100,10 +100,10 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN)
 				{
 					decimal tmpValue = value;
-					if (tmpValue > (decimal)20)
-						tmpValue = (decimal)20;
-					if (tmpValue < (decimal)-65)
-						tmpValue = (decimal)-65;
+					if (tmpValue > 20)
+						tmpValue = 20;
+					if (tmpValue < -65)
+						tmpValue = -65;
 					// make sure it is valid
 					if (IsValidTIMP014ProcessingLEVEL_LEVEL_MAX_GAIN(tmpValue))
 						_TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN = tmpValue;
@@ -125,10 +125,10 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN)
 				{
 					decimal tmpValue = value;
-					if (tmpValue > (decimal)20)
-						tmpValue = (decimal)20;
-					if (tmpValue < (decimal)-65)
-						tmpValue = (decimal)-65;
+					if (tmpValue > 20)
+						tmpValue = 20;
+					if (tmpValue < -65)
+						tmpValue = -65;
 					// make sure it is valid
 					if (IsValidTIMP014ProcessingLEVEL_LEVEL_MIN_GAIN(tmpValue))
 						_TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN = tmpValue;
@@ -170,10 +170,10 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP014ProcessingLEVEL.ID)
 				{
 					uint tmpValue = value;
-					if (tmpValue > (uint)0xffffff00)
-						tmpValue = (uint)0xffffff00;
-					if (tmpValue < (uint)0)
-						tmpValue = (uint)0;
+					if (tmpValue > 0xffffff00)
+						tmpValue = 0xffffff00;
+					if (tmpValue < 0)
+						tmpValue = 0;
 					// make sure it is valid
 					if (IsValidID(tmpValue))
 						_TIMP014ProcessingLEVEL.ID = tmpValue;
@@ -395,23 +395,23 @@ namespace EPATimpProtocol_V8
 			// build the macro string
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// check the SubBlock number to decide which values the macro string sets
-			if (subBlockNumber == (ushort)1)
+			if (subBlockNumber == 1)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)1:
+					case 1:
 						macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingLEVEL_LEVEL_GAIN);
 						break;
-					case (uint)2:
+					case 2:
 						macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingLEVEL_LEVEL_MUTE);
 						break;
-					case (uint)6:
+					case 6:
 						macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN);
 						break;
-					case (uint)7:
+					case 7:
 						macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN);
 						break;
-					case (uint)8:
+					case 8:
 						macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingLEVEL_LEVEL_LABEL);
 						break;
 				}
@@ -435,10 +435,10 @@ namespace EPATimpProtocol_V8
 			// add the message data
 			//
 			// TIMP014ProcessingLEVEL_LEVEL_GAIN
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingLEVEL_LEVEL_GAIN, TIMP014ProcessingLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_GAIN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingLEVEL_LEVEL_MUTE, TIMP014ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_MUTE.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN, TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN, TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingLEVEL_LEVEL_GAIN, TIMP014ProcessingLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_GAIN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingLEVEL_LEVEL_MUTE, TIMP014ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_MUTE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN, TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN, TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			payload += TIMP014ProcessingLEVEL_LEVEL_LABEL.PadRight((int) TIMP014ProcessingLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		
@@ -453,12 +453,12 @@ namespace EPATimpProtocol_V8
 			//
 			// set the values from the given payload
 			//
-			TIMP014ProcessingLEVEL_LEVEL_GAIN = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, TIMP014ProcessingLEVEL_LEVEL_GAIN_MaxParameterSize);
+			TIMP014ProcessingLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014ProcessingLEVEL_LEVEL_GAIN_MaxParameterSize);
 			// Convert.ToByte throws if the parsed number is outside 0..255. Otherwise the setter
 			// clamps the value to 2.
 			this.TIMP014ProcessingLEVEL_LEVEL_MUTE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize));
-			TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
-			TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
+			TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
+			TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
 			// Each value goes through its setter, so decoded values are clamped and validated like
 			// any other assignment.
 			TIMP014ProcessingLEVEL_LEVEL_LABEL = payload.Substring(index, (int) TIMP014ProcessingLEVEL_LEVEL_LABEL_MaxParameterSize).Trim('\0');
@@ -494,7 +494,7 @@ namespace EPATimpProtocol_V8
 				isValid = false;
 			// must fall on a valid increment
 			// weird comparison so that we can set to max and min if necessary
-			else if(Convert.ToInt64(timp014processinglevel_level_gain*1000) % Convert.ToInt64((decimal)500) != 0 && timp014processinglevel_level_gain != (decimal)20)
+			else if(Convert.ToInt64(timp014processinglevel_level_gain*1000) % Convert.ToInt64((decimal)500) != 0 && timp014processinglevel_level_gain != 20)
 				isValid = false;
 			else
 				isValid = true;
@@ -524,7 +524,7 @@ namespace EPATimpProtocol_V8
 				isValid = false;
 			// must fall on a valid increment
 			// weird comparison so that we can set to max and min if necessary
-			else if(Convert.ToInt64(timp014processinglevel_level_max_gain*1000) % Convert.ToInt64((decimal)500) != 0 && timp014processinglevel_level_max_gain != (decimal)20)
+			else if(Convert.ToInt64(timp014processinglevel_level_max_gain*1000) % Convert.ToInt64((decimal)500) != 0 && timp014processinglevel_level_max_gain != 20)
 				isValid = false;
 			else
 				isValid = true;
@@ -539,7 +539,7 @@ namespace EPATimpProtocol_V8
 				isValid = false;
 			// must fall on a valid increment
 			// weird comparison so that we can set to max and min if necessary
-			else if(Convert.ToInt64(timp014processinglevel_level_min_gain*1000) % Convert.ToInt64((decimal)500) != 0 && timp014processinglevel_level_min_gain != (decimal)20)
+			else if(Convert.ToInt64(timp014processinglevel_level_min_gain*1000) % Convert.ToInt64((decimal)500) != 0 && timp014processinglevel_level_min_gain != 20)
 				isValid = false;
 			else
 				isValid = true;

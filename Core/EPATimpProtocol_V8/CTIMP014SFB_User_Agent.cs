@@ -338,15 +338,15 @@ namespace EPATimpProtocol_V8
             TIMP014SFB_User_AgentKEY.SetDefaultValues();
             // Each sub-block ID is set after that sub-block's own reset, so the reset cannot
             // overwrite the 1.
-            TIMP014SFB_User_AgentKEY.ID = (UInt32)1U;
+            TIMP014SFB_User_AgentKEY.ID = 1U;
             TIMP014SFB_User_AgentINQUIRE.SetDefaultValues();
-            TIMP014SFB_User_AgentINQUIRE.ID = (UInt32)1U;
+            TIMP014SFB_User_AgentINQUIRE.ID = 1U;
             TIMP014SFB_User_AgentINQUIRE_RESULT.SetDefaultValues();
-            TIMP014SFB_User_AgentINQUIRE_RESULT.ID = (UInt32)1U;
+            TIMP014SFB_User_AgentINQUIRE_RESULT.ID = 1U;
             TIMP014SFB_User_AgentNOTIFICATION.SetDefaultValues();
-            TIMP014SFB_User_AgentNOTIFICATION.ID = (UInt32)1U;
+            TIMP014SFB_User_AgentNOTIFICATION.ID = 1U;
             TIMP014SFB_User_AgentSETTINGS.SetDefaultValues();
-            TIMP014SFB_User_AgentSETTINGS.ID = (UInt32)1U;
+            TIMP014SFB_User_AgentSETTINGS.ID = 1U;
         }
 
         /// <summary>

@@ -1600,8 +1600,8 @@ namespace EPATimpProtocol_V8
           uint temp = value;
           // Values above 0xffffff00 are clamped to 0xffffff00 rather than refused. For example,
           // 0xffffffff becomes 0xffffff00, which then passes IsValidID and is stored.
-          if ((temp > (uint)0xffffff00)) temp = (uint)0xffffff00;
-          if (temp < (uint)0) temp = (uint)0;
+          if ((temp > 0xffffff00)) temp = 0xffffff00;
+          if (temp < 0) temp = 0;
           if (IsValidID(temp))
             _TIMP014SFB_User_AgentINQUIRE_RESULT.ID = temp;
         }
@@ -1617,8 +1617,8 @@ namespace EPATimpProtocol_V8
       bool flag = true;
 
       // Check filter parameters
-      if ((id < (uint)0) ||
-        (id > (uint)0xffffff00))
+      if ((id < 0) ||
+        (id > 0xffffff00))
         flag = false;
       else if ((id % 1 != 0) && (id != 0xffffff00))
         flag = false;
@@ -1951,7 +1951,7 @@ namespace EPATimpProtocol_V8
       // The prefix is built in the same "prefix,block,parameter," form as other blocks, but no
       // case below uses it.
       string basicString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-      if (subBlockNumber == (uint)3)
+      if (subBlockNumber == 3)
       {
         // The case numbers match the ParameterNumber values of the properties. Numbers outside 1
         // to 36 fall through without effect.

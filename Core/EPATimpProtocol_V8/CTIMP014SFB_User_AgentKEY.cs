@@ -2364,7 +2364,7 @@ public  class CTIMP014SFB_User_AgentKEY : INotifyPropertyChanged
             payload = payload + TIMP014SFB_User_AgentKEY_KEY_KEY_BLIND_TRANSFER;
             // Numbers are passed with their decimal digit count as the last argument. For 3 that
             // count is 1, for 12 it is 2.
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014SFB_User_AgentKEY_KEY_KEY_FORWARD, TIMP014SFB_User_AgentKEY_KEY_KEY_FORWARD_MaxParameterSize, TIMP014SFB_User_AgentKEY_KEY_KEY_FORWARD.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP014SFB_User_AgentKEY_KEY_KEY_FORWARD, TIMP014SFB_User_AgentKEY_KEY_KEY_FORWARD_MaxParameterSize, TIMP014SFB_User_AgentKEY_KEY_KEY_FORWARD.ToString().Length);
             payload = payload + TIMP014SFB_User_AgentKEY_KEY_KEY_REJECT;
             payload = payload + KEY_KEY_PRESENCE;
             payload = payload + KEY_KEY_CREATE_GROUP;
@@ -2374,10 +2374,10 @@ public  class CTIMP014SFB_User_AgentKEY : INotifyPropertyChanged
             payload = payload + KEY_KEY_REMOVE_FROM_ALL_GROUPS;
             payload = payload + KEY_KEY_CLEAR_IM_LOG;
             payload = payload + KEY_KEY_CLEAR_CALL_LOG;
-            payload = payload + C1Packet.ConvertNumberToString((decimal)KEY_KEY_SET_RINGTONE, KEY_KEY_SET_RINGTONE_MaxParameterSize, KEY_KEY_SET_RINGTONE.ToString().Length);
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014SFB_User_AgentKEY_KEY_KEY_PLAY_RINGTONE, TIMP014SFB_User_AgentKEY_KEY_KEY_PLAY_RINGTONE_MaxParameterSize, TIMP014SFB_User_AgentKEY_KEY_KEY_PLAY_RINGTONE.ToString().Length);
-            payload = payload + C1Packet.ConvertNumberToString((decimal)KEY_KEY_AUTO_ANSWER, KEY_KEY_AUTO_ANSWER_MaxParameterSize, KEY_KEY_AUTO_ANSWER.ToString().Length);
-            payload = payload + C1Packet.ConvertNumberToString((decimal)KEY_KEY_SET_ACTIVE_SESSION, KEY_KEY_SET_ACTIVE_SESSION_MaxParameterSize, KEY_KEY_SET_ACTIVE_SESSION.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(KEY_KEY_SET_RINGTONE, KEY_KEY_SET_RINGTONE_MaxParameterSize, KEY_KEY_SET_RINGTONE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP014SFB_User_AgentKEY_KEY_KEY_PLAY_RINGTONE, TIMP014SFB_User_AgentKEY_KEY_KEY_PLAY_RINGTONE_MaxParameterSize, TIMP014SFB_User_AgentKEY_KEY_KEY_PLAY_RINGTONE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(KEY_KEY_AUTO_ANSWER, KEY_KEY_AUTO_ANSWER_MaxParameterSize, KEY_KEY_AUTO_ANSWER.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(KEY_KEY_SET_ACTIVE_SESSION, KEY_KEY_SET_ACTIVE_SESSION_MaxParameterSize, KEY_KEY_SET_ACTIVE_SESSION.ToString().Length);
             payload = payload + KEY_KEY_RELEASE_PHOTO;
             payload = payload + KEY_KEY_CREATE_SESSION;
             payload = payload + KEY_KEY_LEAVE_SESSION;

@@ -1577,96 +1577,96 @@ namespace EPATimpProtocol_V8 {
             // matches no case.
             macrostring = String.Empty;
 
-            if (subBlockNumber == ((ushort)4)) {
+            if (subBlockNumber == 4) {
                 switch (parameterNumber) {
-                    case ((ushort)1):
+                    case 1:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_IM_RECEIVED);
                         break;
-                    case ((ushort)2):
+                    case 2:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_PRESENCE_UPDATE);
                         break;
-                    case ((ushort)3):
+                    case 3:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_SUCCEED);
                         break;
-                    case ((ushort)4):
+                    case 4:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_FAILED);
                         break;
-                    case ((ushort)5):
+                    case 5:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_GROUP_CREATED);
                         break;
-                    case ((ushort)6):
+                    case 6:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_CONTACT_ADDED_TO_GROUP);
                         break;
-                    case ((ushort)7):
+                    case 7:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_CONTACT_REMOVED_FROM_GROUP);
                         break;
-                    case ((ushort)8):
+                    case 8:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_GROUP_REMOVED);
                         break;
-                    case ((ushort)9):
+                    case 9:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_CALL_LOG_CLEARED);
                         break;
-                    case ((ushort)10):
+                    case 10:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_IM_LOG_CLEARED);
                         break;
-                    case ((ushort)11):
+                    case 11:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SESSION_CREATED);
                         break;
-                    case ((ushort)12):
+                    case 12:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_PARTICIPANT_ADDED_TO_SESSION);
                         break;
-                    case ((ushort)13):
+                    case 13:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_PARTICIPANT_REMOVED_FROM_SESSION);
                         break;
-                    case ((ushort)14):
+                    case 14:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SESSION_CALL_STATE_CHANGE);
                         break;
-                    case ((ushort)15):
+                    case 15:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_ACTIVE_SESSION);
                         break;
-                    case ((ushort)16):
+                    case 16:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SESSION_ENDED);
                         break;
-                    case ((ushort)17):
+                    case 17:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_ERROR);
                         break;
-                    case ((ushort)18):
+                    case 18:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_MESSAGE);
                         break;
-                    case ((ushort)19):
+                    case 19:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_CONTACT_REMOVED_FROM_ALL_GROUPS);
                         break;
-                    case ((ushort)20):
+                    case 20:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SESSION_UPDATED);
                         break;
-                    case ((ushort)21):
+                    case 21:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_PARTICIPANT_MEDIA_STATE_UPDATED);
                         break;
-                    case ((ushort)22):
+                    case 22:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_I_WAS_REMOVED_FROM_SESSION);
                         break;
-                    case ((ushort)23):
+                    case 23:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_IM_INVITE);
                         break;
-                    case ((ushort)24):
+                    case 24:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SFB_READY);
                         break;
-                    case ((ushort)25):
+                    case 25:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_INVITE_JOIN_AUDIO);
                         break;
-                    case ((ushort)26):
+                    case 26:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SFB_INITIALIZING);
                         break;
-                    case ((ushort)27):
+                    case 27:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SFB_RESETTING);
                         break;
-                    case ((ushort)28):
+                    case 28:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SFB_SHUTTING_DOWN);
                         break;
-                    case ((ushort)29):
+                    case 29:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_MEETING_CREATED);
                         break;
-                    case ((ushort)30):
+                    case 30:
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_MEETING_MEETING_DELETED);
                         break;
                 }

@@ -797,7 +797,7 @@ namespace EPATimpProtocol_V8
 			
 			// For any other sub-block, or for a parameter number outside 1 to 5, the result stays
 			// empty.
-			if (subBlockNumber == (UInt32) 5)
+			if (subBlockNumber == 5)
 			{
 				switch (parameterNumber)
 				{
@@ -981,12 +981,12 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 
 			//Checks if value is outside of its boundaries
-			if(id < (uint)0x0 || id > (uint)0xFFFFFF00)
+			if(id < 0x0 || id > 0xFFFFFF00)
 			{
 				result = false;
 			}
 			//Checks if value is not in defined range
-			else if (id % (uint)0x1 != (uint)0x0 && id != (uint)0xFFFFFF00)
+			else if (id % 0x1 != 0x0 && id != 0xFFFFFF00)
 			{
 				result = false;
 			}

@@ -236,22 +236,22 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			ID = (UInt32)(0);
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 
 			TIMP014USB_ExpLEVEL.SetDefaultValues();
-			TIMP014USB_ExpLEVEL.ID = (UInt32)(1);
+			TIMP014USB_ExpLEVEL.ID = 1;
 			TIMP014USB_ExpSERIAL_PORT.SetDefaultValues();
-			TIMP014USB_ExpSERIAL_PORT.ID = (UInt32)(1);
+			TIMP014USB_ExpSERIAL_PORT.ID = 1;
 			TIMP014USB_ExpUNIT.SetDefaultValues();
-			TIMP014USB_ExpUNIT.ID = (UInt32)(1);
+			TIMP014USB_ExpUNIT.ID = 1;
 			TIMP014USB_ExpLOCATE.SetDefaultValues();
-			TIMP014USB_ExpLOCATE.ID = (UInt32)(1);
+			TIMP014USB_ExpLOCATE.ID = 1;
 			TIMP014USB_ExpVERSION.SetDefaultValues();
-			TIMP014USB_ExpVERSION.ID = (UInt32)(1);
+			TIMP014USB_ExpVERSION.ID = 1;
 			TIMP014USB_ExpEXP.SetDefaultValues();
-			TIMP014USB_ExpEXP.ID = (UInt32)(1);
+			TIMP014USB_ExpEXP.ID = 1;
 		}
 		/// <summary>
 		/// Child records are replaced by fresh copies rather than shared, so later edits to the

@@ -219,8 +219,8 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			TIMP014USB_ExpEXP_EXP_SN = "";
-			TIMP014USB_ExpEXP_EXP_DISABLE = (Byte)(0);
-			ID = (UInt32)(0);
+			TIMP014USB_ExpEXP_EXP_DISABLE = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}

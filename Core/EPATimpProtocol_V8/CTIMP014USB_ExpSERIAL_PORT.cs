@@ -780,7 +780,7 @@ namespace EPATimpProtocol_V8
 		{
 			
 			// The sum is 8+3+4+3+3+3+3+0 = 27, so the default payload length string is "27".
-			uint length = (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize + (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize + (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize + (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize + (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize + (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize + (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize + (uint)ID_MaxParameterSize;
+			uint length = TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize + TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize + TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize + TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize + TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize + TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize + TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", length );
 			
 		}
@@ -816,15 +816,15 @@ namespace EPATimpProtocol_V8
 			// Parsed values go through the setters, so they are clamped and validated as if set by
 			// hand. Convert.ToByte or ToUInt32 throws OverflowException when a parsed number does
 			// not fit the type.
-			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE = Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize));
-			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize));
+			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE = Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize));
+			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize));
 			// Stop bits are cast to decimal, so a half step such as 1.5 can round-trip if the
 			// payload carries it.
-			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize);
-			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize));
-			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize));
-			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize));
-			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize));
+			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize);
+			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize));
+			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize));
+			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize));
+			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize));
 		}
 		/// <summary>
 		/// The parameter defaults to true, so a call with no argument turns notifications back on.

@@ -390,9 +390,9 @@ namespace EPATimpProtocol_V8
             string messageBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)29:
+                case 29:
                     break;
-                case (uint)1:
+                case 1:
                     _TIMP014USB_Exp_RxLEVEL.GetEPAMacroString(messageBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 2:

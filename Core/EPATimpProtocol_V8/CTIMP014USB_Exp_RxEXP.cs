@@ -336,7 +336,7 @@ namespace EPATimpProtocol_V8
             string messageBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)4:
+                case 4:
                     break;
                 default:
                     break;

@@ -93,10 +93,10 @@ namespace EPATimpProtocol_V8
                 if (value != this._TIMP014USB_Exp_RxLEVEL.TIMP014USB_Exp_RxLEVEL_LEVEL_MUTE)
                 {
                     byte newValue = value;
-                    if (newValue > (byte)2)
-                        newValue = (byte)2;
-                    if (newValue < (byte)0)
-                        newValue = (byte)0;
+                    if (newValue > 2)
+                        newValue = 2;
+                    if (newValue < 0)
+                        newValue = 0;
                     if (this.IsValidTIMP014USB_Exp_RxLEVEL_LEVEL_MUTE(newValue))
                         this._TIMP014USB_Exp_RxLEVEL.TIMP014USB_Exp_RxLEVEL_LEVEL_MUTE = newValue;
                 }
@@ -183,10 +183,10 @@ namespace EPATimpProtocol_V8
                     UInt32 newValue = value;
                     // The ID is capped at 4294967040, which is 255 below UInt32.MaxValue; the
                     // lower check can never fire for an unsigned value.
-                    if (newValue > (UInt32)4294967040)
-                        newValue = (UInt32)4294967040;
-                    if (newValue < (UInt32)0)
-                        newValue = (UInt32)0;
+                    if (newValue > 4294967040)
+                        newValue = 4294967040;
+                    if (newValue < 0)
+                        newValue = 0;
                     if (this.IsValidID(newValue))
                         this._TIMP014USB_Exp_RxLEVEL.ID = newValue;
                 }
@@ -289,7 +289,7 @@ namespace EPATimpProtocol_V8
             // Gain starts at 0, max gain at the top of the range and min gain at the bottom, so
             // limits start fully open.
             this.TIMP014USB_Exp_RxLEVEL_LEVEL_GAIN = 0.0M;
-            this.TIMP014USB_Exp_RxLEVEL_LEVEL_MUTE = (byte)0;
+            this.TIMP014USB_Exp_RxLEVEL_LEVEL_MUTE = 0;
             // 20.0 and -65.0 are both on the 0.5 grid and within range, so these defaults always
             // pass validation.
             this.TIMP014USB_Exp_RxLEVEL_LEVEL_MAX_GAIN = 20.0M;
@@ -421,7 +421,7 @@ namespace EPATimpProtocol_V8
         {
             // Sums the maximum field sizes: 7 + 3 + 6 + 6 + 129 + 0 = 151. ID contributes 0 and
             // RmrLabel and RmrType are not counted.
-            UInt32 payload_Length = (UInt32)(TIMP014USB_Exp_RxLEVEL_LEVEL_GAIN_MaxParameterSize + TIMP014USB_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize + TIMP014USB_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + TIMP014USB_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + TIMP014USB_Exp_RxLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize);
+            UInt32 payload_Length = TIMP014USB_Exp_RxLEVEL_LEVEL_GAIN_MaxParameterSize + TIMP014USB_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize + TIMP014USB_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + TIMP014USB_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + TIMP014USB_Exp_RxLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", payload_Length);
         }
 

@@ -269,7 +269,7 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string baseMacroString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-			if (subBlockNumber == (UInt32)4)
+			if (subBlockNumber == 4)
 			{
 			}
 		}

@@ -272,7 +272,7 @@ namespace EPATimpProtocol_V8
 
 			// Only the input-channel sub-block with parameter 1 yields text; any other combination
 			// leaves the macro empty.
-			if (subBlockNumber == (UInt32)2)
+			if (subBlockNumber == 2)
 			{
 				if (parameterNumber == TIMP014USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_ParameterNumber)
 					macrostring = string.Format("{0},{1}", prefix, TIMP014USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);

@@ -463,7 +463,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends the channel number to the existing payload, encoded for a field of up to 6
             // characters, using the length of its decimal text, e.g. 12 gives length 2.
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP014USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP014USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP014USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP014USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP014USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
 
 
         } // GetEPACommandPayload()

@@ -274,7 +274,7 @@ namespace EPATimpProtocol_V8
             {
                 result = false;
             }
-            else if (id % 1 != 0 && id != (UInt32)0xFFFFFF00)
+            else if (id % 1 != 0 && id != 0xFFFFFF00)
             {
                 result = false;
             }

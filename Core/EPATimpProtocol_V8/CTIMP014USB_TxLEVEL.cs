@@ -598,35 +598,35 @@ namespace EPATimpProtocol_V8
             macrostring = String.Empty;
 
 
-            if (subBlockNumber == (uint)1)
+            if (subBlockNumber == 1)
             {
                 switch (parameterNumber)
                 {
-                    case (uint)1:
+                    case 1:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_GAIN);
                         break;
                     }
 
-                    case (uint)2:
+                    case 2:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_MUTE);
                         break;
                     }
 
-                    case (uint)5:
+                    case 5:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_MAX_GAIN);
                         break;
                     }
 
-                    case (uint)6:
+                    case 6:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_MIN_GAIN);
                         break;
                     }
 
-                    case (uint)7:
+                    case 7:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_LABEL);
                         break;

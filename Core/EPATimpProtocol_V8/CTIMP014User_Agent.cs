@@ -279,7 +279,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.ID = (UInt32)0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
     
@@ -450,7 +450,7 @@ namespace EPATimpProtocol_V8
 			{
 				bResult = false;
 			}
-			else if( (( ((UInt32)id - 0) % (UInt32)1))!= 0 && id != 4294967040 ){ bResult = false; }
+			else if( (( (id - 0) % 1))!= 0 && id != 4294967040 ){ bResult = false; }
 			
 			return bResult;
 		}

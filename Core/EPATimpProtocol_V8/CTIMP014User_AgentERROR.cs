@@ -83,7 +83,7 @@ namespace EPATimpProtocol_V8
                     }
                     if (x < 0)
                     {
-                        x = (UInt32)0;
+                        x = 0;
                     }
                     if (IsValidID(x))
                     {
@@ -233,7 +233,7 @@ namespace EPATimpProtocol_V8
         {
             this.ERROR_ERR_INFO = "";
             // The owning user agent sets this ID to 1 after calling this method.
-            this.ID = (UInt32)0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -352,7 +352,7 @@ namespace EPATimpProtocol_V8
 			{
 				bResult = false;
 			}
-			else if( (( ((UInt32)id - 0) % (UInt32)1))!= 0 && id != 4294967040 ){ bResult = false; }
+			else if( (( (id - 0) % 1))!= 0 && id != 4294967040 ){ bResult = false; }
 			
 			return bResult;
 		}

@@ -684,31 +684,31 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string sPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			
-			if (subBlockNumber == (uint)2)
+			if (subBlockNumber == 2)
 			{
 				switch (parameterNumber)
 				{
-					case ((uint)1):
+					case 1:
 
 						break;
 					
-					case ((uint)2):
+					case 2:
 
 						break;
 					
-					case ((uint)3):
+					case 3:
 
 						break;
 					
-					case ((uint)4):
+					case 4:
 
 						break;
 					
-					case ((uint)5):
+					case 5:
 
 						break;
 					
-					case ((uint)6):
+					case 6:
 
 						break;
 					

@@ -352,7 +352,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static uint NOTIFICATION_STATE_CHANGE_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint NOTIFICATION_STATE_CHANGE_PropertyID
@@ -367,7 +367,7 @@ namespace EPATimpProtocol_V8
 
         public static uint NOTIFICATION_INDICATION_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint NOTIFICATION_INDICATION_PropertyID
@@ -382,7 +382,7 @@ namespace EPATimpProtocol_V8
 
         public static uint NOTIFICATION_MESSAGE_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint NOTIFICATION_MESSAGE_PropertyID
@@ -397,7 +397,7 @@ namespace EPATimpProtocol_V8
 
         public static uint NOTIFICATION_ERROR_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint NOTIFICATION_ERROR_PropertyID
@@ -412,7 +412,7 @@ namespace EPATimpProtocol_V8
 
         public static uint NOTIFICATION_REG_FAILED_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint NOTIFICATION_REG_FAILED_PropertyID
@@ -427,7 +427,7 @@ namespace EPATimpProtocol_V8
 
         public static uint NOTIFICATION_REG_SUCCEED_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint NOTIFICATION_REG_SUCCEED_PropertyID
@@ -442,7 +442,7 @@ namespace EPATimpProtocol_V8
 
         public static uint NOTIFICATION_UNREG_SUCCEED_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint NOTIFICATION_UNREG_SUCCEED_PropertyID
@@ -457,7 +457,7 @@ namespace EPATimpProtocol_V8
 
         public static uint NOTIFICATION_MAX_CALLS_PER_USER_AGENT_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint NOTIFICATION_MAX_CALLS_PER_USER_AGENT_PropertyID
@@ -472,7 +472,7 @@ namespace EPATimpProtocol_V8
 
         public static uint ID_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         /// <summary>
@@ -491,7 +491,7 @@ namespace EPATimpProtocol_V8
 
         public static uint RmrLabel_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint RmrLabel_PropertyID
@@ -506,7 +506,7 @@ namespace EPATimpProtocol_V8
 
         public static uint RmrType_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
 
         public static uint RmrType_PropertyID
@@ -694,47 +694,47 @@ namespace EPATimpProtocol_V8
             // macrostring empty.
             switch(subBlockNumber)
             {
-                case (uint)4:
+                case 4:
                 {
                     switch(parameterNumber)
                     {
-                        case (UInt32)1:
+                        case 1:
                             // With prefix "M" and an empty value the result is "M,".
                             macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_STATE_CHANGE);
                             break;
 
                 
-                        case (UInt32)2:
+                        case 2:
                             macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_INDICATION);
                             break;
 
                 
-                        case (UInt32)3:
+                        case 3:
                             macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_MESSAGE);
                             break;
 
                 
-                        case (UInt32)4:
+                        case 4:
                             macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_ERROR);
                             break;
 
                 
-                        case (UInt32)5:
+                        case 5:
                             macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_REG_FAILED);
                             break;
 
                 
-                        case (UInt32)6:
+                        case 6:
                             macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_REG_SUCCEED);
                             break;
 
                 
-                        case (UInt32)7:
+                        case 7:
                             macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_UNREG_SUCCEED);
                             break;
 
                 
-                        case (UInt32)8:
+                        case 8:
                             macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_MAX_CALLS_PER_USER_AGENT);
                             break;
 

@@ -84,13 +84,13 @@ namespace EPATimpProtocol_V8
           ushort newValue = value;
           // Values above the maximum are stored as the maximum rather than refused. For example,
           // 1500 is stored as 999.
-          if( newValue > ((ushort)999) )
+          if( newValue > 999 )
           {
-            newValue = ((ushort)999);
+            newValue = 999;
           }
-          if( newValue < ((ushort)0) )
+          if( newValue < 0 )
           {
-            newValue = ((ushort)0);
+            newValue = 0;
           }
           // A value that fails validation is dropped quietly, and the previous value stays in
           // place.
@@ -142,13 +142,13 @@ namespace EPATimpProtocol_V8
         if( value != _TIMP014Virtual_ReferenceBMA360.TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL )
         {
           ushort newValue = value;
-          if( newValue > ((ushort)999) )
+          if( newValue > 999 )
           {
-            newValue = ((ushort)999);
+            newValue = 999;
           }
-          if( newValue < ((ushort)0) )
+          if( newValue < 0 )
           {
-            newValue = ((ushort)0);
+            newValue = 0;
           }
           if( IsValidTIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL( newValue ) )
           {
@@ -197,13 +197,13 @@ namespace EPATimpProtocol_V8
         {
           ushort newValue = value;
           // The speaker field allows up to 9999, not 999. For example, 12000 is stored as 9999.
-          if( newValue > ((ushort)9999) )
+          if( newValue > 9999 )
           {
-            newValue = ((ushort)9999);
+            newValue = 9999;
           }
-          if( newValue < ((ushort)0) )
+          if( newValue < 0 )
           {
-            newValue = ((ushort)0);
+            newValue = 0;
           }
           if( IsValidTIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER( newValue ) )
           {
@@ -241,13 +241,13 @@ namespace EPATimpProtocol_V8
         {
           uint newValue = value;
           // IDs above this bound are stored as the bound.
-          if( newValue > ((uint)4294967040) )
+          if( newValue > 4294967040 )
           {
-            newValue = ((uint)4294967040);
+            newValue = 4294967040;
           }
-          if( newValue < ((uint)0) )
+          if( newValue < 0 )
           {
-            newValue = ((uint)0);
+            newValue = 0;
           }
           if( IsValidID( newValue ) )
           {
@@ -599,10 +599,10 @@ namespace EPATimpProtocol_V8
     {
       // Assigned through the setters, so a notice is raised for each property when notifications
       // are on.
-      TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL = (ushort)0;
-      TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL = (ushort)0;
-      TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER = (ushort)0;
-      ID = (uint)0;
+      TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL = 0;
+      TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL = 0;
+      TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER = 0;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
     }
@@ -736,23 +736,23 @@ namespace EPATimpProtocol_V8
       // Any sub-block other than 4, or any parameter number other than 1 to 3, leaves the result
       // empty.
       macrostring = String.Empty;
-      if( subBlockNumber == (uint)4 )
+      if( subBlockNumber == 4 )
       {
         switch( parameterNumber )
        {
-         case (uint)1: 
+         case 1: 
           {
             // Prefix, a comma, then the value. For example, prefix "P" with an input channel of 12
             // gives "P,12".
             macrostring = $"{prefix},{TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL}";
             break;
           }
-         case (uint)2: 
+         case 2: 
           {
             macrostring = $"{prefix},{TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL}";
             break;
           }
-         case (uint)3: 
+         case 3: 
           {
             macrostring = $"{prefix},{TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER}";
             break;
@@ -768,11 +768,11 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // Adds up the maximum size of each field: 5 + 5 + 5 + 0 = 15. The ID adds 0.
-      uint length = (uint)(
+      uint length = 
           TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize +
           TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize +
           TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER_MaxParameterSize +
-          ID_MaxParameterSize);
+          ID_MaxParameterSize;
       // Returned as decimal text, for example "15".
       payloadLength = $"{length}";
     }
@@ -787,11 +787,11 @@ namespace EPATimpProtocol_V8
       // them back in this same order, so the two must change together. The last argument is the
       // number of decimal digits in the value, for example 3 for 999.
       payload = payload +
-        C1Packet.ConvertNumberToString( (decimal)TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL, TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize, TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL.ToString().Length);
+        C1Packet.ConvertNumberToString( TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL, TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize, TIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL.ToString().Length);
       payload = payload + 
-        C1Packet.ConvertNumberToString( (decimal)TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL, TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize, TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL.ToString().Length);
+        C1Packet.ConvertNumberToString( TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL, TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize, TIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL.ToString().Length);
       payload = payload + 
-        C1Packet.ConvertNumberToString( (decimal)TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER, TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER_MaxParameterSize, TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER.ToString().Length);
+        C1Packet.ConvertNumberToString( TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER, TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER_MaxParameterSize, TIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER.ToString().Length);
     }
 
     /// <summary>
@@ -859,7 +859,7 @@ namespace EPATimpProtocol_V8
     protected bool IsValidTIMP014Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL(ushort timp014virtual_referencebma360_bma360_input_channel)
     {
       bool result = true;
-      if( ( timp014virtual_referencebma360_bma360_input_channel < (ushort)0 ) || ( timp014virtual_referencebma360_bma360_input_channel > (ushort)999 ) )
+      if( ( timp014virtual_referencebma360_bma360_input_channel < 0 ) || ( timp014virtual_referencebma360_bma360_input_channel > 999 ) )
       {
         // Fails limits test.
         result = false;
@@ -878,7 +878,7 @@ namespace EPATimpProtocol_V8
     protected bool IsValidTIMP014Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL(ushort timp014virtual_referencebma360_bma360_output_channel)
     {
       bool result = true;
-      if( ( timp014virtual_referencebma360_bma360_output_channel < (ushort)0 ) || ( timp014virtual_referencebma360_bma360_output_channel > (ushort)999 ) )
+      if( ( timp014virtual_referencebma360_bma360_output_channel < 0 ) || ( timp014virtual_referencebma360_bma360_output_channel > 999 ) )
       {
         // Fails limits test.
         result = false;
@@ -897,7 +897,7 @@ namespace EPATimpProtocol_V8
     protected bool IsValidTIMP014Virtual_ReferenceBMA360_BMA360_SPEAKER(ushort timp014virtual_referencebma360_bma360_speaker)
     {
       bool result = true;
-      if( ( timp014virtual_referencebma360_bma360_speaker < (ushort)0 ) || ( timp014virtual_referencebma360_bma360_speaker > (ushort)9999 ) )
+      if( ( timp014virtual_referencebma360_bma360_speaker < 0 ) || ( timp014virtual_referencebma360_bma360_speaker > 9999 ) )
       {
         // Fails limits test.
         result = false;
@@ -916,14 +916,14 @@ namespace EPATimpProtocol_V8
     protected bool IsValidID(uint id)
     {
       bool result = true;
-      if( ( id < (uint)0 ) || ( id > (uint)4294967040 ) )
+      if( ( id < 0 ) || ( id > 4294967040 ) )
       {
         // Fails limits test.
         result = false;
       }
       else
       {
-        if( ( ( ( id % 1 ) != 0 ) && ( id != (uint)4294967040 ) ) )
+        if( ( ( ( id % 1 ) != 0 ) && ( id != 4294967040 ) ) )
         {
           // Fails integral test.
           result = false;
@@ -1018,13 +1018,13 @@ namespace EPATimpProtocol_V8
           ushort newValue = value;
           // Values above 999 are stored as 999 rather than refused. For example, 2000 is stored as
           // 999.
-          if( newValue > ((ushort)999) )
+          if( newValue > 999 )
           {
-            newValue = ((ushort)999);
+            newValue = 999;
           }
-          if( newValue < ((ushort)0) )
+          if( newValue < 0 )
           {
-            newValue = ((ushort)0);
+            newValue = 0;
           }
           if( IsValidTIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN( newValue ) )
           {
@@ -1062,13 +1062,13 @@ namespace EPATimpProtocol_V8
         {
           uint newValue = value;
           // IDs above this bound are stored as the bound.
-          if( newValue > ((uint)4294967040) )
+          if( newValue > 4294967040 )
           {
-            newValue = ((uint)4294967040);
+            newValue = 4294967040;
           }
-          if( newValue < ((uint)0) )
+          if( newValue < 0 )
           {
-            newValue = ((uint)0);
+            newValue = 0;
           }
           if( IsValidID( newValue ) )
           {
@@ -1330,8 +1330,8 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void SetDefaultValues()
     {
-      TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN = (ushort)0;
-      ID = (uint)0;
+      TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN = 0;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
     }
@@ -1445,7 +1445,7 @@ namespace EPATimpProtocol_V8
     {
       macrostring = String.Empty;
       // Only sub-block 3 with parameter 2 produces output. Any other pair leaves the result empty.
-      if( ( ( subBlockNumber == (uint)3 ) && ( parameterNumber == (uint)2 ) ) )
+      if( ( ( subBlockNumber == 3 ) && ( parameterNumber == 2 ) ) )
       {
         macrostring = $"{prefix},{TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN}";
       }
@@ -1458,9 +1458,9 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // Adds 5 for the reference channel and 0 for the ID, giving 5.
-      uint length = (uint)(
+      uint length = 
           TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize +
-          ID_MaxParameterSize);
+          ID_MaxParameterSize;
       payloadLength = $"{length}";
     }
 
@@ -1473,7 +1473,7 @@ namespace EPATimpProtocol_V8
       // The last argument is the number of decimal digits in the value, for example 1 for 0 and 3
       // for 999.
       payload = payload +
-        C1Packet.ConvertNumberToString( (decimal)TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN, TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN.ToString().Length);
+        C1Packet.ConvertNumberToString( TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN, TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN.ToString().Length);
     }
 
     /// <summary>
@@ -1532,7 +1532,7 @@ namespace EPATimpProtocol_V8
     protected bool IsValidTIMP014Virtual_ReferenceEBUSS_EBUSS_REF_CHAN(ushort timp014virtual_referenceebuss_ebuss_ref_chan)
     {
       bool result = true;
-      if( ( timp014virtual_referenceebuss_ebuss_ref_chan < (ushort)0 ) || ( timp014virtual_referenceebuss_ebuss_ref_chan > (ushort)999 ) )
+      if( ( timp014virtual_referenceebuss_ebuss_ref_chan < 0 ) || ( timp014virtual_referenceebuss_ebuss_ref_chan > 999 ) )
       {
         // Fails limits test.
         result = false;
@@ -1551,14 +1551,14 @@ namespace EPATimpProtocol_V8
     protected bool IsValidID(uint id)
     {
       bool result = true;
-      if( ( id < (uint)0 ) || ( id > (uint)4294967040 ) )
+      if( ( id < 0 ) || ( id > 4294967040 ) )
       {
         // Fails limits test.
         result = false;
       }
       else
       {
-        if( ( ( ( id % 1 ) != 0 ) && ( id != (uint)4294967040 ) ) )
+        if( ( ( ( id % 1 ) != 0 ) && ( id != 4294967040 ) ) )
         {
           // Fails integral test.
           result = false;

@@ -67,11 +67,11 @@ namespace EPATimpProtocol_V8{
       set {
         if (value != _TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MUTE) {
           byte setvalue = value;
-          if (setvalue > (byte) 2) {
-            setvalue = (byte) 2;
+          if (setvalue > 2) {
+            setvalue = 2;
           }
-          if (setvalue < (byte) 0) {
-            setvalue = (byte) 0;
+          if (setvalue < 0) {
+            setvalue = 0;
           }
 
           if(IsValidTIMP014VoIP_RxLEVEL_LEVEL_MUTE(setvalue)) {
@@ -150,11 +150,11 @@ namespace EPATimpProtocol_V8{
         if (value != _TIMP014VoIP_RxLEVEL.ID) {
           uint setvalue = value;
           // ID is clamped to at most 4294967040.
-          if (setvalue > (uint) 4294967040) {
-            setvalue = (uint) 4294967040;
+          if (setvalue > 4294967040) {
+            setvalue = 4294967040;
           }
-          if (setvalue < (uint) 0) {
-            setvalue = (uint) 0;
+          if (setvalue < 0) {
+            setvalue = 0;
           }
 
           if(IsValidID(setvalue)) {
@@ -229,79 +229,79 @@ namespace EPATimpProtocol_V8{
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_GAIN_ParameterNumber{ 
       get { 
-        return (uint) 1;
+        return 1;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_GAIN_MaxParameterSize{ 
       get { 
-        return (uint) 7;
+        return 7;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_GAIN_PropertyID{ 
       get { 
-        return (uint) 311;
+        return 311;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_MUTE_ParameterNumber{ 
       get { 
-        return (uint) 2;
+        return 2;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_MUTE_MaxParameterSize{ 
       get { 
-        return (uint) 3;
+        return 3;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_MUTE_PropertyID{ 
       get { 
-        return (uint) 312;
+        return 312;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber{ 
       get { 
-        return (uint) 5;
+        return 5;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize{ 
       get { 
-        return (uint) 6;
+        return 6;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN_PropertyID{ 
       get { 
-        return (uint) 313;
+        return 313;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber{ 
       get { 
-        return (uint) 6;
+        return 6;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize{ 
       get { 
-        return (uint) 6;
+        return 6;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN_PropertyID{ 
       get { 
-        return (uint) 314;
+        return 314;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_LABEL_ParameterNumber{ 
       get { 
-        return (uint) 7;
+        return 7;
       } 
     }
     
@@ -311,13 +311,13 @@ namespace EPATimpProtocol_V8{
     /// </summary>
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_LABEL_MaxParameterSize{ 
       get { 
-        return (uint) 129;
+        return 129;
       } 
     }
     
     public static uint TIMP014VoIP_RxLEVEL_LEVEL_LABEL_PropertyID{ 
       get { 
-        return (uint) 315;
+        return 315;
       } 
     }
     
@@ -327,55 +327,55 @@ namespace EPATimpProtocol_V8{
     /// </summary>
     public static uint ID_ParameterNumber{ 
       get { 
-        return (uint) 0;
+        return 0;
       } 
     }
     
     public static uint ID_MaxParameterSize{ 
       get { 
-        return (uint) 0;
+        return 0;
       } 
     }
     
     public static uint ID_PropertyID{ 
       get { 
-        return (uint) 5480;
+        return 5480;
       } 
     }
     
     public static uint RmrLabel_ParameterNumber{ 
       get { 
-        return (uint) 0;
+        return 0;
       } 
     }
     
     public static uint RmrLabel_MaxParameterSize{ 
       get { 
-        return (uint) 0;
+        return 0;
       } 
     }
     
     public static uint RmrLabel_PropertyID{ 
       get { 
-        return (uint) 65538;
+        return 65538;
       } 
     }
     
     public static uint RmrType_ParameterNumber{ 
       get { 
-        return (uint) 0;
+        return 0;
       } 
     }
     
     public static uint RmrType_MaxParameterSize{ 
       get { 
-        return (uint) 0;
+        return 0;
       } 
     }
     
     public static uint RmrType_PropertyID{ 
       get { 
-        return (uint) 65539;
+        return 65539;
       } 
     }
 
@@ -384,11 +384,11 @@ namespace EPATimpProtocol_V8{
       // Gain defaults to 0, max gain to the top of the range and min gain to the bottom, so
       // defaults never fall outside the clamp.
       this.TIMP014VoIP_RxLEVEL_LEVEL_GAIN = 0.0M;
-      this.TIMP014VoIP_RxLEVEL_LEVEL_MUTE = (byte) 0;
+      this.TIMP014VoIP_RxLEVEL_LEVEL_MUTE = 0;
       this.TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN = 20.0M;
       this.TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN = -65.0M;
       this.TIMP014VoIP_RxLEVEL_LEVEL_LABEL = "";
-      this.ID = (uint) 0;
+      this.ID = 0;
       this.RmrLabel = "";
       this.RmrType = "";
     }
@@ -504,7 +504,7 @@ namespace EPATimpProtocol_V8{
       // Each number is written into a fixed-width field of its MaxParameterSize. The label is
       // appended after the four numeric fields, padded with NUL to its MaxParameterSize.
       payload = payload + C1Packet.ConvertNumberToString(TIMP014VoIP_RxLEVEL_LEVEL_GAIN, TIMP014VoIP_RxLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014VoIP_RxLEVEL_LEVEL_GAIN.ToString().Length);
-      payload = payload + C1Packet.ConvertNumberToString((decimal) TIMP014VoIP_RxLEVEL_LEVEL_MUTE, TIMP014VoIP_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014VoIP_RxLEVEL_LEVEL_MUTE.ToString().Length);
+      payload = payload + C1Packet.ConvertNumberToString(TIMP014VoIP_RxLEVEL_LEVEL_MUTE, TIMP014VoIP_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014VoIP_RxLEVEL_LEVEL_MUTE.ToString().Length);
       payload = payload + C1Packet.ConvertNumberToString(TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN, TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
       payload = payload + C1Packet.ConvertNumberToString(TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN, TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
       payload = payload + TIMP014VoIP_RxLEVEL_LEVEL_LABEL.PadRight((int) TIMP014VoIP_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
@@ -550,9 +550,9 @@ namespace EPATimpProtocol_V8{
     
     protected bool IsValidTIMP014VoIP_RxLEVEL_LEVEL_MUTE(byte timp014voip_rxlevel_level_mute) {
       bool ret = true;
-      if ((timp014voip_rxlevel_level_mute < (byte) 0) || (timp014voip_rxlevel_level_mute > (byte) 2)) {
+      if ((timp014voip_rxlevel_level_mute < 0) || (timp014voip_rxlevel_level_mute > 2)) {
         ret = false;
-      } else if ((timp014voip_rxlevel_level_mute % 1 != 0) && (timp014voip_rxlevel_level_mute != (byte) 2)) {
+      } else if ((timp014voip_rxlevel_level_mute % 1 != 0) && (timp014voip_rxlevel_level_mute != 2)) {
         ret = false;
       }
       return ret;
@@ -589,9 +589,9 @@ namespace EPATimpProtocol_V8{
     
     protected bool IsValidID(uint id) {
       bool ret = true;
-      if ((id < (uint) 0) || (id > (uint) 4294967040)) {
+      if ((id < 0) || (id > 4294967040)) {
         ret = false;
-      } else if ((id % 1 != 0) && (id != (uint) 4294967040)) {
+      } else if ((id % 1 != 0) && (id != 4294967040)) {
         ret = false;
       }
       return ret;

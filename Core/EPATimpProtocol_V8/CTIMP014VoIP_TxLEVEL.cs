@@ -558,7 +558,7 @@ namespace EPATimpProtocol_V8
             // 6 for each gain limit), in the same order SetEPACommandPayload reads them back. The
             // label is padded with NUL characters to its 129-character size.
             payload += C1Packet.ConvertNumberToString(TIMP014VoIP_TxLEVEL_LEVEL_GAIN, TIMP014VoIP_TxLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014VoIP_TxLEVEL_LEVEL_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((Decimal)TIMP014VoIP_TxLEVEL_LEVEL_MUTE, TIMP014VoIP_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014VoIP_TxLEVEL_LEVEL_MUTE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014VoIP_TxLEVEL_LEVEL_MUTE, TIMP014VoIP_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014VoIP_TxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014VoIP_TxLEVEL_LEVEL_MAX_GAIN, TIMP014VoIP_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014VoIP_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014VoIP_TxLEVEL_LEVEL_MIN_GAIN, TIMP014VoIP_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014VoIP_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += TIMP014VoIP_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP014VoIP_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');

@@ -306,49 +306,49 @@ namespace EPATimpProtocol_V8
         /// </summary>
         virtual public void SetDefaultValues()
         {
-            ID = (UInt32) 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
             TIMP017Beamforming_MicLEVEL.SetDefaultValues();
             // Each sub-block's ID is set to 1 after its own defaults are applied. Reversing the
             // two calls would let that sub-block's defaults overwrite the 1.
-            TIMP017Beamforming_MicLEVEL.ID = (UInt32) 1;
+            TIMP017Beamforming_MicLEVEL.ID = 1;
             TIMP017Beamforming_MicNC.SetDefaultValues();
-            TIMP017Beamforming_MicNC.ID = (UInt32) 1;
+            TIMP017Beamforming_MicNC.ID = 1;
             TIMP017Beamforming_MicALC.SetDefaultValues();
-            TIMP017Beamforming_MicALC.ID = (UInt32) 1;
+            TIMP017Beamforming_MicALC.ID = 1;
             TIMP017Beamforming_MicNLP.SetDefaultValues();
-            TIMP017Beamforming_MicNLP.ID = (UInt32) 1;
+            TIMP017Beamforming_MicNLP.ID = 1;
             TIMP017Beamforming_MicAEC.SetDefaultValues();
-            TIMP017Beamforming_MicAEC.ID = (UInt32) 1;
+            TIMP017Beamforming_MicAEC.ID = 1;
             TIMP017Beamforming_MicREFGAIN.SetDefaultValues();
-            TIMP017Beamforming_MicREFGAIN.ID = (UInt32) 1;
+            TIMP017Beamforming_MicREFGAIN.ID = 1;
             TIMP017Beamforming_MicBF.SetDefaultValues();
-            TIMP017Beamforming_MicBF.ID = (UInt32) 1;
+            TIMP017Beamforming_MicBF.ID = 1;
             TIMP017Beamforming_MicINPUT_CHANNEL.SetDefaultValues();
-            TIMP017Beamforming_MicINPUT_CHANNEL.ID = (UInt32) 1;
+            TIMP017Beamforming_MicINPUT_CHANNEL.ID = 1;
             TIMP017Beamforming_MicOUTPUT_CHANNEL.SetDefaultValues();
-            TIMP017Beamforming_MicOUTPUT_CHANNEL.ID = (UInt32) 1;
+            TIMP017Beamforming_MicOUTPUT_CHANNEL.ID = 1;
             TIMP017Beamforming_MicFILTER_1.SetDefaultValues();
-            TIMP017Beamforming_MicFILTER_1.ID = (UInt32) 1;
+            TIMP017Beamforming_MicFILTER_1.ID = 1;
             TIMP017Beamforming_MicFILTER_2.SetDefaultValues();
-            TIMP017Beamforming_MicFILTER_2.ID = (UInt32) 1;
+            TIMP017Beamforming_MicFILTER_2.ID = 1;
             TIMP017Beamforming_MicFILTER_3.SetDefaultValues();
-            TIMP017Beamforming_MicFILTER_3.ID = (UInt32) 1;
+            TIMP017Beamforming_MicFILTER_3.ID = 1;
             TIMP017Beamforming_MicFILTER_4.SetDefaultValues();
-            TIMP017Beamforming_MicFILTER_4.ID = (UInt32) 1;
+            TIMP017Beamforming_MicFILTER_4.ID = 1;
             TIMP017Beamforming_MicGATING.SetDefaultValues();
-            TIMP017Beamforming_MicGATING.ID = (UInt32) 1;
+            TIMP017Beamforming_MicGATING.ID = 1;
             TIMP017Beamforming_MicEBUSS.SetDefaultValues();
-            TIMP017Beamforming_MicEBUSS.ID = (UInt32) 1;
+            TIMP017Beamforming_MicEBUSS.ID = 1;
             TIMP017Beamforming_MicUNIT.SetDefaultValues();
-            TIMP017Beamforming_MicUNIT.ID = (UInt32) 1;
+            TIMP017Beamforming_MicUNIT.ID = 1;
             TIMP017Beamforming_MicVERSION.SetDefaultValues();
-            TIMP017Beamforming_MicVERSION.ID = (UInt32) 1;
+            TIMP017Beamforming_MicVERSION.ID = 1;
             TIMP017Beamforming_MicLOCATE.SetDefaultValues();
-            TIMP017Beamforming_MicLOCATE.ID = (UInt32) 1;
+            TIMP017Beamforming_MicLOCATE.ID = 1;
             TIMP017Beamforming_MicEXP.SetDefaultValues();
-            TIMP017Beamforming_MicEXP.ID = (UInt32) 1;
+            TIMP017Beamforming_MicEXP.ID = 1;
         }
 
         /// <summary>

@@ -75,7 +75,7 @@ namespace EPATimpProtocol_V8
 				// The setter only changes state when the value differs. A rejected or unchanged
 				// value still raises the change notification below, so bound views refresh either
 				// way.
-				if (value != (byte)_TIMP017Beamforming_MicFILTER_2.TIMP017Beamforming_MicFILTER_2_FILTER_2_TYPE)
+				if (value != _TIMP017Beamforming_MicFILTER_2.TIMP017Beamforming_MicFILTER_2_FILTER_2_TYPE)
 				{
 					byte oldvalue = value;
 					// Values above 11 are clamped rather than rejected, so for example 200 is
@@ -205,7 +205,7 @@ namespace EPATimpProtocol_V8
 			}
 			set
 			{
-				if (value != (byte)_TIMP017Beamforming_MicFILTER_2.TIMP017Beamforming_MicFILTER_2_FILTER_2_ENABLE)
+				if (value != _TIMP017Beamforming_MicFILTER_2.TIMP017Beamforming_MicFILTER_2_FILTER_2_ENABLE)
 				{
 					byte oldvalue = value;
 					// Values above 2 are clamped, so for example 9 is stored as 2.
@@ -230,7 +230,7 @@ namespace EPATimpProtocol_V8
 			}
 			set
 			{
-				if (value != (uint)_TIMP017Beamforming_MicFILTER_2.ID)
+				if (value != _TIMP017Beamforming_MicFILTER_2.ID)
 				{
 					uint oldvalue = value;
 					// IDs above 4294967040 are clamped to that limit instead of being rejected.
@@ -515,16 +515,16 @@ namespace EPATimpProtocol_V8
 			TIMP017Beamforming_MicFILTER_2_FILTER_2_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize));
 			// Substring throws ArgumentOutOfRangeException if the payload is shorter than the
 			// running offset plus this width. NUL padding is trimmed from both ends.
-			TIMP017Beamforming_MicFILTER_2_FILTER_2_FCY = payload.Substring(index, (int) 10).Trim('\0');
+			TIMP017Beamforming_MicFILTER_2_FILTER_2_FCY = payload.Substring(index, 10).Trim('\0');
 			// index is advanced by hand for the string fields, because Substring does not move it.
 			index += 10;
-			TIMP017Beamforming_MicFILTER_2_FILTER_2_GAIN = payload.Substring(index, (int) 7).Trim('\0');
+			TIMP017Beamforming_MicFILTER_2_FILTER_2_GAIN = payload.Substring(index, 7).Trim('\0');
 			index += 7;
-			TIMP017Beamforming_MicFILTER_2_FILTER_2_SLOPE = payload.Substring(index, (int) 7).Trim('\0');
+			TIMP017Beamforming_MicFILTER_2_FILTER_2_SLOPE = payload.Substring(index, 7).Trim('\0');
 			index += 7;
-			TIMP017Beamforming_MicFILTER_2_FILTER_2_SFT = payload.Substring(index, (int) 3).Trim('\0');
+			TIMP017Beamforming_MicFILTER_2_FILTER_2_SFT = payload.Substring(index, 3).Trim('\0');
 			index += 3;
-			TIMP017Beamforming_MicFILTER_2_FILTER_2_BW = payload.Substring(index, (int) 7).Trim('\0');
+			TIMP017Beamforming_MicFILTER_2_FILTER_2_BW = payload.Substring(index, 7).Trim('\0');
 			index += 7;
 			// ENABLE starts at offset 37, after 3+10+7+7+3+7 characters.
 			TIMP017Beamforming_MicFILTER_2_FILTER_2_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize));

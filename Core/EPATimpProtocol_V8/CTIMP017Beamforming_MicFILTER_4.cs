@@ -595,7 +595,7 @@ namespace EPATimpProtocol_V8
            // string.
            macrostring = string.Empty;
            // Only the subblock id of this class is answered; any other id leaves the result empty.
-           if (subBlockNumber == (UInt16)13)
+           if (subBlockNumber == 13)
            {
                switch (parameterNumber)
                {
@@ -636,7 +636,7 @@ namespace EPATimpProtocol_V8
             // fields as they are, with no padding. Only strings exactly at their max width give
             // the fixed layout that SetEPACommandPayload reads back. For example, an FCY of "1000"
             // gives 4 chars where the reader takes 10.
-            payload += C1Packet.ConvertNumberToString((Decimal)TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE, TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString().Length);      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_FCY;      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_GAIN;      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_SLOPE;      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_SFT;      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_BW;      payload += C1Packet.ConvertNumberToString((Decimal)TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE, TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE, TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString().Length);      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_FCY;      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_GAIN;      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_SLOPE;      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_SFT;      payload += TIMP017Beamforming_MicFILTER_4_FILTER_4_BW;      payload += C1Packet.ConvertNumberToString(TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE, TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
        }
        public virtual void SetEPACommandPayload(string payload)
        {
@@ -645,7 +645,7 @@ namespace EPATimpProtocol_V8
             // shorter than the running position throws ArgumentOutOfRangeException from Substring.
             // Trailing NUL padding is trimmed from each text field before it goes through the
             // setter.
-            int position = 0;    TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize));    TIMP017Beamforming_MicFILTER_4_FILTER_4_FCY = payload.Substring(position, (Int32)10).Trim('\0');    position +=10;    TIMP017Beamforming_MicFILTER_4_FILTER_4_GAIN = payload.Substring(position, (Int32)7).Trim('\0');    position +=7;    TIMP017Beamforming_MicFILTER_4_FILTER_4_SLOPE = payload.Substring(position, (Int32)7).Trim('\0');    position +=7;    TIMP017Beamforming_MicFILTER_4_FILTER_4_SFT = payload.Substring(position, (Int32)3).Trim('\0');    position +=3;    TIMP017Beamforming_MicFILTER_4_FILTER_4_BW = payload.Substring(position, (Int32)7).Trim('\0');    position +=7;    TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize));
+            int position = 0;    TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize));    TIMP017Beamforming_MicFILTER_4_FILTER_4_FCY = payload.Substring(position, 10).Trim('\0');    position +=10;    TIMP017Beamforming_MicFILTER_4_FILTER_4_GAIN = payload.Substring(position, 7).Trim('\0');    position +=7;    TIMP017Beamforming_MicFILTER_4_FILTER_4_SLOPE = payload.Substring(position, 7).Trim('\0');    position +=7;    TIMP017Beamforming_MicFILTER_4_FILTER_4_SFT = payload.Substring(position, 3).Trim('\0');    position +=3;    TIMP017Beamforming_MicFILTER_4_FILTER_4_BW = payload.Substring(position, 7).Trim('\0');    position +=7;    TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize));
        }
        public virtual void SetSendNotification(bool send=true)
        {

@@ -418,8 +418,8 @@ namespace EPATimpProtocol_V8
         {
             // The payload length only counts the channel number and the ID. With sizes 6 + 0 the
             // string is "6"; label and type add nothing.
-            uint iPayloadLength = (uint)(TIMP017Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize +
-                                        ID_MaxParameterSize);
+            uint iPayloadLength = TIMP017Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize +
+                                        ID_MaxParameterSize;
             payloadLength = string.Format("{0}", iPayloadLength);
         }
 

@@ -314,7 +314,7 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			TIMP017Beamforming_MicLEVEL_LEVEL_GAIN = 0.0m;
-			TIMP017Beamforming_MicLEVEL_LEVEL_MUTE = (byte)0;
+			TIMP017Beamforming_MicLEVEL_LEVEL_MUTE = 0;
 			TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN = 20.0m;
 			TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN = -65.0m;
 			TIMP017Beamforming_MicLEVEL_LEVEL_LABEL = "";
@@ -399,23 +399,23 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string header = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			
-			if (subBlockNumber == (UInt32)1)
+			if (subBlockNumber == 1)
 			{
 				switch (parameterNumber)
 				{
-					case (UInt32)1:
+					case 1:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_GAIN);
 						break;
-					case (UInt32)2:
+					case 2:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_MUTE);
 						break;
-					case (UInt32)5:
+					case 5:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
 						break;
-					case (UInt32)6:
+					case 6:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
 						break;
-					case (UInt32)7:
+					case 7:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_LABEL);
 						break;
 				}
@@ -564,11 +564,11 @@ namespace EPATimpProtocol_V8
 			// Check constraints for ID Member
 			bool valid = true;
 			
-			if (id < (UInt32)0x00000000 || id > (UInt32)0xFFFFFF00)
+			if (id < 0x00000000 || id > 0xFFFFFF00)
 			{
 				valid = false;
 			}
-			else if (id % 1 != 0 && id != (UInt32)0xFFFFFF00)
+			else if (id % 1 != 0 && id != 0xFFFFFF00)
 			{
 				valid = false;
 			}

@@ -211,7 +211,7 @@ namespace EPATimpProtocol_V8
             TIMP017Beamforming_MicLOCATE_LOCATE_MODE = 0;
             TIMP017Beamforming_MicLOCATE_LOCATE_TIMEOUT = 30;
             TIMP017Beamforming_MicLOCATE_LOCATE_ENABLE = 0;
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -256,10 +256,10 @@ namespace EPATimpProtocol_V8
 
         public virtual bool IsValid()
         {
-            return IsValidTIMP017Beamforming_MicLOCATE_LOCATE_MODE((byte)_TIMP017Beamforming_MicLOCATE.TIMP017Beamforming_MicLOCATE_LOCATE_MODE)
-                || IsValidTIMP017Beamforming_MicLOCATE_LOCATE_TIMEOUT((byte)_TIMP017Beamforming_MicLOCATE.TIMP017Beamforming_MicLOCATE_LOCATE_TIMEOUT)
-                || IsValidTIMP017Beamforming_MicLOCATE_LOCATE_ENABLE((byte)_TIMP017Beamforming_MicLOCATE.TIMP017Beamforming_MicLOCATE_LOCATE_ENABLE)
-                || IsValidID((UInt32)_TIMP017Beamforming_MicLOCATE.ID)
+            return IsValidTIMP017Beamforming_MicLOCATE_LOCATE_MODE(_TIMP017Beamforming_MicLOCATE.TIMP017Beamforming_MicLOCATE_LOCATE_MODE)
+                || IsValidTIMP017Beamforming_MicLOCATE_LOCATE_TIMEOUT(_TIMP017Beamforming_MicLOCATE.TIMP017Beamforming_MicLOCATE_LOCATE_TIMEOUT)
+                || IsValidTIMP017Beamforming_MicLOCATE_LOCATE_ENABLE(_TIMP017Beamforming_MicLOCATE.TIMP017Beamforming_MicLOCATE_LOCATE_ENABLE)
+                || IsValidID(_TIMP017Beamforming_MicLOCATE.ID)
                 || IsValidRmrLabel(_TIMP017Beamforming_MicLOCATE.RmrLabel)
                 || IsValidRmrType(_TIMP017Beamforming_MicLOCATE.RmrType)
                 ;

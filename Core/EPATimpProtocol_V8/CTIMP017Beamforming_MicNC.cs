@@ -77,13 +77,13 @@ namespace EPATimpProtocol_V8
                     byte newVal = value;
                     // Clamping happens before the validity check, so out-of-range input is pulled
                     // to the nearest bound rather than ignored. For example, 7 becomes 2.
-                    if (newVal > (byte)2)
+                    if (newVal > 2)
                     {
-                        newVal = (byte)2;
+                        newVal = 2;
                     }
-                    if (newVal < (byte)0)
+                    if (newVal < 0)
                     {
-                        newVal = (byte)0;
+                        newVal = 0;
                     }
                     if (IsValidTIMP017Beamforming_MicNC_NC_ENABLE(newVal))
                     {
@@ -113,13 +113,13 @@ namespace EPATimpProtocol_V8
                     byte newVal = value;
                     // Depth is kept within 6..25. For example, 0 becomes 6 and 200 becomes 25, so
                     // a stored depth is never below 6.
-                    if (newVal > (byte)25)
+                    if (newVal > 25)
                     {
-                        newVal = (byte)25;
+                        newVal = 25;
                     }
-                    if (newVal < (byte)6)
+                    if (newVal < 6)
                     {
-                        newVal = (byte)6;
+                        newVal = 6;
                     }
                     if (IsValidTIMP017Beamforming_MicNC_NC_DEPTH(newVal))
                     {
@@ -146,13 +146,13 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 newVal = value;
                     // ID is capped at 4294967040. Any larger UInt32 is stored as that cap.
-                    if (newVal > (UInt32)4294967040)
+                    if (newVal > 4294967040)
                     {
-                        newVal = (UInt32)4294967040;
+                        newVal = 4294967040;
                     }
-                    if (newVal < (UInt32)0)
+                    if (newVal < 0)
                     {
-                        newVal = (UInt32)0;
+                        newVal = 0;
                     }
                     if (IsValidID(newVal))
                     {

@@ -71,13 +71,13 @@ namespace EPATimpProtocol_V8
                     byte newVal = value;
                     // Values above 3 are clamped to 3 rather than ignored. For example, 9 becomes
                     // 3.
-                    if (newVal > (byte)3)
+                    if (newVal > 3)
                     {
-                        newVal = (byte)3;
+                        newVal = 3;
                     }
-                    if (newVal < (byte)0)
+                    if (newVal < 0)
                     {
-                        newVal = (byte)0;
+                        newVal = 0;
                     }
                     if (IsValidTIMP017Beamforming_MicNLP_NLP_SETTING(newVal))
                     {
@@ -105,13 +105,13 @@ namespace EPATimpProtocol_V8
                 {
                     UInt32 newVal = value;
                     // IDs above 4294967040 are stored as 4294967040.
-                    if (newVal > (UInt32)4294967040)
+                    if (newVal > 4294967040)
                     {
-                        newVal = (UInt32)4294967040;
+                        newVal = 4294967040;
                     }
-                    if (newVal < (UInt32)0)
+                    if (newVal < 0)
                     {
-                        newVal = (UInt32)0;
+                        newVal = 0;
                     }
                     if (IsValidID(newVal))
                     {

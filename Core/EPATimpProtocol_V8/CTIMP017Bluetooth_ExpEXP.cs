@@ -502,11 +502,11 @@ namespace EPATimpProtocol_V8
             TIMP017Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME = "";
             // Each value goes through the setter's clamp, so any default must lie within 1 to 3600
             // to be kept as written.
-            TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT = (ushort)(60);
-            TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT = (ushort)(900);
-            TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE = (byte)(0);
-            TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE = (byte)(0);
-            TIMP017Bluetooth_ExpEXP_EXP_DISABLE = (byte)(0);
+            TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT = 60;
+            TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT = 900;
+            TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE = 0;
+            TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE = 0;
+            TIMP017Bluetooth_ExpEXP_EXP_DISABLE = 0;
             ID = 0;
             RmrLabel = "";
             RmrType = "";
@@ -673,11 +673,11 @@ namespace EPATimpProtocol_V8
             // Each number is written using its field width (5 for the timeouts, 3 for the flags)
             // and its own decimal digit count. For example, a timeout of 60 has 2 digits within a
             // 5-wide field.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT, TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT}".Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT, TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT}".Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE, TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE}".Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE, TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE}".Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bluetooth_ExpEXP_EXP_DISABLE, TIMP017Bluetooth_ExpEXP_EXP_DISABLE_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_DISABLE}".Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT, TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT}".Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT, TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT}".Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE, TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE}".Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE, TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE}".Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_ExpEXP_EXP_DISABLE, TIMP017Bluetooth_ExpEXP_EXP_DISABLE_MaxParameterSize, $"{TIMP017Bluetooth_ExpEXP_EXP_DISABLE}".Length);
         }
 
         public virtual void SetEPACommandPayload(string payload)

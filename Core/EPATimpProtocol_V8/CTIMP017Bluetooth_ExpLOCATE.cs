@@ -62,13 +62,13 @@ namespace EPATimpProtocol_V8
           set{ if (value != _TIMP017Bluetooth_ExpLOCATE.TIMP017Bluetooth_ExpLOCATE_LOCATE_MODE)
               {
                 byte timp017bluetooth_explocate_locate_mode = value;
-                if(timp017bluetooth_explocate_locate_mode>(byte)1)
+                if(timp017bluetooth_explocate_locate_mode>1)
                   {
-                  timp017bluetooth_explocate_locate_mode = (byte)1;
+                  timp017bluetooth_explocate_locate_mode = 1;
                   }
-                if(timp017bluetooth_explocate_locate_mode<(byte)0)
+                if(timp017bluetooth_explocate_locate_mode<0)
                   {
-                  timp017bluetooth_explocate_locate_mode = (byte)0;
+                  timp017bluetooth_explocate_locate_mode = 0;
                   }
                 if (IsValidTIMP017Bluetooth_ExpLOCATE_LOCATE_MODE(timp017bluetooth_explocate_locate_mode))
                 {
@@ -84,13 +84,13 @@ namespace EPATimpProtocol_V8
               {
                 byte timp017bluetooth_explocate_locate_timeout = value;
                 // Timeout is clamped to 1..60, so 0 becomes 1 and 200 becomes 60.
-                if(timp017bluetooth_explocate_locate_timeout>(byte)60)
+                if(timp017bluetooth_explocate_locate_timeout>60)
                   {
-                  timp017bluetooth_explocate_locate_timeout = (byte)60;
+                  timp017bluetooth_explocate_locate_timeout = 60;
                   }
-                if(timp017bluetooth_explocate_locate_timeout<(byte)1)
+                if(timp017bluetooth_explocate_locate_timeout<1)
                   {
-                  timp017bluetooth_explocate_locate_timeout = (byte)1;
+                  timp017bluetooth_explocate_locate_timeout = 1;
                   }
                 if (IsValidTIMP017Bluetooth_ExpLOCATE_LOCATE_TIMEOUT(timp017bluetooth_explocate_locate_timeout))
                 {
@@ -106,13 +106,13 @@ namespace EPATimpProtocol_V8
               {
                 byte timp017bluetooth_explocate_locate_enable = value;
                 // Enable is clamped to 0..1 in the same way as mode.
-                if(timp017bluetooth_explocate_locate_enable>(byte)1)
+                if(timp017bluetooth_explocate_locate_enable>1)
                   {
-                  timp017bluetooth_explocate_locate_enable = (byte)1;
+                  timp017bluetooth_explocate_locate_enable = 1;
                   }
-                if(timp017bluetooth_explocate_locate_enable<(byte)0)
+                if(timp017bluetooth_explocate_locate_enable<0)
                   {
-                  timp017bluetooth_explocate_locate_enable = (byte)0;
+                  timp017bluetooth_explocate_locate_enable = 0;
                   }
                 if (IsValidTIMP017Bluetooth_ExpLOCATE_LOCATE_ENABLE(timp017bluetooth_explocate_locate_enable))
                 {
@@ -129,13 +129,13 @@ namespace EPATimpProtocol_V8
                 uint id = value;
                 // The upper limit 4294967040 is 255 below uint.MaxValue. Larger values are clamped
                 // down to it.
-                if(id>(uint)4294967040)
+                if(id>4294967040)
                   {
-                  id = (uint)4294967040;
+                  id = 4294967040;
                   }
-                if(id<(uint)0)
+                if(id<0)
                   {
-                  id = (uint)0;
+                  id = 0;
                   }
                 if (IsValidID(id))
                 {
@@ -348,13 +348,13 @@ namespace EPATimpProtocol_V8
       {
         bool valid = true;
         // Because the setter clamps first, this check passes for every value the setter produces.
-        if ((timp017bluetooth_explocate_locate_mode<(byte)0) ||
-            (timp017bluetooth_explocate_locate_mode>(byte)1))
+        if ((timp017bluetooth_explocate_locate_mode<0) ||
+            (timp017bluetooth_explocate_locate_mode>1))
         {
           valid = false;
         }
-        else if ((timp017bluetooth_explocate_locate_mode % (byte)1)!=0 &&
-                  timp017bluetooth_explocate_locate_mode != (byte)1)
+        else if ((timp017bluetooth_explocate_locate_mode % 1)!=0 &&
+                  timp017bluetooth_explocate_locate_mode != 1)
           {
             valid = false;
           }
@@ -364,13 +364,13 @@ namespace EPATimpProtocol_V8
       {
         bool valid = true;
         // The step test with modulus 1 is always zero, so only the 1..60 range decides validity.
-        if ((timp017bluetooth_explocate_locate_timeout<(byte)1) ||
-            (timp017bluetooth_explocate_locate_timeout>(byte)60))
+        if ((timp017bluetooth_explocate_locate_timeout<1) ||
+            (timp017bluetooth_explocate_locate_timeout>60))
         {
           valid = false;
         }
-        else if (((timp017bluetooth_explocate_locate_timeout - (byte)1)% (byte)1)!=0 &&
-                  timp017bluetooth_explocate_locate_timeout != (byte)60)
+        else if (((timp017bluetooth_explocate_locate_timeout - 1)% 1)!=0 &&
+                  timp017bluetooth_explocate_locate_timeout != 60)
           {
             valid = false;
           }
@@ -379,13 +379,13 @@ namespace EPATimpProtocol_V8
       protected bool IsValidTIMP017Bluetooth_ExpLOCATE_LOCATE_ENABLE(byte timp017bluetooth_explocate_locate_enable)
       {
         bool valid = true;
-        if ((timp017bluetooth_explocate_locate_enable<(byte)0) ||
-            (timp017bluetooth_explocate_locate_enable>(byte)1))
+        if ((timp017bluetooth_explocate_locate_enable<0) ||
+            (timp017bluetooth_explocate_locate_enable>1))
         {
           valid = false;
         }
-        else if ((timp017bluetooth_explocate_locate_enable % (byte)1)!=0 &&
-                  timp017bluetooth_explocate_locate_enable != (byte)1)
+        else if ((timp017bluetooth_explocate_locate_enable % 1)!=0 &&
+                  timp017bluetooth_explocate_locate_enable != 1)
           {
             valid = false;
           }
@@ -395,13 +395,13 @@ namespace EPATimpProtocol_V8
       {
         bool valid = true;
         // The modulus-1 branch is always zero, so only the upper bound matters here.
-        if ((id<(uint)0) ||
-            (id>(uint)4294967040))
+        if ((id<0) ||
+            (id>4294967040))
         {
           valid = false;
         }
-        else if ((id % (uint)1)!=0 &&
-                  id != (uint)4294967040)
+        else if ((id % 1)!=0 &&
+                  id != 4294967040)
           {
             valid = false;
           }

@@ -67,9 +67,9 @@ namespace EPATimpProtocol_V8
 					// Values above 16 are pulled down to 16 instead of being refused, so for
 					// example 200 is stored as 16.
 					if (testValue_TIMP017Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER > 16)
-						testValue_TIMP017Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte)(16);
+						testValue_TIMP017Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 16;
 					if (testValue_TIMP017Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER < 0)
-						testValue_TIMP017Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte)(0);
+						testValue_TIMP017Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 0;
 
 					if (IsValidTIMP017Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER(testValue_TIMP017Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER))
 					{
@@ -98,9 +98,9 @@ namespace EPATimpProtocol_V8
 					// Values above 4294967040 are clamped to 4294967040, which is the upper bound
 					// IsValidID accepts.
 					if (testValue_ID > 4294967040)
-						testValue_ID = (uint)(4294967040);
+						testValue_ID = 4294967040;
 					if (testValue_ID < 0)
-						testValue_ID = (uint)(0);
+						testValue_ID = 0;
 
 					if (IsValidID(testValue_ID))
 					{
@@ -164,7 +164,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(1);
+				return 1;
 			}
 		}
 
@@ -172,7 +172,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(6);
+				return 6;
 			}
 		}
 
@@ -180,7 +180,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(2882);
+				return 2882;
 			}
 		}
 
@@ -188,7 +188,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 
@@ -196,7 +196,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 
@@ -204,7 +204,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(5480);
+				return 5480;
 			}
 		}
 
@@ -212,7 +212,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 
@@ -220,7 +220,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(65538);
+				return 65538;
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 
@@ -244,7 +244,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(0);
+				return 0;
 			}
 		}
 
@@ -252,7 +252,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(65539);
+				return 65539;
 			}
 		}
 

@@ -304,11 +304,11 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (UInt32)3:
+                case 3:
                     {
                         // The subBlockNumber test repeats the case label, so in practice only the
                         // parameter number decides whether a macro string is produced.
-                        if (subBlockNumber == (UInt32)3 && parameterNumber == (UInt32)1)
+                        if (subBlockNumber == 3 && parameterNumber == 1)
                         {
 
                             // The macro string is only the prefix and the value. firstElement,
@@ -731,19 +731,19 @@ namespace EPATimpProtocol_V8
             // prefix. An unknown sub-block number leaves the string empty.
             switch (subBlockNumber)
             {
-                case (UInt32)1:
+                case 1:
                     TIMP017Bluetooth_Exp_TxLEVEL.GetEPAMacroString(firstElement, subBlockNumber, parameterNumber, ref macrostring);
                     break;
 
-                case (UInt32)2:
+                case 2:
                     TIMP017Bluetooth_Exp_TxINPUT_CHANNEL.GetEPAMacroString(firstElement, subBlockNumber, parameterNumber, ref macrostring);
                     break;
 
-                case (UInt32)3:
+                case 3:
                     TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL.GetEPAMacroString(firstElement, subBlockNumber, parameterNumber, ref macrostring);
                     break;
 
-                case (UInt32)4:
+                case 4:
                     TIMP017Bluetooth_Exp_TxEXP.GetEPAMacroString(firstElement, subBlockNumber, parameterNumber, ref macrostring);
                     break;
 

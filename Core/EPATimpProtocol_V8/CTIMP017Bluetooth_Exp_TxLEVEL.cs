@@ -98,9 +98,9 @@ namespace EPATimpProtocol_V8
                         _TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN = (decimal)20.000;
                     }
                     // if value is less than min (-65dB); set it to min.
-                    if (_TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN < (decimal)(decimal)-65.000)
+                    if (_TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN < (decimal)-65.000)
                     {
-                        _TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN = (decimal)(decimal)-65.000;
+                        _TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN = (decimal)-65.000;
                     }
 
                     // Clamping runs first, so an out-of-range value is pulled to 20 or -65 rather
@@ -173,9 +173,9 @@ namespace EPATimpProtocol_V8
                         _TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN = (decimal)20.000;
                     }
                     // if value is less than min (-65dB); set it to min.
-                    if (_TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN < (decimal)(decimal)-65.000)
+                    if (_TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN < (decimal)-65.000)
                     {
-                        _TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN = (decimal)(decimal)-65.000;
+                        _TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN = (decimal)-65.000;
                     }
 
                     // Max gain and min gain are each checked only against the fixed -65 to 20
@@ -211,9 +211,9 @@ namespace EPATimpProtocol_V8
                         _TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN = (decimal)20.000;
                     }
                     // if value is less than min (-65dB); set it to min.
-                    if (_TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN < (decimal)(decimal)-65.000)
+                    if (_TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN < (decimal)-65.000)
                     {
-                        _TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN = (decimal)(decimal)-65.000;
+                        _TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN = (decimal)-65.000;
                     }
 
                     if (this.IsValidTIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN(_TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN))
@@ -547,7 +547,7 @@ namespace EPATimpProtocol_V8
         {
             int bytesRead = 0;
 
-            TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN = (decimal)C1Packet.ConvertStringToNumber(payload,
+            TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload,
                 ref bytesRead,
                 TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize);
             // Convert.ToByte throws if the parsed number lies outside 0 to 255. Within that range
@@ -555,10 +555,10 @@ namespace EPATimpProtocol_V8
             TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload,
                 ref bytesRead,
                 TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize));
-            TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN = (decimal)C1Packet.ConvertStringToNumber(payload,
+            TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload,
                 ref bytesRead,
                 TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
-            TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN = (decimal)C1Packet.ConvertStringToNumber(payload,
+            TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload,
                 ref bytesRead,
                 TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
             // The label field is taken as a fixed 129 characters after the numeric fields, and

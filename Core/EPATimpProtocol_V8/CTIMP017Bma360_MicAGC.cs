@@ -437,11 +437,11 @@ namespace EPATimpProtocol_V8
 			// Each default lies on its validation grid: gain 6, target level 0, response time
 			// 2000, threshold -25. If a default is changed to an off-grid value, it would be
 			// rejected and the field would keep its zero value.
-			TIMP017Bma360_MicAGC_AGC_GAIN = (decimal)6;
-			TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL = (decimal)0;
-			TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME = (ushort)2000;
-			TIMP017Bma360_MicAGC_AGC_THRESHOLD = (decimal)-25;
-			ID = (uint)0;
+			TIMP017Bma360_MicAGC_AGC_GAIN = 6;
+			TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL = 0;
+			TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME = 2000;
+			TIMP017Bma360_MicAGC_AGC_THRESHOLD = -25;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -510,18 +510,18 @@ namespace EPATimpProtocol_V8
 			
 			// Only sub-block 4 with parameters 1 to 4 produces output, in the form
 			// "<prefix>,<value>". Any other combination leaves the result empty.
-			if (subBlockNumber == (uint)4) {
+			if (subBlockNumber == 4) {
 				switch (parameterNumber) {
-					case (uint)1:
+					case 1:
 					macrostring = String.Format("{0},{1}", prefix, TIMP017Bma360_MicAGC_AGC_GAIN);
 					break;
-					case (uint)2:
+					case 2:
 					macrostring = String.Format("{0},{1}", prefix, TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL);
 					break;
-					case (uint)3:
+					case 3:
 					macrostring = String.Format("{0},{1}", prefix, TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME);
 					break;
-					case (uint)4:
+					case 4:
 					macrostring = String.Format("{0},{1}", prefix, TIMP017Bma360_MicAGC_AGC_THRESHOLD);
 					break;
 				}
@@ -532,7 +532,7 @@ namespace EPATimpProtocol_V8
 		{
 			// 6 + 7 + 7 + 7 + 0 = 27 with the current sizes. The ID contributes 0, and the label
 			// and type are not counted.
-			uint payload_length = (uint)(TIMP017Bma360_MicAGC_AGC_GAIN_MaxParameterSize + TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL_MaxParameterSize + TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME_MaxParameterSize + TIMP017Bma360_MicAGC_AGC_THRESHOLD_MaxParameterSize + ID_MaxParameterSize);
+			uint payload_length = TIMP017Bma360_MicAGC_AGC_GAIN_MaxParameterSize + TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL_MaxParameterSize + TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME_MaxParameterSize + TIMP017Bma360_MicAGC_AGC_THRESHOLD_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = String.Format("{0}", payload_length);
 		}
 		
@@ -542,10 +542,10 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicAGC_AGC_GAIN, TIMP017Bma360_MicAGC_AGC_GAIN_MaxParameterSize, TIMP017Bma360_MicAGC_AGC_GAIN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL, TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL_MaxParameterSize, TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME, TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME_MaxParameterSize, TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicAGC_AGC_THRESHOLD, TIMP017Bma360_MicAGC_AGC_THRESHOLD_MaxParameterSize, TIMP017Bma360_MicAGC_AGC_THRESHOLD.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicAGC_AGC_GAIN, TIMP017Bma360_MicAGC_AGC_GAIN_MaxParameterSize, TIMP017Bma360_MicAGC_AGC_GAIN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL, TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL_MaxParameterSize, TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME, TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME_MaxParameterSize, TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicAGC_AGC_THRESHOLD, TIMP017Bma360_MicAGC_AGC_THRESHOLD_MaxParameterSize, TIMP017Bma360_MicAGC_AGC_THRESHOLD.ToString().Length);
 		}
 		
 		/// <summary>
@@ -558,12 +558,12 @@ namespace EPATimpProtocol_V8
 			int next_parameter_position = 0;
 			// Parsed values go through the property setters, so they are clamped, validated and
 			// announced just like user input.
-			TIMP017Bma360_MicAGC_AGC_GAIN = (decimal)C1Packet.ConvertStringToNumber(payload, ref next_parameter_position, TIMP017Bma360_MicAGC_AGC_GAIN_MaxParameterSize);
-			TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL = (decimal)C1Packet.ConvertStringToNumber(payload, ref next_parameter_position, TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL_MaxParameterSize);
+			TIMP017Bma360_MicAGC_AGC_GAIN = C1Packet.ConvertStringToNumber(payload, ref next_parameter_position, TIMP017Bma360_MicAGC_AGC_GAIN_MaxParameterSize);
+			TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL = C1Packet.ConvertStringToNumber(payload, ref next_parameter_position, TIMP017Bma360_MicAGC_AGC_TARGET_LEVEL_MaxParameterSize);
 			// Convert.ToUInt16 throws OverflowException if the parsed number falls outside 0 to
 			// 65535. A number inside that range is still clamped to 100 to 10000 by the setter.
-			TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME = (ushort)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref next_parameter_position, TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME_MaxParameterSize));
-			TIMP017Bma360_MicAGC_AGC_THRESHOLD = (decimal)C1Packet.ConvertStringToNumber(payload, ref next_parameter_position, TIMP017Bma360_MicAGC_AGC_THRESHOLD_MaxParameterSize);
+			TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref next_parameter_position, TIMP017Bma360_MicAGC_AGC_RESPONSE_TIME_MaxParameterSize));
+			TIMP017Bma360_MicAGC_AGC_THRESHOLD = C1Packet.ConvertStringToNumber(payload, ref next_parameter_position, TIMP017Bma360_MicAGC_AGC_THRESHOLD_MaxParameterSize);
 		}
 		
 		/// <summary>
@@ -581,10 +581,10 @@ namespace EPATimpProtocol_V8
 			// The gain is scaled to thousandths and rounded by Convert.ToInt64 before the checks.
 			// Valid values lie between 0 and 18 in steps of 0.5, so 6.5 (6500) passes and 6.25
 			// (6250) fails.
-			if((Convert.ToInt64((decimal)(timp017bma360_micagc_agc_gain*(decimal)1000))) < (Convert.ToInt64((decimal)0.000)) || (Convert.ToInt64((decimal)(timp017bma360_micagc_agc_gain*(decimal)1000))) > (Convert.ToInt64((decimal)18000.000)))
+			if((Convert.ToInt64(timp017bma360_micagc_agc_gain*1000)) < (Convert.ToInt64((decimal)0.000)) || (Convert.ToInt64(timp017bma360_micagc_agc_gain*1000)) > (Convert.ToInt64((decimal)18000.000)))
 			{
 				valid = false;
-			} else if((Convert.ToInt64((decimal)(timp017bma360_micagc_agc_gain*(decimal)1000))) % (Convert.ToInt64((decimal)500.000)) != 0 && timp017bma360_micagc_agc_gain != (decimal)18.000)
+			} else if((Convert.ToInt64(timp017bma360_micagc_agc_gain*1000)) % (Convert.ToInt64((decimal)500.000)) != 0 && timp017bma360_micagc_agc_gain != (decimal)18.000)
 			{
 				valid = false;
 			}
@@ -596,10 +596,10 @@ namespace EPATimpProtocol_V8
 			var valid = true;
 			// The target level is checked the same way as the gain: -30 to 20 in steps of 0.5. For
 			// example, -12.5 is -12500, which is a multiple of 500.
-			if((Convert.ToInt64((decimal)(timp017bma360_micagc_agc_target_level*(decimal)1000))) < (Convert.ToInt64((decimal)-30000.000)) || (Convert.ToInt64((decimal)(timp017bma360_micagc_agc_target_level*(decimal)1000))) > (Convert.ToInt64((decimal)20000.000)))
+			if((Convert.ToInt64(timp017bma360_micagc_agc_target_level*1000)) < (Convert.ToInt64((decimal)-30000.000)) || (Convert.ToInt64(timp017bma360_micagc_agc_target_level*1000)) > (Convert.ToInt64((decimal)20000.000)))
 			{
 				valid = false;
-			} else if((Convert.ToInt64((decimal)(timp017bma360_micagc_agc_target_level*(decimal)1000))) % (Convert.ToInt64((decimal)500.000)) != 0 && timp017bma360_micagc_agc_target_level != (decimal)20.000)
+			} else if((Convert.ToInt64(timp017bma360_micagc_agc_target_level*1000)) % (Convert.ToInt64((decimal)500.000)) != 0 && timp017bma360_micagc_agc_target_level != (decimal)20.000)
 			{
 				valid = false;
 			}
@@ -624,10 +624,10 @@ namespace EPATimpProtocol_V8
 			var valid = true;
 			// The threshold must lie between -50 and 0 in steps of 0.5. For example, -25 (the
 			// default) is -25000, which passes.
-			if((Convert.ToInt64((decimal)(timp017bma360_micagc_agc_threshold*(decimal)1000))) < (Convert.ToInt64((decimal)-50000.000)) || (Convert.ToInt64((decimal)(timp017bma360_micagc_agc_threshold*(decimal)1000))) > (Convert.ToInt64((decimal)0.000)))
+			if((Convert.ToInt64(timp017bma360_micagc_agc_threshold*1000)) < (Convert.ToInt64((decimal)-50000.000)) || (Convert.ToInt64(timp017bma360_micagc_agc_threshold*1000)) > (Convert.ToInt64((decimal)0.000)))
 			{
 				valid = false;
-			} else if((Convert.ToInt64((decimal)(timp017bma360_micagc_agc_threshold*(decimal)1000))) % (Convert.ToInt64((decimal)500.000)) != 0 && timp017bma360_micagc_agc_threshold != (decimal)0.000)
+			} else if((Convert.ToInt64(timp017bma360_micagc_agc_threshold*1000)) % (Convert.ToInt64((decimal)500.000)) != 0 && timp017bma360_micagc_agc_threshold != (decimal)0.000)
 			{
 				valid = false;
 			}

@@ -1108,7 +1108,7 @@ namespace EPATimpProtocol_V8
 /// </summary>
 public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            uint payloadlength = (uint)(TIMP017Bma360_MicBEAMS_BEAMS_PATTERN_MaxParameterSize
+            uint payloadlength = TIMP017Bma360_MicBEAMS_BEAMS_PATTERN_MaxParameterSize
                 + TIMP017Bma360_MicBEAMS_BEAMS_SIZE_MaxParameterSize
                 + TIMP017Bma360_MicBEAMS_BEAMS_HEIGHT_MaxParameterSize
                 + TIMP017Bma360_MicBEAMS_BEAMS_ROTATION_MaxParameterSize
@@ -1124,7 +1124,7 @@ public virtual void GetEPAPayloadLength(ref string payloadLength)
                 + TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED_MaxParameterSize
                 + TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS_MaxParameterSize
                 + ID_MaxParameterSize
-                );
+                ;
             payloadLength = string.Format("{0}", payloadlength);
         }
 

@@ -11,11 +11,11 @@ namespace EPATimpProtocol_V8 {
       bool retVal = true;
       // The value is scaled by 1000 and rounded to a whole number. The allowed range is
       // -75000..75000, which is -75.000 to 75.000.
-      if ((Convert.ToInt64(timp017bma360_micbf_bf_y_10 * ((decimal)1000))) < (Convert.ToInt64(((decimal)(-75000000)* (decimal)Math.Pow(10, -3)))) || (Convert.ToInt64(timp017bma360_micbf_bf_y_10 * ((decimal)1000))) > (Convert.ToInt64(((decimal)(75000000)*(decimal)Math.Pow(10, -3)))))
+      if ((Convert.ToInt64(timp017bma360_micbf_bf_y_10 * 1000)) < (Convert.ToInt64((-75000000* (decimal)Math.Pow(10, -3)))) || (Convert.ToInt64(timp017bma360_micbf_bf_y_10 * 1000)) > (Convert.ToInt64((75000000*(decimal)Math.Pow(10, -3)))))
       {
         retVal = false;
       }
-      else if ((Convert.ToInt64(timp017bma360_micbf_bf_y_10 * ((decimal)1000))) % (Convert.ToInt64((decimal)10000 * (decimal)Math.Pow(10, -3))) != 0 && timp017bma360_micbf_bf_y_10 != ((decimal)(75000 * Math.Pow(10, -3)))) {
+      else if ((Convert.ToInt64(timp017bma360_micbf_bf_y_10 * 1000)) % (Convert.ToInt64(10000 * (decimal)Math.Pow(10, -3))) != 0 && timp017bma360_micbf_bf_y_10 != ((decimal)(75000 * Math.Pow(10, -3)))) {
         retVal = false;
       }
       return retVal;
@@ -26,11 +26,11 @@ namespace EPATimpProtocol_V8 {
     /// </summary>
     protected bool IsValidTIMP017Bma360_MicBF_BF_Y_11(decimal timp017bma360_micbf_bf_y_11 ){
       bool retVal = true;
-      if ((Convert.ToInt64(timp017bma360_micbf_bf_y_11 * ((decimal)1000))) < (Convert.ToInt64(((decimal)(-75000000) * (decimal)Math.Pow(10, -3)))) || (Convert.ToInt64(timp017bma360_micbf_bf_y_11 * ((decimal)1000))) > (Convert.ToInt64(((decimal)(75000000) * (decimal)Math.Pow(10, -3)))))
+      if ((Convert.ToInt64(timp017bma360_micbf_bf_y_11 * 1000)) < (Convert.ToInt64((-75000000 * (decimal)Math.Pow(10, -3)))) || (Convert.ToInt64(timp017bma360_micbf_bf_y_11 * 1000)) > (Convert.ToInt64((75000000 * (decimal)Math.Pow(10, -3)))))
       {
         retVal = false;
       }
-      else if ((Convert.ToInt64(timp017bma360_micbf_bf_y_11 * ((decimal)1000))) % (Convert.ToInt64((decimal)10000 * (decimal)Math.Pow(10, -3))) != 0 && timp017bma360_micbf_bf_y_11 != ((decimal)(75000 * Math.Pow(10, -3))))
+      else if ((Convert.ToInt64(timp017bma360_micbf_bf_y_11 * 1000)) % (Convert.ToInt64(10000 * (decimal)Math.Pow(10, -3))) != 0 && timp017bma360_micbf_bf_y_11 != ((decimal)(75000 * Math.Pow(10, -3))))
       {
         retVal = false;
       }
@@ -42,11 +42,11 @@ namespace EPATimpProtocol_V8 {
     /// </summary>
     protected bool IsValidTIMP017Bma360_MicBF_BF_Y_12(decimal timp017bma360_micbf_bf_y_12 ){
       bool retVal = true;
-      if ((Convert.ToInt64(timp017bma360_micbf_bf_y_12 * ((decimal)1000))) < (Convert.ToInt64(((decimal)(-75000000)* (decimal)Math.Pow(10, -3)))) || (Convert.ToInt64(timp017bma360_micbf_bf_y_12 * ((decimal)1000))) > (Convert.ToInt64(((decimal)(75000000)* (decimal)Math.Pow(10, -3)))))
+      if ((Convert.ToInt64(timp017bma360_micbf_bf_y_12 * 1000)) < (Convert.ToInt64((-75000000* (decimal)Math.Pow(10, -3)))) || (Convert.ToInt64(timp017bma360_micbf_bf_y_12 * 1000)) > (Convert.ToInt64((75000000* (decimal)Math.Pow(10, -3)))))
       {
         retVal = false;
       }
-      else if ((Convert.ToInt64(timp017bma360_micbf_bf_y_12 * ((decimal)1000))) % (Convert.ToInt64((decimal)10000 * (decimal)Math.Pow(10, -3))) != 0 && timp017bma360_micbf_bf_y_12 != ((decimal)(75000 * Math.Pow(10, -3)))) {
+      else if ((Convert.ToInt64(timp017bma360_micbf_bf_y_12 * 1000)) % (Convert.ToInt64(10000 * (decimal)Math.Pow(10, -3))) != 0 && timp017bma360_micbf_bf_y_12 != ((decimal)(75000 * Math.Pow(10, -3)))) {
         retVal = false;
       }
       return retVal;

@@ -243,8 +243,8 @@ namespace EPATimpProtocol_V8 {
     /// </summary>
     public virtual void SetDefaultValues(){
       
-      TIMP017Bma360_MicEBUSS_EBUSS_CHAN= (UInt16)(0); 
-      ID= (UInt32)(0);
+      TIMP017Bma360_MicEBUSS_EBUSS_CHAN= 0; 
+      ID= 0;
       RmrLabel="";
       RmrType="";
     }
@@ -302,7 +302,7 @@ namespace EPATimpProtocol_V8 {
     public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
       // This is cleared first so that a non-matching call never returns stale text.
       macrostring = string.Empty;
-      if(subBlockNumber==(uint)17 && parameterNumber==(uint)1){
+      if(subBlockNumber==17 && parameterNumber==1){
         macrostring = string.Format("{0},{1}", prefix, TIMP017Bma360_MicEBUSS_EBUSS_CHAN);
       }
     }
@@ -315,7 +315,7 @@ namespace EPATimpProtocol_V8 {
     public virtual void GetEPACommandPayload(ref string payload) {
       // The text is appended to the existing payload. The channel is written into its 5-character
       // field.
-      payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicEBUSS_EBUSS_CHAN, TIMP017Bma360_MicEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP017Bma360_MicEBUSS_EBUSS_CHAN.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicEBUSS_EBUSS_CHAN, TIMP017Bma360_MicEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP017Bma360_MicEBUSS_EBUSS_CHAN.ToString().Length);
     }
     
     

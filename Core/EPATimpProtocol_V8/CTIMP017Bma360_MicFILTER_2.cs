@@ -232,7 +232,7 @@ namespace EPATimpProtocol_V8
                 {
                     uint tmp = value;
                     // IDs above 4294967040 are clamped to that limit rather than rejected.
-                    if (tmp > (uint)4294967040) tmp = (uint)4294967040;
+                    if (tmp > 4294967040) tmp = 4294967040;
                     if (tmp < 0) tmp = 0;
                     if (IsValidID(tmp))
                     {
@@ -426,14 +426,14 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP017Bma360_MicFILTER_2_FILTER_2_TYPE = (Byte)(0);
+            TIMP017Bma360_MicFILTER_2_FILTER_2_TYPE = 0;
             TIMP017Bma360_MicFILTER_2_FILTER_2_FCY = "";
             TIMP017Bma360_MicFILTER_2_FILTER_2_GAIN = "";
             TIMP017Bma360_MicFILTER_2_FILTER_2_SLOPE = "";
             TIMP017Bma360_MicFILTER_2_FILTER_2_SFT = "";
             TIMP017Bma360_MicFILTER_2_FILTER_2_BW = "";
-            TIMP017Bma360_MicFILTER_2_FILTER_2_ENABLE = (Byte)(0);
-            ID = (UInt32)(0);
+            TIMP017Bma360_MicFILTER_2_FILTER_2_ENABLE = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

@@ -1197,17 +1197,17 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP017Bma360_MicGATING_GATING_GROUP, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_GROUP_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_GROUP.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP017Bma360_MicGATING_GATING_NONE, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_NONE_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_NONE.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP017Bma360_MicGATING_GATING_MODE, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_MODE_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_MODE.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP017Bma360_MicGATING_GATING_CHAIRMAN, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_CHAIRMAN_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_CHAIRMAN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP017Bma360_MicGATING_GATING_PA_ADAPT, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_PA_ADAPT_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_PA_ADAPT.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP017Bma360_MicGATING_GATING_ADAPT_AMB, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_ADAPT_AMB_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_ADAPT_AMB.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_GROUP, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_GROUP_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_GROUP.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_NONE, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_NONE_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_NONE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_MODE, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_MODE_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_MODE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_CHAIRMAN, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_CHAIRMAN_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_CHAIRMAN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_PA_ADAPT, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_PA_ADAPT_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_PA_ADAPT.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_ADAPT_AMB, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_ADAPT_AMB_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_ADAPT_AMB.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_AMB_LEVEL, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_AMB_LEVEL_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_AMB_LEVEL.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_OFF_ATTEN, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_OFF_ATTEN_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_OFF_ATTEN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_GATE_RATIO, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_GATE_RATIO_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_GATE_RATIO.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_HOLD_TIME, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_HOLD_TIME_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_HOLD_TIME.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP017Bma360_MicGATING_GATING_DECAY_RATE, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_DECAY_RATE_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_DECAY_RATE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicGATING_GATING_DECAY_RATE, CTIMP017Bma360_MicGATING.TIMP017Bma360_MicGATING_GATING_DECAY_RATE_MaxParameterSize, this.TIMP017Bma360_MicGATING_GATING_DECAY_RATE.ToString().Length);
 			// Status is appended raw, without a fixed width, so it must stay the last field for
 			// the fixed offsets before it to hold.
 			payload += this.TIMP017Bma360_MicGATING_GATING_STATUS;
@@ -1252,11 +1252,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017Bma360_MicGATING_GATING_GROUP(byte timp017bma360_micgating_gating_group)
 		{
 			bool result = true;
-			if ((int)timp017bma360_micgating_gating_group < 0 || (int)timp017bma360_micgating_gating_group > 8)
+			if (timp017bma360_micgating_gating_group < 0 || timp017bma360_micgating_gating_group > 8)
 			{
 				result = false;
 			}
-			else if (timp017bma360_micgating_gating_group % 1 != 0 && (int)timp017bma360_micgating_gating_group != 8)
+			else if (timp017bma360_micgating_gating_group % 1 != 0 && timp017bma360_micgating_gating_group != 8)
 			{
 				result = false;
 			}
@@ -1266,11 +1266,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017Bma360_MicGATING_GATING_NONE(byte timp017bma360_micgating_gating_none)
 		{
 			bool result = true;
-			if ((int)timp017bma360_micgating_gating_none < 0 || (int)timp017bma360_micgating_gating_none > 2)
+			if (timp017bma360_micgating_gating_none < 0 || timp017bma360_micgating_gating_none > 2)
 			{
 				result = false;
 			}
-			else if (timp017bma360_micgating_gating_none % 1 != 0 && (int)timp017bma360_micgating_gating_none != 2)
+			else if (timp017bma360_micgating_gating_none % 1 != 0 && timp017bma360_micgating_gating_none != 2)
 			{
 				result = false;
 			}
@@ -1280,11 +1280,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017Bma360_MicGATING_GATING_MODE(byte timp017bma360_micgating_gating_mode)
 		{
 			bool result = true;
-			if ((int)timp017bma360_micgating_gating_mode < 1 || (int)timp017bma360_micgating_gating_mode > 3)
+			if (timp017bma360_micgating_gating_mode < 1 || timp017bma360_micgating_gating_mode > 3)
 			{
 				result = false;
 			}
-			else if ((int)(timp017bma360_micgating_gating_mode - 1) % 1 != 0 && (int)timp017bma360_micgating_gating_mode != 3)
+			else if ((timp017bma360_micgating_gating_mode - 1) % 1 != 0 && timp017bma360_micgating_gating_mode != 3)
 			{
 				result = false;
 			}
@@ -1294,11 +1294,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017Bma360_MicGATING_GATING_CHAIRMAN(byte timp017bma360_micgating_gating_chairman)
 		{
 			bool result = true;
-			if ((int)timp017bma360_micgating_gating_chairman < 0 || (int)timp017bma360_micgating_gating_chairman > 2)
+			if (timp017bma360_micgating_gating_chairman < 0 || timp017bma360_micgating_gating_chairman > 2)
 			{
 				result = false;
 			}
-			else if (timp017bma360_micgating_gating_chairman % 1 != 0 && (int)timp017bma360_micgating_gating_chairman != 2)
+			else if (timp017bma360_micgating_gating_chairman % 1 != 0 && timp017bma360_micgating_gating_chairman != 2)
 			{
 				result = false;
 			}
@@ -1308,11 +1308,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017Bma360_MicGATING_GATING_PA_ADAPT(byte timp017bma360_micgating_gating_pa_adapt)
 		{
 			bool result = true;
-			if ((int)timp017bma360_micgating_gating_pa_adapt < 0 || (int)timp017bma360_micgating_gating_pa_adapt > 2)
+			if (timp017bma360_micgating_gating_pa_adapt < 0 || timp017bma360_micgating_gating_pa_adapt > 2)
 			{
 				result = false;
 			}
-			else if (timp017bma360_micgating_gating_pa_adapt % 1 != 0 && (int)timp017bma360_micgating_gating_pa_adapt != 2)
+			else if (timp017bma360_micgating_gating_pa_adapt % 1 != 0 && timp017bma360_micgating_gating_pa_adapt != 2)
 			{
 				result = false;
 			}
@@ -1322,11 +1322,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017Bma360_MicGATING_GATING_ADAPT_AMB(byte timp017bma360_micgating_gating_adapt_amb)
 		{
 			bool result = true;
-			if ((int)timp017bma360_micgating_gating_adapt_amb < 0 || (int)timp017bma360_micgating_gating_adapt_amb > 2)
+			if (timp017bma360_micgating_gating_adapt_amb < 0 || timp017bma360_micgating_gating_adapt_amb > 2)
 			{
 				result = false;
 			}
-			else if (timp017bma360_micgating_gating_adapt_amb % 1 != 0 && (int)timp017bma360_micgating_gating_adapt_amb != 2)
+			else if (timp017bma360_micgating_gating_adapt_amb % 1 != 0 && timp017bma360_micgating_gating_adapt_amb != 2)
 			{
 				result = false;
 			}
@@ -1410,11 +1410,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017Bma360_MicGATING_GATING_DECAY_RATE(byte timp017bma360_micgating_gating_decay_rate)
 		{
 			bool result = true;
-			if ((int)timp017bma360_micgating_gating_decay_rate < 1 || (int)timp017bma360_micgating_gating_decay_rate > 3)
+			if (timp017bma360_micgating_gating_decay_rate < 1 || timp017bma360_micgating_gating_decay_rate > 3)
 			{
 				result = false;
 			}
-			else if ((int)(timp017bma360_micgating_gating_decay_rate - 1) % 1 != 0 && (int)timp017bma360_micgating_gating_decay_rate != 3)
+			else if ((timp017bma360_micgating_gating_decay_rate - 1) % 1 != 0 && timp017bma360_micgating_gating_decay_rate != 3)
 			{
 				result = false;
 			}
@@ -1427,7 +1427,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017Bma360_MicGATING_GATING_STATUS(string timp017bma360_micgating_gating_status)
 		{
 			bool result = true;
-			if (timp017bma360_micgating_gating_status == null || (long)timp017bma360_micgating_gating_status.Length < 0L || (long)timp017bma360_micgating_gating_status.Length > 0L)
+			if (timp017bma360_micgating_gating_status == null || timp017bma360_micgating_gating_status.Length < 0L || timp017bma360_micgating_gating_status.Length > 0L)
 			{
 				result = false;
 			}
@@ -1454,7 +1454,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrLabel(string rmrlabel)
 		{
 			bool result = true;
-			if (rmrlabel == null || (long)rmrlabel.Length < 0L || (long)rmrlabel.Length > 255L)
+			if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L)
 			{
 				result = false;
 			}
@@ -1464,7 +1464,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool result = true;
-			if (rmrtype == null || (long)rmrtype.Length < 0L || (long)rmrtype.Length > 255L)
+			if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L)
 			{
 				result = false;
 			}

@@ -415,7 +415,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 6 + 0, so the reported length is always "6".
-            UInt32 length = (UInt32)(CTIMP017Bma360_MicINPUT_CHANNEL.TIMP017Bma360_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize + CTIMP017Bma360_MicINPUT_CHANNEL.ID_MaxParameterSize);
+            UInt32 length = CTIMP017Bma360_MicINPUT_CHANNEL.TIMP017Bma360_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize + CTIMP017Bma360_MicINPUT_CHANNEL.ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
         //get block payload

@@ -81,7 +81,7 @@ using PelreTix;
                 // the block; the clamp turns it back into 8 and the stored value does not change.
                 if (value != _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR)
                 {
-                    byte Value = (byte)value;
+                    byte Value = value;
 
                     // Setters clamp instead of rejecting: a colour above 8 is stored as 8 and 0 is
                     // stored as 1, so out-of-range input from a payload or UI never raises an
@@ -114,7 +114,7 @@ using PelreTix;
             {
                 if (value != _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR)
                 {
-                    byte Value = (byte)value;
+                    byte Value = value;
 
                     if (Value > 8)
                         Value = 8;
@@ -141,7 +141,7 @@ using PelreTix;
             {
                 if (value != _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS)
                 {
-                    byte Value = (byte)value;
+                    byte Value = value;
 
                     if (Value > 3)
                         Value = 3;
@@ -170,7 +170,7 @@ using PelreTix;
             {
                 if (value != _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS)
                 {
-                    byte Value = (byte)value;
+                    byte Value = value;
 
                     if (Value > 3)
                         Value = 3;
@@ -197,7 +197,7 @@ using PelreTix;
             {
                 if (value != _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK)
                 {
-                    byte Value = (byte)value;
+                    byte Value = value;
 
                     if (Value > 1)
                         Value = 1;
@@ -224,7 +224,7 @@ using PelreTix;
             {
                 if (value != _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK)
                 {
-                    byte Value = (byte)value;
+                    byte Value = value;
 
                     if (Value > 1)
                         Value = 1;
@@ -251,7 +251,7 @@ using PelreTix;
             {
                 if (value != _TIMP017Bma360_MicLED_CONTROL.ID)
                 {
-                    uint Value = (uint)value;
+                    uint Value = value;
 
                     // IDs above 4294967040 are clamped down to it, so for example 4294967295 is
                     // stored as 4294967040.

@@ -141,13 +141,13 @@ namespace EPATimpProtocol_V8
                   byte timp017bma360_miclevel_level_mute = value;
                   // Mute is limited to 0..2, so 7 is stored as 2. A byte can never go below 0, so
                   // the lower clamp has no effect.
-                  if (timp017bma360_miclevel_level_mute > (byte)2 ) 
+                  if (timp017bma360_miclevel_level_mute > 2 ) 
                   {
-                       timp017bma360_miclevel_level_mute = (byte)2 ;
+                       timp017bma360_miclevel_level_mute = 2 ;
                   }
-                  if (timp017bma360_miclevel_level_mute < (byte)0 )
+                  if (timp017bma360_miclevel_level_mute < 0 )
                   {
-                      timp017bma360_miclevel_level_mute = (byte)0 ;
+                      timp017bma360_miclevel_level_mute = 0 ;
                   }
                    if(IsValidTIMP017Bma360_MicLEVEL_LEVEL_MUTE(timp017bma360_miclevel_level_mute))
                    {
@@ -261,13 +261,13 @@ namespace EPATimpProtocol_V8
                   uint id = value;
                   // Any ID above 4294967040 is clamped down to that value, so the top of the uint
                   // range is never stored.
-                  if (id > (uint)4294967040 ) 
+                  if (id > 4294967040 ) 
                   {
-                       id = (uint)4294967040 ;
+                       id = 4294967040 ;
                   }
-                  if (id < (uint)0 )
+                  if (id < 0 )
                   {
-                      id = (uint)0 ;
+                      id = 0 ;
                   }
                    if(IsValidID(id))
                    {
@@ -685,7 +685,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicLEVEL_LEVEL_GAIN, TIMP017Bma360_MicLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP017Bma360_MicLEVEL_LEVEL_GAIN.ToString().Length); // miclevel_level_gain
-           payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicLEVEL_LEVEL_MUTE, TIMP017Bma360_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Bma360_MicLEVEL_LEVEL_MUTE.ToString().Length); // miclevel_level_mute
+           payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicLEVEL_LEVEL_MUTE, TIMP017Bma360_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Bma360_MicLEVEL_LEVEL_MUTE.ToString().Length); // miclevel_level_mute
            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicLEVEL_LEVEL_MAX_GAIN, TIMP017Bma360_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Bma360_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length); // miclevel_level_max_gain
            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicLEVEL_LEVEL_MIN_GAIN, TIMP017Bma360_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Bma360_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length); // miclevel_level_min_gain
            // The label is padded with NUL characters to its full field width in the payload.

@@ -100,7 +100,7 @@ namespace EPATimpProtocol_V8
 		        	else  if (newValue < 0)
 			        	newValue = 0;
 			        else
-			        	newValue = (UInt32)( newValue / 1 );
+			        	newValue =  newValue / 1 ;
 			    	if ( IsValidID( newValue ) ) 
  				  		_TIMP017Bma360_MicNLP.ID = newValue;
 			    }	
@@ -543,7 +543,7 @@ namespace EPATimpProtocol_V8
 		        	else  if (newValue < 0)
 			        	newValue = 0;
 			        else
-			        	newValue = (UInt32)( newValue / 1 );
+			        	newValue =  newValue / 1 ;
 			    	if ( IsValidID( newValue ) ) 
  				  		_TIMP017Bma360_MicOUTPUT_CHANNEL.ID = newValue;
 			    }	

@@ -49,14 +49,14 @@ namespace EPATimpProtocol_V8
         //--------------------------------------------------------------------------------
 
         #region Parameter Number
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_MODEL_ParameterNumber { get { return (UInt32)1; }}     
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SN_ParameterNumber { get { return (UInt32)2; }}        
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER_ParameterNumber { get { return (UInt32)3; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SWITCH_ParameterNumber { get { return (UInt32)4; }}    
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR_ParameterNumber { get { return (UInt32)5; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR_ParameterNumber { get { return (UInt32)6; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER_ParameterNumber { get { return (UInt32)7; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE_ParameterNumber { get { return (UInt32)8; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_MODEL_ParameterNumber { get { return 1; }}     
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SN_ParameterNumber { get { return 2; }}        
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER_ParameterNumber { get { return 3; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SWITCH_ParameterNumber { get { return 4; }}    
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR_ParameterNumber { get { return 5; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR_ParameterNumber { get { return 6; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER_ParameterNumber { get { return 7; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE_ParameterNumber { get { return 8; }}
         /// <summary>
         /// ID, RmrLabel and RmrType have parameter number 0 and max size 0. They are object
         /// metadata and not numbered unit parameters, so the macro switch and the payload skip
@@ -73,14 +73,14 @@ namespace EPATimpProtocol_V8
         /// These sizes set the fixed slot widths and offsets used by SetEPACommandPayload and the
         /// total computed by GetEPAPayloadLength. Changing one moves every field after it.
         /// </summary>
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_MODEL_MaxParameterSize { get { return (UInt32)32; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SN_MaxParameterSize { get { return (UInt32)32; }}   
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize { get { return (UInt32)32; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SWITCH_MaxParameterSize { get { return (UInt32)6; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR_MaxParameterSize { get { return (UInt32)6; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR_MaxParameterSize { get { return (UInt32)6; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER_MaxParameterSize { get { return (UInt32)6; }}
-        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE_MaxParameterSize { get { return (UInt32)3; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_MODEL_MaxParameterSize { get { return 32; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SN_MaxParameterSize { get { return 32; }}   
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize { get { return 32; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SWITCH_MaxParameterSize { get { return 6; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR_MaxParameterSize { get { return 6; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR_MaxParameterSize { get { return 6; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER_MaxParameterSize { get { return 6; }}
+        public static UInt32 TIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE_MaxParameterSize { get { return 3; }}
         public static UInt32 ID_MaxParameterSize { get { return 0; }}                                        
         public static UInt32 RmrLabel_MaxParameterSize { get { return 0; }}                                  
         public static UInt32 RmrType_MaxParameterSize { get { return 0; }}                                   
@@ -89,24 +89,24 @@ namespace EPATimpProtocol_V8
         //--------------------------------------------------------------------------------
         #region Property ID
         public static UInt32 TIMP017Bma360_MicUNIT_UNIT_MODEL_PropertyID
-        { get { return (UInt32)3926; }}                                
+        { get { return 3926; }}                                
         public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SN_PropertyID
-        { get { return (UInt32)3927; }}                                   
+        { get { return 3927; }}                                   
         public static UInt32 TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER_PropertyID
-        { get { return (UInt32)3928; }}                           
+        { get { return 3928; }}                           
         public static UInt32 TIMP017Bma360_MicUNIT_UNIT_SWITCH_PropertyID
-        { get { return (UInt32)3929; }}                               
+        { get { return 3929; }}                               
         public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR_PropertyID
-        { get { return (UInt32)3930; }}                     
+        { get { return 3930; }}                     
         public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR_PropertyID
-        { get { return (UInt32)3931; }}                   
+        { get { return 3931; }}                   
         public static UInt32 TIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER_PropertyID
-        { get { return (UInt32)3932; }}                   
+        { get { return 3932; }}                   
         public static UInt32 TIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE_PropertyID
-        { get { return (UInt32)3933; }}                        
-        public static UInt32 ID_PropertyID { get { return (UInt32)5480; }}                         
-        public static UInt32 RmrLabel_PropertyID { get { return (UInt32)65538; }}             
-        public static UInt32 RmrType_PropertyID { get { return (UInt32)65539; }}               
+        { get { return 3933; }}                        
+        public static UInt32 ID_PropertyID { get { return 5480; }}                         
+        public static UInt32 RmrLabel_PropertyID { get { return 65538; }}             
+        public static UInt32 RmrType_PropertyID { get { return 65539; }}               
         #endregion
 
         //--------------------------------------------------------------------------------
@@ -221,13 +221,13 @@ namespace EPATimpProtocol_V8
                     
                     // The value is clamped to 0..1, so any nonzero byte is stored as 1. For
                     // example, 7 becomes 1.
-                    if (oTIMP017Bma360_MicUNIT_UNIT_SWITCH > (Byte)1)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_SWITCH > 1)
                     {
-                        oTIMP017Bma360_MicUNIT_UNIT_SWITCH = (Byte)1;
+                        oTIMP017Bma360_MicUNIT_UNIT_SWITCH = 1;
                     }
-                    if (oTIMP017Bma360_MicUNIT_UNIT_SWITCH < (Byte)0)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_SWITCH < 0)
                     {
-                        oTIMP017Bma360_MicUNIT_UNIT_SWITCH = (Byte)0;
+                        oTIMP017Bma360_MicUNIT_UNIT_SWITCH = 0;
                     }
                     if (this.IsValidTIMP017Bma360_MicUNIT_UNIT_SWITCH( oTIMP017Bma360_MicUNIT_UNIT_SWITCH  )  )
                     {
@@ -250,13 +250,13 @@ namespace EPATimpProtocol_V8
 
                     Byte oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR = value;
                     
-                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR > (Byte)1)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR > 1)
                     {
-                        oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR = (Byte)1;
+                        oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR = 1;
                     }
-                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR < (Byte)0)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR < 0)
                     {
-                        oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR = (Byte)0;
+                        oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR = 0;
                     }
                     if (this.IsValidTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR( oTIMP017Bma360_MicUNIT_UNIT_POE_SWITCH_ERROR  )  )
                     {
@@ -279,13 +279,13 @@ namespace EPATimpProtocol_V8
 
                     Byte oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR = value;
                     
-                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR > (Byte)1)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR > 1)
                     {
-                        oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR = (Byte)1;
+                        oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR = 1;
                     }
-                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR < (Byte)0)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR < 0)
                     {
-                        oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR = (Byte)0;
+                        oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR = 0;
                     }
                     if (this.IsValidTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR( oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR  )  )
                     {
@@ -313,16 +313,16 @@ namespace EPATimpProtocol_V8
 
                     Byte oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER = value;
                     
-                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER > (Byte)90)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER > 90)
                     {
                         // The value is clamped into 36..90 before validation, so it can never be
                         // rejected for range. For example, 20 is stored as 36 and 200 is stored as
                         // 90.
-                        oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER = (Byte)90;
+                        oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER = 90;
                     }
-                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER < (Byte)36)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER < 36)
                     {
-                        oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER = (Byte)36;
+                        oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER = 36;
                     }
                     if (this.IsValidTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER( oTIMP017Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER  )  )
                     {
@@ -348,13 +348,13 @@ namespace EPATimpProtocol_V8
 
                     Byte oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE = value;
                     
-                    if (oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE > (Byte)1)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE > 1)
                     {
-                        oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE = (Byte)1;
+                        oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE = 1;
                     }
-                    if (oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE < (Byte)0)
+                    if (oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE < 0)
                     {
-                        oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE = (Byte)0;
+                        oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE = 0;
                     }
                     if (this.IsValidTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE( oTIMP017Bma360_MicUNIT_UNIT_BRIDGE_ENABLE  )  )
                     {
@@ -660,11 +660,11 @@ namespace EPATimpProtocol_V8
             // Trimming '\0' strips the null padding that fills a shorter string out to its
             // 32-character slot. The result is at most 32 characters long, so the model validator
             // accepts it.
-            this.TIMP017Bma360_MicUNIT_UNIT_MODEL = payload.Substring( OffSet , (int)(32) ).Trim('\0');                
+            this.TIMP017Bma360_MicUNIT_UNIT_MODEL = payload.Substring( OffSet , 32 ).Trim('\0');                
             OffSet += (int)TIMP017Bma360_MicUNIT_UNIT_MODEL_MaxParameterSize;                                          
-            this.TIMP017Bma360_MicUNIT_UNIT_SN = payload.Substring( OffSet , (int)(32) ).Trim('\0');                   
+            this.TIMP017Bma360_MicUNIT_UNIT_SN = payload.Substring( OffSet , 32 ).Trim('\0');                   
             OffSet += (int)TIMP017Bma360_MicUNIT_UNIT_SN_MaxParameterSize;                                             
-            this.TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER = payload.Substring( OffSet , (int)(32) ).Trim('\0');           
+            this.TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER = payload.Substring( OffSet , 32 ).Trim('\0');           
             OffSet += (int)TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize;                                     
             // C1Packet.ConvertStringToNumber advances OffSet by reference. The calls below must
             // stay in the same order as the fields in the payload.
@@ -733,11 +733,11 @@ namespace EPATimpProtocol_V8
         {
             bool ValidValue = true;
 
-            if(timp017bma360_micunit_unit_switch < (Byte)(0)|| timp017bma360_micunit_unit_switch > (Byte)(1 ))
+            if(timp017bma360_micunit_unit_switch < 0|| timp017bma360_micunit_unit_switch > 1 )
             {
                 ValidValue = false;
             }
-            else if(( timp017bma360_micunit_unit_switch - (Byte)(0))%(Byte)(1) != (Byte)0 && timp017bma360_micunit_unit_switch != (Byte)(1 ))
+            else if(( timp017bma360_micunit_unit_switch - 0)%1 != 0 && timp017bma360_micunit_unit_switch != 1 )
             {
                 ValidValue = false;
             }
@@ -749,11 +749,11 @@ namespace EPATimpProtocol_V8
         {
             bool ValidValue = true;
 
-            if(timp017bma360_micunit_unit_poe_switch_error < (Byte)(0)|| timp017bma360_micunit_unit_poe_switch_error > (Byte)(1 ))
+            if(timp017bma360_micunit_unit_poe_switch_error < 0|| timp017bma360_micunit_unit_poe_switch_error > 1 )
             {
                 ValidValue = false;
             }
-            else if(( timp017bma360_micunit_unit_poe_switch_error - (Byte)(0))%(Byte)(1) != (Byte)0 && timp017bma360_micunit_unit_poe_switch_error != (Byte)(1 ))
+            else if(( timp017bma360_micunit_unit_poe_switch_error - 0)%1 != 0 && timp017bma360_micunit_unit_poe_switch_error != 1 )
             {
                 ValidValue = false;
             }
@@ -765,11 +765,11 @@ namespace EPATimpProtocol_V8
         {
             bool ValidValue = true;
 
-            if(timp017bma360_micunit_unit_poe_injector_error < (Byte)(0)|| timp017bma360_micunit_unit_poe_injector_error > (Byte)(1 ))
+            if(timp017bma360_micunit_unit_poe_injector_error < 0|| timp017bma360_micunit_unit_poe_injector_error > 1 )
             {
                 ValidValue = false;
             }
-            else if(( timp017bma360_micunit_unit_poe_injector_error - (Byte)(0))%(Byte)(1) != (Byte)0 && timp017bma360_micunit_unit_poe_injector_error != (Byte)(1 ))
+            else if(( timp017bma360_micunit_unit_poe_injector_error - 0)%1 != 0 && timp017bma360_micunit_unit_poe_injector_error != 1 )
             {
                 ValidValue = false;
             }
@@ -783,11 +783,11 @@ namespace EPATimpProtocol_V8
 
             // The range is 36..90 inclusive. With a step of 1, the modulo check never rejects a
             // value inside that range.
-            if(timp017bma360_micunit_unit_poe_injector_power < (Byte)(36)|| timp017bma360_micunit_unit_poe_injector_power > (Byte)(90 ))
+            if(timp017bma360_micunit_unit_poe_injector_power < 36|| timp017bma360_micunit_unit_poe_injector_power > 90 )
             {
                 ValidValue = false;
             }
-            else if(( timp017bma360_micunit_unit_poe_injector_power - (Byte)(36))%(Byte)(1) != (Byte)0 && timp017bma360_micunit_unit_poe_injector_power != (Byte)(90 ))
+            else if(( timp017bma360_micunit_unit_poe_injector_power - 36)%1 != 0 && timp017bma360_micunit_unit_poe_injector_power != 90 )
             {
                 ValidValue = false;
             }
@@ -799,11 +799,11 @@ namespace EPATimpProtocol_V8
         {
             bool ValidValue = true;
 
-            if(timp017bma360_micunit_unit_bridge_enable < (Byte)(0)|| timp017bma360_micunit_unit_bridge_enable > (Byte)(1 ))
+            if(timp017bma360_micunit_unit_bridge_enable < 0|| timp017bma360_micunit_unit_bridge_enable > 1 )
             {
                 ValidValue = false;
             }
-            else if(( timp017bma360_micunit_unit_bridge_enable - (Byte)(0))%(Byte)(1) != (Byte)0 && timp017bma360_micunit_unit_bridge_enable != (Byte)(1 ))
+            else if(( timp017bma360_micunit_unit_bridge_enable - 0)%1 != 0 && timp017bma360_micunit_unit_bridge_enable != 1 )
             {
                 ValidValue = false;
             }
@@ -815,11 +815,11 @@ namespace EPATimpProtocol_V8
         {
             bool ValidValue = true;
 
-            if(id < (UInt32)(0)|| id > (UInt32)(4294967040 ))
+            if(id < 0|| id > 4294967040 )
             {
                 ValidValue = false;
             }
-            else if(( id - (UInt32)(0))%(UInt32)(1) != (UInt32)0 && id != (UInt32)(4294967040 ))
+            else if(( id - 0)%1 != 0 && id != 4294967040 )
             {
                 ValidValue = false;
             }

@@ -83,7 +83,7 @@ namespace EPATimpProtocol_V8
 			// when notifications are on.
 			set { if ( value != _TIMP017Bma360_SpeakerEBUSS.TIMP017Bma360_SpeakerEBUSS_EBUSS_CHAN )
 				{ 
-					UInt16 valueTemp = (UInt16)value;
+					UInt16 valueTemp = value;
 					// Values above 999 are stored as 999, not rejected. For example, setting 1500
 					// stores 999. The less-than-zero test can never match an unsigned value.
 					if ( valueTemp > 999 ) valueTemp = 999;
@@ -103,7 +103,7 @@ namespace EPATimpProtocol_V8
 			get { return _TIMP017Bma360_SpeakerEBUSS.TIMP017Bma360_SpeakerEBUSS_EBUSS_REF_CHAN; }
 			set { if ( value != _TIMP017Bma360_SpeakerEBUSS.TIMP017Bma360_SpeakerEBUSS_EBUSS_REF_CHAN )
 				{ 
-					UInt16 valueTemp = (UInt16)value;
+					UInt16 valueTemp = value;
 					// Same clamp as the channel, so setting 1200 stores 999.
 					if ( valueTemp > 999 ) valueTemp = 999;
 					if ( valueTemp < 0 ) valueTemp = 0;
@@ -121,7 +121,7 @@ namespace EPATimpProtocol_V8
 			get { return _TIMP017Bma360_SpeakerEBUSS.ID; }
 			set { if ( value != _TIMP017Bma360_SpeakerEBUSS.ID )
 				{ 
-					UInt32 valueTemp = (UInt32)value;
+					UInt32 valueTemp = value;
 					// Clamps to 4294967040, which is 255 below UInt32.MaxValue. Setting 4294967295
 					// stores 4294967040.
 					if ( valueTemp > 4294967040 ) valueTemp = 4294967040;

@@ -87,7 +87,7 @@ namespace EPATimpProtocol_V8
 			get { return _TIMP017Bma360_SpeakerEXP.ID; }
 			set { if ( value != _TIMP017Bma360_SpeakerEXP.ID )
 				{ 
-					UInt32 valueTemp = (UInt32)value;
+					UInt32 valueTemp = value;
 					// Setting 4294967295 stores 4294967040.
 					if ( valueTemp > 4294967040 ) valueTemp = 4294967040;
 					if ( valueTemp < 0 ) valueTemp = 0;

@@ -649,7 +649,7 @@ break;
       {
 // Sums the maximum sizes of the seven filter parameters and of ID. ID adds 0, so the total is 3 +
 // 10 + 7 + 7 + 3 + 7 + 6 = 43. RmrLabel and RmrType are not part of the sum.
-uint totalLength = (uint)(TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize + ID_MaxParameterSize);
+uint totalLength = TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize + TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize + ID_MaxParameterSize;
 payloadLength = string.Format( "{0}"
 	     , totalLength);
       }
@@ -659,13 +659,13 @@ payloadLength = string.Format( "{0}"
 // The payload is the type number padded to its maximum size, then the five text fields padded
 // with NUL characters to their fixed widths, then the enable number. The widths match the
 // offsets that SetEPACommandPayload expects.
-payload += C1Packet.ConvertNumberToString( (decimal)TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE, TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize , TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length );
+payload += C1Packet.ConvertNumberToString( TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE, TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize , TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length );
 payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_FCY_SIZE), '\0');
 payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_GAIN_SIZE), '\0');
 payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SLOPE_SIZE), '\0');
 payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SFT_SIZE), '\0');
 payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_BW_SIZE), '\0');
-payload += C1Packet.ConvertNumberToString( (decimal)TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize , TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length );
+payload += C1Packet.ConvertNumberToString( TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize , TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length );
       }
 
       public virtual void SetEPACommandPayload(string payload)

@@ -94,15 +94,15 @@ namespace EPATimpProtocol_V8
                     {
                         // Values above 11 are clamped to 11 rather than rejected, so setting 200
                         // stores 11.
-                        if (tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE > ((byte)(11))) // Range: 0 - 11
+                        if (tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE > 11) // Range: 0 - 11
                         {
-                            tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE = (byte)11;
+                            tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE = 11;
                         }
                     }
                     {
-                        if (tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE < ((byte)(0))) // Range: 0 - 11
+                        if (tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE < 0) // Range: 0 - 11
                         {
-                            tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE = (byte)0;
+                            tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE = 0;
                         }
                     }
 
@@ -269,15 +269,15 @@ namespace EPATimpProtocol_V8
                     byte tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE = value;
                     
                     {
-                        if (tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE > ((byte)(2))) // Range: 0 - 2
+                        if (tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE > 2) // Range: 0 - 2
                         {
-                            tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE = (byte)2;
+                            tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE = 2;
                         }
                     }
                     {
-                        if (tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE < ((byte)(0))) // Range: 0 - 2
+                        if (tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE < 0) // Range: 0 - 2
                         {
-                            tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE = (byte)0;
+                            tempTIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE = 0;
                         }
                     }
 
@@ -308,15 +308,15 @@ namespace EPATimpProtocol_V8
                     uint tempID = value;
                     
                     {
-                        if (tempID > ((uint)(4294967040))) // Range: 0 - 4294967040
+                        if (tempID > 4294967040) // Range: 0 - 4294967040
                         {
-                            tempID = (uint)4294967040;
+                            tempID = 4294967040;
                         }
                     }
                     {
-                        if (tempID < ((uint)(0))) // Range: 0 - 4294967040
+                        if (tempID < 0) // Range: 0 - 4294967040
                         {
-                            tempID = (uint)0;
+                            tempID = 0;
                         }
                     }
 
@@ -556,14 +556,14 @@ namespace EPATimpProtocol_V8
         {
             // Each default goes through its setter, so a notification is raised for every property
             // when sending is on.
-            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE = (byte)0;
+            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE = 0;
             TIMP017Bma360_SpeakerFILTER_4_FILTER_4_FCY = "";
             TIMP017Bma360_SpeakerFILTER_4_FILTER_4_GAIN = "";
             TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SLOPE = "";
             TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SFT = "";
             TIMP017Bma360_SpeakerFILTER_4_FILTER_4_BW = "";
-            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE = (byte)0;
-            ID = (uint)0;
+            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -786,21 +786,21 @@ namespace EPATimpProtocol_V8
             // Substring throws ArgumentOutOfRangeException if the payload is shorter than index
             // plus 10. Trimming '\0' removes NUL padding from both ends. The slice is never longer
             // than 10, so the length check in the setter always passes.
-            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_FCY = payload.Substring((int)index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize).Trim(new char[] { '\0' });
+            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_FCY = payload.Substring(index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize).Trim(new char[] { '\0' });
             // The index advances by the full field width whatever was trimmed, so the following
             // fields stay aligned.
             index += (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize;
 
-            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_GAIN = payload.Substring((int)index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize).Trim(new char[] { '\0' });
+            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_GAIN = payload.Substring(index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize).Trim(new char[] { '\0' });
             index += (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize;
 
-            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SLOPE = payload.Substring((int)index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize).Trim(new char[] { '\0' });
+            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SLOPE = payload.Substring(index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize).Trim(new char[] { '\0' });
             index += (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize;
 
-            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SFT = payload.Substring((int)index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize).Trim(new char[] { '\0' });
+            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SFT = payload.Substring(index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize).Trim(new char[] { '\0' });
             index += (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize;
 
-            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_BW = payload.Substring((int)index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize).Trim(new char[] { '\0' });
+            TIMP017Bma360_SpeakerFILTER_4_FILTER_4_BW = payload.Substring(index, (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize).Trim(new char[] { '\0' });
             index += (int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize;
 
             // A parsed enable value above 255 makes Convert.ToByte throw. Values from 3 to 255 are

@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			// Only sub-block 6, parameter 1 maps to a value here. Any other pair leaves
 			// macrostring empty. With prefix "P" and channel 3 the result is "P,3".
-			if ( subBlockNumber == ( ushort )6 && parameterNumber == 1 )
+			if ( subBlockNumber == 6 && parameterNumber == 1 )
 			{
 				macrostring = string.Format ( "{0},{1}", prefix, TIMP017Bma360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER );
 

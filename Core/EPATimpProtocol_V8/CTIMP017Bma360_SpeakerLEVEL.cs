@@ -813,11 +813,11 @@ namespace EPATimpProtocol_V8
             // text length of the value as the third argument. The label is appended last without
             // padding or length handling here. The field order must match the order read in
             // SetEPACommandPayload.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_SpeakerLEVEL_LEVEL_GAIN, TIMP017Bma360_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_SpeakerLEVEL_LEVEL_MUTE, TIMP017Bma360_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_SpeakerLEVEL_LEVEL_POLARITY, TIMP017Bma360_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN, TIMP017Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP017Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerLEVEL_LEVEL_GAIN, TIMP017Bma360_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerLEVEL_LEVEL_MUTE, TIMP017Bma360_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerLEVEL_LEVEL_POLARITY, TIMP017Bma360_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN, TIMP017Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP017Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += TIMP017Bma360_SpeakerLEVEL_LEVEL_LABEL;
         }
 
@@ -949,8 +949,8 @@ namespace EPATimpProtocol_V8
             // RmrLabel and RmrType allow up to 255 characters and reject null, keeping the
             // previous value in that case.
             if ((rmrlabel == null) ||
-                (rmrlabel.Length <    ((Int32)( 0 )))||
-                (rmrlabel.Length >    ((Int32)( 255 ))))
+                (rmrlabel.Length <     0 )||
+                (rmrlabel.Length >     255 ))
             {
                 valid = false;
             }
@@ -961,8 +961,8 @@ namespace EPATimpProtocol_V8
         {
             bool valid = true;
             if ((rmrtype == null) ||
-                (rmrtype.Length <    ((Int32)( 0 )))||
-                (rmrtype.Length >    ((Int32)( 255 ))))
+                (rmrtype.Length <     0 )||
+                (rmrtype.Length >     255 ))
             {
                 valid = false;
             }

@@ -1267,20 +1267,20 @@ namespace EPATimpProtocol_V8
 		virtual public void GetEPACommandPayload(ref String payload)
 		{
 			// Convert each non string data.
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_GROUP), TIMP017Bma360_Voice_LiftGATING_GATING_GROUP_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_GROUP.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_GROUP, TIMP017Bma360_Voice_LiftGATING_GATING_GROUP_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_GROUP.ToString().Length);
 			// The fields go out in parameter-number order, each with its MaxParameterSize as
 			// width. SetEPACommandPayload reads them back in this same order with the same widths,
 			// and GetEPAPayloadLength sums the same widths, so all three must change together.
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_NONE), TIMP017Bma360_Voice_LiftGATING_GATING_NONE_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_NONE.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_MODE), TIMP017Bma360_Voice_LiftGATING_GATING_MODE_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_MODE.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_CHAIRMAN), TIMP017Bma360_Voice_LiftGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_CHAIRMAN.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_PA_ADAPT), TIMP017Bma360_Voice_LiftGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_PA_ADAPT.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_ADAPT_AMB), TIMP017Bma360_Voice_LiftGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_ADAPT_AMB.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_AMB_LEVEL), TIMP017Bma360_Voice_LiftGATING_GATING_AMB_LEVEL_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_AMB_LEVEL.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_OFF_ATTEN), TIMP017Bma360_Voice_LiftGATING_GATING_OFF_ATTEN_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_OFF_ATTEN.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_GATE_RATIO), TIMP017Bma360_Voice_LiftGATING_GATING_GATE_RATIO_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_GATE_RATIO.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_HOLD_TIME), TIMP017Bma360_Voice_LiftGATING_GATING_HOLD_TIME_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_HOLD_TIME.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((Decimal)(TIMP017Bma360_Voice_LiftGATING_GATING_DECAY_RATE), TIMP017Bma360_Voice_LiftGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_DECAY_RATE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_NONE, TIMP017Bma360_Voice_LiftGATING_GATING_NONE_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_NONE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_MODE, TIMP017Bma360_Voice_LiftGATING_GATING_MODE_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_MODE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_CHAIRMAN, TIMP017Bma360_Voice_LiftGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_CHAIRMAN.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_PA_ADAPT, TIMP017Bma360_Voice_LiftGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_PA_ADAPT.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_ADAPT_AMB, TIMP017Bma360_Voice_LiftGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_ADAPT_AMB.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_AMB_LEVEL, TIMP017Bma360_Voice_LiftGATING_GATING_AMB_LEVEL_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_AMB_LEVEL.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_OFF_ATTEN, TIMP017Bma360_Voice_LiftGATING_GATING_OFF_ATTEN_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_OFF_ATTEN.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_GATE_RATIO, TIMP017Bma360_Voice_LiftGATING_GATING_GATE_RATIO_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_GATE_RATIO.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_HOLD_TIME, TIMP017Bma360_Voice_LiftGATING_GATING_HOLD_TIME_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_HOLD_TIME.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftGATING_GATING_DECAY_RATE, TIMP017Bma360_Voice_LiftGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP017Bma360_Voice_LiftGATING_GATING_DECAY_RATE.ToString().Length);
 			// Status is appended without a width. This matches its MaxParameterSize of 0 only
 			// because Status can hold nothing but an empty string.
 			payload = payload + TIMP017Bma360_Voice_LiftGATING_GATING_STATUS;

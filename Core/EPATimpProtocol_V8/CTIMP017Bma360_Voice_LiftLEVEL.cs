@@ -534,7 +534,7 @@ namespace EPATimpProtocol_V8
 			// methods must change together. The last argument is the length of the value's text,
 			// for example 3 for 2.5.
 			payload += C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftLEVEL_LEVEL_GAIN, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_GAIN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal) TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MUTE, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MUTE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MUTE, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			payload += TIMP017Bma360_Voice_LiftLEVEL_LEVEL_LABEL.PadRight((int) TIMP017Bma360_Voice_LiftLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');

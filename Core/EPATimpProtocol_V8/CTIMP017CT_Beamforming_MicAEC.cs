@@ -354,9 +354,9 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 					// Echo cancellation defaults to 0, while the ALC class defaults to 1.
-					TIMP017CT_Beamforming_MicAEC_AEC_ENABLE = (byte)0;
+					TIMP017CT_Beamforming_MicAEC_AEC_ENABLE = 0;
 
-					ID = (UInt32)0;
+					ID = 0;
 
 					RmrLabel = "";
 
@@ -533,7 +533,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Has Beginning Bytes? - no
-			payload += C1Packet.ConvertNumberToString((decimal)(TIMP017CT_Beamforming_MicAEC_AEC_ENABLE), TIMP017CT_Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_MicAEC_AEC_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicAEC_AEC_ENABLE, TIMP017CT_Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_MicAEC_AEC_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

@@ -353,9 +353,9 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 					// Level control defaults to 1, while the AEC class defaults to 0.
-					TIMP017CT_Beamforming_MicALC_ALC_ENABLE = (byte)1;
+					TIMP017CT_Beamforming_MicALC_ALC_ENABLE = 1;
 
-				ID = (UInt32)0;
+				ID = 0;
 
 				RmrLabel = "";
 
@@ -532,7 +532,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Has Beginning Bytes? - no
-			payload += C1Packet.ConvertNumberToString((decimal)(TIMP017CT_Beamforming_MicALC_ALC_ENABLE), TIMP017CT_Beamforming_MicALC_ALC_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_MicALC_ALC_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicALC_ALC_ENABLE, TIMP017CT_Beamforming_MicALC_ALC_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_MicALC_ALC_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

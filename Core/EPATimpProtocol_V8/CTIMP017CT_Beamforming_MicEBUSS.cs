@@ -366,7 +366,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The channel is written as a field 5 wide, which is the MaxParameterSize. The payload
 			// is appended, so callers build it up in field order.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicEBUSS_EBUSS_CHAN, TIMP017CT_Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP017CT_Beamforming_MicEBUSS_EBUSS_CHAN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicEBUSS_EBUSS_CHAN, TIMP017CT_Beamforming_MicEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP017CT_Beamforming_MicEBUSS_EBUSS_CHAN.ToString().Length);
 		}
 		
 		public virtual void SetEPACommandPayload(string payload)

@@ -385,7 +385,7 @@ namespace EPATimpProtocol_V8
 			// 32-character slot, so output matches that layout only when the serial number fills
 			// all 32 characters.
 			payload += TIMP017CT_Beamforming_MicEXP_EXP_SN;
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicEXP_EXP_DISABLE, TIMP017CT_Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize, TIMP017CT_Beamforming_MicEXP_EXP_DISABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicEXP_EXP_DISABLE, TIMP017CT_Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize, TIMP017CT_Beamforming_MicEXP_EXP_DISABLE.ToString().Length);
 		}
 		
 		public virtual void SetEPACommandPayload(string payload)

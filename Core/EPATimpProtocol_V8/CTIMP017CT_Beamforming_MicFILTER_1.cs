@@ -430,29 +430,29 @@ namespace EPATimpProtocol_V8
 			// with no match.
 			macrostring = string.Empty;
 			string scommand = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (ushort)11)
+			if (subBlockNumber == 11)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)1:
+					case 1:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
 						break;
-					case (uint)2:
+					case 2:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
 						break;
-					case (uint)3:
+					case 3:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
 						break;
-					case (uint)4:
+					case 4:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
 						break;
-					case (uint)5:
+					case 5:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
 						break;
-					case (uint)6:
+					case 6:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW);
 						break;
-					case (uint)7:
+					case 7:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
 						break;
 				}
@@ -475,13 +475,13 @@ namespace EPATimpProtocol_V8
 			// The numeric fields are converted to fixed width by C1Packet. The text fields are
 			// padded with NUL to their full width, so SetEPACommandPayload can find each field's
 			// start.
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
 			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
 			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
 			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
 			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
 			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
 		/// <summary>

@@ -890,7 +890,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp017ct_beamforming_micfilter_2_filter_2_type < (byte)0 || timp017ct_beamforming_micfilter_2_filter_2_type > (byte)11)
+            if (timp017ct_beamforming_micfilter_2_filter_2_type < 0 || timp017ct_beamforming_micfilter_2_filter_2_type > 11)
             {
                 isValid = false;
             }
@@ -910,7 +910,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp017ct_beamforming_micfilter_2_filter_2_fcy == null || timp017ct_beamforming_micfilter_2_filter_2_fcy.Length < (byte)0 || timp017ct_beamforming_micfilter_2_filter_2_fcy.Length > (byte)10)
+            if (timp017ct_beamforming_micfilter_2_filter_2_fcy == null || timp017ct_beamforming_micfilter_2_filter_2_fcy.Length < 0 || timp017ct_beamforming_micfilter_2_filter_2_fcy.Length > 10)
             {
                 isValid = false;
             }
@@ -922,7 +922,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp017ct_beamforming_micfilter_2_filter_2_gain == null || timp017ct_beamforming_micfilter_2_filter_2_gain.Length < (byte)0 || timp017ct_beamforming_micfilter_2_filter_2_gain.Length > (byte)7)
+            if (timp017ct_beamforming_micfilter_2_filter_2_gain == null || timp017ct_beamforming_micfilter_2_filter_2_gain.Length < 0 || timp017ct_beamforming_micfilter_2_filter_2_gain.Length > 7)
             {
                 isValid = false;
             }
@@ -934,7 +934,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp017ct_beamforming_micfilter_2_filter_2_slope == null || timp017ct_beamforming_micfilter_2_filter_2_slope.Length < (byte)0 || timp017ct_beamforming_micfilter_2_filter_2_slope.Length > (byte)7)
+            if (timp017ct_beamforming_micfilter_2_filter_2_slope == null || timp017ct_beamforming_micfilter_2_filter_2_slope.Length < 0 || timp017ct_beamforming_micfilter_2_filter_2_slope.Length > 7)
             {
                 isValid = false;
             }
@@ -946,7 +946,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp017ct_beamforming_micfilter_2_filter_2_sft == null || timp017ct_beamforming_micfilter_2_filter_2_sft.Length < (byte)0 || timp017ct_beamforming_micfilter_2_filter_2_sft.Length > (byte)3)
+            if (timp017ct_beamforming_micfilter_2_filter_2_sft == null || timp017ct_beamforming_micfilter_2_filter_2_sft.Length < 0 || timp017ct_beamforming_micfilter_2_filter_2_sft.Length > 3)
             {
                 isValid = false;
             }
@@ -958,7 +958,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp017ct_beamforming_micfilter_2_filter_2_bw == null || timp017ct_beamforming_micfilter_2_filter_2_bw.Length < (byte)0 || timp017ct_beamforming_micfilter_2_filter_2_bw.Length > (byte)7)
+            if (timp017ct_beamforming_micfilter_2_filter_2_bw == null || timp017ct_beamforming_micfilter_2_filter_2_bw.Length < 0 || timp017ct_beamforming_micfilter_2_filter_2_bw.Length > 7)
             {
                 isValid = false;
             }
@@ -973,7 +973,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (timp017ct_beamforming_micfilter_2_filter_2_enable < (byte)0 || timp017ct_beamforming_micfilter_2_filter_2_enable > (byte)2)
+            if (timp017ct_beamforming_micfilter_2_filter_2_enable < 0 || timp017ct_beamforming_micfilter_2_filter_2_enable > 2)
             {
                 isValid = false;
             }
@@ -992,7 +992,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (id < (uint)0 || id > (uint)4294967040)
+            if (id < 0 || id > 4294967040)
             {
                 isValid = false;
             }
@@ -1011,7 +1011,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (rmrlabel == null || rmrlabel.Length < (byte)0 || rmrlabel.Length > (byte)255)
+            if (rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > 255)
             {
                 isValid = false;
             }
@@ -1023,7 +1023,7 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-            if (rmrtype == null || rmrtype.Length < (byte)0 || rmrtype.Length > (byte)255)
+            if (rmrtype == null || rmrtype.Length < 0 || rmrtype.Length > 255)
             {
                 isValid = false;
             }

@@ -748,7 +748,7 @@ public class CTIMP017CT_Beamforming_MicGATING : INotifyPropertyChanged {
         TIMP017CT_Beamforming_MicGATING_GATING_HOLD_TIME = 0.3M;
         TIMP017CT_Beamforming_MicGATING_GATING_DECAY_RATE = 2;
         TIMP017CT_Beamforming_MicGATING_GATING_STATUS = "";
-        ID = ((uint)(0));
+        ID = 0;
         RmrLabel = "";
         RmrType = "";
     }

@@ -98,17 +98,17 @@ namespace EPATimpProtocol_V8
                     byte tIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = value;
 
                     // If a maximum is specified, constrain the value if necessary
-                    if (tIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER > (byte)16)
+                    if (tIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER > 16)
                     {
                         // Values above 16 are clamped rather than rejected, so setting 20 stores
                         // 16.
-                        tIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte)16;
+                        tIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 16;
                     }
                     // If a minimum is specified, constrain the value if necessary
-                    if (tIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER < (byte)0)
+                    if (tIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER < 0)
                     {
                         // A byte can never be below 0, so this branch never runs.
-                        tIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte)0;
+                        tIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 0;
                     }
 
                     // Check to see if it is valid
@@ -151,17 +151,17 @@ namespace EPATimpProtocol_V8
                     uint iD = value;
 
                     // If a maximum is specified, constrain the value if necessary
-                    if (iD > (uint)4294967040)
+                    if (iD > 4294967040)
                     {
                         // The upper limit is 4294967040 (0xFFFFFF00), so setting uint.MaxValue
                         // (4294967295) stores 4294967040.
-                        iD = (uint)4294967040;
+                        iD = 4294967040;
                     }
                     // If a minimum is specified, constrain the value if necessary
-                    if (iD < (uint)0)
+                    if (iD < 0)
                     {
                         // A uint can never be below 0, so this branch never runs.
-                        iD = (uint)0;
+                        iD = 0;
                     }
 
                     // Check to see if it is valid
@@ -259,7 +259,7 @@ namespace EPATimpProtocol_V8
             {
                 // Parameter number 1 is the value that GetEPAMacroString matches for this
                 // property.
-                return (uint)1;
+                return 1;
             }
         }
 
@@ -273,7 +273,7 @@ namespace EPATimpProtocol_V8
             get
             {
                 // Field width in characters used when building and parsing the command payload.
-                return (uint)6;
+                return 6;
             }
         }
 
@@ -286,7 +286,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)3251;
+                return 3251;
             }
         }
 
@@ -299,7 +299,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -312,7 +312,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -325,7 +325,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)5480;
+                return 5480;
             }
         }
 
@@ -338,7 +338,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -351,7 +351,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -364,7 +364,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65538; // (256 * 256) + 2
+                return 65538; // (256 * 256) + 2
             }
         }
 
@@ -377,7 +377,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -390,7 +390,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
 
@@ -403,7 +403,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65539; // (256 * 256) + 3
+                return 65539; // (256 * 256) + 3
             }
         }
 
@@ -414,8 +414,8 @@ namespace EPATimpProtocol_V8
         {
             // The defaults go through the setters, so any subscribed listener gets one event per
             // property.
-            TIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte)0;
-            ID = (uint)0;
+            TIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -537,11 +537,11 @@ namespace EPATimpProtocol_V8
 
             // Add the parameter to the macro string if there is a match
 
-            if (subBlockNumber == (uint)9)
+            if (subBlockNumber == 9)
             {            
                 // Only sub-block 9 with parameter 1 produces output. Any other pair leaves
                 // macrostring empty.
-                if (parameterNumber == (uint)1)
+                if (parameterNumber == 1)
                 {
                     // Example: prefix "P" and channel 4 give "P,4".
                     macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
@@ -567,7 +567,7 @@ namespace EPATimpProtocol_V8
         {
             // The value is appended in a field of MaxParameterSize (6) characters. The last
             // argument is its digit count, for example 2 for channel 12.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP017CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
         }
 
         /// <summary>
@@ -603,13 +603,13 @@ namespace EPATimpProtocol_V8
             bool ret = true;
 
             // Determine if the value is less than the minimum value
-            if ((timp017ct_beamforming_micinput_channel_input_channel_number < (byte)0) ||(timp017ct_beamforming_micinput_channel_input_channel_number > (byte)16))
+            if ((timp017ct_beamforming_micinput_channel_input_channel_number < 0) ||(timp017ct_beamforming_micinput_channel_input_channel_number > 16))
             {
                 // The valid range is 0 to 16 inclusive.
                 ret = false;
             }
             // Determine if the value is a multiple of the Multiple Of value.
-            else if ((timp017ct_beamforming_micinput_channel_input_channel_number % (byte)1 != 0) && (timp017ct_beamforming_micinput_channel_input_channel_number != (byte)16))
+            else if ((timp017ct_beamforming_micinput_channel_input_channel_number % 1 != 0) && (timp017ct_beamforming_micinput_channel_input_channel_number != 16))
             {
                 // Every integer is a multiple of 1, so this branch never sets false.
                 ret = false;
@@ -628,13 +628,13 @@ namespace EPATimpProtocol_V8
             bool ret = true;
 
             // Determine if the value is less than the minimum value
-            if ((id < ((uint)0)) || (id > ((uint)4294967040)))
+            if ((id < 0) || (id > 4294967040))
             {
                 // The valid range is 0 to 4294967040 inclusive.
                 ret = false;
             }
             // Determine if the value is a multiple of the Multiple Of value.
-            else if ((id % (uint)1 != 0) && (id != (uint)4294967040))
+            else if ((id % 1 != 0) && (id != 4294967040))
             {
                 ret = false;
             }

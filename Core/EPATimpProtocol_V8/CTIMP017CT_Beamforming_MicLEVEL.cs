@@ -58,10 +58,10 @@ namespace EPATimpProtocol_V8
 
 					// Both gain limits work out to 20 at the top and -65 at the bottom. Values
 					// outside that range are clamped to the nearest limit, not rejected.
-					if (proposedValue > (decimal)20000 * (decimal)(1.0/1000.00))
-						proposedValue = (decimal)20000 * (decimal)(1.0/1000.00);
-					if (proposedValue < (decimal)-65000 * (decimal)(1.0/1000.00))
-						proposedValue = (decimal)-65000 * (decimal)(1.0/1000.00);
+					if (proposedValue > 20000 * (decimal)(1.0/1000.00))
+						proposedValue = 20000 * (decimal)(1.0/1000.00);
+					if (proposedValue < -65000 * (decimal)(1.0/1000.00))
+						proposedValue = -65000 * (decimal)(1.0/1000.00);
 
 					// After clamping, the value must still be on a 0.5 step. For example, 3.25
 					// becomes 3250, and 3250 % 500 = 250, so the old gain is kept.
@@ -118,10 +118,10 @@ namespace EPATimpProtocol_V8
 
 					// The maximum gain uses the same range and 0.5 step as the gain itself. It is
 					// not checked against the minimum gain.
-					if (proposedValue > (decimal)20000 * (decimal)(1.0/1000.00))
-						proposedValue = (decimal)20000 * (decimal)(1.0/1000.00);
-					if (proposedValue < (decimal)-65000 * (decimal)(1.0/1000.00))
-						proposedValue = (decimal)-65000 * (decimal)(1.0/1000.00);
+					if (proposedValue > 20000 * (decimal)(1.0/1000.00))
+						proposedValue = 20000 * (decimal)(1.0/1000.00);
+					if (proposedValue < -65000 * (decimal)(1.0/1000.00))
+						proposedValue = -65000 * (decimal)(1.0/1000.00);
 
 					if (IsValidTIMP017CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN(proposedValue))
 					{
@@ -146,10 +146,10 @@ namespace EPATimpProtocol_V8
 
 					// The minimum gain uses the same range and 0.5 step as the gain itself. It is
 					// not checked against the maximum gain.
-					if (proposedValue > (decimal)20000 * (decimal)(1.0/1000.00))
-						proposedValue = (decimal)20000 * (decimal)(1.0/1000.00);
-					if (proposedValue < (decimal)-65000 * (decimal)(1.0/1000.00))
-						proposedValue = (decimal)-65000 * (decimal)(1.0/1000.00);
+					if (proposedValue > 20000 * (decimal)(1.0/1000.00))
+						proposedValue = 20000 * (decimal)(1.0/1000.00);
+					if (proposedValue < -65000 * (decimal)(1.0/1000.00))
+						proposedValue = -65000 * (decimal)(1.0/1000.00);
 
 					if (IsValidTIMP017CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN(proposedValue))
 					{
@@ -309,12 +309,12 @@ namespace EPATimpProtocol_V8
         {
             // The defaults work out to gain 0, max gain 20 (200 * 0.1) and min gain -65 (-650 *
             // 0.1). The max and min defaults are the ends of the allowed range.
-            TIMP017CT_Beamforming_MicLEVEL_LEVEL_GAIN = (decimal)0 * (decimal)(1.0/10.00);
-            TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE = (byte)0;
-            TIMP017CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN = (decimal)200 * (decimal)(1.0/10.00);
-            TIMP017CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN = (decimal)-650 * (decimal)(1.0/10.00);
+            TIMP017CT_Beamforming_MicLEVEL_LEVEL_GAIN = 0 * (decimal)(1.0/10.00);
+            TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE = 0;
+            TIMP017CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN = 200 * (decimal)(1.0/10.00);
+            TIMP017CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN = -650 * (decimal)(1.0/10.00);
             TIMP017CT_Beamforming_MicLEVEL_LEVEL_LABEL = "";
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -460,7 +460,7 @@ namespace EPATimpProtocol_V8
 			// then the label. SetEPACommandPayload reads them back in the same order, so both
 			// methods must change together.
 			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicLEVEL_LEVEL_GAIN, TIMP017CT_Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP017CT_Beamforming_MicLEVEL_LEVEL_GAIN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			// The label is padded with NUL characters. The reader takes exactly 129 characters for it and
@@ -501,13 +501,13 @@ namespace EPATimpProtocol_V8
 
                 // Both sides are scaled by 1000 and rounded to Int64, so the range check and the
                 // step check work on whole thousandths. For example, -65 becomes -65000.
-                if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_gain * 1000) < Convert.ToInt64((decimal)-65000 * (decimal)(1.0/1000.00) * 1000))
-|| (Convert.ToInt64(timp017ct_beamforming_miclevel_level_gain * 1000) > Convert.ToInt64((decimal)20000 * (decimal)(1.0/1000.00) * 1000)))
+                if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_gain * 1000) < Convert.ToInt64(-65000 * (decimal)(1.0/1000.00) * 1000))
+|| (Convert.ToInt64(timp017ct_beamforming_miclevel_level_gain * 1000) > Convert.ToInt64(20000 * (decimal)(1.0/1000.00) * 1000)))
 					{
 			        	isValid = false;
 					}
-                else if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_gain * 1000) % Convert.ToInt64((decimal)500 * (decimal)(1.0/1000.00) * 1000) != 0)
-				        && (timp017ct_beamforming_miclevel_level_gain != ((decimal)20000 * (decimal)(1.0/1000.00))))
+                else if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_gain * 1000) % Convert.ToInt64(500 * (decimal)(1.0/1000.00) * 1000) != 0)
+				        && (timp017ct_beamforming_miclevel_level_gain != (20000 * (decimal)(1.0/1000.00))))
 				{
 					isValid = false;
 				}
@@ -521,13 +521,13 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
                 // The mute range is checked here. Any byte from 0 to 2 passes.
-                if ((timp017ct_beamforming_miclevel_level_mute < (byte)0)
-|| (timp017ct_beamforming_miclevel_level_mute > (byte)2))
+                if ((timp017ct_beamforming_miclevel_level_mute < 0)
+|| (timp017ct_beamforming_miclevel_level_mute > 2))
 					{
 			        	isValid = false;
 					}
                 else if ((timp017ct_beamforming_miclevel_level_mute % 1 != 0)
-				        && (timp017ct_beamforming_miclevel_level_mute != ((byte)2)))
+				        && (timp017ct_beamforming_miclevel_level_mute != 2))
 				{
 					isValid = false;
 				}
@@ -541,13 +541,13 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
                 // The range and 0.5 step rule here are the same as for gain.
-                if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_max_gain * 1000) < Convert.ToInt64((decimal)-65000 * (decimal)(1.0/1000.00) * 1000))
-|| (Convert.ToInt64(timp017ct_beamforming_miclevel_level_max_gain * 1000) > Convert.ToInt64((decimal)20000 * (decimal)(1.0/1000.00) * 1000)))
+                if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_max_gain * 1000) < Convert.ToInt64(-65000 * (decimal)(1.0/1000.00) * 1000))
+|| (Convert.ToInt64(timp017ct_beamforming_miclevel_level_max_gain * 1000) > Convert.ToInt64(20000 * (decimal)(1.0/1000.00) * 1000)))
 					{
 			        	isValid = false;
 					}
-                else if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_max_gain * 1000) % Convert.ToInt64((decimal)500 * (decimal)(1.0/1000.00) * 1000) != 0)
-				        && (timp017ct_beamforming_miclevel_level_max_gain != ((decimal)20000 * (decimal)(1.0/1000.00))))
+                else if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_max_gain * 1000) % Convert.ToInt64(500 * (decimal)(1.0/1000.00) * 1000) != 0)
+				        && (timp017ct_beamforming_miclevel_level_max_gain != (20000 * (decimal)(1.0/1000.00))))
 				{
 					isValid = false;
 				}
@@ -561,13 +561,13 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
                 // The range and 0.5 step rule here are the same as for gain.
-                if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_min_gain * 1000) < Convert.ToInt64((decimal)-65000 * (decimal)(1.0/1000.00) * 1000))
-|| (Convert.ToInt64(timp017ct_beamforming_miclevel_level_min_gain * 1000) > Convert.ToInt64((decimal)20000 * (decimal)(1.0/1000.00) * 1000)))
+                if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_min_gain * 1000) < Convert.ToInt64(-65000 * (decimal)(1.0/1000.00) * 1000))
+|| (Convert.ToInt64(timp017ct_beamforming_miclevel_level_min_gain * 1000) > Convert.ToInt64(20000 * (decimal)(1.0/1000.00) * 1000)))
 					{
 			        	isValid = false;
 					}
-                else if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_min_gain * 1000) % Convert.ToInt64((decimal)500 * (decimal)(1.0/1000.00) * 1000) != 0)
-				        && (timp017ct_beamforming_miclevel_level_min_gain != ((decimal)20000 * (decimal)(1.0/1000.00))))
+                else if ((Convert.ToInt64(timp017ct_beamforming_miclevel_level_min_gain * 1000) % Convert.ToInt64(500 * (decimal)(1.0/1000.00) * 1000) != 0)
+				        && (timp017ct_beamforming_miclevel_level_min_gain != (20000 * (decimal)(1.0/1000.00))))
 				{
 					isValid = false;
 				}
@@ -580,8 +580,8 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-                if (((timp017ct_beamforming_miclevel_level_label == null) || (timp017ct_beamforming_miclevel_level_label.Length < (int)0)
-|| (timp017ct_beamforming_miclevel_level_label.Length > (int)129)))
+                if (((timp017ct_beamforming_miclevel_level_label == null) || (timp017ct_beamforming_miclevel_level_label.Length < 0)
+|| (timp017ct_beamforming_miclevel_level_label.Length > 129)))
 					{
 			        	isValid = false;
 					}
@@ -594,13 +594,13 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 
                 // Any ID up to 4294967040 passes.
-                if ((id < (uint)0)
-|| (id > (uint)4294967040))
+                if ((id < 0)
+|| (id > 4294967040))
 					{
 			        	isValid = false;
 					}
                 else if ((id % 1 != 0)
-				        && (id != ((uint)4294967040)))
+				        && (id != 4294967040))
 				{
 					isValid = false;
 				}
@@ -613,8 +613,8 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-                if (((rmrlabel == null) || (rmrlabel.Length < (int)0)
-        	        || (rmrlabel.Length > (int)255)))
+                if (((rmrlabel == null) || (rmrlabel.Length < 0)
+        	        || (rmrlabel.Length > 255)))
 					{
 			        	isValid = false;
 					}
@@ -626,8 +626,8 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
 
-                if (((rmrtype == null) || (rmrtype.Length < (int)0)
-        	        || (rmrtype.Length > (int)255)))
+                if (((rmrtype == null) || (rmrtype.Length < 0)
+        	        || (rmrtype.Length > 255)))
 					{
 			        	isValid = false;
 					}

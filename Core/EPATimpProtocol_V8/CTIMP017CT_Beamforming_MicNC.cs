@@ -340,11 +340,11 @@ namespace EPATimpProtocol_V8 {
             macrostring = string.Empty;
             
 
-            if(subBlockNumber == (uint)2)
+            if(subBlockNumber == 2)
             {          
-                if(parameterNumber == (uint)1)
+                if(parameterNumber == 1)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicNC_NC_ENABLE.ToString());
-                else if(parameterNumber == (uint)2)
+                else if(parameterNumber == 2)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicNC_NC_DEPTH.ToString());
 
             }
@@ -357,9 +357,9 @@ namespace EPATimpProtocol_V8 {
         {
 
 
-            uint payloadLengthTemp = (uint)(TIMP017CT_Beamforming_MicNC_NC_ENABLE_MaxParameterSize + 
+            uint payloadLengthTemp = TIMP017CT_Beamforming_MicNC_NC_ENABLE_MaxParameterSize + 
             TIMP017CT_Beamforming_MicNC_NC_DEPTH_MaxParameterSize +
-            ID_MaxParameterSize );
+            ID_MaxParameterSize ;
 
             payloadLength = string.Format("{0}", payloadLengthTemp);
 
@@ -376,8 +376,8 @@ namespace EPATimpProtocol_V8 {
 
 
 
-				payload += C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicNC_NC_ENABLE,TIMP017CT_Beamforming_MicNC_NC_ENABLE_MaxParameterSize,TIMP017CT_Beamforming_MicNC_NC_ENABLE.ToString().Length);
-				payload += C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicNC_NC_DEPTH,TIMP017CT_Beamforming_MicNC_NC_DEPTH_MaxParameterSize,TIMP017CT_Beamforming_MicNC_NC_DEPTH.ToString().Length);
+				payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicNC_NC_ENABLE,TIMP017CT_Beamforming_MicNC_NC_ENABLE_MaxParameterSize,TIMP017CT_Beamforming_MicNC_NC_ENABLE.ToString().Length);
+				payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicNC_NC_DEPTH,TIMP017CT_Beamforming_MicNC_NC_DEPTH_MaxParameterSize,TIMP017CT_Beamforming_MicNC_NC_DEPTH.ToString().Length);
 
         }
 

@@ -271,9 +271,9 @@ namespace EPATimpProtocol_V8 {
             macrostring = string.Empty;
             
 
-            if(subBlockNumber == (uint)4)
+            if(subBlockNumber == 4)
             {          
-                if(parameterNumber == (uint)1)
+                if(parameterNumber == 1)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicNLP_NLP_SETTING.ToString());
 
             }
@@ -284,8 +284,8 @@ namespace EPATimpProtocol_V8 {
 
 
             // 3 + 0 = 3 characters.
-            uint payloadLengthTemp = (uint)(TIMP017CT_Beamforming_MicNLP_NLP_SETTING_MaxParameterSize + 
-            ID_MaxParameterSize );
+            uint payloadLengthTemp = TIMP017CT_Beamforming_MicNLP_NLP_SETTING_MaxParameterSize + 
+            ID_MaxParameterSize ;
 
             payloadLength = string.Format("{0}", payloadLengthTemp);
 
@@ -298,7 +298,7 @@ namespace EPATimpProtocol_V8 {
 
 
 
-				payload += C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicNLP_NLP_SETTING,TIMP017CT_Beamforming_MicNLP_NLP_SETTING_MaxParameterSize,TIMP017CT_Beamforming_MicNLP_NLP_SETTING.ToString().Length);
+				payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicNLP_NLP_SETTING,TIMP017CT_Beamforming_MicNLP_NLP_SETTING_MaxParameterSize,TIMP017CT_Beamforming_MicNLP_NLP_SETTING.ToString().Length);
 
         }
 

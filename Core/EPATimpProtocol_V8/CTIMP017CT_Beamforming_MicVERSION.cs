@@ -98,11 +98,11 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP017CT_Beamforming_MicVERSION.ID)
 				{
-					uint newValue = (uint)value;
+					uint newValue = value;
 					// Values above 4294967040 are clamped to that maximum rather than rejected, so
 					// setting uint.MaxValue stores 4294967040.
-					if (newValue > (uint)4294967040) { newValue = (uint)4294967040; }
-					if (newValue < (uint)0) { newValue = (uint)0; }
+					if (newValue > 4294967040) { newValue = 4294967040; }
+					if (newValue < 0) { newValue = 0; }
 					if (IsValidID(newValue))
 					{
 						_TIMP017CT_Beamforming_MicVERSION.ID = newValue;
@@ -475,7 +475,7 @@ namespace EPATimpProtocol_V8
 			bool valid = true;
 			// The modulo test can never fail for an integer, so the range check alone decides
 			// validity.
-			if (id < (uint)0 || id > 4294967040)
+			if (id < 0 || id > 4294967040)
 			{
 				valid = false;
 			}

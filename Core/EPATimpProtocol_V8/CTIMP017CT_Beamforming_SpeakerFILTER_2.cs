@@ -748,16 +748,16 @@ namespace EPATimpProtocol_V8
             // start holds after the type read above. Trim('\0') strips NUL padding from both ends
             // of each slice. If the payload is shorter than these offsets require, Substring
             // throws ArgumentOutOfRangeException.
-            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY = payload.Substring(start, (int)10).Trim('\0');
-            start += (int)10;
-            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN = payload.Substring(start, (int)7).Trim('\0');
-            start += (int)7;
-            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE = payload.Substring(start, (int)7).Trim('\0');
-            start += (int)7;
-            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT = payload.Substring(start, (int)3).Trim('\0');
-            start += (int)3;
-            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW = payload.Substring(start, (int)7).Trim('\0');
-            start += (int)7;
+            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY = payload.Substring(start, 10).Trim('\0');
+            start += 10;
+            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN = payload.Substring(start, 7).Trim('\0');
+            start += 7;
+            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE = payload.Substring(start, 7).Trim('\0');
+            start += 7;
+            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT = payload.Substring(start, 3).Trim('\0');
+            start += 3;
+            TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW = payload.Substring(start, 7).Trim('\0');
+            start += 7;
             // The enable value is read last, from the offset reached after the bandwidth slice. As
             // with the type, a number outside the byte range makes Convert.ToByte throw.
             TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref start, TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize));

@@ -514,30 +514,30 @@ namespace EPATimpProtocol_V8
             // outside 1 to 7.
             macrostring = String.Empty;
 
-            switch ((uint)subBlockNumber)
+            switch (subBlockNumber)
             {
-                case (uint)5:
-                    switch ((uint)parameterNumber)
+                case 5:
+                    switch (parameterNumber)
                     {
-                        case (uint)1: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE": 
+                        case 1: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE": 
                             macrostring = String.Format("{0},{1}", prefix, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE);
                             break;
-                        case (uint)2: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY": 
+                        case 2: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY": 
                             macrostring = String.Format("{0},{1}", prefix, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY);
                             break;
-                        case (uint)3: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN": 
+                        case 3: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN": 
                             macrostring = String.Format("{0},{1}", prefix, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN);
                             break;
-                        case (uint)4: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE": 
+                        case 4: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE": 
                             macrostring = String.Format("{0},{1}", prefix, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE);
                             break;
-                        case (uint)5: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT": 
+                        case 5: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT": 
                             macrostring = String.Format("{0},{1}", prefix, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT);
                             break;
-                        case (uint)6: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW": 
+                        case 6: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW": 
                             macrostring = String.Format("{0},{1}", prefix, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW);
                             break;
-                        case (uint)7: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE": 
+                        case 7: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE": 
                             macrostring = String.Format("{0},{1}", prefix, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE);
                             break;
                         default:

@@ -260,21 +260,21 @@ namespace EPATimpProtocol_V8
 		// Class Methods
 		public virtual void SetDefaultValues()
 		{
-            this.TIMP017D20MicrophoneGATING_GATING_GROUP = (byte)0;
-            this.TIMP017D20MicrophoneGATING_GATING_NONE = (byte)1;
-            this.TIMP017D20MicrophoneGATING_GATING_MODE = (byte)1;
-            this.TIMP017D20MicrophoneGATING_GATING_CHAIRMAN = (byte)0;
-            this.TIMP017D20MicrophoneGATING_GATING_PA_ADAPT = (byte)0;
-            this.TIMP017D20MicrophoneGATING_GATING_ADAPT_AMB = (byte)1;
+            this.TIMP017D20MicrophoneGATING_GATING_GROUP = 0;
+            this.TIMP017D20MicrophoneGATING_GATING_NONE = 1;
+            this.TIMP017D20MicrophoneGATING_GATING_MODE = 1;
+            this.TIMP017D20MicrophoneGATING_GATING_CHAIRMAN = 0;
+            this.TIMP017D20MicrophoneGATING_GATING_PA_ADAPT = 0;
+            this.TIMP017D20MicrophoneGATING_GATING_ADAPT_AMB = 1;
             // -30.0 lies on the 0.5 grid: (-30000 - -80000) = 50000, and 50000 % 500 = 0. The 0.3
             // hold time also passes: (300 - 100) % 100 = 0.
-            this.TIMP017D20MicrophoneGATING_GATING_AMB_LEVEL = (decimal)-30.0m;
-            this.TIMP017D20MicrophoneGATING_GATING_OFF_ATTEN = (decimal)6.0m;
-            this.TIMP017D20MicrophoneGATING_GATING_GATE_RATIO = (decimal)9.0m;
-            this.TIMP017D20MicrophoneGATING_GATING_HOLD_TIME = (decimal)0.3m;
-            this.TIMP017D20MicrophoneGATING_GATING_DECAY_RATE = (byte)2;
+            this.TIMP017D20MicrophoneGATING_GATING_AMB_LEVEL = -30.0m;
+            this.TIMP017D20MicrophoneGATING_GATING_OFF_ATTEN = 6.0m;
+            this.TIMP017D20MicrophoneGATING_GATING_GATE_RATIO = 9.0m;
+            this.TIMP017D20MicrophoneGATING_GATING_HOLD_TIME = 0.3m;
+            this.TIMP017D20MicrophoneGATING_GATING_DECAY_RATE = 2;
             this.TIMP017D20MicrophoneGATING_GATING_STATUS = "";
-            this.ID = (uint)0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
 		}

@@ -88,13 +88,13 @@ namespace EPATimpProtocol_V8
 					
 					// Out-of-range input is clamped, not rejected. For example 45 is stored as 30
 					// and -50 as -20, so the validity check after it only sees values in range.
-					if (v > (short)30)
+					if (v > 30)
 					{
-					    v = (short)30;
+					    v = 30;
 					}
-					if (v < (short)-20)
+					if (v < -20)
 					{
-					    v = (short)-20;
+					    v = -20;
 					}
 					
 					if (IsValidTIMP017D20MicrophoneLEVEL_LEVEL_GAIN(v) == true)
@@ -122,13 +122,13 @@ namespace EPATimpProtocol_V8
 				{
 					var v = (value);
 					
-					if (v > (byte)2)
+					if (v > 2)
 					{
-					    v = (byte)2;
+					    v = 2;
 					}
-					if (v < (byte)0)
+					if (v < 0)
 					{
-					    v = (byte)0;
+					    v = 0;
 					}
 					
 					if (IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MUTE(v) == true)
@@ -154,13 +154,13 @@ namespace EPATimpProtocol_V8
 				{
 					var v = (value);
 					
-					if (v > (short)30)
+					if (v > 30)
 					{
-					    v = (short)30;
+					    v = 30;
 					}
-					if (v < (short)-20)
+					if (v < -20)
 					{
-					    v = (short)-20;
+					    v = -20;
 					}
 					
 					if (IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN(v) == true)
@@ -186,13 +186,13 @@ namespace EPATimpProtocol_V8
 				{
 					var v = (value);
 					
-					if (v > (short)30)
+					if (v > 30)
 					{
-					    v = (short)30;
+					    v = 30;
 					}
-					if (v < (short)-20)
+					if (v < -20)
 					{
-					    v = (short)-20;
+					    v = -20;
 					}
 					
 					if (IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN(v) == true)
@@ -218,13 +218,13 @@ namespace EPATimpProtocol_V8
 				{
 					var v = (value);
 					
-					if (v > (byte)2)
+					if (v > 2)
 					{
-					    v = (byte)2;
+					    v = 2;
 					}
-					if (v < (byte)0)
+					if (v < 0)
 					{
-					    v = (byte)0;
+					    v = 0;
 					}
 					
 					if (IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MODE(v) == true)
@@ -280,13 +280,13 @@ namespace EPATimpProtocol_V8
 					
 					// The upper clamp 4294967040 sits below uint.MaxValue. No lower clamp is
 					// possible on a uint, so only the upper bound takes effect.
-					if (v > (uint)4294967040)
+					if (v > 4294967040)
 					{
-					    v = (uint)4294967040;
+					    v = 4294967040;
 					}
-					if (v < (uint)0)
+					if (v < 0)
 					{
-					    v = (uint)0;
+					    v = 0;
 					}
 					
 					if (IsValidID(v) == true)
@@ -389,19 +389,19 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-		    this.TIMP017D20MicrophoneLEVEL_LEVEL_GAIN			 = (short)0;
+		    this.TIMP017D20MicrophoneLEVEL_LEVEL_GAIN			 = 0;
 		
-		    this.TIMP017D20MicrophoneLEVEL_LEVEL_MUTE			 = (byte)0;
+		    this.TIMP017D20MicrophoneLEVEL_LEVEL_MUTE			 = 0;
 		
-		    this.TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN			 = (short)30;
+		    this.TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN			 = 30;
 		
-		    this.TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN			 = (short)-20;
+		    this.TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN			 = -20;
 		
-		    this.TIMP017D20MicrophoneLEVEL_LEVEL_MODE			 = (byte)0;
+		    this.TIMP017D20MicrophoneLEVEL_LEVEL_MODE			 = 0;
 		
 		    this.TIMP017D20MicrophoneLEVEL_LEVEL_LABEL			 = "";
 		
-		    this.ID			 = (uint)0;
+		    this.ID			 = 0;
 		
 		    this.RmrLabel			 = "";
 		

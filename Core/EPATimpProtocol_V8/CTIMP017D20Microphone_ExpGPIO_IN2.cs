@@ -78,14 +78,14 @@ namespace EPATimpProtocol_V8
                 {
                     byte tValue = value;
                     //perform some filtering if neccessary
-                    if (tValue > (byte)1) //
+                    if (tValue > 1) //
                     {
-                        tValue = (byte)1;
+                        tValue = 1;
                     }
                     // A byte is never below 0, so this branch cannot run.
-                    if (tValue < (byte)0) //
+                    if (tValue < 0) //
                     {
-                        tValue = (byte)0;
+                        tValue = 0;
                     }
 
                     // After clamping, the check always passes for a byte, so every value that
@@ -118,13 +118,13 @@ namespace EPATimpProtocol_V8
                 {
                     byte tValue = value;
                     //perform some filtering if neccessary
-                    if (tValue > (byte)1) //
+                    if (tValue > 1) //
                     {
-                        tValue = (byte)1;
+                        tValue = 1;
                     }
-                    if (tValue < (byte)0) //
+                    if (tValue < 0) //
                     {
-                        tValue = (byte)0;
+                        tValue = 0;
                     }
 
                     if (IsValidTIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE(tValue) == true)
@@ -153,13 +153,13 @@ namespace EPATimpProtocol_V8
                 {
                     uint tValue = value;
                     //perform some filtering if neccessary
-                    if (tValue > (uint)4294967040) //
+                    if (tValue > 4294967040) //
                     {
-                        tValue = (uint)4294967040;
+                        tValue = 4294967040;
                     }
-                    if (tValue < (uint)0) //
+                    if (tValue < 0) //
                     {
-                        tValue = (uint)0;
+                        tValue = 0;
                     }
 
                     if (IsValidID(tValue) == true)
@@ -231,77 +231,77 @@ namespace EPATimpProtocol_V8
 
         public static uint TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE_ParameterNumber
         {
-            get { return ((uint)1); }
+            get { return 1; }
         }
 
         public static uint TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE_MaxParameterSize
         {
-            get { return ((uint)3); }
+            get { return 3; }
         }
 
         public static uint TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE_PropertyID
         {
-            get { return ((uint)2418); }
+            get { return 2418; }
         }
 
         public static uint TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE_ParameterNumber
         {
-            get { return ((uint)2); }
+            get { return 2; }
         }
 
         public static uint TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE_MaxParameterSize
         {
-            get { return ((uint)3); }
+            get { return 3; }
         }
 
         public static uint TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE_PropertyID
         {
-            get { return ((uint)2419); }
+            get { return 2419; }
         }
 
         public static uint ID_ParameterNumber
         {
-            get { return ((uint)0); }
+            get { return 0; }
         }
 
         public static uint ID_MaxParameterSize
         {
-            get { return ((uint)0); }
+            get { return 0; }
         }
 
         public static uint ID_PropertyID
         {
-            get { return ((uint)5480); }
+            get { return 5480; }
         }
 
         public static uint RmrLabel_ParameterNumber
         {
-            get { return ((uint)0); }
+            get { return 0; }
         }
 
         public static uint RmrLabel_MaxParameterSize
         {
-            get { return ((uint)0); }
+            get { return 0; }
         }
 
         public static uint RmrLabel_PropertyID
         {
-            get { return ((uint)65538); }
+            get { return 65538; }
         }
 
         public static uint RmrType_ParameterNumber
         {
-            get { return ((uint)0); }
+            get { return 0; }
         }
 
         public static uint RmrType_MaxParameterSize
         {
-            get { return ((uint)0); }
+            get { return 0; }
         }
 
         public static uint RmrType_PropertyID
         {
-            get { return ((uint)65539); }
+            get { return 65539; }
         }
 
         /// <summary>
@@ -472,8 +472,8 @@ namespace EPATimpProtocol_V8
 			// Mode is written first and state second, each sized by its MaxParameterSize of 3, and
 			// SetEPACommandPayload reads them back in this same order, so the two methods must
 			// change together.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE, TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE_MaxParameterSize, TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE, TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE_MaxParameterSize, TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE, TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE_MaxParameterSize, TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE, TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE_MaxParameterSize, TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE.ToString().Length);
 		}
 
 		/// <summary>

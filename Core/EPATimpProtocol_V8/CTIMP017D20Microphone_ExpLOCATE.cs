@@ -486,9 +486,9 @@ public class CTIMP017D20Microphone_ExpLOCATE : INotifyPropertyChanged
 	{
         // The three values are written in parameter order 1, 2, 3. SetEPACommandPayload reads them
         // back in the same order and with the same widths.
-        payload += C1Packet.ConvertNumberToString((decimal)TIMP017D20Microphone_ExpLOCATE_LOCATE_MODE, TIMP017D20Microphone_ExpLOCATE_LOCATE_MODE_MaxParameterSize, TIMP017D20Microphone_ExpLOCATE_LOCATE_MODE.ToString().Length);
-        payload += C1Packet.ConvertNumberToString((decimal)TIMP017D20Microphone_ExpLOCATE_LOCATE_TIMEOUT, TIMP017D20Microphone_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP017D20Microphone_ExpLOCATE_LOCATE_TIMEOUT.ToString().Length);
-        payload += C1Packet.ConvertNumberToString((decimal)TIMP017D20Microphone_ExpLOCATE_LOCATE_ENABLE, TIMP017D20Microphone_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP017D20Microphone_ExpLOCATE_LOCATE_ENABLE.ToString().Length);
+        payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpLOCATE_LOCATE_MODE, TIMP017D20Microphone_ExpLOCATE_LOCATE_MODE_MaxParameterSize, TIMP017D20Microphone_ExpLOCATE_LOCATE_MODE.ToString().Length);
+        payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpLOCATE_LOCATE_TIMEOUT, TIMP017D20Microphone_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP017D20Microphone_ExpLOCATE_LOCATE_TIMEOUT.ToString().Length);
+        payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpLOCATE_LOCATE_ENABLE, TIMP017D20Microphone_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP017D20Microphone_ExpLOCATE_LOCATE_ENABLE.ToString().Length);
     }
 
 	/// <summary>

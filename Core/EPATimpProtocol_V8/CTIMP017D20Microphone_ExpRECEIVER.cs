@@ -119,8 +119,8 @@ namespace EPATimpProtocol_V8
 					TIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE_FieldType newValue = value;
 					// Out-of-range input is clamped into 1..3 rather than rejected, e.g. 0 becomes
 					// 1 and 9 becomes 3, so the validity check after it always passes for a byte.
-					newValue = (newValue > (System.Byte)( 3 )) ? ((System.Byte)( 3  )) : newValue;
-					newValue = (newValue < (System.Byte)( 1 )) ? ((System.Byte)( 1  )) : newValue;					
+					newValue = (newValue >  3 ) ? ((System.Byte)( 3  )) : newValue;
+					newValue = (newValue <  1 ) ? ((System.Byte)( 1  )) : newValue;					
 					if (IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE(newValue)) 
 					{
 						this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE = newValue;
@@ -145,8 +145,8 @@ namespace EPATimpProtocol_V8
 				{		
 					TIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER_FieldType newValue = value;
 					// Clamped into 1..60, e.g. 0 becomes 1 and 200 becomes 60.
-					newValue = (newValue > (System.Byte)( 60 )) ? ((System.Byte)( 60  )) : newValue;
-					newValue = (newValue < (System.Byte)( 1 )) ? ((System.Byte)( 1  )) : newValue;					
+					newValue = (newValue >  60 ) ? ((System.Byte)( 60  )) : newValue;
+					newValue = (newValue <  1 ) ? ((System.Byte)( 1  )) : newValue;					
 					if (IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER(newValue)) 
 					{
 						this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER = newValue;
@@ -172,8 +172,8 @@ namespace EPATimpProtocol_V8
 					TIMP017D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT_FieldType newValue = value;
 					// Clamped to at most 2; the lower clamp against 0 can never fire for an
 					// unsigned byte.
-					newValue = (newValue > (System.Byte)( 2 )) ? ((System.Byte)( 2  )) : newValue;
-					newValue = (newValue < (System.Byte)( 0 )) ? ((System.Byte)( 0  )) : newValue;					
+					newValue = (newValue >  2 ) ? ((System.Byte)( 2  )) : newValue;
+					newValue = (newValue <  0 ) ? ((System.Byte)( 0  )) : newValue;					
 					if (IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT(newValue)) 
 					{
 						this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT = newValue;
@@ -197,8 +197,8 @@ namespace EPATimpProtocol_V8
 				if (value != this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE)
 				{		
 					TIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE_FieldType newValue = value;
-					newValue = (newValue > (System.Byte)( 2 )) ? ((System.Byte)( 2  )) : newValue;
-					newValue = (newValue < (System.Byte)( 0 )) ? ((System.Byte)( 0  )) : newValue;					
+					newValue = (newValue >  2 ) ? ((System.Byte)( 2  )) : newValue;
+					newValue = (newValue <  0 ) ? ((System.Byte)( 0  )) : newValue;					
 					if (IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE(newValue)) 
 					{
 						this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE = newValue;
@@ -223,8 +223,8 @@ namespace EPATimpProtocol_V8
 				{		
 					TIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL_FieldType newValue = value;
 					// Clamped into -100..0, e.g. 5 becomes 0 and -150 becomes -100.
-					newValue = (newValue > (System.Int16)( 0 )) ? ((System.Int16)( 0  )) : newValue;
-					newValue = (newValue < (System.Int16)( -100 )) ? ((System.Int16)( -100  )) : newValue;					
+					newValue = (newValue >  0 ) ? ((System.Int16)( 0  )) : newValue;
+					newValue = (newValue <  -100 ) ? ((System.Int16)( -100  )) : newValue;					
 					if (IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL(newValue)) 
 					{
 						this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL = newValue;
@@ -248,8 +248,8 @@ namespace EPATimpProtocol_V8
 				if (value != this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE)
 				{		
 					TIMP017D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE_FieldType newValue = value;
-					newValue = (newValue > (System.Byte)( 2 )) ? ((System.Byte)( 2  )) : newValue;
-					newValue = (newValue < (System.Byte)( 0 )) ? ((System.Byte)( 0  )) : newValue;					
+					newValue = (newValue >  2 ) ? ((System.Byte)( 2  )) : newValue;
+					newValue = (newValue <  0 ) ? ((System.Byte)( 0  )) : newValue;					
 					if (IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE(newValue)) 
 					{
 						this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE = newValue;
@@ -275,8 +275,8 @@ namespace EPATimpProtocol_V8
 					ID_FieldType newValue = value;
 					// IDs above 4294967040 (0xFFFFFF00) are clamped down to it, so the top 255
 					// UInt32 values can never be stored.
-					newValue = (newValue > (System.UInt32)( 4294967040 )) ? ((System.UInt32)( 4294967040  )) : newValue;
-					newValue = (newValue < (System.UInt32)( 0 )) ? ((System.UInt32)( 0  )) : newValue;					
+					newValue = (newValue >  4294967040 ) ?  4294967040   : newValue;
+					newValue = (newValue <  0 ) ?  0   : newValue;					
 					if (IsValidID(newValue)) 
 					{
 						this._TIMP017D20Microphone_ExpRECEIVER.ID = newValue;

@@ -585,13 +585,13 @@ public class CTIMP017D20Microphone_ExpSLOT2 : INotifyPropertyChanged
       payload =   payload + TIMP017D20Microphone_ExpSLOT2_SLOT2_NAME.PadRight((int)TIMP017D20Microphone_ExpSLOT2_SLOT2_NAME_MaxParameterSize, '\0');
       // The number is written into a field of MaxParameterSize width (3 here). The digit count of
       // the current value is passed as the third argument, for example 2 for a channel of 16.
-      payload =   payload + C1Packet.ConvertNumberToString((decimal)TIMP017D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM,TIMP017D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM_MaxParameterSize,TIMP017D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM.ToString().Length);
-      payload =   payload + C1Packet.ConvertNumberToString((decimal)TIMP017D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE,TIMP017D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE_MaxParameterSize,TIMP017D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE.ToString().Length);
+      payload =   payload + C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM,TIMP017D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM_MaxParameterSize,TIMP017D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM.ToString().Length);
+      payload =   payload + C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE,TIMP017D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE_MaxParameterSize,TIMP017D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE.ToString().Length);
       payload =   payload + TIMP017D20Microphone_ExpSLOT2_SLOT2_KEY.PadRight((int)TIMP017D20Microphone_ExpSLOT2_SLOT2_KEY_MaxParameterSize, '\0');
-      payload =   payload + C1Packet.ConvertNumberToString((decimal)TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE,TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE_MaxParameterSize,TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE.ToString().Length);
+      payload =   payload + C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE,TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE_MaxParameterSize,TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE.ToString().Length);
       // OUTPUT_LEVEL uses an 8-wide field. The length passed in counts the minus sign, for example
       // "-100".Length is 4.
-      payload =   payload + C1Packet.ConvertNumberToString((decimal)TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL,TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL_MaxParameterSize,TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL.ToString().Length);
+      payload =   payload + C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL,TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL_MaxParameterSize,TIMP017D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL.ToString().Length);
    }
 
    // SPECIAL FOR SLOTS AND MENUS

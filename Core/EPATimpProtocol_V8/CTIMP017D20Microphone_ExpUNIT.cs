@@ -215,41 +215,41 @@ namespace EPATimpProtocol_V8
 		/// ParameterNumber values 1 to 4 give the position of each field in the command.
 		/// MaxParameterSize gives the width it takes in the payload.
 		/// </summary>
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_MODEL_ParameterNumber { get { return (uint)(1); } }
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_MODEL_MaxParameterSize { get { return (uint)(32); } }
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_MODEL_PropertyID { get { return (uint)(2393); } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_MODEL_ParameterNumber { get { return 1; } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_MODEL_MaxParameterSize { get { return 32; } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_MODEL_PropertyID { get { return 2393; } }
 
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_SN_ParameterNumber { get { return (uint)(2); } }
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_SN_MaxParameterSize { get { return (uint)(32); } }
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_SN_PropertyID { get { return (uint)(2394); } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_SN_ParameterNumber { get { return 2; } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_SN_MaxParameterSize { get { return 32; } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_SN_PropertyID { get { return 2394; } }
 
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_ParameterNumber { get { return (uint)(3); } }
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize { get { return (uint)(32); } }
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_PropertyID { get { return (uint)(2395); } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_ParameterNumber { get { return 3; } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize { get { return 32; } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_PropertyID { get { return 2395; } }
 
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_TEMP_ParameterNumber { get { return (uint)(4); } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_TEMP_ParameterNumber { get { return 4; } }
 		/// <summary>
 		/// The temperature field is 8 wide rather than 32. Both the payload length and the parser
 		/// depend on this value.
 		/// </summary>
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_TEMP_MaxParameterSize { get { return (uint)(8); } }
-		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_TEMP_PropertyID { get { return (uint)(2396); } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_TEMP_MaxParameterSize { get { return 8; } }
+		public static uint TIMP017D20Microphone_ExpUNIT_UNIT_TEMP_PropertyID { get { return 2396; } }
 
 		/// <summary>
 		/// ID, RmrLabel and RmrType have parameter number 0 and size 0, so they never appear in the
 		/// command payload.
 		/// </summary>
-		public static uint ID_ParameterNumber { get { return (uint)(0); } }
-		public static uint ID_MaxParameterSize { get { return (uint)(0); } }
-		public static uint ID_PropertyID { get { return (uint)(5480); } }
+		public static uint ID_ParameterNumber { get { return 0; } }
+		public static uint ID_MaxParameterSize { get { return 0; } }
+		public static uint ID_PropertyID { get { return 5480; } }
 
-		public static uint RmrLabel_ParameterNumber { get { return (uint)(0); } }
-		public static uint RmrLabel_MaxParameterSize { get { return (uint)(0); } }
-		public static uint RmrLabel_PropertyID { get { return (uint)(65538); } }
+		public static uint RmrLabel_ParameterNumber { get { return 0; } }
+		public static uint RmrLabel_MaxParameterSize { get { return 0; } }
+		public static uint RmrLabel_PropertyID { get { return 65538; } }
 
-		public static uint RmrType_ParameterNumber { get { return (uint)(0); } }
-		public static uint RmrType_MaxParameterSize { get { return (uint)(0); } }
-		public static uint RmrType_PropertyID { get { return (uint)(65539); } }
+		public static uint RmrType_ParameterNumber { get { return 0; } }
+		public static uint RmrType_MaxParameterSize { get { return 0; } }
+		public static uint RmrType_PropertyID { get { return 65539; } }
 
 	#endregion
 
@@ -389,13 +389,13 @@ namespace EPATimpProtocol_V8
 			// The payload must be at least 104 characters long, or Substring throws
 			// ArgumentOutOfRangeException. The fields are read at offsets 0, 32, 64 and 96.
 			// Trailing '\0' padding is trimmed, so a field of all '\0' becomes an empty string.
-			TIMP017D20Microphone_ExpUNIT_UNIT_MODEL = payload.Substring(pos, (int)32).Trim('\0');
+			TIMP017D20Microphone_ExpUNIT_UNIT_MODEL = payload.Substring(pos, 32).Trim('\0');
 			pos = pos + 32;
-			TIMP017D20Microphone_ExpUNIT_UNIT_SN = payload.Substring(pos, (int)32).Trim('\0');
+			TIMP017D20Microphone_ExpUNIT_UNIT_SN = payload.Substring(pos, 32).Trim('\0');
 			pos = pos + 32;
-			TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER = payload.Substring(pos, (int)32).Trim('\0');
+			TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER = payload.Substring(pos, 32).Trim('\0');
 			pos = pos + 32;
-			TIMP017D20Microphone_ExpUNIT_UNIT_TEMP = payload.Substring(pos, (int)8).Trim('\0');
+			TIMP017D20Microphone_ExpUNIT_UNIT_TEMP = payload.Substring(pos, 8).Trim('\0');
 			pos = pos + 8;
 		}
 

@@ -689,33 +689,33 @@ namespace EPATimpProtocol_V8
          string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
          switch (subBlockNumber)
          {
-         case (uint) 1 :
+         case 1 :
             {
                switch (parameterNumber)
                {
-               case (uint) 1:
+               case 1:
                   {
                      // Macro text is the prefix and the value only; macroBeginning is built above
                      // but not used in the output.
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_GAIN);
                      break;
                   }
-               case (uint) 2:
+               case 2:
                   {
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MUTE);
                      break;
                   }
-               case (uint) 6:
+               case 6:
                   {
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MAX_GAIN);
                      break;
                   }
-               case (uint) 7:
+               case 7:
                   {
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MIN_GAIN);
                      break;
                   }
-               case (uint) 8:
+               case 8:
                   {
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_LABEL);
                      break;
@@ -775,7 +775,7 @@ namespace EPATimpProtocol_V8
          // with padding NUL characters trimmed; the four numeric fields must be read first because
          // each advances sIndex past its fixed width. A payload shorter than sIndex plus 129 makes
          // Substring throw.
-         TIMP017FaderLEVEL_LEVEL_LABEL = payload.Substring(sIndex, (int)129).Trim('\0');
+         TIMP017FaderLEVEL_LEVEL_LABEL = payload.Substring(sIndex, 129).Trim('\0');
          sIndex += 129;
       }
 

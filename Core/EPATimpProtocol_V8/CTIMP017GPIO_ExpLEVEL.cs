@@ -424,7 +424,7 @@ namespace EPATimpProtocol_V8
             // TIMP017GPIO_ExpLEVEL_LEVEL_LED_MaxParameterSize characters, and then the label
             // follows as it is, without padding. A label shorter than 129 characters therefore
             // gives a shorter payload than GetEPAPayloadLength reports.
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP017GPIO_ExpLEVEL_LEVEL_LED, TIMP017GPIO_ExpLEVEL_LEVEL_LED_MaxParameterSize, this.TIMP017GPIO_ExpLEVEL_LEVEL_LED.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP017GPIO_ExpLEVEL_LEVEL_LED, TIMP017GPIO_ExpLEVEL_LEVEL_LED_MaxParameterSize, this.TIMP017GPIO_ExpLEVEL_LEVEL_LED.ToString().Length);
             payload += this.TIMP017GPIO_ExpLEVEL_LEVEL_LABEL;
         }
 
@@ -480,7 +480,7 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP017GPIO_ExpLEVEL_LEVEL_LABEL(string timp017gpio_explevel_level_label)
         {
             bool result = true;
-            bool flag = timp017gpio_explevel_level_label == null || (long)timp017gpio_explevel_level_label.Length < 0L || (long)timp017gpio_explevel_level_label.Length > 129L;
+            bool flag = timp017gpio_explevel_level_label == null || timp017gpio_explevel_level_label.Length < 0L || timp017gpio_explevel_level_label.Length > 129L;
             if (flag)
             {
                 result = false;
@@ -512,7 +512,7 @@ namespace EPATimpProtocol_V8
         protected bool IsValidRmrLabel(string rmrlabel)
         {
             bool result = true;
-            bool flag = rmrlabel == null || (long)rmrlabel.Length < 0L || (long)rmrlabel.Length > 255L;
+            bool flag = rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L;
             if (flag)
             {
                 result = false;
@@ -523,7 +523,7 @@ namespace EPATimpProtocol_V8
         protected bool IsValidRmrType(string rmrtype)
         {
             bool result = true;
-            bool flag = rmrtype == null || (long)rmrtype.Length < 0L || (long)rmrtype.Length > 255L;
+            bool flag = rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L;
             if (flag)
             {
                 result = false;

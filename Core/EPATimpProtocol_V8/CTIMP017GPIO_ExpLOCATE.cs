@@ -409,19 +409,19 @@ namespace EPATimpProtocol_V8
         {
             macrostring = String.Empty;
             string epaMacro = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if(subBlockNumber == (UInt32)4)
+            if(subBlockNumber == 4)
             {
                 switch(parameterNumber)
                 {
-                    case (UInt32)1:
+                    case 1:
                         // The macro holds only the prefix and the current value, for example
                         // "P,30" for the timeout.
                         macrostring = String.Format("{0},{1}", prefix, TIMP017GPIO_ExpLOCATE_LOCATE_MODE);
                         break;
-                    case (UInt32)2:
+                    case 2:
                         macrostring = String.Format("{0},{1}", prefix, TIMP017GPIO_ExpLOCATE_LOCATE_TIMEOUT);
                         break;
-                    case (UInt32)3:
+                    case 3:
                         macrostring = String.Format("{0},{1}", prefix, TIMP017GPIO_ExpLOCATE_LOCATE_ENABLE);
                         break;
                 }

@@ -464,24 +464,24 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt16)2)
+            if (subBlockNumber == 2)
             {
                 switch (parameterNumber)
                 {
-                    case (UInt16)1:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE);
                         break;
-                    case (UInt16)2:
+                    case 2:
                         break;
-                    case (UInt16)3:
+                    case 3:
                         break;
-                    case (UInt16)4:
+                    case 4:
                         break;
-                    case (UInt16)5:
+                    case 5:
                         break;
-                    case (UInt16)6:
+                    case 6:
                         break;
-                    case (UInt16)7:
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE);
                         break;
                 }

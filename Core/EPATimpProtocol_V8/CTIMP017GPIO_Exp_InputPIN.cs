@@ -295,7 +295,7 @@ namespace EPATimpProtocol_V8
         {
             // Writes the state in a field of MaxParameterSize (3), using the length of its decimal
             // text (1 for any 0 to 2) as the third argument.
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017GPIO_Exp_InputPIN_PIN_STATE, TIMP017GPIO_Exp_InputPIN_PIN_STATE_MaxParameterSize, TIMP017GPIO_Exp_InputPIN_PIN_STATE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP017GPIO_Exp_InputPIN_PIN_STATE, TIMP017GPIO_Exp_InputPIN_PIN_STATE_MaxParameterSize, TIMP017GPIO_Exp_InputPIN_PIN_STATE.ToString().Length);
         }
         public virtual void SetEPACommandPayload( string payload )
         {

@@ -371,7 +371,7 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 			// The string length can never be negative, so only null and lengths over 255 are
 			// rejected. An empty string passes.
-			if (rmrlabel == null || (long)rmrlabel.Length < 0L || (long)rmrlabel.Length > 255L)
+			if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L)
 			{
 				result = false;
 			}
@@ -380,7 +380,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool result = true;
-			if (rmrtype == null || (long)rmrtype.Length < 0L || (long)rmrtype.Length > 255L)
+			if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L)
 			{
 				result = false;
 			}

@@ -313,7 +313,7 @@ namespace EPATimpProtocol_V8
 			bool result = true;
 			// Length can never be negative, so only null and lengths over 32 are rejected. This
 			// matches the 32-character payload field.
-			if (timp017gpio_exp_outputexp_exp_sn == null || (long)timp017gpio_exp_outputexp_exp_sn.Length < 0L || (long)timp017gpio_exp_outputexp_exp_sn.Length > 32L)
+			if (timp017gpio_exp_outputexp_exp_sn == null || timp017gpio_exp_outputexp_exp_sn.Length < 0L || timp017gpio_exp_outputexp_exp_sn.Length > 32L)
 			{
 				result = false;
 			}
@@ -343,7 +343,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrLabel(string rmrlabel)
 		{
 			bool result = true;
-			if (rmrlabel == null || (long)rmrlabel.Length < 0L || (long)rmrlabel.Length > 255L)
+			if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L)
 			{
 				result = false;
 			}
@@ -352,7 +352,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool result = true;
-			if (rmrtype == null || (long)rmrtype.Length < 0L || (long)rmrtype.Length > 255L)
+			if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L)
 			{
 				result = false;
 			}

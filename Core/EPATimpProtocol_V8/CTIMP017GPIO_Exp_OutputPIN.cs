@@ -242,7 +242,7 @@ namespace EPATimpProtocol_V8
     {
       // Formats the state into a 3-character field, and the digit count of the state is also
       // passed in.
-      payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017GPIO_Exp_OutputPIN_PIN_STATE, TIMP017GPIO_Exp_OutputPIN_PIN_STATE_MaxParameterSize, TIMP017GPIO_Exp_OutputPIN_PIN_STATE.ToString().Length);
+      payload = payload + C1Packet.ConvertNumberToString(TIMP017GPIO_Exp_OutputPIN_PIN_STATE, TIMP017GPIO_Exp_OutputPIN_PIN_STATE_MaxParameterSize, TIMP017GPIO_Exp_OutputPIN_PIN_STATE.ToString().Length);
     }
 
     public virtual void SetEPACommandPayload(String payload)

@@ -199,17 +199,17 @@ public string RmrType
 
 		// General Parameters
 		public static UInt32 TIMP017MicrophoneEBUSS_EBUSS_CHAN_ParameterNumber { get { return 1; } }
-		public static UInt32 TIMP017MicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize { get { return (UInt32)5; } }
-		public static UInt32 TIMP017MicrophoneEBUSS_EBUSS_CHAN_PropertyID {get { return (UInt32)195; } }
+		public static UInt32 TIMP017MicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize { get { return 5; } }
+		public static UInt32 TIMP017MicrophoneEBUSS_EBUSS_CHAN_PropertyID {get { return 195; } }
 		public static UInt32 ID_ParameterNumber { get { return 0; } }
 		public static UInt32 ID_MaxParameterSize { get { return 0; } }
-		public static UInt32 ID_PropertyID {get { return (UInt32)5480; } }
+		public static UInt32 ID_PropertyID {get { return 5480; } }
 		public static UInt32 RmrLabel_ParameterNumber { get { return 0; } }
 		public static UInt32 RmrLabel_MaxParameterSize { get { return 0; } }
-		public static UInt32 RmrLabel_PropertyID {get { return (UInt32)65538; } }
+		public static UInt32 RmrLabel_PropertyID {get { return 65538; } }
 		public static UInt32 RmrType_ParameterNumber { get { return 0; } }
 		public static UInt32 RmrType_MaxParameterSize { get { return 0; } }
-		public static UInt32 RmrType_PropertyID {get { return (UInt32)65539; } }
+		public static UInt32 RmrType_PropertyID {get { return 65539; } }
 
 
 
@@ -317,9 +317,9 @@ public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt
     // Cleared first, so any sub-block or parameter number other than 11 and 1 returns an empty
     // string.
     macrostring = string.Empty;
-    if (subBlockNumber == (UInt16)11)
+    if (subBlockNumber == 11)
     {
-        if (parameterNumber == (UInt16)1)
+        if (parameterNumber == 1)
         {
             macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneEBUSS_EBUSS_CHAN);
         }

@@ -333,36 +333,36 @@ string rmrtype = value;
 /// MaxParameterSize is the field's fixed width in the command payload. ID, RmrLabel and RmrType
 /// have 0 for both, so they never appear in those outputs.
 /// </summary>
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_ParameterNumber { get { return (uint) 1; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize { get { return (uint) 3; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_PropertyID { get { return (uint) 181; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_FCY_ParameterNumber { get { return (uint) 2; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_FCY_MaxParameterSize { get { return (uint) 10; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_FCY_PropertyID { get { return (uint) 182; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_GAIN_ParameterNumber { get { return (uint) 3; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_GAIN_MaxParameterSize { get { return (uint) 7; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_GAIN_PropertyID { get { return (uint) 183; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE_ParameterNumber { get { return (uint) 4; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE_MaxParameterSize { get { return (uint) 7; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE_PropertyID { get { return (uint) 184; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SFT_ParameterNumber { get { return (uint) 5; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SFT_MaxParameterSize { get { return (uint) 3; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SFT_PropertyID { get { return (uint) 185; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_BW_ParameterNumber { get { return (uint) 6; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_BW_MaxParameterSize { get { return (uint) 7; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_BW_PropertyID { get { return (uint) 186; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_ParameterNumber { get { return (uint) 7; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize { get { return (uint) 6; } }
-public static uint TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_PropertyID { get { return (uint) 187; } }
-public static uint ID_ParameterNumber { get { return (uint) 0; } }
-public static uint ID_MaxParameterSize { get { return (uint) 0; } }
-public static uint ID_PropertyID { get { return (uint) 5480; } }
-public static uint RmrLabel_ParameterNumber { get { return (uint) 0; } }
-public static uint RmrLabel_MaxParameterSize { get { return (uint) 0; } }
-public static uint RmrLabel_PropertyID { get { return (uint) 65538; } }
-public static uint RmrType_ParameterNumber { get { return (uint) 0; } }
-public static uint RmrType_MaxParameterSize { get { return (uint) 0; } }
-public static uint RmrType_PropertyID { get { return (uint) 65539; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_ParameterNumber { get { return 1; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize { get { return 3; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_PropertyID { get { return 181; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_FCY_ParameterNumber { get { return 2; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_FCY_MaxParameterSize { get { return 10; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_FCY_PropertyID { get { return 182; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_GAIN_ParameterNumber { get { return 3; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_GAIN_MaxParameterSize { get { return 7; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_GAIN_PropertyID { get { return 183; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE_ParameterNumber { get { return 4; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE_MaxParameterSize { get { return 7; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE_PropertyID { get { return 184; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SFT_ParameterNumber { get { return 5; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SFT_MaxParameterSize { get { return 3; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_SFT_PropertyID { get { return 185; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_BW_ParameterNumber { get { return 6; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_BW_MaxParameterSize { get { return 7; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_BW_PropertyID { get { return 186; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_ParameterNumber { get { return 7; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize { get { return 6; } }
+public static uint TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_PropertyID { get { return 187; } }
+public static uint ID_ParameterNumber { get { return 0; } }
+public static uint ID_MaxParameterSize { get { return 0; } }
+public static uint ID_PropertyID { get { return 5480; } }
+public static uint RmrLabel_ParameterNumber { get { return 0; } }
+public static uint RmrLabel_MaxParameterSize { get { return 0; } }
+public static uint RmrLabel_PropertyID { get { return 65538; } }
+public static uint RmrType_ParameterNumber { get { return 0; } }
+public static uint RmrType_MaxParameterSize { get { return 0; } }
+public static uint RmrType_PropertyID { get { return 65539; } }
 /// <summary>
 /// Goes through the setters, so listeners are notified of each reset unless notifications are off.
 /// </summary>
@@ -496,7 +496,7 @@ RmrType = timp017microphonefilter_3.RmrType;
 
 			switch (subBlockNumber)
 			{
-				case (uint)9:
+				case 9:
 					switch (parameterNumber)
 					{
 						case 1:

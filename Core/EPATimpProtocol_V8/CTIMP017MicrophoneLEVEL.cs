@@ -658,12 +658,12 @@ public CTIMP017MicrophoneLEVEL(CTIMP017MicrophoneLEVEL timp017microphonelevel):t
         public virtual void SetEPACommandPayload(string payload)
         {
             int startChar = 0;
-            TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE = C1Packet.ConvertStringToNumber(payload, ref startChar, (uint)TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE_MaxParameterSize);
-            TIMP017MicrophoneLEVEL_LEVEL_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startChar, (uint)TIMP017MicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize));
-            TIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startChar, (uint)TIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR_MaxParameterSize));
-            TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startChar, (uint)TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize));
-            TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload, ref startChar, (uint)TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
-            TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload, ref startChar, (uint)TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
+            TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE = C1Packet.ConvertStringToNumber(payload, ref startChar, TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE_MaxParameterSize);
+            TIMP017MicrophoneLEVEL_LEVEL_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startChar, TIMP017MicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize));
+            TIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startChar, TIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR_MaxParameterSize));
+            TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startChar, TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize));
+            TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload, ref startChar, TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
+            TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload, ref startChar, TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
             // Each string is read as a fixed 129-character slice with NUL padding trimmed.
             // Substring throws ArgumentOutOfRangeException if the payload is shorter than the
             // remaining width.

@@ -78,13 +78,13 @@ namespace EPATimpProtocol_V8
 					System.Byte local_value = value;
 					// Out-of-range input is clamped to the 1..5 limits rather than rejected. A
 					// value of 9 is stored as 5.
-					if (local_value > (System.Byte)5)
+					if (local_value > 5)
 					{
-						local_value = (System.Byte)5;
+						local_value = 5;
 					}
-					if (local_value < (System.Byte)1)
+					if (local_value < 1)
 					{
-						local_value = (System.Byte)1;
+						local_value = 1;
 					}
 					if (IsValidTIMP017MicrophoneSIG_GEN_SIG_GEN_TYPE(local_value))
 					{
@@ -111,13 +111,13 @@ namespace EPATimpProtocol_V8
 					System.UInt16 local_value = value;
 					// Frequency is clamped into 20..24000, so 10 is stored as 20 and 30000 is
 					// stored as 24000.
-					if (local_value > (System.UInt16)24000)
+					if (local_value > 24000)
 					{
-						local_value = (System.UInt16)24000;
+						local_value = 24000;
 					}
-					if (local_value < (System.UInt16)20)
+					if (local_value < 20)
 					{
-						local_value = (System.UInt16)20;
+						local_value = 20;
 					}
 					if (IsValidTIMP017MicrophoneSIG_GEN_SIG_GEN_FCY(local_value))
 					{
@@ -141,13 +141,13 @@ namespace EPATimpProtocol_V8
 					System.Byte local_value = value;
 					// Enable is clamped to at most 2. A byte cannot go below 0, so the lower clamp
 					// never changes the value.
-					if (local_value > (System.Byte)2)
+					if (local_value > 2)
 					{
-						local_value = (System.Byte)2;
+						local_value = 2;
 					}
-					if (local_value < (System.Byte)0)
+					if (local_value < 0)
 					{
-						local_value = (System.Byte)0;
+						local_value = 0;
 					}
 					if (IsValidTIMP017MicrophoneSIG_GEN_SIG_GEN_ENABLE(local_value))
 					{
@@ -202,13 +202,13 @@ namespace EPATimpProtocol_V8
 				{
 					System.UInt32 local_value = value;
 					// ID is limited to 0xFFFFFF00. Larger values are stored as that maximum.
-					if (local_value > (System.UInt32)0xFFFFFF00)
+					if (local_value > 0xFFFFFF00)
 					{
-						local_value = (System.UInt32)0xFFFFFF00;
+						local_value = 0xFFFFFF00;
 					}
-					if (local_value < (System.UInt32)0x00000000)
+					if (local_value < 0x00000000)
 					{
-						local_value = (System.UInt32)0x00000000;
+						local_value = 0x00000000;
 					}
 					if (IsValidID(local_value))
 					{
@@ -537,7 +537,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017MicrophoneSIG_GEN_SIG_GEN_TYPE(byte timp017microphonesig_gen_sig_gen_type)
 		{
 			bool valid = true;
-			if ((timp017microphonesig_gen_sig_gen_type < (System.Byte)1) || (timp017microphonesig_gen_sig_gen_type > (System.Byte)5))
+			if ((timp017microphonesig_gen_sig_gen_type < 1) || (timp017microphonesig_gen_sig_gen_type > 5))
 			{
 				valid = false;
 			}
@@ -554,7 +554,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017MicrophoneSIG_GEN_SIG_GEN_FCY(ushort timp017microphonesig_gen_sig_gen_fcy)
 		{
 			bool valid = true;
-			if ((timp017microphonesig_gen_sig_gen_fcy < (System.UInt16)20) || (timp017microphonesig_gen_sig_gen_fcy > (System.UInt16)24000))
+			if ((timp017microphonesig_gen_sig_gen_fcy < 20) || (timp017microphonesig_gen_sig_gen_fcy > 24000))
 			{
 				valid = false;
 			}
@@ -571,7 +571,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidTIMP017MicrophoneSIG_GEN_SIG_GEN_ENABLE(byte timp017microphonesig_gen_sig_gen_enable)
 		{
 			bool valid = true;
-			if ((timp017microphonesig_gen_sig_gen_enable < (System.Byte)0) || (timp017microphonesig_gen_sig_gen_enable > (System.Byte)2))
+			if ((timp017microphonesig_gen_sig_gen_enable < 0) || (timp017microphonesig_gen_sig_gen_enable > 2))
 			{
 				valid = false;
 			}
@@ -611,7 +611,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidID(uint id)
 		{
 			bool valid = true;
-			if ((id < (System.UInt32)0x00000000) || (id > (System.UInt32)0xFFFFFF00))
+			if ((id < 0x00000000) || (id > 0xFFFFFF00))
 			{
 				valid = false;
 			}

@@ -501,7 +501,7 @@ public class CTIMP017Output_Line : INotifyPropertyChanged
 
 		// Nothing is built when the number is the line's own sub-block id. Only the block numbers
 		// 1 to 10 produce a macro.
-		if (subBlockNumber != (int)7)
+		if (subBlockNumber != 7)
 		{
 			switch (subBlockNumber)
 			{

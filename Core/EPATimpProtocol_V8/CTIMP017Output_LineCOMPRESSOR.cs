@@ -286,13 +286,13 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP017Output_LineCOMPRESSOR.TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RELEASE)
 				{
 					ushort newValue = value;
-					if (newValue > (ushort)(2000))
+					if (newValue > 2000)
 					{
-						newValue = (ushort)(2000);
+						newValue = 2000;
 					}
-					if (newValue < (ushort)(100))
+					if (newValue < 100)
 					{
-						newValue = (ushort)(100); ;
+						newValue = 100; ;
 					}
 					
 					if (IsValidTIMP017Output_LineCOMPRESSOR_COMPRESSOR_RELEASE(newValue))
@@ -387,13 +387,13 @@ namespace EPATimpProtocol_V8
 					uint newValue = value;
 					// 4294967040 is the upper clamp for ID. Only values above it are reduced to
 					// it.
-					if (newValue > (uint)(4294967040))
+					if (newValue > 4294967040)
 					{
-						newValue = (uint)(4294967040);
+						newValue = 4294967040;
 					}
-					if (newValue < (uint)(0))
+					if (newValue < 0)
 					{
-						newValue = (uint)(0); ;
+						newValue = 0; ;
 					}
 					
 					if (IsValidID(newValue))
@@ -765,16 +765,16 @@ namespace EPATimpProtocol_V8
 
 		public virtual void SetDefaultValues()
 		{
-			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ENABLE = (byte)(0);
-			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_GROUP = (byte)(0);
-			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN = (decimal)(0.0m);
-			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD = (decimal)(0.0m);
-			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ATTACK = (decimal)(10.0m);
-			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RATIO = (decimal)(1.0m);
-			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RELEASE = (ushort)(500);
-			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY_ENABLE = (byte)(0);
-			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY = (decimal)(0.0m);
-			ID = (uint)(0);
+			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ENABLE = 0;
+			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_GROUP = 0;
+			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN = 0.0m;
+			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD = 0.0m;
+			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ATTACK = 10.0m;
+			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RATIO = 1.0m;
+			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RELEASE = 500;
+			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY_ENABLE = 0;
+			TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY = 0.0m;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -891,51 +891,51 @@ namespace EPATimpProtocol_V8
 		{
 			macrostring = string.Empty;
 			string paramPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (uint)(9))
+			if (subBlockNumber == 9)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)(1):
+					case 1:
 					{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ENABLE);
 						break;
 					}
-					case (uint)(2):
+					case 2:
 					{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_GROUP);
 						break;
 					}
-					case (uint)(3):
+					case 3:
 					{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
 						break;
 					}
-					case (uint)(4):
+					case 4:
 					{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
 						break;
 					}
-					case (uint)(5):
+					case 5:
 					{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
 						break;
 					}
-					case (uint)(6):
+					case 6:
 					{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
 						break;
 					}
-					case (uint)(7):
+					case 7:
 					{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RELEASE);
 						break;
 					}
-					case (uint)(8):
+					case 8:
 					{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
 						break;
 					}
-					case (uint)(9):
+					case 9:
 					{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
 						break;
@@ -1021,10 +1021,10 @@ namespace EPATimpProtocol_V8
 			bool valid = false;
 			// Modulo 1 is always 0, so this check reduces to the range 0..2. The extra test for
 			// equality with 2 never changes the result.
-			if (((timp017output_linecompressor_compressor_enable >= (byte)(0)) && 
-				(timp017output_linecompressor_compressor_enable <= (byte)(2))) && 
-				(((timp017output_linecompressor_compressor_enable % (byte)(1)) == (byte)(0)) || 
-				(timp017output_linecompressor_compressor_enable == (byte)(2))))
+			if (((timp017output_linecompressor_compressor_enable >= 0) && 
+				(timp017output_linecompressor_compressor_enable <= 2)) && 
+				(((timp017output_linecompressor_compressor_enable % 1) == 0) || 
+				(timp017output_linecompressor_compressor_enable == 2)))
 			{
 				valid = true;
 			}
@@ -1035,10 +1035,10 @@ namespace EPATimpProtocol_V8
 		{
 			bool valid = false;
 			// Modulo 1 is always 0, so only the range 0..4 is tested.
-			if (((timp017output_linecompressor_compressor_group >= (byte)(0)) && 
-				(timp017output_linecompressor_compressor_group <= (byte)(4))) && 
-				(((timp017output_linecompressor_compressor_group % (byte)(1)) == (byte)(0)) || 
-				(timp017output_linecompressor_compressor_group == (byte)(4))))
+			if (((timp017output_linecompressor_compressor_group >= 0) && 
+				(timp017output_linecompressor_compressor_group <= 4)) && 
+				(((timp017output_linecompressor_compressor_group % 1) == 0) || 
+				(timp017output_linecompressor_compressor_group == 4)))
 			{
 				valid = true;
 			}
@@ -1051,10 +1051,10 @@ namespace EPATimpProtocol_V8
 			// The value times 1000 has to be a multiple of 500, which is a 0.5 step. Example: 7.5
 			// gives 7500, which passes, and 7.25 gives 7250, which fails. Convert.ToInt64 rounds
 			// half to even, so input finer than 0.001 is rounded before the step test.
-			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_post_gain * (decimal)(1000)) >= System.Convert.ToInt64((decimal)(0.000m))) && 
-				(System.Convert.ToInt64(timp017output_linecompressor_compressor_post_gain * (decimal)(1000)) <= System.Convert.ToInt64((decimal)(20000.000m)))) && 
-				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_post_gain * (decimal)(1000)) % System.Convert.ToInt64((decimal)(500.000m))) == 0) || 
-				(timp017output_linecompressor_compressor_post_gain == (decimal)(20.000m))))
+			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_post_gain * 1000) >= System.Convert.ToInt64(0.000m)) && 
+				(System.Convert.ToInt64(timp017output_linecompressor_compressor_post_gain * 1000) <= System.Convert.ToInt64(20000.000m))) && 
+				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_post_gain * 1000) % System.Convert.ToInt64(500.000m)) == 0) || 
+				(timp017output_linecompressor_compressor_post_gain == 20.000m)))
 			{
 				valid = true;
 			}
@@ -1066,10 +1066,10 @@ namespace EPATimpProtocol_V8
 			bool valid = false;
 			// The lower bound -60 scales to -60000, and C# % keeps the sign of the dividend. So
 			// -60000 % 500 is 0, and negative half steps such as -12.5 still pass.
-			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_threshold * (decimal)(1000)) >= System.Convert.ToInt64((decimal)(-60000.000m))) && 
-				(System.Convert.ToInt64(timp017output_linecompressor_compressor_threshold * (decimal)(1000)) <= System.Convert.ToInt64((decimal)(20000.000m)))) && 
-				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_threshold * (decimal)(1000)) % System.Convert.ToInt64((decimal)(500.000m))) == 0) || 
-				(timp017output_linecompressor_compressor_threshold == (decimal)(20.000m))))
+			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_threshold * 1000) >= System.Convert.ToInt64(-60000.000m)) && 
+				(System.Convert.ToInt64(timp017output_linecompressor_compressor_threshold * 1000) <= System.Convert.ToInt64(20000.000m))) && 
+				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_threshold * 1000) % System.Convert.ToInt64(500.000m)) == 0) || 
+				(timp017output_linecompressor_compressor_threshold == 20.000m)))
 			{
 				valid = true;
 			}
@@ -1081,10 +1081,10 @@ namespace EPATimpProtocol_V8
 			bool valid = false;
 			// Attack must lie between 0 and 100 in 0.5 steps. Example: 10.5 gives 10500, so it is
 			// accepted.
-			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_attack * (decimal)(1000)) >= System.Convert.ToInt64((decimal)(0.000m))) && 
-				(System.Convert.ToInt64(timp017output_linecompressor_compressor_attack * (decimal)(1000)) <= System.Convert.ToInt64((decimal)(100000.000m)))) && 
-				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_attack * (decimal)(1000)) % System.Convert.ToInt64((decimal)(500.000m))) == 0) || 
-				(timp017output_linecompressor_compressor_attack == (decimal)(100.000m))))
+			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_attack * 1000) >= System.Convert.ToInt64(0.000m)) && 
+				(System.Convert.ToInt64(timp017output_linecompressor_compressor_attack * 1000) <= System.Convert.ToInt64(100000.000m))) && 
+				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_attack * 1000) % System.Convert.ToInt64(500.000m)) == 0) || 
+				(timp017output_linecompressor_compressor_attack == 100.000m)))
 			{
 				valid = true;
 			}
@@ -1096,10 +1096,10 @@ namespace EPATimpProtocol_V8
 			bool valid = false;
 			// The ratio must lie between 1 and 20 in 0.5 steps. Example: 2.5 gives 2500, a
 			// multiple of 500, so it is accepted.
-			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_ratio * (decimal)(1000)) >= System.Convert.ToInt64((decimal)(1000.000m))) && 
-				(System.Convert.ToInt64(timp017output_linecompressor_compressor_ratio * (decimal)(1000)) <= System.Convert.ToInt64((decimal)(20000.000m)))) && 
-				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_ratio * (decimal)(1000)) % System.Convert.ToInt64((decimal)(500.000m))) == 0) || 
-				(timp017output_linecompressor_compressor_ratio == (decimal)(20.000m))))
+			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_ratio * 1000) >= System.Convert.ToInt64(1000.000m)) && 
+				(System.Convert.ToInt64(timp017output_linecompressor_compressor_ratio * 1000) <= System.Convert.ToInt64(20000.000m))) && 
+				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_ratio * 1000) % System.Convert.ToInt64(500.000m)) == 0) || 
+				(timp017output_linecompressor_compressor_ratio == 20.000m)))
 			{
 				valid = true;
 			}
@@ -1111,10 +1111,10 @@ namespace EPATimpProtocol_V8
 			bool valid = false;
 			// Subtracting 100 and taking modulo 1 is always 0, so for release only the range
 			// 100..2000 is tested.
-			if (((timp017output_linecompressor_compressor_release >= (ushort)(100)) && 
-				(timp017output_linecompressor_compressor_release <= (ushort)(2000))) && 
-				((((timp017output_linecompressor_compressor_release - (ushort)(100)) % (ushort)(1)) == (ushort)(0)) || 
-				(timp017output_linecompressor_compressor_release == (ushort)(2000))))
+			if (((timp017output_linecompressor_compressor_release >= 100) && 
+				(timp017output_linecompressor_compressor_release <= 2000)) && 
+				((((timp017output_linecompressor_compressor_release - 100) % 1) == 0) || 
+				(timp017output_linecompressor_compressor_release == 2000)))
 			{
 				valid = true;
 			}
@@ -1125,10 +1125,10 @@ namespace EPATimpProtocol_V8
 		{
 			bool valid = false;
 			// Modulo 1 is always 0, so only the range 0..2 is tested.
-			if (((timp017output_linecompressor_compressor_delay_enable >= (byte)(0)) && 
-				(timp017output_linecompressor_compressor_delay_enable <= (byte)(2))) && 
-				(((timp017output_linecompressor_compressor_delay_enable % (byte)(1)) == (byte)(0)) || 
-				(timp017output_linecompressor_compressor_delay_enable == (byte)(2))))
+			if (((timp017output_linecompressor_compressor_delay_enable >= 0) && 
+				(timp017output_linecompressor_compressor_delay_enable <= 2)) && 
+				(((timp017output_linecompressor_compressor_delay_enable % 1) == 0) || 
+				(timp017output_linecompressor_compressor_delay_enable == 2)))
 			{
 				valid = true;
 			}
@@ -1142,10 +1142,10 @@ namespace EPATimpProtocol_V8
 			// steps pass. Example: 12.5 becomes 12500, and 12500 % 500 is 0, so it is accepted.
 			// 12.3 becomes 12300, the remainder is 300, it is rejected and the setter keeps the
 			// old value.
-			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_delay * (decimal)(1000)) >= System.Convert.ToInt64((decimal)(0.000m))) && 
-				(System.Convert.ToInt64(timp017output_linecompressor_compressor_delay * (decimal)(1000)) <= System.Convert.ToInt64((decimal)(250000.000m)))) && 
-				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_delay * (decimal)(1000)) % System.Convert.ToInt64((decimal)(500.000m))) == 0) || 
-				(timp017output_linecompressor_compressor_delay == (decimal)(250.000m))))
+			if (((System.Convert.ToInt64(timp017output_linecompressor_compressor_delay * 1000) >= System.Convert.ToInt64(0.000m)) && 
+				(System.Convert.ToInt64(timp017output_linecompressor_compressor_delay * 1000) <= System.Convert.ToInt64(250000.000m))) && 
+				(((System.Convert.ToInt64(timp017output_linecompressor_compressor_delay * 1000) % System.Convert.ToInt64(500.000m)) == 0) || 
+				(timp017output_linecompressor_compressor_delay == 250.000m)))
 			{
 				valid = true;
 			}
@@ -1156,10 +1156,10 @@ namespace EPATimpProtocol_V8
 		{
 			bool valid = false;
 			// Modulo 1 is always 0, so only the upper limit 4294967040 is tested.
-			if (((id >= (uint)(0)) && 
-				(id <= (uint)(4294967040))) && 
-				(((id % (uint)(1)) == (uint)(0)) || 
-				(id == (uint)(4294967040))))
+			if (((id >= 0) && 
+				(id <= 4294967040)) && 
+				(((id % 1) == 0) || 
+				(id == 4294967040)))
 			{
 				valid = true;
 			}

@@ -428,8 +428,8 @@ namespace EPATimpProtocol_V8
         {
             // The decimal is formatted with the current culture, so the separator and the trailing
             // zeros depend on the stored scale and the culture settings.
-            configString += configBeginning + string.Format("{0},{1},{2}\r\n", (ushort)8, (uint)CTIMP017Output_LineDELAY.TIMP017Output_LineDELAY_DELAY_ENABLE_ParameterNumber, this.TIMP017Output_LineDELAY_DELAY_ENABLE);
-            configString += configBeginning + string.Format("{0},{1},{2}\r\n", (ushort)8, (uint)CTIMP017Output_LineDELAY.TIMP017Output_LineDELAY_DELAY_VALUE_ParameterNumber, this.TIMP017Output_LineDELAY_DELAY_VALUE);
+            configString += configBeginning + string.Format("{0},{1},{2}\r\n", (ushort)8, CTIMP017Output_LineDELAY.TIMP017Output_LineDELAY_DELAY_ENABLE_ParameterNumber, this.TIMP017Output_LineDELAY_DELAY_ENABLE);
+            configString += configBeginning + string.Format("{0},{1},{2}\r\n", (ushort)8, CTIMP017Output_LineDELAY.TIMP017Output_LineDELAY_DELAY_VALUE_ParameterNumber, this.TIMP017Output_LineDELAY_DELAY_VALUE);
         }
         
         /// <summary>

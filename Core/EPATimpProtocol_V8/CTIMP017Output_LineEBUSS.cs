@@ -333,7 +333,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Only parameter 2 exists in this sub-block; no parameter 1 line is written.
-            configString += configBeginning + string.Format("{0},{1},{2}\r\n", (ushort)10, (uint)CTIMP017Output_LineEBUSS.TIMP017Output_LineEBUSS_EBUSS_REF_CHAN_ParameterNumber, this.TIMP017Output_LineEBUSS_EBUSS_REF_CHAN);
+            configString += configBeginning + string.Format("{0},{1},{2}\r\n", (ushort)10, CTIMP017Output_LineEBUSS.TIMP017Output_LineEBUSS_EBUSS_REF_CHAN_ParameterNumber, this.TIMP017Output_LineEBUSS_EBUSS_REF_CHAN);
         }
         
         /// <summary>

@@ -746,7 +746,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            uint payloadLengthInt = (uint)(CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_FCY_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_GAIN_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SFT_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_BW_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize + CTIMP017Output_LineFILTER_1.ID_MaxParameterSize);
+            uint payloadLengthInt = CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_FCY_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_GAIN_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SFT_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_BW_MaxParameterSize + CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize + CTIMP017Output_LineFILTER_1.ID_MaxParameterSize;
             payloadLength = string.Format("{0}", payloadLengthInt);
         }
 

@@ -60,13 +60,13 @@ namespace EPATimpProtocol_V8
                         byte val = value;
                         // Values above 11 are clamped to 11 before they are validated. A byte can
                         // never be below zero, so the lower branch never runs.
-                        if (val > (byte)11)
+                        if (val > 11)
                         {
                             val = 11;
                         }
-                        else if (val < (byte)0)
+                        else if (val < 0)
                         {
-                            val = (byte)0;
+                            val = 0;
                         }
 
                         // The stored value changes only when the clamped value passes validation;
@@ -241,13 +241,13 @@ namespace EPATimpProtocol_V8
                         byte val = value;
                         // Values above 2 are clamped to 2, so the stored value always lies in the
                         // range 0 to 2.
-                        if (val > (byte)2)
+                        if (val > 2)
                         {
                             val = 2;
                         }
-                        else if (val < (byte)0)
+                        else if (val < 0)
                         {
-                            val = (byte)0;
+                            val = 0;
                         }
 
                         if (IsValidTIMP017Output_LineFILTER_2_FILTER_2_ENABLE(val))
@@ -278,13 +278,13 @@ namespace EPATimpProtocol_V8
                         uint val = value;
                         // IDs above 4294967040 are clamped to that value instead of being
                         // rejected.
-                        if (val > (uint)4294967040)
+                        if (val > 4294967040)
                         {
                             val = 4294967040;
                         }
-                        else if (val < (uint)0)
+                        else if (val < 0)
                         {
-                            val = (uint)0;
+                            val = 0;
                         }
 
                         if (IsValidID(val))
@@ -383,7 +383,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)458;
+				return 458;
 			}
 		}
 		/// <summary>
@@ -410,7 +410,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)459;
+				return 459;
 			}
 		}
 		/// <summary>
@@ -437,7 +437,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)460;
+				return 460;
 			}
 		}
 		/// <summary>
@@ -464,7 +464,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)461;
+				return 461;
 			}
 		}
 		/// <summary>
@@ -491,7 +491,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)462;
+				return 462;
 			}
 		}
 		/// <summary>
@@ -518,7 +518,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)463;
+				return 463;
 			}
 		}
 		/// <summary>
@@ -545,7 +545,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)464;
+				return 464;
 			}
 		}
 		/// <summary>
@@ -574,7 +574,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)5480;
+				return 5480;
 			}
 		}
 		/// <summary>
@@ -603,7 +603,7 @@ namespace EPATimpProtocol_V8
 			{
 				// This evaluates to 65538. RmrType uses 65539, and both lie above the protocol
 				// parameter IDs.
-				return (uint)(256 * 256 + 2);
+				return 256 * 256 + 2;
 			}
 		}
 		/// <summary>
@@ -630,7 +630,7 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)(256 * 256 + 3);
+				return 256 * 256 + 3;
 			}
 		}
 
@@ -826,7 +826,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The type is written as a number within a 3-character slot; the current digit count
 			// is passed as the value length, for example 11 gives 2.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Output_LineFILTER_2_FILTER_2_TYPE, TIMP017Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_2_FILTER_2_TYPE, TIMP017Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length);
 			// Text fields are padded with NUL characters to their slot width, so the payload
 			// matches the fixed widths SetEPACommandPayload reads back.
 			payload += TIMP017Output_LineFILTER_2_FILTER_2_FCY.PadRight(10, '\0');
@@ -834,7 +834,7 @@ namespace EPATimpProtocol_V8
 			payload += TIMP017Output_LineFILTER_2_FILTER_2_SLOPE.PadRight(7, '\0');
 			payload += TIMP017Output_LineFILTER_2_FILTER_2_SFT.PadRight(3, '\0');
 			payload += TIMP017Output_LineFILTER_2_FILTER_2_BW.PadRight(7, '\0');
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Output_LineFILTER_2_FILTER_2_ENABLE, TIMP017Output_LineFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017Output_LineFILTER_2_FILTER_2_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_2_FILTER_2_ENABLE, TIMP017Output_LineFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017Output_LineFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 
 
@@ -932,12 +932,12 @@ namespace EPATimpProtocol_V8
 			// By default every property is valid
 			bool valid = true;
 			// Maximum value check
-			if (timp017output_linefilter_2_filter_2_type < (byte)0 || timp017output_linefilter_2_filter_2_type > (byte)11)
+			if (timp017output_linefilter_2_filter_2_type < 0 || timp017output_linefilter_2_filter_2_type > 11)
 			{
 				valid = false;
 			}
 			// Only valid values
-			else if (timp017output_linefilter_2_filter_2_type%1 != (byte)0 && timp017output_linefilter_2_filter_2_type != (byte)11)
+			else if (timp017output_linefilter_2_filter_2_type%1 != 0 && timp017output_linefilter_2_filter_2_type != 11)
 			{
 				valid = false;
 			}
@@ -1026,12 +1026,12 @@ namespace EPATimpProtocol_V8
 			// By default every property is valid
 			bool valid = true;
 			// Maximum value check
-			if (timp017output_linefilter_2_filter_2_enable < (byte)0 || timp017output_linefilter_2_filter_2_enable > (byte)2)
+			if (timp017output_linefilter_2_filter_2_enable < 0 || timp017output_linefilter_2_filter_2_enable > 2)
 			{
 				valid = false;
 			}
 			// Only valid values
-			else if (timp017output_linefilter_2_filter_2_enable%1 != (byte)0 && timp017output_linefilter_2_filter_2_enable != (byte)2)
+			else if (timp017output_linefilter_2_filter_2_enable%1 != 0 && timp017output_linefilter_2_filter_2_enable != 2)
 			{
 				valid = false;
 			}
@@ -1043,12 +1043,12 @@ namespace EPATimpProtocol_V8
 			// By default every property is valid
 			bool valid = true;
 			// Maximum value check
-			if (id < (uint)0 || id > (uint)4294967040)
+			if (id < 0 || id > 4294967040)
 			{
 				valid = false;
 			}
 			// Only valid values
-			else if (id%1 != (uint)0 && id != (uint)4294967040)
+			else if (id%1 != 0 && id != 4294967040)
 			{
 				valid = false;
 			}

@@ -303,40 +303,40 @@ namespace EPATimpProtocol_V8
 		/// The parameter number picks the line in config and macro strings. The maximum size is the
 		/// width of the field in the command payload.
 		/// </summary>
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_TYPE_ParameterNumber { get { return (uint)1; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_TYPE_ParameterNumber { get { return 1; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_TYPE_MaxParameterSize { get { return 3; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_TYPE_PropertyID { get { return 472; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_FCY_ParameterNumber { get { return (uint)2; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_FCY_ParameterNumber { get { return 2; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_FCY_MaxParameterSize { get { return 10; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_FCY_PropertyID { get { return 473; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_GAIN_ParameterNumber { get { return (uint)3; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_GAIN_ParameterNumber { get { return 3; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_GAIN_MaxParameterSize { get { return 7; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_GAIN_PropertyID { get { return 474; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_ParameterNumber { get { return (uint)4; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_ParameterNumber { get { return 4; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_MaxParameterSize { get { return 7; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_PropertyID { get { return 475; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SFT_ParameterNumber { get { return (uint)5; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SFT_ParameterNumber { get { return 5; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SFT_MaxParameterSize { get { return 3; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SFT_PropertyID { get { return 476; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_BW_ParameterNumber { get { return (uint)6; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_BW_ParameterNumber { get { return 6; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_BW_MaxParameterSize { get { return 7; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_BW_PropertyID { get { return 477; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_ParameterNumber { get { return (uint)7; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_ParameterNumber { get { return 7; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_MaxParameterSize { get { return 6; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_PropertyID { get { return 478; } }
-		public static uint ID_ParameterNumber { get { return (uint)0; } }
+		public static uint ID_ParameterNumber { get { return 0; } }
 		/// <summary>
 		/// The size is 0, so ID, RmrLabel and RmrType take no room in the payload length.
 		/// </summary>
 		public static uint ID_MaxParameterSize { get { return 0; } }
 		public static uint ID_PropertyID { get { return 5480; } }
-		public static uint RmrLabel_ParameterNumber { get { return (uint)0; } }
+		public static uint RmrLabel_ParameterNumber { get { return 0; } }
 		public static uint RmrLabel_MaxParameterSize { get { return 0; } }
 		/// <summary>
 		/// This works out to 65538. The RmrType ID below works out to 65539.
 		/// </summary>
 		public static uint RmrLabel_PropertyID { get { return 1*65536+2; } }
-		public static uint RmrType_ParameterNumber { get { return (uint)0; } }
+		public static uint RmrType_ParameterNumber { get { return 0; } }
 		public static uint RmrType_MaxParameterSize { get { return 0; } }
 		public static uint RmrType_PropertyID { get { return 1*65536+3; } }
 		#endregion
@@ -351,14 +351,14 @@ namespace EPATimpProtocol_V8
 
 		public virtual void SetDefaultValues()
 		{
-            this.TIMP017Output_LineFILTER_4_FILTER_4_TYPE = (byte)0;
+            this.TIMP017Output_LineFILTER_4_FILTER_4_TYPE = 0;
             this.TIMP017Output_LineFILTER_4_FILTER_4_FCY = "";
             this.TIMP017Output_LineFILTER_4_FILTER_4_GAIN = "";
             this.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE = "";
             this.TIMP017Output_LineFILTER_4_FILTER_4_SFT = "";
             this.TIMP017Output_LineFILTER_4_FILTER_4_BW = "";
-            this.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE = (byte)0;
-		    this.ID = (uint)0;
+            this.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE = 0;
+		    this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}
@@ -469,25 +469,25 @@ namespace EPATimpProtocol_V8
 			{
 				switch (parameterNumber)
 				{
-					case ((uint)1):
+					case 1:
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_TYPE);
 						break;
-					case ((uint)2):
+					case 2:
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_FCY);
 						break;
-					case ((uint)3):
+					case 3:
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_GAIN);
 						break;
-					case ((uint)4):
+					case 4:
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE);
 						break;
-					case ((uint)5):
+					case 5:
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_SFT);
 						break;
-					case ((uint)6):
+					case 6:
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_BW);
 						break;
-					case ((uint)7):
+					case 7:
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE);
 						break;
 				}

@@ -1332,7 +1332,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_1 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_1 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_1 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_1 != 12.000M)
             {
                 isValid = false;
             }
@@ -1348,7 +1348,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_2 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_2 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_2 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_2 != 12.000M)
             {
                 isValid = false;
             }
@@ -1364,7 +1364,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_3 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_3 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_3 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_3 != 12.000M)
             {
                 isValid = false;
             }
@@ -1380,7 +1380,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_4 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_4 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_4 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_4 != 12.000M)
             {
                 isValid = false;
             }
@@ -1396,7 +1396,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_5 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_5 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_5 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_5 != 12.000M)
             {
                 isValid = false;
             }
@@ -1412,7 +1412,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_6 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_6 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_6 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_6 != 12.000M)
             {
                 isValid = false;
             }
@@ -1428,7 +1428,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_7 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_7 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_7 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_7 != 12.000M)
             {
                 isValid = false;
             }
@@ -1444,7 +1444,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_8 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_8 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_8 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_8 != 12.000M)
             {
                 isValid = false;
             }
@@ -1460,7 +1460,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_9 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_9 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_9 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_9 != 12.000M)
             {
                 isValid = false;
             }
@@ -1476,7 +1476,7 @@ namespace EPATimpProtocol_V8
             { 
                 isValid = false;
             }
-            else if((int)((int)timp017output_linegraphiceq_graphiceq_gain_10 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_10 != 12.000M)
+            else if(((int)timp017output_linegraphiceq_graphiceq_gain_10 - -12) % 1 != 0 && (int)timp017output_linegraphiceq_graphiceq_gain_10 != 12.000M)
             {
                 isValid = false;
             }

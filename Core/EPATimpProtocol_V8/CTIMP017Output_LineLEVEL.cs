@@ -337,14 +337,14 @@ namespace EPATimpProtocol_V8 {
 		/// </summary>
 		public virtual void SetDefaultValues() {
 			this.TIMP017Output_LineLEVEL_LEVEL_GAIN = 0.0M;
-			this.TIMP017Output_LineLEVEL_LEVEL_MUTE = (Byte)0;
-			this.TIMP017Output_LineLEVEL_LEVEL_POLARITY = (Byte)0;
-			this.TIMP017Output_LineLEVEL_LEVEL_MICLINE = (Byte)0;
+			this.TIMP017Output_LineLEVEL_LEVEL_MUTE = 0;
+			this.TIMP017Output_LineLEVEL_LEVEL_POLARITY = 0;
+			this.TIMP017Output_LineLEVEL_LEVEL_MICLINE = 0;
 			this.TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN = 20.0M;
 			this.TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN = -65.0M;
 			this.TIMP017Output_LineLEVEL_LEVEL_DIG_CPY = "";
 			this.TIMP017Output_LineLEVEL_LEVEL_LABEL = "";
-			this.ID = (UInt32)0;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}

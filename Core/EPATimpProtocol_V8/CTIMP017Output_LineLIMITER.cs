@@ -139,8 +139,8 @@ namespace EPATimpProtocol_V8
 					byte __value = value;
 					// Enable is clamped to 0..2, so 5 is stored as 2. The byte type already rules
 					// out anything below 0.
-					if( value > 2 ) { __value = (byte)2; }
-					if( value < 0 ) { __value = (byte)0; }
+					if( value > 2 ) { __value = 2; }
+					if( value < 0 ) { __value = 0; }
 					if( IsValidTIMP017Output_LineLIMITER_LIMITER_ENABLE( __value ) )
 					{
 						_TIMP017Output_LineLIMITER.TIMP017Output_LineLIMITER_LIMITER_ENABLE = __value;
@@ -169,11 +169,11 @@ namespace EPATimpProtocol_V8
 			{
 				if( value != _TIMP017Output_LineLIMITER.TIMP017Output_LineLIMITER_LIMITER_THRESHOLD )
 				{
-					decimal __value = (decimal)value;
+					decimal __value = value;
 					// Threshold is clamped to -65..20. For example, 30 becomes 20 and -80 becomes
 					// -65.
-					if( value > 20.000m ) { __value = (decimal)20.000m; }
-					if( value < -65.000m ) { __value = (decimal)-65.000m; }
+					if( value > 20.000m ) { __value = 20.000m; }
+					if( value < -65.000m ) { __value = -65.000m; }
 					// After clamping, the value must also fall on a 0.5 step, or it is discarded.
 					// For example, 2.25 is rejected and the previous threshold stays, but -10.5 is
 					// accepted.
@@ -203,11 +203,11 @@ namespace EPATimpProtocol_V8
 			{
 				if( value != _TIMP017Output_LineLIMITER.ID )
 				{
-					uint __value = (uint)value;
+					uint __value = value;
 					// ID is capped at 4294967040, which is 255 below uint.MaxValue. Larger values
 					// are stored as the cap.
 					if( value > 4294967040.0 ) { __value = (uint)4294967040.0; }
-					if( value < 0 ) { __value = (uint)0; }
+					if( value < 0 ) { __value = 0; }
 					if( IsValidID( __value ) )
 					{
 						_TIMP017Output_LineLIMITER.ID = __value;
@@ -423,7 +423,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The hash is the base reference hash, not one derived from the fields compared in
 			// Equals.
-			return (int)base.GetHashCode();
+			return base.GetHashCode();
 		}
 		
 		/// <summary>
@@ -502,12 +502,12 @@ namespace EPATimpProtocol_V8
 				// Add macro strings for fields of this sub block
 				switch( parameterNumber )
 				{
-					case (uint)1:
+					case 1:
 						// The macro is the prefix followed by the current enable value. For
 						// example, prefix "P" with enable 1 gives "P,1".
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineLIMITER_LIMITER_ENABLE);
 						break;
-					case (uint)2:
+					case 2:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Output_LineLIMITER_LIMITER_THRESHOLD);
 						break;
 				}
@@ -541,7 +541,7 @@ namespace EPATimpProtocol_V8
 			
 			// Enable is written first, padded to its maximum size of 3. SetEPACommandPayload reads
 			// in the same order, so the two methods must be changed together.
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017Output_LineLIMITER_LIMITER_ENABLE, TIMP017Output_LineLIMITER_LIMITER_ENABLE_MaxParameterSize, TIMP017Output_LineLIMITER_LIMITER_ENABLE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP017Output_LineLIMITER_LIMITER_ENABLE, TIMP017Output_LineLIMITER_LIMITER_ENABLE_MaxParameterSize, TIMP017Output_LineLIMITER_LIMITER_ENABLE.ToString().Length);
 			// Threshold follows in a 6-character field, which keeps the payload at the 9
 			// characters reported by GetEPAPayloadLength.
 			payload = payload + C1Packet.ConvertNumberToString(TIMP017Output_LineLIMITER_LIMITER_THRESHOLD, TIMP017Output_LineLIMITER_LIMITER_THRESHOLD_MaxParameterSize, TIMP017Output_LineLIMITER_LIMITER_THRESHOLD.ToString().Length);
@@ -596,7 +596,7 @@ namespace EPATimpProtocol_V8
 				ret = false;
 			}
 			else
-			if( timp017output_linelimiter_limiter_enable % (byte)1.00 != 0 && timp017output_linelimiter_limiter_enable != (byte)2 )
+			if( timp017output_linelimiter_limiter_enable % (byte)1.00 != 0 && timp017output_linelimiter_limiter_enable != 2 )
 			{
 				ret = false; 
 			}
@@ -619,7 +619,7 @@ namespace EPATimpProtocol_V8
 				ret = false;
 			}
 			else
-			if( Convert.ToInt64(timp017output_linelimiter_limiter_threshold * 1000) % Convert.ToInt64(0.500m * 1000) != 0 && timp017output_linelimiter_limiter_threshold != (decimal)20.000m )
+			if( Convert.ToInt64(timp017output_linelimiter_limiter_threshold * 1000) % Convert.ToInt64(0.500m * 1000) != 0 && timp017output_linelimiter_limiter_threshold != 20.000m )
 			{
 				ret = false; 
 			}
@@ -641,7 +641,7 @@ namespace EPATimpProtocol_V8
 				ret = false;
 			}
 			else
-			if( id % (uint)1 != 0 && id != (uint)4294967040.0 )
+			if( id % 1 != 0 && id != (uint)4294967040.0 )
 			{
 				ret = false; 
 			}

@@ -130,10 +130,10 @@ namespace EPATimpProtocol_V8
 				// raised even when the value was unchanged or rejected.
 				if( value != _TIMP017PLinkReference.ID )
 				{
-					uint __value = (uint)value;
+					uint __value = value;
 					// ID is capped at 4294967040. Larger values are stored as the cap.
 					if( value > 4294967040.0 ) { __value = (uint)4294967040.0; }
-					if( value < 0 ) { __value = (uint)0; }
+					if( value < 0 ) { __value = 0; }
 					if( IsValidID( __value ) )
 					{
 						_TIMP017PLinkReference.ID = __value;
@@ -309,7 +309,7 @@ namespace EPATimpProtocol_V8
 		public override int GetHashCode() 
 		{
 			// The hash is the base reference hash, not one derived from the compared fields.
-			return (int)base.GetHashCode();
+			return base.GetHashCode();
 		}
 		
 		/// <summary>
@@ -447,7 +447,7 @@ namespace EPATimpProtocol_V8
 				ret = false;
 			}
 			else
-			if( id % (uint)1 != 0 && id != (uint)4294967040.0 )
+			if( id % 1 != 0 && id != (uint)4294967040.0 )
 			{
 				ret = false; 
 			}

@@ -131,11 +131,11 @@ namespace EPATimpProtocol_V8
 			{
 				if( value != _TIMP017PLink_In.ID )
 				{
-					uint __value = (uint)value;
+					uint __value = value;
 					// ID is capped at 4294967040. The notification is raised even when the value
 					// was unchanged or rejected.
 					if( value > 4294967040.0 ) { __value = (uint)4294967040.0; }
-					if( value < 0 ) { __value = (uint)0; }
+					if( value < 0 ) { __value = 0; }
 					if( IsValidID( __value ) )
 					{
 						_TIMP017PLink_In.ID = __value;
@@ -287,7 +287,7 @@ namespace EPATimpProtocol_V8
 			// The level sub block is reset first and then given ID 1. Reversing these two steps
 			// would let its defaults overwrite that ID.
 			TIMP017PLink_InLEVEL.SetDefaultValues();
-			TIMP017PLink_InLEVEL.ID = (uint)1;
+			TIMP017PLink_InLEVEL.ID = 1;
 		}
 		
 		
@@ -334,7 +334,7 @@ namespace EPATimpProtocol_V8
 		public override int GetHashCode() 
 		{
 			// The hash is the base reference hash, not one derived from the compared fields.
-			return (int)base.GetHashCode();
+			return base.GetHashCode();
 		}
 		
 		/// <summary>
@@ -411,7 +411,7 @@ namespace EPATimpProtocol_V8
 			// routed to the level.
 			switch( subBlockNumber )
 			{
-				case (uint)1:
+				case 1:
 					_TIMP017PLink_InLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
 					break;
 			}
@@ -484,7 +484,7 @@ namespace EPATimpProtocol_V8
 				ret = false;
 			}
 			else
-			if( id % (uint)1 != 0 && id != (uint)4294967040.0 )
+			if( id % 1 != 0 && id != (uint)4294967040.0 )
 			{
 				ret = false; 
 			}

@@ -411,17 +411,17 @@ namespace EPATimpProtocol_V8
         
         public virtual void SetDefaultValues()
         {
-            TIMP017ProcessingFBE_FBE_TARGET_GAIN_BF = (byte)0;
+            TIMP017ProcessingFBE_FBE_TARGET_GAIN_BF = 0;
             // The setter clamps 0 up to 1 before storing, so after defaults this field holds 1,
             // not 0.
-            TIMP017ProcessingFBE_FBE_MAX_REQ_FIXED_NODES = (byte)0;
-            TIMP017ProcessingFBE_FBE_DEPTH_MODE = (byte)0;
-            TIMP017ProcessingFBE_FBE_MODE = (byte)0;
-            TIMP017ProcessingFBE_FBE_RING_ELIMINATION = (byte)0;
+            TIMP017ProcessingFBE_FBE_MAX_REQ_FIXED_NODES = 0;
+            TIMP017ProcessingFBE_FBE_DEPTH_MODE = 0;
+            TIMP017ProcessingFBE_FBE_MODE = 0;
+            TIMP017ProcessingFBE_FBE_RING_ELIMINATION = 0;
             // Q starts at 5, the lowest value its validator accepts.
-            TIMP017ProcessingFBE_FBE_Q = (byte)5;
-            TIMP017ProcessingFBE_FBE_ENABLE = (byte)0;
-            ID = (UInt32)0;
+            TIMP017ProcessingFBE_FBE_Q = 5;
+            TIMP017ProcessingFBE_FBE_ENABLE = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -502,7 +502,7 @@ namespace EPATimpProtocol_V8
         {
             // Builds the line prefix from the block number 37 and the ID; for example, ID 12 gives
             // "37,12,".
-            string configBeginning = string.Format("{0},{1},", (UInt16)(37), (UInt32)ID); 
+            string configBeginning = string.Format("{0},{1},", (UInt16)(37), ID); 
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -529,7 +529,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString, unlike GetEPAConfigString, which appends to it.
-            configString = string.Format("{0},{1}", (UInt16)(37), (UInt32)(ID));
+            configString = string.Format("{0},{1}", (UInt16)(37), ID);
         }     
         /// <summary>
         /// The result stays empty when the sub-block is not 37 or the parameter number is not 1..7.
@@ -575,7 +575,7 @@ namespace EPATimpProtocol_V8
         {
             // The sum is 3+4+3+3+3+4+3+0 = 23 characters, the fixed length of the payload built
             // below.
-            UInt32 myPayloadLength = (UInt32) (
+            UInt32 myPayloadLength = 
             TIMP017ProcessingFBE_FBE_TARGET_GAIN_BF_MaxParameterSize + 			
             TIMP017ProcessingFBE_FBE_MAX_REQ_FIXED_NODES_MaxParameterSize + 			
             TIMP017ProcessingFBE_FBE_DEPTH_MODE_MaxParameterSize + 			
@@ -586,7 +586,7 @@ namespace EPATimpProtocol_V8
             ID_MaxParameterSize + 			
 					
             0
-            );
+            ;
             payloadLength = string.Format("{0}", myPayloadLength);		
             
         }

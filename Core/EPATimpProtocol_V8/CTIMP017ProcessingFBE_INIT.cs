@@ -411,10 +411,10 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             // set default value for TIMP017ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES
-            TIMP017ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES = (byte)0;
+            TIMP017ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES = 0;
 
             // set default value for ID
-            ID = (uint)0; // ID of the Room-r (0 means the Main Timpani Room-r)
+            ID = 0; // ID of the Room-r (0 means the Main Timpani Room-r)
 
             // set default value for RmrLabel
             RmrLabel = ""; // Mixer5.1 Room-r Name
@@ -570,7 +570,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends the fixed node count using the 3-wide parameter size and the number of
             // decimal digits of the value. The label, type and ID are not part of the payload.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES, TIMP017ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES_MaxParameterSize, TIMP017ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES, TIMP017ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES_MaxParameterSize, TIMP017ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES.ToString().Length);
         }
 
         public virtual void SetEPACommandPayload(string payload)

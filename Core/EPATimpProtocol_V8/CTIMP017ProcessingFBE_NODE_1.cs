@@ -63,10 +63,10 @@ namespace EPATimpProtocol_V8
                     var computedValue = value; 
                     // The limits work out to 20000000 × 10^-3 = 20000 kHz and 20000 × 10^-3 = 20
                     // kHz, so the value is clamped into 20–20000 kHz before validation.
-                    if (computedValue > ((decimal)20000000*Convert.ToDecimal(Math.Pow(10.0,-3)))) 
-                        computedValue = ((decimal)20000000*Convert.ToDecimal(Math.Pow(10.0,-3))); 
-                    if (computedValue < ((decimal)20000*Convert.ToDecimal(Math.Pow(10.0,-3)))) 
-                        computedValue = ((decimal)20000*Convert.ToDecimal(Math.Pow(10.0,-3))); 
+                    if (computedValue > (20000000*Convert.ToDecimal(Math.Pow(10.0,-3)))) 
+                        computedValue = (20000000*Convert.ToDecimal(Math.Pow(10.0,-3))); 
+                    if (computedValue < (20000*Convert.ToDecimal(Math.Pow(10.0,-3)))) 
+                        computedValue = (20000*Convert.ToDecimal(Math.Pow(10.0,-3))); 
                     // A clamped value can still fail the step check. For example, 1000.005 kHz
                     // becomes 1000005 and is not a multiple of 10. In that case the stored value
                     // stays as it was, but the notification below still fires.
@@ -98,10 +98,10 @@ namespace EPATimpProtocol_V8
                     var computedValue = value; 
                     // Clamping keeps Q within 5–10, but the step check then accepts only 5 or 10.
                     // A value such as 7 is left out and the previous Q is kept.
-                    if (computedValue > ((byte)10)) 
-                        computedValue = ((byte)10); 
-                    if (computedValue < ((byte)5)) 
-                        computedValue = ((byte)5); 
+                    if (computedValue > 10) 
+                        computedValue = 10; 
+                    if (computedValue < 5) 
+                        computedValue = 5; 
                     if (IsValidTIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q(computedValue))
                     { 
                         _TIMP017ProcessingFBE_NODE_1.TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q = computedValue; 
@@ -129,10 +129,10 @@ namespace EPATimpProtocol_V8
                     // After clamping into -12..-3 dB, only values on a 3 dB step from -12 are
                     // stored, that is -12, -9, -6 or -3. A value such as -5 leaves the previous
                     // depth in place.
-                    if (computedValue > ((short)-3)) 
-                        computedValue = ((short)-3); 
-                    if (computedValue < ((short)-12)) 
-                        computedValue = ((short)-12); 
+                    if (computedValue > -3) 
+                        computedValue = -3; 
+                    if (computedValue < -12) 
+                        computedValue = -12; 
                     if (IsValidTIMP017ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH(computedValue))
                     { 
                         _TIMP017ProcessingFBE_NODE_1.TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH = computedValue; 
@@ -159,10 +159,10 @@ namespace EPATimpProtocol_V8
                     var computedValue = value; 
                     // 4294967040 is the upper bound for ID, so larger uint values are clamped down
                     // to it.
-                    if (computedValue > ((uint)4294967040)) 
-                        computedValue = ((uint)4294967040); 
-                    if (computedValue < ((uint)0)) 
-                        computedValue = ((uint)0); 
+                    if (computedValue > 4294967040) 
+                        computedValue = 4294967040; 
+                    if (computedValue < 0) 
+                        computedValue = 0; 
                     if (IsValidID(computedValue))
                     { 
                         _TIMP017ProcessingFBE_NODE_1.ID = computedValue; 
@@ -370,12 +370,12 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string header = string.Format("{0},{1},{2},",prefix,subBlockNumber,parameterNumber);
 
-            if (subBlockNumber == (uint) 21)
+            if (subBlockNumber == 21)
             switch (parameterNumber)
             {
-                case (uint)1: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_FCY); break;
-                case (uint)2: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q); break;
-                case (uint)3: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH); break;
+                case 1: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_FCY); break;
+                case 2: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q); break;
+                case 3: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH); break;
                 default: break;
             }            
         }
@@ -430,15 +430,15 @@ namespace EPATimpProtocol_V8
             // becomes 1000000, which is a multiple of 10 and is accepted.
             bool valid = true;
             // verify that it is greater than the minimum
-            if (Convert .ToInt64 (timp017processingfbe_node_1_fbe_node_1_fcy * Convert.ToDecimal(Math.Pow(10.0,3))) < Convert.ToInt64 ((decimal)20*Convert.ToDecimal(Math.Pow(10.0,3))))
+            if (Convert .ToInt64 (timp017processingfbe_node_1_fbe_node_1_fcy * Convert.ToDecimal(Math.Pow(10.0,3))) < Convert.ToInt64 (20*Convert.ToDecimal(Math.Pow(10.0,3))))
                 valid = false;
             
             // verify that it is less than the maximum
-            else if (Convert .ToInt64 (timp017processingfbe_node_1_fbe_node_1_fcy * Convert.ToDecimal(Math.Pow(10.0,3))) > Convert.ToInt64 ((decimal)20000*Convert.ToDecimal(Math.Pow(10.0,3))))
+            else if (Convert .ToInt64 (timp017processingfbe_node_1_fbe_node_1_fcy * Convert.ToDecimal(Math.Pow(10.0,3))) > Convert.ToInt64 (20000*Convert.ToDecimal(Math.Pow(10.0,3))))
                 valid = false;
             
             // verify that it is an incremental or equal to the maximum  
-            else if ((Convert.ToInt64(timp017processingfbe_node_1_fbe_node_1_fcy * Convert.ToDecimal(Math.Pow(10.0,3))) % (Convert.ToInt64((decimal)10*Convert.ToDecimal(Math.Pow(10.0,0))))) != 0 && timp017processingfbe_node_1_fbe_node_1_fcy != ((decimal)20*Convert.ToDecimal(Math.Pow(10.0,3))))
+            else if ((Convert.ToInt64(timp017processingfbe_node_1_fbe_node_1_fcy * Convert.ToDecimal(Math.Pow(10.0,3))) % (Convert.ToInt64(10*Convert.ToDecimal(Math.Pow(10.0,0))))) != 0 && timp017processingfbe_node_1_fbe_node_1_fcy != (20*Convert.ToDecimal(Math.Pow(10.0,3))))
                 valid = false;
             
             return valid;
@@ -450,15 +450,15 @@ namespace EPATimpProtocol_V8
             // pass.
             bool valid = true;
             // verify that it is greater than the minimum
-            if (timp017processingfbe_node_1_fbe_node_1_q < (byte)5)
+            if (timp017processingfbe_node_1_fbe_node_1_q < 5)
                 valid = false;
             
             // verify that it is less than the maximum
-            else if (timp017processingfbe_node_1_fbe_node_1_q > (byte)10)
+            else if (timp017processingfbe_node_1_fbe_node_1_q > 10)
                 valid = false;
             
             // verify that it is an incremental or equal to the maximum  
-            else if (((timp017processingfbe_node_1_fbe_node_1_q - (byte)5) % (5 * Convert.ToInt64(Math.Pow(10.0,0)))) != 0 && timp017processingfbe_node_1_fbe_node_1_q != (byte)10)
+            else if (((timp017processingfbe_node_1_fbe_node_1_q - 5) % (5 * Convert.ToInt64(Math.Pow(10.0,0)))) != 0 && timp017processingfbe_node_1_fbe_node_1_q != 10)
                 valid = false;
             
             return valid;
@@ -470,11 +470,11 @@ namespace EPATimpProtocol_V8
             // -9 gives 3 % 3 = 0, so it is accepted.
             bool valid = true;
             // verify that it is greater than the minimum
-            if (timp017processingfbe_node_1_fbe_node_1_depth < (short)-12)
+            if (timp017processingfbe_node_1_fbe_node_1_depth < -12)
                 valid = false;
             
             // verify that it is less than the maximum
-            else if (timp017processingfbe_node_1_fbe_node_1_depth > (short)-3)
+            else if (timp017processingfbe_node_1_fbe_node_1_depth > -3)
                 valid = false;
             
             // verify that it is an incremental or equal to the maximum  
@@ -493,11 +493,11 @@ namespace EPATimpProtocol_V8
                 valid = false;
             
             // verify that it is less than the maximum
-            else if (id > (uint)4294967040)
+            else if (id > 4294967040)
                 valid = false;
             
             // verify that it is an incremental or equal to the maximum  
-            else if (((id - (uint)0) % (1 * Convert.ToInt64(Math.Pow(10.0,0)))) != 0 && id != (uint)4294967040)
+            else if (((id - 0) % (1 * Convert.ToInt64(Math.Pow(10.0,0)))) != 0 && id != 4294967040)
                 valid = false;
             
             return valid;

@@ -260,8 +260,8 @@ using PelreTix;
         public virtual void SetDefaultValues()
         {
             TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY = 1000.00m;
-            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q = (byte)10;
-            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH = (short)-3;
+            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q = 10;
+            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH = -3;
             ID = 0;
             RmrLabel = ("");
             RmrType = ("");
@@ -409,7 +409,7 @@ using PelreTix;
 
             // Decoded values go through the setters, so out-of-range numbers are clamped and
             // off-step numbers leave the previous value in place.
-            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY = (System.Decimal)(C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY_MaxParameterSize));
+            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY = C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY_MaxParameterSize);
             TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q_MaxParameterSize));
             TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH = System.Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH_MaxParameterSize));
         }

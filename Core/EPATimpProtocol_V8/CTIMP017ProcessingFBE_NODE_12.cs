@@ -66,13 +66,13 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
                     // Clamp to 20..20000 before the step check. For example, 50000 becomes 20000
                     // and 5 becomes 20. A value in range that misses the step is rejected, and the
                     // stored value stays as it was.
-                    if(timp017processingfbe_node_12_fbe_node_12_fcy > (decimal)20000000m / (decimal)1000m)
+                    if(timp017processingfbe_node_12_fbe_node_12_fcy > 20000000m / 1000m)
                     {
-                        timp017processingfbe_node_12_fbe_node_12_fcy = (decimal)20000000m / (decimal)1000m;
+                        timp017processingfbe_node_12_fbe_node_12_fcy = 20000000m / 1000m;
                     }
-                    else if(timp017processingfbe_node_12_fbe_node_12_fcy < (decimal)20000m / (decimal)1000m)
+                    else if(timp017processingfbe_node_12_fbe_node_12_fcy < 20000m / 1000m)
                     {
-                        timp017processingfbe_node_12_fbe_node_12_fcy = (decimal)20000m / (decimal)1000m;
+                        timp017processingfbe_node_12_fbe_node_12_fcy = 20000m / 1000m;
                     }
 
 					if(IsValidTIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY(timp017processingfbe_node_12_fbe_node_12_fcy))
@@ -226,15 +226,15 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
 		/// frequency field.
 		/// </summary>
 		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY_ParameterNumber { get {return	1;}}
-		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY_MaxParameterSize { get {return	(uint)10 ;}}
+		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY_MaxParameterSize { get {return	10 ;}}
 		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY_PropertyID { get {return	1133;}}
 
 		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q_ParameterNumber { get {return	2;}}
-		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q_MaxParameterSize { get {return	(uint)3 ;}}
+		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q_MaxParameterSize { get {return	3 ;}}
 		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q_PropertyID { get {return	1134;}}
 
 		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_ParameterNumber { get {return	3;}}
-		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_MaxParameterSize { get {return	(uint)4 ;}}
+		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_MaxParameterSize { get {return	4 ;}}
 		public static uint TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_PropertyID { get {return	1135;}}
 
 		/// <summary>
@@ -242,15 +242,15 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
 		/// parameter lines and the command payload.
 		/// </summary>
 		public static uint ID_ParameterNumber { get {return	0;}}
-		public static uint ID_MaxParameterSize { get {return	(uint)0 ;}}
+		public static uint ID_MaxParameterSize { get {return	0 ;}}
 		public static uint ID_PropertyID { get {return	5480;}}
 
 		public static uint RmrLabel_ParameterNumber { get {return	0;}}
-		public static uint RmrLabel_MaxParameterSize { get {return	(uint)0 ;}}
+		public static uint RmrLabel_MaxParameterSize { get {return	0 ;}}
 		public static uint RmrLabel_PropertyID { get {return	65538;}}
 
 		public static uint RmrType_ParameterNumber { get {return	0;}}
-		public static uint RmrType_MaxParameterSize { get {return	(uint)0 ;}}
+		public static uint RmrType_MaxParameterSize { get {return	0 ;}}
 		public static uint RmrType_PropertyID { get {return	65539;}}
 
 
@@ -261,7 +261,7 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
     /// </summary>
     public virtual void SetDefaultValues()
     {
-      TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY = (decimal)100000m / (decimal)100m;
+      TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY = 100000m / 100m;
 
       TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q = 10;
 
@@ -452,12 +452,12 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
 					protected bool IsValidTIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY(decimal timp017processingfbe_node_12_fbe_node_12_fcy)
 					{
 						bool ret = true;
-						if(Convert.ToInt64(timp017processingfbe_node_12_fbe_node_12_fcy * 1000m ) < Convert.ToInt64((decimal)20000000m / (decimal)1000m)|| Convert.ToInt64(timp017processingfbe_node_12_fbe_node_12_fcy * 1000m)>Convert.ToInt64((decimal)20000000000m/(decimal)1000m)) 
+						if(Convert.ToInt64(timp017processingfbe_node_12_fbe_node_12_fcy * 1000m ) < Convert.ToInt64(20000000m / 1000m)|| Convert.ToInt64(timp017processingfbe_node_12_fbe_node_12_fcy * 1000m)>Convert.ToInt64(20000000000m/1000m)) 
 						{
 							ret = false;
 						}
-						else if((Convert.ToInt64(timp017processingfbe_node_12_fbe_node_12_fcy * 1000m)% Convert.ToInt64((decimal)10000m / (decimal)1000m)) != 0 &&
-						        timp017processingfbe_node_12_fbe_node_12_fcy != (decimal)20000000m / (decimal)1000m) 
+						else if((Convert.ToInt64(timp017processingfbe_node_12_fbe_node_12_fcy * 1000m)% Convert.ToInt64(10000m / 1000m)) != 0 &&
+						        timp017processingfbe_node_12_fbe_node_12_fcy != 20000000m / 1000m) 
 						{
 
 							ret = false;
@@ -467,12 +467,12 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
 				protected bool IsValidTIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q(byte timp017processingfbe_node_12_fbe_node_12_q)
 					{
 						bool ret = true;
-						if(timp017processingfbe_node_12_fbe_node_12_q<(byte)5 ||timp017processingfbe_node_12_fbe_node_12_q>(byte)10)
+						if(timp017processingfbe_node_12_fbe_node_12_q<5 ||timp017processingfbe_node_12_fbe_node_12_q>10)
 						{
 							ret = false;
 						}
-						else if(((timp017processingfbe_node_12_fbe_node_12_q-(byte)5)%((byte)5))!=0 &&
-						  timp017processingfbe_node_12_fbe_node_12_q!=(byte)10)
+						else if(((timp017processingfbe_node_12_fbe_node_12_q-5)%5)!=0 &&
+						  timp017processingfbe_node_12_fbe_node_12_q!=10)
 						{
 
 							ret = false;
@@ -482,12 +482,12 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
 				protected bool IsValidTIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH(short timp017processingfbe_node_12_fbe_node_12_depth)
 					{
 						bool ret = true;
-						if(timp017processingfbe_node_12_fbe_node_12_depth<(short)-12 ||timp017processingfbe_node_12_fbe_node_12_depth>(short)-3)
+						if(timp017processingfbe_node_12_fbe_node_12_depth<-12 ||timp017processingfbe_node_12_fbe_node_12_depth>-3)
 						{
 							ret = false;
 						}
 						else if(((timp017processingfbe_node_12_fbe_node_12_depth-(short)-12)%((short)3))!=0 &&
-						  timp017processingfbe_node_12_fbe_node_12_depth!=(short)-3)
+						  timp017processingfbe_node_12_fbe_node_12_depth!=-3)
 						{
 
 							ret = false;
@@ -497,12 +497,12 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
 				protected bool IsValidID(uint id)
 					{
 						bool ret = true;
-						if(id<(uint)0 ||id>(uint)4294967040)
+						if(id<0 ||id>4294967040)
 						{
 							ret = false;
 						}
-						else if(((id-(uint)0)%((uint)1))!=0 &&
-						  id!=(uint)4294967040)
+						else if(((id-0)%1)!=0 &&
+						  id!=4294967040)
 						{
 
 							ret = false;

@@ -179,11 +179,11 @@ namespace EPATimpProtocol_V8
                     // such as 7 is dropped and the previous value stays.
                     if (timp017processingfbe_node_14_fbe_node_14_q > 10)
                     {
-                        timp017processingfbe_node_14_fbe_node_14_q = ((byte)(10));
+                        timp017processingfbe_node_14_fbe_node_14_q = 10;
                     }
                     if (timp017processingfbe_node_14_fbe_node_14_q < 5)
                     {
-                        timp017processingfbe_node_14_fbe_node_14_q = ((byte)(5));
+                        timp017processingfbe_node_14_fbe_node_14_q = 5;
                     }
                     if (this.IsValidTIMP017ProcessingFBE_NODE_14_FBE_NODE_14_Q(timp017processingfbe_node_14_fbe_node_14_q))
                     {
@@ -253,11 +253,11 @@ namespace EPATimpProtocol_V8
                     // becomes -3.
                     if (timp017processingfbe_node_14_fbe_node_14_depth > -3)
                     {
-                        timp017processingfbe_node_14_fbe_node_14_depth = ((short)(-3));
+                        timp017processingfbe_node_14_fbe_node_14_depth = -3;
                     }
                     if (timp017processingfbe_node_14_fbe_node_14_depth < -12)
                     {
-                        timp017processingfbe_node_14_fbe_node_14_depth = ((short)(-12));
+                        timp017processingfbe_node_14_fbe_node_14_depth = -12;
                     }
                     // A clamped depth that is off the 3 cm step is dropped silently, and the
                     // previous depth is kept.
@@ -525,8 +525,8 @@ namespace EPATimpProtocol_V8
             // one therefore passes through clamping and validation: FCY 1000.00 and Q 10 are on
             // their steps, and DEPTH -3 is the top of its range.
             this.TIMP017ProcessingFBE_NODE_14_FBE_NODE_14_FCY = 1000.00m;
-            this.TIMP017ProcessingFBE_NODE_14_FBE_NODE_14_Q = ((byte)(10));
-            this.TIMP017ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH = ((short)(-3));
+            this.TIMP017ProcessingFBE_NODE_14_FBE_NODE_14_Q = 10;
+            this.TIMP017ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH = -3;
             this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";

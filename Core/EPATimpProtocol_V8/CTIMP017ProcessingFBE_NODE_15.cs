@@ -291,8 +291,8 @@ namespace EPATimpProtocol_V8
             // The third argument is the length of the value's default string form. For example,
             // 1000.00 gives 7, while the field is padded or limited to 10.
             payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_FCY, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_FCY_MaxParameterSize, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_FCY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_Q, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_Q.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_Q, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_Q.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH.ToString().Length);
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -572,10 +572,10 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// With the current sizes this is 10 + 3 + 4 + 0 = 17 characters.
-			uint len = (UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY_MaxParameterSize + 
-						(UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q_MaxParameterSize + 
-						(UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH_MaxParameterSize + 
-						(UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.ID_MaxParameterSize;
+			uint len = EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY_MaxParameterSize + 
+						EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q_MaxParameterSize + 
+						EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH_MaxParameterSize + 
+						EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", len);
 		}
 
@@ -586,9 +586,9 @@ namespace EPATimpProtocol_V8
 		{
 			// The fields must be appended in the same order and with the same widths that
 			// SetEPACommandPayload reads them. Otherwise a round trip shifts every value.
-			payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY, (UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY_MaxParameterSize, this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((Decimal)this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q, (UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q_MaxParameterSize, this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((Decimal)this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH, (UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH_MaxParameterSize, this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY, EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY_MaxParameterSize, this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q, EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q_MaxParameterSize, this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH, EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH_MaxParameterSize, this.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH.ToString().Length);
 		}
 
 		/// <summary>
@@ -601,13 +601,13 @@ namespace EPATimpProtocol_V8
 			int startIndex = 0;
 			// The value goes through the setter, so a decoded value outside the valid steps is
 			// clamped or dropped, not stored as-is.
-			TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY = C1Packet.ConvertStringToNumber(payload, ref startIndex, (UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY_MaxParameterSize);
+			TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY = C1Packet.ConvertStringToNumber(payload, ref startIndex, EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_FCY_MaxParameterSize);
 			// Convert.ToByte throws OverflowException if the decoded number is outside 0..255 and
 			// rounds fractions. Any reads before it have already been applied.
-			TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, (UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q_MaxParameterSize));
+			TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_Q_MaxParameterSize));
 			// Convert.ToInt16 throws OverflowException if the decoded number is outside the short
 			// range.
-			TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref startIndex, (UInt32)EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH_MaxParameterSize));
+			TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref startIndex, EPATimpProtocol_V8.CTIMP017ProcessingFBE_NODE_16.TIMP017ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH_MaxParameterSize));
 		}
 		/// <summary>
 		/// This method allows/disallows sending notification

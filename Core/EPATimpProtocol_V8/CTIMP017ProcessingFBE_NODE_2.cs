@@ -377,8 +377,8 @@ public class CTIMP017ProcessingFBE_NODE_2 : System.ComponentModel.INotifyPropert
 	public virtual void SetDefaultValues()
     {
 	    TIMP017ProcessingFBE_NODE_2_FBE_NODE_2_FCY = 1000.00m;
-	    TIMP017ProcessingFBE_NODE_2_FBE_NODE_2_Q = (byte)10;
-	    TIMP017ProcessingFBE_NODE_2_FBE_NODE_2_DEPTH = (short)-3;
+	    TIMP017ProcessingFBE_NODE_2_FBE_NODE_2_Q = 10;
+	    TIMP017ProcessingFBE_NODE_2_FBE_NODE_2_DEPTH = -3;
 	    ID = 0;
 	    RmrLabel = "";
 	    RmrType = "";
@@ -482,7 +482,7 @@ public class CTIMP017ProcessingFBE_NODE_2 : System.ComponentModel.INotifyPropert
     {       
             // Any other sub-block, or a parameter number outside 1..3, leaves the result empty.
             macrostring = string.Empty;
-			if(subBlockNumber == (uint) 22)
+			if(subBlockNumber == 22)
 			{
 			    switch(parameterNumber)
 			    {

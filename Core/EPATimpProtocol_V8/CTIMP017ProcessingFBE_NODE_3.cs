@@ -204,9 +204,9 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_FCY = 1000.00m;
-            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_Q = (byte)(10);
-            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = (Int16)(-3);
-            this.ID = (UInt32)(0);
+            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_Q = 10;
+            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = -3;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -214,10 +214,10 @@ namespace EPATimpProtocol_V8
         {
             // Each assignment goes through a setter and raises its own change event unless
             // notifications were turned off with SetSendNotification.
-            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_FCY = (decimal)timp017processingfbe_node_3.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_FCY;
-            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_Q = (byte)timp017processingfbe_node_3.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_Q;
-            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = (Int16)timp017processingfbe_node_3.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH;
-            this.ID = (UInt32)timp017processingfbe_node_3.ID;
+            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_FCY = timp017processingfbe_node_3.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_FCY;
+            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_Q = timp017processingfbe_node_3.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_Q;
+            this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = timp017processingfbe_node_3.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH;
+            this.ID = timp017processingfbe_node_3.ID;
             this.RmrLabel = timp017processingfbe_node_3.RmrLabel;
             this.RmrType = timp017processingfbe_node_3.RmrType;
         }
@@ -288,21 +288,21 @@ namespace EPATimpProtocol_V8
             string BlockString = string.Format("{0},{1},{2},",prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)23:
+                case 23:
                     {
                         switch(parameterNumber)
                         {
-                            case (uint)1:
+                            case 1:
                                 {
                                     macrostring = string.Format("{0},{1}", prefix, this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_FCY);
                                     break;
                                 }
-                            case (uint)2:
+                            case 2:
                                 {
                                     macrostring = string.Format("{0},{1}", prefix, this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_Q);
                                     break;
                                 }
-                            case (uint)3:
+                            case 3:
                                 {
                                     macrostring = string.Format("{0},{1}", prefix, this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH);
                                     break;
@@ -358,11 +358,11 @@ namespace EPATimpProtocol_V8
             // Works in thousandths so the checks are integer: 20 becomes 20000 (2000000 / 100) and
             // 20000 becomes 20000000, the accepted range. Convert.ToInt64 rounds half to even, so
             // 20.0004 gives 20000 and passes, while 19.9995 also rounds to 20000 and passes.
-            if (Convert.ToInt64(timp017processingfbe_node_3_fbe_node_3_fcy * (decimal)1000.0) < Convert.ToInt64((decimal)2000000 / (decimal)100) || Convert.ToInt64(timp017processingfbe_node_3_fbe_node_3_fcy * (decimal)1000.0) > Convert.ToInt64((decimal)20000000))
+            if (Convert.ToInt64(timp017processingfbe_node_3_fbe_node_3_fcy * (decimal)1000.0) < Convert.ToInt64(2000000 / (decimal)100) || Convert.ToInt64(timp017processingfbe_node_3_fbe_node_3_fcy * (decimal)1000.0) > Convert.ToInt64((decimal)20000000))
             {
                 isValid = false;
             }
-            else if ((Convert.ToInt64(timp017processingfbe_node_3_fbe_node_3_fcy * (decimal)1000.0) % Convert.ToInt64((decimal)10) != 0) && (timp017processingfbe_node_3_fbe_node_3_fcy != (decimal)20000))
+            else if ((Convert.ToInt64(timp017processingfbe_node_3_fbe_node_3_fcy * (decimal)1000.0) % Convert.ToInt64((decimal)10) != 0) && (timp017processingfbe_node_3_fbe_node_3_fcy != 20000))
             {
                 isValid = false;
             }

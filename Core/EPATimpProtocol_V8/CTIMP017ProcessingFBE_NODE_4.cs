@@ -78,13 +78,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP017ProcessingFBE_NODE_4.TIMP017ProcessingFBE_NODE_4_FBE_NODE_4_Q)
                 {
                     byte tmp = value;
-                    if (tmp > (byte)10)
-                        tmp = (byte)10;
+                    if (tmp > 10)
+                        tmp = 10;
                     // Clamping only guards the range. Since 5 and 10 are the only valid values, an
                     // input such as 7 stays 7 here, is refused by the check below and leaves the
                     // stored value unchanged.
-                    if (tmp < (byte)5)
-                        tmp = (byte)5;
+                    if (tmp < 5)
+                        tmp = 5;
 
                     if (IsValidTIMP017ProcessingFBE_NODE_4_FBE_NODE_4_Q(tmp))
                     {
@@ -107,10 +107,10 @@ namespace EPATimpProtocol_V8
                     Int16 tmp = value;
                     // Depth is a negative cut clamped to -12..-3. Only -12, -9, -6 and -3 pass the
                     // step check, so -7 is kept as -7 here and then refused.
-                    if (tmp > (Int16)(-3))
-                        tmp = (Int16)(-3);
-                    if (tmp < (Int16)(-12))
-                        tmp = (Int16)(-12);
+                    if (tmp > -3)
+                        tmp = -3;
+                    if (tmp < -12)
+                        tmp = -12;
 
                     if (IsValidTIMP017ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH(tmp))
                     {
@@ -133,10 +133,10 @@ namespace EPATimpProtocol_V8
                     UInt32 tmp = value;
                     // IDs above 4294967040 are clamped down to it. Every value from 0 up to that
                     // limit is accepted, because the step is 1.
-                    if (tmp > (UInt32)4294967040)
-                        tmp = (UInt32)4294967040;
-                    if (tmp < (UInt32)0)
-                        tmp = (UInt32)0;
+                    if (tmp > 4294967040)
+                        tmp = 4294967040;
+                    if (tmp < 0)
+                        tmp = 0;
 
                     if (IsValidID(tmp))
                     {
@@ -222,9 +222,9 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             TIMP017ProcessingFBE_NODE_4_FBE_NODE_4_FCY = (decimal)1000.00;
-            TIMP017ProcessingFBE_NODE_4_FBE_NODE_4_Q = (byte)10;
-            TIMP017ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH = (Int16)(-3);
-            ID = (UInt32)0;
+            TIMP017ProcessingFBE_NODE_4_FBE_NODE_4_Q = 10;
+            TIMP017ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH = -3;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -407,11 +407,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP017ProcessingFBE_NODE_4_FBE_NODE_4_Q(byte timp017processingfbe_node_4_fbe_node_4_q)
         {
             bool valid = true;
-            if (timp017processingfbe_node_4_fbe_node_4_q < (byte)5 || timp017processingfbe_node_4_fbe_node_4_q > (byte)10) //min/max value
+            if (timp017processingfbe_node_4_fbe_node_4_q < 5 || timp017processingfbe_node_4_fbe_node_4_q > 10) //min/max value
             {
                 valid = false;
             }
-            else if ((timp017processingfbe_node_4_fbe_node_4_q - (byte)5) % 5 != 0 && timp017processingfbe_node_4_fbe_node_4_q != ((byte)10)) //multiple increment check
+            else if ((timp017processingfbe_node_4_fbe_node_4_q - 5) % 5 != 0 && timp017processingfbe_node_4_fbe_node_4_q != 10) //multiple increment check
             {
                 valid = false;
             }
@@ -421,11 +421,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP017ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH(Int16 timp017processingfbe_node_4_fbe_node_4_depth)
         {
             bool valid = true;
-            if (timp017processingfbe_node_4_fbe_node_4_depth < (Int16)(-12) || timp017processingfbe_node_4_fbe_node_4_depth > (Int16)(-3)) //min/max value
+            if (timp017processingfbe_node_4_fbe_node_4_depth < -12 || timp017processingfbe_node_4_fbe_node_4_depth > -3) //min/max value
             {
                 valid = false;
             }
-            else if ((timp017processingfbe_node_4_fbe_node_4_depth - (Int16)(-12)) % 3 != 0 && timp017processingfbe_node_4_fbe_node_4_depth != ((Int16)(-3))) //multiple increment check
+            else if ((timp017processingfbe_node_4_fbe_node_4_depth - (-12)) % 3 != 0 && timp017processingfbe_node_4_fbe_node_4_depth != -3) //multiple increment check
             {
                 valid = false;
             }
@@ -435,11 +435,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(UInt32 id)
         {
             bool valid = true;
-            if (id < (UInt32)0 || id > (UInt32)4294967040) //min/max value
+            if (id < 0 || id > 4294967040) //min/max value
             {
                 valid = false;
             }
-            else if (id % 1 != 0 && id != ((UInt32)4294967040)) //multiple increment check
+            else if (id % 1 != 0 && id != 4294967040) //multiple increment check
             {
                 valid = false;
             }

@@ -476,7 +476,7 @@ namespace EPATimpProtocol_V8
             string macroName = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)25:
+                case 25:
                     switch(parameterNumber)
                     {
                         case 1:

@@ -105,10 +105,10 @@ namespace EPATimpProtocol_V8
 					// Depth is negative: it is clamped to -12..-3, and only -12, -9, -6 and -3
 					// pass validation. For example, -5 is ignored.
 					if (timp017processingfbe_node_6_fbe_node_6_depth > -3)
-						timp017processingfbe_node_6_fbe_node_6_depth = (short)-3;
+						timp017processingfbe_node_6_fbe_node_6_depth = -3;
 					
 					if (timp017processingfbe_node_6_fbe_node_6_depth < -12)
-						timp017processingfbe_node_6_fbe_node_6_depth = (short)-12;
+						timp017processingfbe_node_6_fbe_node_6_depth = -12;
 					
 					if (IsValidTIMP017ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH(timp017processingfbe_node_6_fbe_node_6_depth))
 						_TIMP017ProcessingFBE_NODE_6.TIMP017ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH = timp017processingfbe_node_6_fbe_node_6_depth;
@@ -200,9 +200,9 @@ namespace EPATimpProtocol_V8
 			// These values pass through the setters and must satisfy the validators: 1000.00 is a
 			// multiple of 0.01, 10 is an allowed Q, and -3 an allowed depth.
 			this.TIMP017ProcessingFBE_NODE_6_FBE_NODE_6_FCY = (decimal)1000.00; //20.000
-			this.TIMP017ProcessingFBE_NODE_6_FBE_NODE_6_Q = (byte)10; //5
-			this.TIMP017ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH = (short)-3; //-12
-			this.ID = (UInt32)0U; //0
+			this.TIMP017ProcessingFBE_NODE_6_FBE_NODE_6_Q = 10; //5
+			this.TIMP017ProcessingFBE_NODE_6_FBE_NODE_6_DEPTH = -3; //-12
+			this.ID = 0U; //0
 			this.RmrLabel = ""; //
 			this.RmrType = ""; //
 		}

@@ -299,7 +299,7 @@ namespace EPATimpProtocol_V8
       // rather than the caller's previous text.
       macrostring = string.Empty;
       string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-      if (subBlockNumber == ((UInt16)27))
+      if (subBlockNumber == 27)
       {
         // The parameter numbers here must match the ParameterNumber properties: 1 FCY, 2 Q, 3
         // DEPTH.
@@ -341,12 +341,12 @@ namespace EPATimpProtocol_V8
       // index is advanced by each read, so each field's position depends on the widths of the
       // fields read before it.
       int index = 0;
-      TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_FCY = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_FCY_MaxParameterSize);
+      TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_FCY = C1Packet.ConvertStringToNumber(payload, ref index, TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_FCY_MaxParameterSize);
       // Convert.ToByte and Convert.ToInt16 throw OverflowException if the parsed number does not
       // fit the type. A value that fits goes through the setter and is clamped and validated like
       // any other assignment.
-      TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_Q = (byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_Q_MaxParameterSize));
-      TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH = (short)Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH_MaxParameterSize));
+      TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_Q = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_Q_MaxParameterSize));
+      TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH_MaxParameterSize));
 		}
 		
 		/// <summary>

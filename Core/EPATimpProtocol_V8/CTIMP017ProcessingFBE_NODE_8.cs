@@ -113,8 +113,8 @@ using PelreTix;
                     decimal clampedValue = value;
                     if (clampedValue > (decimal)20e+3)
                         clampedValue = (decimal)20e+3;
-                    if (clampedValue < (decimal)20)
-                        clampedValue = (decimal)20;                  
+                    if (clampedValue < 20)
+                        clampedValue = 20;                  
 
                     // Clamping keeps the value in range but does not snap it to the 0.01 grid. An
                     // off-grid value fails validation and is dropped silently, so the field keeps
@@ -654,8 +654,8 @@ using PelreTix;
             // as the field width. SetEPACommandPayload reads them back in the same order, so both
             // methods must change together.
             payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_FCY, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_FCY_MaxParameterSize, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_FCY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_Q, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_Q.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_Q, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_Q.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH.ToString().Length);
         }
 
         /// <summary>

@@ -516,7 +516,7 @@ set {
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)(ushort)4, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)4, ID);
             // Lines are appended, not assigned, so the caller controls whether configString starts
             // empty or already holds other stages.
             GetEPAConfigString(configBeginning, ref configString);

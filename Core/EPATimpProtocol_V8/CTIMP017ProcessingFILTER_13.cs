@@ -685,25 +685,25 @@ namespace EPATimpProtocol_V8
 				case 16://Processing Filter_13
 						switch(parameterNumber)
 						{
-							case (ushort)1:
+							case 1:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_TYPE);
 								break;
-							case (ushort)2:
+							case 2:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_FCY);
 								break;
-							case (ushort)3:
+							case 3:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_GAIN);
 								break;
-							case (ushort)4:
+							case 4:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_SLOPE);
 								break;
-							case (ushort)5:
+							case 5:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_SFT);
 								break;
-							case (ushort)6:
+							case 6:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_BW);
 								break;
-							case (ushort)7:
+							case 7:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_ENABLE);
 								break;
 							default:

@@ -95,13 +95,13 @@ namespace EPATimpProtocol_V8
 					Byte newValue = value;
 					// Out-of-range types are limited to 11 instead of being rejected. A byte can
 					// never be below 0, so the lower bound has no effect.
-					if (newValue > (byte)11)
+					if (newValue > 11)
 					{
-						newValue = (byte)11;
+						newValue = 11;
 					}
-					if (newValue < (byte)0)
+					if (newValue < 0)
 					{
-						newValue = (byte)0;
+						newValue = 0;
 					}
 					
 					//Check to see if valid, and assign if it is
@@ -266,13 +266,13 @@ namespace EPATimpProtocol_V8
 				{
 					Byte newValue = value;
 					// Enable is limited to 0..2. Larger bytes are stored as 2.
-					if (newValue > (byte)2)
+					if (newValue > 2)
 					{
-						newValue = (byte)2;
+						newValue = 2;
 					}
-					if (newValue < (byte)0)
+					if (newValue < 0)
 					{
-						newValue = (byte)0;
+						newValue = 0;
 					}
 					
 					//Check to see if valid, and assign if it is
@@ -302,13 +302,13 @@ namespace EPATimpProtocol_V8
 					UInt32 newValue = value;
 					// ID is limited to 4294967040 (0xFFFFFF00), so the top 255 values of UInt32
 					// cannot be stored.
-					if (newValue > (uint)4294967040)
+					if (newValue > 4294967040)
 					{
-						newValue = (uint)4294967040;
+						newValue = 4294967040;
 					}
-					if (newValue < (uint)0)
+					if (newValue < 0)
 					{
-						newValue = (uint)0;
+						newValue = 0;
 					}
 					
 					//Check to see if valid, and assign if it is
@@ -630,11 +630,11 @@ namespace EPATimpProtocol_V8
 		{
 			Boolean valid = true;
 			// The modulo by 1 is always 0, so only the 0..11 range decides validity.
-			if ((timp017processingfilter_14_filter_14_type < (byte)0) || (timp017processingfilter_14_filter_14_type > (byte)11))
+			if ((timp017processingfilter_14_filter_14_type < 0) || (timp017processingfilter_14_filter_14_type > 11))
 			{
 				valid = false;
 			}
-			else if ((timp017processingfilter_14_filter_14_type % (byte)(1) != (byte)0) && (timp017processingfilter_14_filter_14_type != (byte)11))
+			else if ((timp017processingfilter_14_filter_14_type % 1 != 0) && (timp017processingfilter_14_filter_14_type != 11))
 			{
 				valid = false;
 			}
@@ -696,11 +696,11 @@ namespace EPATimpProtocol_V8
 		protected Boolean IsValidTIMP017ProcessingFILTER_14_FILTER_14_ENABLE(Byte timp017processingfilter_14_filter_14_enable)
 		{
 			Boolean valid = true;
-			if ((timp017processingfilter_14_filter_14_enable < (byte)0) || (timp017processingfilter_14_filter_14_enable > (byte)2))
+			if ((timp017processingfilter_14_filter_14_enable < 0) || (timp017processingfilter_14_filter_14_enable > 2))
 			{
 				valid = false;
 			}
-			else if ((timp017processingfilter_14_filter_14_enable % (byte)(1) != (byte)0) && (timp017processingfilter_14_filter_14_enable != (byte)2))
+			else if ((timp017processingfilter_14_filter_14_enable % 1 != 0) && (timp017processingfilter_14_filter_14_enable != 2))
 			{
 				valid = false;
 			}
@@ -712,11 +712,11 @@ namespace EPATimpProtocol_V8
 			Boolean valid = true;
 			// The range check is the only test that can fail. Every UInt32 up to 4294967040 is
 			// valid.
-			if ((id < (uint)0) || (id > (uint)4294967040))
+			if ((id < 0) || (id > 4294967040))
 			{
 				valid = false;
 			}
-			else if ((id % (uint)(1) != (uint)0) && (id != (uint)4294967040))
+			else if ((id % 1 != 0) && (id != 4294967040))
 			{
 				valid = false;
 			}

@@ -351,14 +351,14 @@ namespace EPATimpProtocol_V8
         {
             // Each default goes through its setter. This is virtual, so an override runs from the
             // base constructor before any derived constructor body.
-            TIMP017ProcessingFILTER_15_FILTER_15_TYPE = (byte) 0;
+            TIMP017ProcessingFILTER_15_FILTER_15_TYPE = 0;
             TIMP017ProcessingFILTER_15_FILTER_15_FCY = "";
             TIMP017ProcessingFILTER_15_FILTER_15_GAIN = "";
             TIMP017ProcessingFILTER_15_FILTER_15_SLOPE = "";
             TIMP017ProcessingFILTER_15_FILTER_15_SFT = "";
             TIMP017ProcessingFILTER_15_FILTER_15_BW = "";
-            TIMP017ProcessingFILTER_15_FILTER_15_ENABLE = (byte) 0;
-            ID = (uint) 0;
+            TIMP017ProcessingFILTER_15_FILTER_15_ENABLE = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -538,13 +538,13 @@ namespace EPATimpProtocol_V8
 			// The reader expects exactly 10 characters here. A shorter payload makes Substring
 			// throw ArgumentOutOfRangeException. Trailing and leading '\0' padding is stripped
 			// before the value reaches the setter.
-			TIMP017ProcessingFILTER_15_FILTER_15_FCY = ((payload.Substring(index,(Int32)10)).Trim('\0')); index+=10;
-			TIMP017ProcessingFILTER_15_FILTER_15_GAIN = ((payload.Substring(index,(Int32)7)).Trim('\0')); index+=7;
-			TIMP017ProcessingFILTER_15_FILTER_15_SLOPE = ((payload.Substring(index,(Int32)7)).Trim('\0')); index+=7;
+			TIMP017ProcessingFILTER_15_FILTER_15_FCY = ((payload.Substring(index,10)).Trim('\0')); index+=10;
+			TIMP017ProcessingFILTER_15_FILTER_15_GAIN = ((payload.Substring(index,7)).Trim('\0')); index+=7;
+			TIMP017ProcessingFILTER_15_FILTER_15_SLOPE = ((payload.Substring(index,7)).Trim('\0')); index+=7;
 			// The widths 10, 7, 7, 3 and 7 mirror the MaxParameterSize values. Reordering or
 			// resizing one field shifts every field after it.
-			TIMP017ProcessingFILTER_15_FILTER_15_SFT = ((payload.Substring(index,(Int32)3)).Trim('\0')); index+=3;
-			TIMP017ProcessingFILTER_15_FILTER_15_BW = ((payload.Substring(index,(Int32)7)).Trim('\0')); index+=7;
+			TIMP017ProcessingFILTER_15_FILTER_15_SFT = ((payload.Substring(index,3)).Trim('\0')); index+=3;
+			TIMP017ProcessingFILTER_15_FILTER_15_BW = ((payload.Substring(index,7)).Trim('\0')); index+=7;
 			{
 				// The enable flag is read last, from the position left after BW. For example,
 				// index 34 when the type used its full 3 characters.

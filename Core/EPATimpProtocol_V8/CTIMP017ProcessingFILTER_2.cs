@@ -620,7 +620,7 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			// 0
-			TIMP017ProcessingFILTER_2_FILTER_2_TYPE = (byte)0;
+			TIMP017ProcessingFILTER_2_FILTER_2_TYPE = 0;
 			// An empty string passes the length checks, so it is stored as a valid default.
 			TIMP017ProcessingFILTER_2_FILTER_2_FCY = @"";
 			TIMP017ProcessingFILTER_2_FILTER_2_GAIN = @"";
@@ -628,8 +628,8 @@ namespace EPATimpProtocol_V8
 			TIMP017ProcessingFILTER_2_FILTER_2_SFT = @"";
 			TIMP017ProcessingFILTER_2_FILTER_2_BW = @"";
 			// 0
-			TIMP017ProcessingFILTER_2_FILTER_2_ENABLE = (byte)0;
-			ID = (uint)0;
+			TIMP017ProcessingFILTER_2_FILTER_2_ENABLE = 0;
+			ID = 0;
 			RmrLabel = @"";
 			RmrType = @"";
 		} // SetDefaultValues

@@ -311,34 +311,34 @@ namespace EPATimpProtocol_V8
         /// the enable is 1024 + 18 = 1042. The fixed IDs below (5480, 65538, 65539) match the
         /// numbers noted on the struct fields.
         /// </summary>
-        public static uint TIMP017ProcessingFILTER_7_FILTER_7_TYPE_PropertyID { get { return ((uint)(((1 << 10) | 12))); } }
+        public static uint TIMP017ProcessingFILTER_7_FILTER_7_TYPE_PropertyID { get { return ((1 << 10) | 12); } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_FCY_ParameterNumber { get { return 2; } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_FCY_MaxParameterSize { get { return 10; } }
-        public static uint TIMP017ProcessingFILTER_7_FILTER_7_FCY_PropertyID { get { return ((uint)(((1 << 10) | 13))); } }
+        public static uint TIMP017ProcessingFILTER_7_FILTER_7_FCY_PropertyID { get { return ((1 << 10) | 13); } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_GAIN_ParameterNumber { get { return 3; } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_GAIN_MaxParameterSize { get { return 7; } }
-        public static uint TIMP017ProcessingFILTER_7_FILTER_7_GAIN_PropertyID { get { return ((uint)(((1 << 10) | 14))); } }
+        public static uint TIMP017ProcessingFILTER_7_FILTER_7_GAIN_PropertyID { get { return ((1 << 10) | 14); } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_SLOPE_ParameterNumber { get { return 4; } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_SLOPE_MaxParameterSize { get { return 7; } }
-        public static uint TIMP017ProcessingFILTER_7_FILTER_7_SLOPE_PropertyID { get { return ((uint)(((1 << 10) | 15))); } }
+        public static uint TIMP017ProcessingFILTER_7_FILTER_7_SLOPE_PropertyID { get { return ((1 << 10) | 15); } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_SFT_ParameterNumber { get { return 5; } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_SFT_MaxParameterSize { get { return 3; } }
-        public static uint TIMP017ProcessingFILTER_7_FILTER_7_SFT_PropertyID { get { return ((uint)(((1 << 10) | 16))); } }
+        public static uint TIMP017ProcessingFILTER_7_FILTER_7_SFT_PropertyID { get { return ((1 << 10) | 16); } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_BW_ParameterNumber { get { return 6; } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_BW_MaxParameterSize { get { return 7; } }
-        public static uint TIMP017ProcessingFILTER_7_FILTER_7_BW_PropertyID { get { return ((uint)(((1 << 10) | 17))); } }
+        public static uint TIMP017ProcessingFILTER_7_FILTER_7_BW_PropertyID { get { return ((1 << 10) | 17); } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_ENABLE_ParameterNumber { get { return 7; } }
         public static uint TIMP017ProcessingFILTER_7_FILTER_7_ENABLE_MaxParameterSize { get { return 6; } }
-        public static uint TIMP017ProcessingFILTER_7_FILTER_7_ENABLE_PropertyID { get { return ((uint)(((1 << 10) | 18))); } }
+        public static uint TIMP017ProcessingFILTER_7_FILTER_7_ENABLE_PropertyID { get { return ((1 << 10) | 18); } }
         public static uint ID_ParameterNumber { get { return 0; } }
         public static uint ID_MaxParameterSize { get { return 0; } }
-        public static uint ID_PropertyID { get { return ((uint)5480); } }
+        public static uint ID_PropertyID { get { return 5480; } }
         public static uint RmrLabel_ParameterNumber { get { return 0; } }
         public static uint RmrLabel_MaxParameterSize { get { return 0; } }
-        public static uint RmrLabel_PropertyID { get { return ((uint)65538); } }
+        public static uint RmrLabel_PropertyID { get { return 65538; } }
         public static uint RmrType_ParameterNumber { get { return 0; } }
         public static uint RmrType_MaxParameterSize { get { return 0; } }
-        public static uint RmrType_PropertyID { get { return ((uint)65539); } }
+        public static uint RmrType_PropertyID { get { return 65539; } }
 
 
         /// <summary>

@@ -529,7 +529,7 @@ namespace EPATimpProtocol_V8
         {
             macrostring = String.Empty;
             
-            string parameterstring = string.Format("{0},{1},{2},", prefix, (uint)subBlockNumber, (uint)parameterNumber);
+            string parameterstring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             
             if(subBlockNumber== 11u)
             {
@@ -587,7 +587,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
 			// Fixed width number
-            payload += C1Packet.ConvertNumberToString((decimal) TIMP017ProcessingFILTER_8_FILTER_8_TYPE, CTIMP017ProcessingFILTER_8.TIMP017ProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_8_FILTER_8_TYPE.ToString().Length); 
+            payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_8_FILTER_8_TYPE, CTIMP017ProcessingFILTER_8.TIMP017ProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_8_FILTER_8_TYPE.ToString().Length); 
 			// Fixed width string
             payload += TIMP017ProcessingFILTER_8_FILTER_8_FCY.PadRight((int)TIMP017ProcessingFILTER_8_FILTER_8_FCY_MaxParameterSize, '\0');
 			// Fixed width string
@@ -599,7 +599,7 @@ namespace EPATimpProtocol_V8
 			// Fixed width string
             payload += TIMP017ProcessingFILTER_8_FILTER_8_BW.PadRight((int)TIMP017ProcessingFILTER_8_FILTER_8_BW_MaxParameterSize, '\0');
 			// Fixed width number
-            payload += C1Packet.ConvertNumberToString((decimal) TIMP017ProcessingFILTER_8_FILTER_8_ENABLE, CTIMP017ProcessingFILTER_8.TIMP017ProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_8_FILTER_8_ENABLE.ToString().Length); 
+            payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_8_FILTER_8_ENABLE, CTIMP017ProcessingFILTER_8.TIMP017ProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_8_FILTER_8_ENABLE.ToString().Length); 
         }
          
         /// <summary>

@@ -87,7 +87,7 @@ namespace EPATimpProtocol_V8
                         timp017processinglevel_level_gain = 20;
                     }
 
-                    if (timp017processinglevel_level_gain < (decimal)-65)
+                    if (timp017processinglevel_level_gain < -65)
                     {
                         timp017processinglevel_level_gain = -65;
                     }
@@ -140,7 +140,7 @@ namespace EPATimpProtocol_V8
                         timp017processinglevel_level_mute = 2;
                     }
 
-                    if (timp017processinglevel_level_mute < (byte)0)
+                    if (timp017processinglevel_level_mute < 0)
                     {
                         timp017processinglevel_level_mute = 0;
                     }
@@ -186,7 +186,7 @@ namespace EPATimpProtocol_V8
                         timp017processinglevel_level_max_gain = 20;
                     }
 
-                    if (timp017processinglevel_level_max_gain < (decimal)-65)
+                    if (timp017processinglevel_level_max_gain < -65)
                     {
                         timp017processinglevel_level_max_gain = -65;
                     }
@@ -232,7 +232,7 @@ namespace EPATimpProtocol_V8
                         timp017processinglevel_level_min_gain = 20;
                     }
 
-                    if (timp017processinglevel_level_min_gain < (decimal)-65)
+                    if (timp017processinglevel_level_min_gain < -65)
                     {
                         timp017processinglevel_level_min_gain = -65;
                     }
@@ -314,7 +314,7 @@ namespace EPATimpProtocol_V8
                     // ID is capped at 0xffffff00. Larger values are stored as 0xffffff00.
                     if (id > 0xffffff00)
                     {
-                        id = (uint)0xffffff00;
+                        id = 0xffffff00;
                     }
 
                     if (id < 0)
@@ -433,11 +433,11 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         { 
             this.TIMP017ProcessingLEVEL_LEVEL_GAIN = (decimal)0.0;
-            this.TIMP017ProcessingLEVEL_LEVEL_MUTE = (byte)0;
+            this.TIMP017ProcessingLEVEL_LEVEL_MUTE = 0;
             this.TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN = (decimal)20.0;
             this.TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN = (decimal)-65.0;
             this.TIMP017ProcessingLEVEL_LEVEL_LABEL = "";
-            this.ID = (uint)0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -566,11 +566,11 @@ namespace EPATimpProtocol_V8
         {
             // With the sizes above: 7 + 3 + 6 + 6 + 129 + 0 = 151 characters.
             uint payloadlength = TIMP017ProcessingLEVEL_LEVEL_GAIN_MaxParameterSize +
-                (uint)TIMP017ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize +
+                TIMP017ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize +
                 TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize +
                 TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize +
-                (uint)TIMP017ProcessingLEVEL_LEVEL_LABEL_MaxParameterSize +
-                (uint)ID_MaxParameterSize;
+                TIMP017ProcessingLEVEL_LEVEL_LABEL_MaxParameterSize +
+                ID_MaxParameterSize;
             payloadLength = String.Format("{0}", payloadlength);
         }
 
@@ -580,7 +580,7 @@ namespace EPATimpProtocol_V8
             // SetEPACommandPayload reads: gain (7), mute (3), max gain (6), min gain (6), then the
             // label. The third argument is the length of the value's plain ToString text.
             payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingLEVEL_LEVEL_GAIN, TIMP017ProcessingLEVEL_LEVEL_GAIN_MaxParameterSize, this.TIMP017ProcessingLEVEL_LEVEL_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP017ProcessingLEVEL_LEVEL_MUTE, TIMP017ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP017ProcessingLEVEL_LEVEL_MUTE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingLEVEL_LEVEL_MUTE, TIMP017ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP017ProcessingLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN, TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN, TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += this.TIMP017ProcessingLEVEL_LEVEL_LABEL;
@@ -627,8 +627,8 @@ namespace EPATimpProtocol_V8
             bool result = true;
             // The range test runs first, so the step test below only sees values already within
             // -65000..20000.
-            if (Convert.ToInt64(timp017processinglevel_level_gain * (decimal)1000) < Convert.ToInt64((decimal)-65000.000) ||
-            Convert.ToInt64(timp017processinglevel_level_gain * (decimal)1000) > Convert.ToInt64((decimal)20000.000))
+            if (Convert.ToInt64(timp017processinglevel_level_gain * 1000) < Convert.ToInt64((decimal)-65000.000) ||
+            Convert.ToInt64(timp017processinglevel_level_gain * 1000) > Convert.ToInt64((decimal)20000.000))
             {
                 result = false;
             }
@@ -636,7 +636,7 @@ namespace EPATimpProtocol_V8
             {
                 // -65000 and 20000 are both multiples of 500, so both range ends also pass the
                 // step test.
-                if (Convert.ToInt64(timp017processinglevel_level_gain * (decimal)1000) % Convert.ToInt64((decimal)500.000) != 0 && !timp017processinglevel_level_gain.Equals((decimal)20.0))
+                if (Convert.ToInt64(timp017processinglevel_level_gain * 1000) % Convert.ToInt64((decimal)500.000) != 0 && !timp017processinglevel_level_gain.Equals((decimal)20.0))
                 {
                     result = false;
                 }
@@ -668,14 +668,14 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP017ProcessingLEVEL_LEVEL_MAX_GAIN(decimal timp017processinglevel_level_max_gain)
         {
             bool result = true;
-            if (Convert.ToInt64(timp017processinglevel_level_max_gain * (decimal)1000) < Convert.ToInt64((decimal)-65000.000) ||
-            Convert.ToInt64(timp017processinglevel_level_max_gain * (decimal)1000) > Convert.ToInt64((decimal)20000.000))
+            if (Convert.ToInt64(timp017processinglevel_level_max_gain * 1000) < Convert.ToInt64((decimal)-65000.000) ||
+            Convert.ToInt64(timp017processinglevel_level_max_gain * 1000) > Convert.ToInt64((decimal)20000.000))
             {
                 result = false;
             }
             else
             {
-                if (Convert.ToInt64(timp017processinglevel_level_max_gain * (decimal)1000) % Convert.ToInt64((decimal)500.000) != 0 && !timp017processinglevel_level_max_gain.Equals((decimal)20.0))
+                if (Convert.ToInt64(timp017processinglevel_level_max_gain * 1000) % Convert.ToInt64((decimal)500.000) != 0 && !timp017processinglevel_level_max_gain.Equals((decimal)20.0))
                 {
                     result = false;
                 }
@@ -686,14 +686,14 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP017ProcessingLEVEL_LEVEL_MIN_GAIN(decimal timp017processinglevel_level_min_gain)
         {
             bool result = true;
-            if (Convert.ToInt64(timp017processinglevel_level_min_gain * (decimal)1000) < Convert.ToInt64((decimal)-65000.000) ||
-            Convert.ToInt64(timp017processinglevel_level_min_gain * (decimal)1000) > Convert.ToInt64((decimal)20000.000))
+            if (Convert.ToInt64(timp017processinglevel_level_min_gain * 1000) < Convert.ToInt64((decimal)-65000.000) ||
+            Convert.ToInt64(timp017processinglevel_level_min_gain * 1000) > Convert.ToInt64((decimal)20000.000))
             {
                 result = false;
             }
             else
             {
-                if (Convert.ToInt64(timp017processinglevel_level_min_gain * (decimal)1000) % Convert.ToInt64((decimal)500.000) != 0 && !timp017processinglevel_level_min_gain.Equals((decimal)20.0))
+                if (Convert.ToInt64(timp017processinglevel_level_min_gain * 1000) % Convert.ToInt64((decimal)500.000) != 0 && !timp017processinglevel_level_min_gain.Equals((decimal)20.0))
                 {
                     result = false;
                 }

@@ -413,7 +413,7 @@ namespace EPATimpProtocol_V8
 				UInt32 factor = (id - 0) / 1;
 				// The step is 1 and the offset 0, so factor equals id and this check never fails.
 				// For example, id 7 gives factor 7 and 7 * 1 + 0 = 7.
-				if ((UInt32)(factor * 1 + 0) != id && id != 4294967040) valid = false;
+				if (factor * 1 + 0 != id && id != 4294967040) valid = false;
 			}
 			return valid;
 		}

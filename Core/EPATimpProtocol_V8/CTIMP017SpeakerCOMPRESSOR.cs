@@ -264,8 +264,8 @@ namespace EPATimpProtocol_V8
 				    UInt16 newVal = value;
 				    // Release is clamped to 100..2000 and kept as a whole number. The value 50
 				    // becomes 100.
-				    if (value > (UInt16)2000) { newVal = (UInt16)2000; }
-				    if (value < (UInt16)100) { newVal = (UInt16)100; }
+				    if (value > 2000) { newVal = 2000; }
+				    if (value < 100) { newVal = 100; }
 				    if (IsValidTIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE(newVal))
 				    {
 					    _TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE = newVal;
@@ -746,7 +746,7 @@ namespace EPATimpProtocol_V8
 
             string header = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			
-            if (subBlockNumber == (UInt32)9)
+            if (subBlockNumber == 9)
             {
                 switch(parameterNumber)
                 {

@@ -356,7 +356,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)1;
+                return 1;
 
             }
         }
@@ -369,7 +369,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)3;
+                return 3;
 
             }
         }
@@ -378,7 +378,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)592;
+                return 592;
 
             }
         }
@@ -389,7 +389,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)2;
+                return 2;
 
             }
         }
@@ -398,7 +398,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)10;
+                return 10;
 
             }
         }
@@ -407,7 +407,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)593;
+                return 593;
 
             }
         }
@@ -418,7 +418,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)3;
+                return 3;
 
             }
         }
@@ -427,7 +427,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)7;
+                return 7;
 
             }
         }
@@ -436,7 +436,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)594;
+                return 594;
 
             }
         }
@@ -447,7 +447,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)4;
+                return 4;
 
             }
         }
@@ -456,7 +456,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)7;
+                return 7;
 
             }
         }
@@ -465,7 +465,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)595;
+                return 595;
 
             }
         }
@@ -476,7 +476,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)5;
+                return 5;
 
             }
         }
@@ -485,7 +485,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)3;
+                return 3;
 
             }
         }
@@ -494,7 +494,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)596;
+                return 596;
 
             }
         }
@@ -505,7 +505,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)6;
+                return 6;
 
             }
         }
@@ -514,7 +514,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)7;
+                return 7;
 
             }
         }
@@ -523,7 +523,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)597;
+                return 597;
 
             }
         }
@@ -534,7 +534,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)7;
+                return 7;
 
             }
         }
@@ -543,7 +543,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)6;
+                return 6;
 
             }
         }
@@ -552,7 +552,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)598;
+                return 598;
 
             }
         }
@@ -566,7 +566,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
 
             }
         }
@@ -575,7 +575,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
 
             }
         }
@@ -584,7 +584,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)5480;
+                return 5480;
 
             }
         }
@@ -595,7 +595,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
 
             }
         }
@@ -604,7 +604,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
 
             }
         }
@@ -613,7 +613,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65538;
+                return 65538;
 
             }
         }
@@ -624,7 +624,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
 
             }
         }
@@ -633,7 +633,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
 
             }
         }
@@ -642,7 +642,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65539;
+                return 65539;
 
             }
         }

@@ -716,11 +716,11 @@ namespace EPATimpProtocol_V8
             int epaStringPositionInBytes = 0;
             // Each decoded value goes through its property setter, so out-of-range numbers are
             // clamped and off-step gains are dropped, just as with caller input.
-            TIMP017SpeakerLEVEL_LEVEL_GAIN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref epaStringPositionInBytes, TIMP017SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize));
+            TIMP017SpeakerLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref epaStringPositionInBytes, TIMP017SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize);
             TIMP017SpeakerLEVEL_LEVEL_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref epaStringPositionInBytes, TIMP017SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize));
             TIMP017SpeakerLEVEL_LEVEL_POLARITY = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref epaStringPositionInBytes, TIMP017SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize));
-            TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref epaStringPositionInBytes, TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize));
-            TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref epaStringPositionInBytes, TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize));
+            TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload, ref epaStringPositionInBytes, TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
+            TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload, ref epaStringPositionInBytes, TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
             // The label slot is 129 characters wide, and trailing '\0' padding is stripped.
             // Substring throws when the payload is shorter than 25 + 129 = 154 characters.
             TIMP017SpeakerLEVEL_LEVEL_LABEL = payload.Substring(epaStringPositionInBytes, 129).Trim('\0');

@@ -373,7 +373,7 @@ namespace EPATimpProtocol_V8 {
             length += TIMP017SpeakerLIMITER_LIMITER_THRESHOLD_MaxParameterSize;
             length += ID_MaxParameterSize;
 
-            payloadLength = string.Format("{0}", (UInt32)length);
+            payloadLength = string.Format("{0}", length);
         }
 
         /// <summary>

@@ -364,7 +364,7 @@ namespace EPATimpProtocol_V8
             string subBlockPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             {
-                switch ((uint)subBlockNumber)
+                switch (subBlockNumber)
                 {
                     default:
                         break;

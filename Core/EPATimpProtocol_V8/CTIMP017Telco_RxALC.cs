@@ -58,7 +58,7 @@ namespace EPATimpProtocol_V8
             // Values above 2 are stored as 2, so for example 200 becomes 2; valid range is 0 to 2.
             if (value != _TIMP017Telco_RxALC.TIMP017Telco_RxALC_ALC_ENABLE)
             {
-                byte myValue = (Byte)value;
+                byte myValue = value;
 
                 if (myValue > 2)
                 {
@@ -251,7 +251,7 @@ namespace EPATimpProtocol_V8
         
         // A value is produced only when both the sub-block and the parameter number match the
         // enable field; otherwise the result stays empty.
-        if (((uint)8 == subBlockNumber) && ((uint)1 == parameterNumber))
+        if ((8 == subBlockNumber) && (1 == parameterNumber))
         {
             macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxALC_ALC_ENABLE);
         }
@@ -270,7 +270,7 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref string payload)
     {
       /* Parameter Object Type: C1PacketDataElementType.TIMP017Telco_RxALC_ALC_ENABLE */
-      payload = payload + C1Packet.ConvertNumberToString((decimal) TIMP017Telco_RxALC_ALC_ENABLE, TIMP017Telco_RxALC_ALC_ENABLE_MaxParameterSize, TIMP017Telco_RxALC_ALC_ENABLE.ToString().Length);
+      payload = payload + C1Packet.ConvertNumberToString(TIMP017Telco_RxALC_ALC_ENABLE, TIMP017Telco_RxALC_ALC_ENABLE_MaxParameterSize, TIMP017Telco_RxALC_ALC_ENABLE.ToString().Length);
     }
 
 

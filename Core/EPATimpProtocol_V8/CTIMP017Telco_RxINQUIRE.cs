@@ -464,19 +464,19 @@ namespace EPATimpProtocol_V8
 			var template = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// The parameter number is examined only for the TelcoRxINQUIRE sub-block. Any other
 			// sub-block falls straight through.
-			if (subBlockNumber == (uint)9)
+			if (subBlockNumber == 9)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)1:
+					case 1:
 					break;
-					case (uint)2:
+					case 2:
 					break;
-					case (uint)3:
+					case 3:
 					break;
-					case (uint)4:
+					case 4:
 					break;
-					case (uint)5:
+					case 5:
 					break;
 				}
 			}

@@ -201,13 +201,13 @@ namespace EPATimpProtocol_V8
                     byte _timp017telco_rxkey_key_key_hook = value;
                     // Any value above 1 is clamped to 1 before validation, e.g. 5 becomes 1. That
                     // makes the hook state effectively 0 or 1.
-                    if (_timp017telco_rxkey_key_key_hook > (byte)1)
+                    if (_timp017telco_rxkey_key_key_hook > 1)
                     {
-                        _timp017telco_rxkey_key_key_hook = (byte)1;
+                        _timp017telco_rxkey_key_key_hook = 1;
                     }
-                    if (_timp017telco_rxkey_key_key_hook < (byte)0)
+                    if (_timp017telco_rxkey_key_key_hook < 0)
                     {
-                        _timp017telco_rxkey_key_key_hook = (byte)0;
+                        _timp017telco_rxkey_key_key_hook = 0;
                     }
                     if (IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK(_timp017telco_rxkey_key_key_hook) == true)
                     {
@@ -286,9 +286,9 @@ namespace EPATimpProtocol_V8
                     uint _id = value;
                     // Values above 4294967040 are clamped to it, e.g. 4294967295 becomes
                     // 4294967040, so IsValidID then accepts them.
-                    if (_id > (uint)4294967040)
+                    if (_id > 4294967040)
                     {
-                        _id = (uint)4294967040;
+                        _id = 4294967040;
                     }
                     if (_id < 0)
                     {
@@ -422,10 +422,10 @@ namespace EPATimpProtocol_V8
             TIMP017Telco_RxKEY_KEY_KEY_SPEED_DIAL = "";
             TIMP017Telco_RxKEY_KEY_KEY_REDIAL = "";
             // Assigning 0 when the stored hook is already 0 skips the store but still notifies.
-            TIMP017Telco_RxKEY_KEY_KEY_HOOK = (byte)0;
+            TIMP017Telco_RxKEY_KEY_KEY_HOOK = 0;
             TIMP017Telco_RxKEY_KEY_KEY_DIGIT_PRESSED = "";
             TIMP017Telco_RxKEY_KEY_KEY_DIGIT_RELEASED = "";
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -699,13 +699,13 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK(byte timp017telco_rxkey_key_key_hook)
         {
             bool valid = true;
-            if (timp017telco_rxkey_key_key_hook < (byte)0 ||
-                timp017telco_rxkey_key_key_hook > (byte)1
+            if (timp017telco_rxkey_key_key_hook < 0 ||
+                timp017telco_rxkey_key_key_hook > 1
                 )
             {
                 valid = false;
             }
-            else if (timp017telco_rxkey_key_key_hook % 1 != 0 && timp017telco_rxkey_key_key_hook != (byte)1)
+            else if (timp017telco_rxkey_key_key_hook % 1 != 0 && timp017telco_rxkey_key_key_hook != 1)
             {
                 valid = false;
             }
@@ -744,13 +744,13 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(uint id)
         {
             bool valid = true;
-            if (id < (uint)0 ||
-                id > (uint)4294967040
+            if (id < 0 ||
+                id > 4294967040
                 )
             {
                 valid = false;
             }
-            else if (id % 1 != 0 && id != (uint)4294967040)
+            else if (id % 1 != 0 && id != 4294967040)
             {
                 valid = false;
             }

@@ -642,7 +642,7 @@ namespace EPATimpProtocol_V8
         {
             // This is the sum of the per-field maximum sizes. All of them are 0 here, so the
             // result is always "0".
-            UInt32 payloadBytes = (UInt32)TIMP017Telco_RxNOTIFICATION_NOTIFICATION_INCOMING_CALL_MaxParameterSize + (UInt32)TIMP017Telco_RxNOTIFICATION_NOTIFICATION_CALLER_ID_MaxParameterSize + (UInt32)TIMP017Telco_RxNOTIFICATION_NOTIFICATION_CALL_DURATION_MaxParameterSize + (UInt32)TIMP017Telco_RxNOTIFICATION_NOTIFICATION_HOOK_MaxParameterSize + (UInt32)TIMP017Telco_RxNOTIFICATION_NOTIFICATION_RING_MaxParameterSize + (UInt32)ID_MaxParameterSize;
+            UInt32 payloadBytes = TIMP017Telco_RxNOTIFICATION_NOTIFICATION_INCOMING_CALL_MaxParameterSize + TIMP017Telco_RxNOTIFICATION_NOTIFICATION_CALLER_ID_MaxParameterSize + TIMP017Telco_RxNOTIFICATION_NOTIFICATION_CALL_DURATION_MaxParameterSize + TIMP017Telco_RxNOTIFICATION_NOTIFICATION_HOOK_MaxParameterSize + TIMP017Telco_RxNOTIFICATION_NOTIFICATION_RING_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", payloadBytes);
         }
 

@@ -200,14 +200,14 @@ namespace EPATimpProtocol_V8
 				if (value != _TIMP017Telco_TxLEVEL.ID)
 				{
 					uint newValue = value;
-					if (newValue > ((uint)(4294967040)))
+					if (newValue > 4294967040)
 					{
-						newValue = ((uint)(4294967040));
+						newValue = 4294967040;
 					}
 
-					if (newValue < ((uint)(0)))
+					if (newValue < 0)
 					{
-						newValue = ((uint)(0));
+						newValue = 0;
 					}
 
 					if (IsValidID(newValue))
@@ -527,23 +527,23 @@ namespace EPATimpProtocol_V8
 
             string commandBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// sub block timp017telco_txlevel
-			if (subBlockNumber == (uint)1) 
+			if (subBlockNumber == 1) 
 			{
                 switch (parameterNumber)
                 {
-                    case (uint)1:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_GAIN);
                         break;
-                    case (uint)2:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_MUTE);
                         break;
-                    case (uint)5:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN);
                         break;
-                    case (uint)6:
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN);
                         break;
-                    case (uint)7:
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_LABEL);
                         break;
                 }
@@ -610,7 +610,7 @@ namespace EPATimpProtocol_V8
 			bool retVal = true;
 			// Gain is compared in thousandths. Convert.ToInt64 rounds to the nearest integer, so
 			// 3.0004 becomes 3000 and passes as 3.0.
-			if (Convert.ToInt64(timp017telco_txlevel_level_gain*((decimal)(1000))) < Convert.ToInt64(-65000.000m) || Convert.ToInt64(timp017telco_txlevel_level_gain * ((decimal)(1000))) > Convert.ToInt64(20000.000m))
+			if (Convert.ToInt64(timp017telco_txlevel_level_gain*1000) < Convert.ToInt64(-65000.000m) || Convert.ToInt64(timp017telco_txlevel_level_gain * 1000) > Convert.ToInt64(20000.000m))
 			{
 				retVal = false;
 			}
@@ -618,7 +618,7 @@ namespace EPATimpProtocol_V8
 			{
 				// A multiple of 500 thousandths means a 0.5 step, for example -6.5 → -6500. 20 is
 				// allowed explicitly as the upper end.
-				if (Convert.ToInt64(timp017telco_txlevel_level_gain*((decimal)(1000))) % Convert.ToInt64(500.000m) != 0 && timp017telco_txlevel_level_gain != 20.000m)
+				if (Convert.ToInt64(timp017telco_txlevel_level_gain*1000) % Convert.ToInt64(500.000m) != 0 && timp017telco_txlevel_level_gain != 20.000m)
 				{
 					retVal = false;
 				}
@@ -646,13 +646,13 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN(decimal timp017telco_txlevel_level_max_gain)
         {
 			bool retVal = true;
-			if (Convert.ToInt64(timp017telco_txlevel_level_max_gain*((decimal)(1000))) < Convert.ToInt64(-65000.000m) || Convert.ToInt64(timp017telco_txlevel_level_max_gain * ((decimal)(1000))) > Convert.ToInt64(20000.000m))
+			if (Convert.ToInt64(timp017telco_txlevel_level_max_gain*1000) < Convert.ToInt64(-65000.000m) || Convert.ToInt64(timp017telco_txlevel_level_max_gain * 1000) > Convert.ToInt64(20000.000m))
 			{
 				retVal = false;
 			}
 			else
 			{
-				if (Convert.ToInt64(timp017telco_txlevel_level_max_gain*((decimal)(1000))) % Convert.ToInt64(500.000m) != 0 && timp017telco_txlevel_level_max_gain != 20.000m)
+				if (Convert.ToInt64(timp017telco_txlevel_level_max_gain*1000) % Convert.ToInt64(500.000m) != 0 && timp017telco_txlevel_level_max_gain != 20.000m)
 				{
 					retVal = false;
 				}
@@ -663,13 +663,13 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN(decimal timp017telco_txlevel_level_min_gain)
         {
 			bool retVal = true;
-			if (Convert.ToInt64(timp017telco_txlevel_level_min_gain*((decimal)(1000))) < Convert.ToInt64(-65000.000m) || Convert.ToInt64(timp017telco_txlevel_level_min_gain * ((decimal)(1000))) > Convert.ToInt64(20000.000m))
+			if (Convert.ToInt64(timp017telco_txlevel_level_min_gain*1000) < Convert.ToInt64(-65000.000m) || Convert.ToInt64(timp017telco_txlevel_level_min_gain * 1000) > Convert.ToInt64(20000.000m))
 			{
 				retVal = false;
 			}
 			else
 			{
-				if (Convert.ToInt64(timp017telco_txlevel_level_min_gain*((decimal)(1000))) % Convert.ToInt64(500.000m) != 0 && timp017telco_txlevel_level_min_gain != 20.000m)
+				if (Convert.ToInt64(timp017telco_txlevel_level_min_gain*1000) % Convert.ToInt64(500.000m) != 0 && timp017telco_txlevel_level_min_gain != 20.000m)
 				{
 					retVal = false;
 				}

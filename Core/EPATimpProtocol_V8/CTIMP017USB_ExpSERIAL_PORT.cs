@@ -490,7 +490,7 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string blockMacrostring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt32)2)
+            if (subBlockNumber == 2)
             {
                 switch (parameterNumber)
                 {

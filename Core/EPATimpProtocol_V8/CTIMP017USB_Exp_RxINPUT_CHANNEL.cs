@@ -350,7 +350,7 @@ namespace EPATimpProtocol_V8
             
 
             {
-                if (subBlockNumber == (uint)2 && parameterNumber == (uint)1)
+                if (subBlockNumber == 2 && parameterNumber == 1)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
             }
         }
@@ -389,7 +389,7 @@ namespace EPATimpProtocol_V8
             int startingIndex = 0;
 
             // timp017usb_exp_rxinput_channel_input_channel_number
-            TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startingIndex, (uint)TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize));
+            TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startingIndex, TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize));
         }
         
         /// <summary>

@@ -410,10 +410,10 @@ namespace EPATimpProtocol_V8
             // The fields are read in the same order and with the same widths that
             // GetEPACommandPayload writes them. Each value then passes through its setter, so an
             // out-of-range number is clamped and an off-step one is ignored.
-            TIMP017USB_Exp_TxLEVEL_LEVEL_GAIN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017USB_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize));
+            TIMP017USB_Exp_TxLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP017USB_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize);
             TIMP017USB_Exp_TxLEVEL_LEVEL_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017USB_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize));
-            TIMP017USB_Exp_TxLEVEL_LEVEL_MAX_GAIN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017USB_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize));
-            TIMP017USB_Exp_TxLEVEL_LEVEL_MIN_GAIN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017USB_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize));
+            TIMP017USB_Exp_TxLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP017USB_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
+            TIMP017USB_Exp_TxLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP017USB_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
             // The label takes exactly 129 characters from the current index, and trailing or
             // leading NUL padding is stripped. A payload shorter than index + 129 makes Substring
             // throw ArgumentOutOfRangeException.

@@ -227,8 +227,8 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP017USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = (byte)0;
-            ID = (uint)0;
+            TIMP017USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

@@ -179,7 +179,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
             TIMP017USB_RxLEVEL.SetDefaultValues();

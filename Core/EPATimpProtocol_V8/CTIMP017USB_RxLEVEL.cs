@@ -455,36 +455,36 @@ namespace EPATimpProtocol_V8
             switch (subBlockNumber)
             {
             
-                case (uint)1:
+                case 1:
                 {
                     switch (parameterNumber)
                     {
 
-                        case (uint)1:
+                        case 1:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_GAIN);
                             break;
                         }
 
-                        case (uint)2:
+                        case 2:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MUTE);
                             break;
                         }
 
-                        case (uint)5:
+                        case 5:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN);
                             break;
                         }
 
-                        case (uint)6:
+                        case 6:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN);
                             break;
                         }
 
-                        case (uint)7:
+                        case 7:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_LABEL);
                             break;

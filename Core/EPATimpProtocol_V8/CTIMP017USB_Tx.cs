@@ -197,7 +197,7 @@ namespace EPATimpProtocol_V8
 
         public void SetValues(CTIMP017USB_Tx timp017usb_tx)
         {
-            ID = (UInt32)timp017usb_tx.ID;
+            ID = timp017usb_tx.ID;
             RmrLabel = timp017usb_tx.RmrLabel;
             RmrType = timp017usb_tx.RmrType;
             TIMP017USB_TxLEVEL = new CTIMP017USB_TxLEVEL(timp017usb_tx.TIMP017USB_TxLEVEL);
@@ -241,7 +241,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (UInt16)15, (UInt32)ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)15, ID);
             GetEPAConfigString(configBeginning, ref configString);
 
             _TIMP017USB_TxLEVEL.GetEPAConfigString(configBeginning, ref configString);
@@ -255,7 +255,7 @@ namespace EPATimpProtocol_V8
         {
             // This replaces configString instead of appending to it. For example, ID 7 gives
             // "15,7".
-            configString = string.Format("{0},{1}", (UInt16)15, (UInt32)ID);
+            configString = string.Format("{0},{1}", (UInt16)15, ID);
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is 0, so the payload length is always "0".
-            UInt32 length = (UInt32)(ID_MaxParameterSize);
+            UInt32 length = ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
 

@@ -390,7 +390,7 @@ namespace EPATimpProtocol_V8
     		UInt32 payloadSize = 0;
     			// The length comes only from ID_MaxParameterSize, which is 0. The result is
     			// therefore "0".
-    			payloadSize = (UInt32)(ID_MaxParameterSize);
+    			payloadSize = ID_MaxParameterSize;
     		
     		payloadLength = string.Format("{0}",payloadSize );
     	}
@@ -461,7 +461,7 @@ namespace EPATimpProtocol_V8
 		{
 			bool retval = true;
 			// A limit of 255 characters, shared with RmrType.
-			if(rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > (int)255)
+			if(rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > 255)
 			{
 				retval = false;
 			}
@@ -477,7 +477,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool retval = true;
-			if(rmrtype == null || rmrtype.Length < 0 || rmrtype.Length > (int)255)
+			if(rmrtype == null || rmrtype.Length < 0 || rmrtype.Length > 255)
 			{
 				retval = false;
 			}

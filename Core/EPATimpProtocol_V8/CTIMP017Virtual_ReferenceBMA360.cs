@@ -126,11 +126,11 @@ namespace EPATimpProtocol_V8
 					// adjust value to fit range
 					if (ltimp017virtual_referencebma360_bma360_input_channel > 999)
 						{
-						ltimp017virtual_referencebma360_bma360_input_channel = (UInt16)999;
+						ltimp017virtual_referencebma360_bma360_input_channel = 999;
 						}
 					if (ltimp017virtual_referencebma360_bma360_input_channel < 0)
 						{
-						ltimp017virtual_referencebma360_bma360_input_channel = (UInt16)0;
+						ltimp017virtual_referencebma360_bma360_input_channel = 0;
 						}
 
 					// check if valid
@@ -159,11 +159,11 @@ namespace EPATimpProtocol_V8
 					// adjust value to fit range
 					if (ltimp017virtual_referencebma360_bma360_output_channel > 999)
 						{
-						ltimp017virtual_referencebma360_bma360_output_channel = (UInt16)999;
+						ltimp017virtual_referencebma360_bma360_output_channel = 999;
 						}
 					if (ltimp017virtual_referencebma360_bma360_output_channel < 0)
 						{
-						ltimp017virtual_referencebma360_bma360_output_channel = (UInt16)0;
+						ltimp017virtual_referencebma360_bma360_output_channel = 0;
 						}
 
 					// check if valid
@@ -192,11 +192,11 @@ namespace EPATimpProtocol_V8
 					// adjust value to fit range
 					if (ltimp017virtual_referencebma360_bma360_speaker > 9999)
 						{
-						ltimp017virtual_referencebma360_bma360_speaker = (UInt16)9999;
+						ltimp017virtual_referencebma360_bma360_speaker = 9999;
 						}
 					if (ltimp017virtual_referencebma360_bma360_speaker < 0)
 						{
-						ltimp017virtual_referencebma360_bma360_speaker = (UInt16)0;
+						ltimp017virtual_referencebma360_bma360_speaker = 0;
 						}
 
 					// check if valid
@@ -224,11 +224,11 @@ namespace EPATimpProtocol_V8
 					// adjust value to fit range
 					if (lid > 4294967040)
 						{
-						lid = (UInt32)4294967040;
+						lid = 4294967040;
 						}
 					if (lid < 0)
 						{
-						lid = (UInt32)0;
+						lid = 0;
 						}
 
 					// check if valid
@@ -293,7 +293,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_ParameterNumber
 			{
-			get { return (UInt32)1;}
+			get { return 1;}
 			}
 
 		/// <summary>
@@ -301,7 +301,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize
 			{
-			get { return (UInt32)5;}
+			get { return 5;}
 			}
 
 		/// <summary>
@@ -309,7 +309,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_PropertyID
 			{
-			get { return (UInt32)1746;}
+			get { return 1746;}
 			}
 
 		/// <summary>
@@ -317,7 +317,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_ParameterNumber
 			{
-			get { return (UInt32)2;}
+			get { return 2;}
 			}
 
 		/// <summary>
@@ -325,7 +325,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize
 			{
-			get { return (UInt32)5;}
+			get { return 5;}
 			}
 
 		/// <summary>
@@ -333,7 +333,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_PropertyID
 			{
-			get { return (UInt32)1747;}
+			get { return 1747;}
 			}
 
 		/// <summary>
@@ -341,7 +341,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER_ParameterNumber
 			{
-			get { return (UInt32)3;}
+			get { return 3;}
 			}
 
 		/// <summary>
@@ -349,7 +349,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER_MaxParameterSize
 			{
-			get { return (UInt32)5;}
+			get { return 5;}
 			}
 
 		/// <summary>
@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER_PropertyID
 			{
-			get { return (UInt32)1748;}
+			get { return 1748;}
 			}
 
 		/// <summary>
@@ -365,7 +365,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 ID_ParameterNumber
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -375,7 +375,7 @@ namespace EPATimpProtocol_V8
 			{
 			// ID has a maximum parameter size of 0. It adds nothing to the payload length and is
 			// not written to or read from the payload.
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -383,7 +383,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 ID_PropertyID
 			{
-			get { return (UInt32)5480;}
+			get { return 5480;}
 			}
 
 		/// <summary>
@@ -391,7 +391,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrLabel_ParameterNumber
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -399,7 +399,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrLabel_MaxParameterSize
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -407,7 +407,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrLabel_PropertyID
 			{
-			get { return (UInt32)65538;}
+			get { return 65538;}
 			}
 
 		/// <summary>
@@ -415,7 +415,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrType_ParameterNumber
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -423,7 +423,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrType_MaxParameterSize
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -431,7 +431,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrType_PropertyID
 			{
-			get { return (UInt32)65539;}
+			get { return 65539;}
 			}
 
 
@@ -439,10 +439,10 @@ namespace EPATimpProtocol_V8
 
 		public virtual void SetDefaultValues()
 			{
-			TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL = (UInt16)0; // property
-			TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL = (UInt16)0; // property
-			TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER = (UInt16)0; // property
-			ID = (UInt32)0; // property
+			TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL = 0; // property
+			TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL = 0; // property
+			TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER = 0; // property
+			ID = 0; // property
 			RmrLabel = ""; // property
 			RmrType = ""; // property
 			}
@@ -599,17 +599,17 @@ namespace EPATimpProtocol_V8
 
                 // The result is the prefix, a comma and the current value. For example, prefix "M"
                 // with output channel 30 gives "M,30".
-                if (subBlockNumber == (UInt32)4)
+                if (subBlockNumber == 4)
                 		{
                 		switch (parameterNumber)
                 			{
-                			case (UInt32)1:
+                			case 1:
 								macrostring = string.Format("{0},{1}", prefix, TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL);
             					break;
-                			case (UInt32)2:
+                			case 2:
 								macrostring = string.Format("{0},{1}", prefix, TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL);
             					break;
-                			case (UInt32)3:
+                			case 3:
 								macrostring = string.Format("{0},{1}", prefix, TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER);
             					break;
                 			default:
@@ -643,9 +643,9 @@ namespace EPATimpProtocol_V8
 			// them back in that same order from one running index, so any change of order or size
 			// here must be made there too. Each call gets the field's maximum size and the value's
 			// decimal digit count, e.g. 3 for 120.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL, TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize, TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL, TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize, TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER, TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER_MaxParameterSize, TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL, TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize, TIMP017Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL, TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize, TIMP017Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER, TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER_MaxParameterSize, TIMP017Virtual_ReferenceBMA360_BMA360_SPEAKER.ToString().Length);
 			}
 
 		/// <summary>
@@ -684,7 +684,7 @@ namespace EPATimpProtocol_V8
 			{
 			bool isValid = true;
 
-			if ( (timp017virtual_referencebma360_bma360_input_channel < (UInt16)0) || (timp017virtual_referencebma360_bma360_input_channel > (UInt16)999) )
+			if ( (timp017virtual_referencebma360_bma360_input_channel < 0) || (timp017virtual_referencebma360_bma360_input_channel > 999) )
 				{
 				isValid = false;
 				}
@@ -703,7 +703,7 @@ namespace EPATimpProtocol_V8
 			{
 			bool isValid = true;
 
-			if ( (timp017virtual_referencebma360_bma360_output_channel < (UInt16)0) || (timp017virtual_referencebma360_bma360_output_channel > (UInt16)999) )
+			if ( (timp017virtual_referencebma360_bma360_output_channel < 0) || (timp017virtual_referencebma360_bma360_output_channel > 999) )
 				{
 				isValid = false;
 				}
@@ -722,7 +722,7 @@ namespace EPATimpProtocol_V8
 			{
 			bool isValid = true;
 
-			if ( (timp017virtual_referencebma360_bma360_speaker < (UInt16)0) || (timp017virtual_referencebma360_bma360_speaker > (UInt16)9999) )
+			if ( (timp017virtual_referencebma360_bma360_speaker < 0) || (timp017virtual_referencebma360_bma360_speaker > 9999) )
 				{
 				isValid = false;
 				}

@@ -115,11 +115,11 @@ namespace EPATimpProtocol_V8
 					// adjust value to fit range
 					if (ltimp017virtual_referenceebuss_ebuss_ref_chan > 999)
 						{
-						ltimp017virtual_referenceebuss_ebuss_ref_chan = (UInt16)999;
+						ltimp017virtual_referenceebuss_ebuss_ref_chan = 999;
 						}
 					if (ltimp017virtual_referenceebuss_ebuss_ref_chan < 0)
 						{
-						ltimp017virtual_referenceebuss_ebuss_ref_chan = (UInt16)0;
+						ltimp017virtual_referenceebuss_ebuss_ref_chan = 0;
 						}
 
 					// check if valid
@@ -149,11 +149,11 @@ namespace EPATimpProtocol_V8
 					// adjust value to fit range
 					if (lid > 4294967040)
 						{
-						lid = (UInt32)4294967040;
+						lid = 4294967040;
 						}
 					if (lid < 0)
 						{
-						lid = (UInt32)0;
+						lid = 0;
 						}
 
 					// check if valid
@@ -220,7 +220,7 @@ namespace EPATimpProtocol_V8
 			{
 			// Parameter number 2, not 1, is the number used in the config line and in
 			// GetEPAMacroString.
-			get { return (UInt32)2;}
+			get { return 2;}
 			}
 
 		/// <summary>
@@ -228,7 +228,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize
 			{
-			get { return (UInt32)5;}
+			get { return 5;}
 			}
 
 		/// <summary>
@@ -236,7 +236,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_PropertyID
 			{
-			get { return (UInt32)1745;}
+			get { return 1745;}
 			}
 
 		/// <summary>
@@ -244,7 +244,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 ID_ParameterNumber
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -254,7 +254,7 @@ namespace EPATimpProtocol_V8
 			{
 			// ID has a maximum size of 0, so it adds nothing to the payload length and is not
 			// carried in the payload.
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -262,7 +262,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 ID_PropertyID
 			{
-			get { return (UInt32)5480;}
+			get { return 5480;}
 			}
 
 		/// <summary>
@@ -270,7 +270,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrLabel_ParameterNumber
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -278,7 +278,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrLabel_MaxParameterSize
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -286,7 +286,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrLabel_PropertyID
 			{
-			get { return (UInt32)65538;}
+			get { return 65538;}
 			}
 
 		/// <summary>
@@ -294,7 +294,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrType_ParameterNumber
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -302,7 +302,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrType_MaxParameterSize
 			{
-			get { return (UInt32)0;}
+			get { return 0;}
 			}
 
 		/// <summary>
@@ -310,7 +310,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public static UInt32 RmrType_PropertyID
 			{
-			get { return (UInt32)65539;}
+			get { return 65539;}
 			}
 
 
@@ -318,8 +318,8 @@ namespace EPATimpProtocol_V8
 
 		public virtual void SetDefaultValues()
 			{
-			TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN = (UInt16)0; // property
-			ID = (UInt32)0; // property
+			TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN = 0; // property
+			ID = 0; // property
 			RmrLabel = ""; // property
 			RmrType = ""; // property
 			}
@@ -450,7 +450,7 @@ namespace EPATimpProtocol_V8
 
                 // The result is the prefix, a comma and the current value, e.g. prefix "M" with
                 // channel 45 gives "M,45".
-                if (subBlockNumber == (UInt32)3 && parameterNumber == (UInt32)2)
+                if (subBlockNumber == 3 && parameterNumber == 2)
                 		{
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN);
                 		}
@@ -479,7 +479,7 @@ namespace EPATimpProtocol_V8
 			// This is the only field. SetEPACommandPayload reads it back from index 0 with the
 			// same maximum size 5, so both must change together. The last argument is the digit
 			// count, e.g. 2 for 45.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN, TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN, TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP017Virtual_ReferenceEBUSS_EBUSS_REF_CHAN.ToString().Length);
 			}
 
 		/// <summary>
@@ -514,7 +514,7 @@ namespace EPATimpProtocol_V8
 			{
 			bool isValid = true;
 
-			if ( (timp017virtual_referenceebuss_ebuss_ref_chan < (UInt16)0) || (timp017virtual_referenceebuss_ebuss_ref_chan > (UInt16)999) )
+			if ( (timp017virtual_referenceebuss_ebuss_ref_chan < 0) || (timp017virtual_referenceebuss_ebuss_ref_chan > 999) )
 				{
 				isValid = false;
 				}

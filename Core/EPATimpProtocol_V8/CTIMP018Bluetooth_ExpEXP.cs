@@ -705,28 +705,28 @@ using PelreTix;
 		{
 			macrostring = String.Empty;
 			string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (UInt16)5)
+			if (subBlockNumber == 5)
 			{
 				switch (parameterNumber)
 				{
-				case (UInt16)3:
+				case 3:
 					// The output is the prefix and the value only, with no block or parameter
 					// number.
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME);
 					break;
-				case (UInt16)5:
+				case 5:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT);
 					break;
-				case (UInt16)6:
+				case 6:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT);
 					break;
-				case (UInt16)7:
+				case 7:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE);
 					break;
-				case (UInt16)8:
+				case 8:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE);
 					break;
-				case (UInt16)9:
+				case 9:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_DISABLE);
 					break;
 				}

@@ -361,20 +361,20 @@ namespace EPATimpProtocol_V8
 	    {
 		    // Defaults are applied through the setters, so they go through the same clamping and
 		    // notification path as any other assignment. A timeout of 30 lies inside 1..60.
-		    TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE = (byte)0;
-		    TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT = (byte)30;
-		    TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE = (byte)0;
-		    ID = (UInt32)0;
+		    TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE = 0;
+		    TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT = 30;
+		    TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE = 0;
+		    ID = 0;
 		    RmrLabel = "";
 		    RmrType = "";
 	    }
 
 	    public void SetValues(CTIMP018Bluetooth_ExpLOCATE timp018bluetooth_explocate)
 	    {
-		    TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE = (byte)timp018bluetooth_explocate.TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE;
-		    TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT = (byte)timp018bluetooth_explocate.TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT;
-		    TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE = (byte)timp018bluetooth_explocate.TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE;
-		    ID = (UInt32)timp018bluetooth_explocate.ID;
+		    TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE = timp018bluetooth_explocate.TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE;
+		    TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT = timp018bluetooth_explocate.TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT;
+		    TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE = timp018bluetooth_explocate.TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE;
+		    ID = timp018bluetooth_explocate.ID;
 		    RmrLabel = timp018bluetooth_explocate.RmrLabel;
 		    RmrType = timp018bluetooth_explocate.RmrType;
 	    }
@@ -473,9 +473,9 @@ namespace EPATimpProtocol_V8
             // Each field is written with its maximum parameter size and the digit count of its
             // value. A timeout of 30 is passed with size 5 and length 2, because "30".Length is 2.
             // Keep this order the same as the read order in SetEPACommandPayload.
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE, TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE_MaxParameterSize, TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE.ToString().Length);
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT, TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT.ToString().Length);
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE, TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE, TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE_MaxParameterSize, TIMP018Bluetooth_ExpLOCATE_LOCATE_MODE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT, TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE, TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE.ToString().Length);
 	    }
 	    public virtual void SetEPACommandPayload(string payload)
 	    {
@@ -510,7 +510,7 @@ namespace EPATimpProtocol_V8
 	    protected bool IsValidTIMP018Bluetooth_ExpLOCATE_LOCATE_MODE(byte timp018bluetooth_explocate_locate_mode)
 	    {
 		    bool isValid = true;
-		    if( timp018bluetooth_explocate_locate_mode < (byte)0 || timp018bluetooth_explocate_locate_mode > (byte)1 )
+		    if( timp018bluetooth_explocate_locate_mode < 0 || timp018bluetooth_explocate_locate_mode > 1 )
 			    isValid = false;
 		    else if( timp018bluetooth_explocate_locate_mode % 1 != 0 && timp018bluetooth_explocate_locate_mode != 1 )
 			    isValid = false;
@@ -521,7 +521,7 @@ namespace EPATimpProtocol_V8
 	    protected bool IsValidTIMP018Bluetooth_ExpLOCATE_LOCATE_TIMEOUT(byte timp018bluetooth_explocate_locate_timeout)
 	    {
 		    bool isValid = true;
-		    if( timp018bluetooth_explocate_locate_timeout < (byte)1 || timp018bluetooth_explocate_locate_timeout > (byte)60 )
+		    if( timp018bluetooth_explocate_locate_timeout < 1 || timp018bluetooth_explocate_locate_timeout > 60 )
 			    isValid = false;
 		    else if( (timp018bluetooth_explocate_locate_timeout - 1) % 1 != 0 && timp018bluetooth_explocate_locate_timeout != 60 )
 			    isValid = false;
@@ -532,7 +532,7 @@ namespace EPATimpProtocol_V8
 	    protected bool IsValidTIMP018Bluetooth_ExpLOCATE_LOCATE_ENABLE(byte timp018bluetooth_explocate_locate_enable)
 	    {
 		    bool isValid = true;
-		    if( timp018bluetooth_explocate_locate_enable < (byte)0 || timp018bluetooth_explocate_locate_enable > (byte)1 )
+		    if( timp018bluetooth_explocate_locate_enable < 0 || timp018bluetooth_explocate_locate_enable > 1 )
 			    isValid = false;
 		    else if( timp018bluetooth_explocate_locate_enable % 1 != 0 && timp018bluetooth_explocate_locate_enable != 1 )
 			    isValid = false;

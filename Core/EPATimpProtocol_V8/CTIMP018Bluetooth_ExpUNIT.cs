@@ -331,7 +331,7 @@ namespace EPATimpProtocol_V8
             TIMP018Bluetooth_ExpUNIT_UNIT_MODEL = "";
             TIMP018Bluetooth_ExpUNIT_UNIT_SN = "";
             TIMP018Bluetooth_ExpUNIT_UNIT_PCB_NUMBER = "";
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
 

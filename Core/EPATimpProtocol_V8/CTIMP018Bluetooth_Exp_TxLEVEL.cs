@@ -117,15 +117,15 @@ namespace EPATimpProtocol_V8
                     byte autoClipValue = value;
 					
 					// Clip to within range
-					if (autoClipValue > ((byte)0x02))
+					if (autoClipValue > 0x02)
 					{
-						autoClipValue = (byte)0x02;
+						autoClipValue = 0x02;
 					}
 					
 					// Clip to within range
-					if (autoClipValue < ((byte)0x00))
+					if (autoClipValue < 0x00)
 					{
-						autoClipValue = (byte)0x00;
+						autoClipValue = 0x00;
 					}
 					
                     if (IsValidTIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE(autoClipValue))
@@ -229,15 +229,15 @@ namespace EPATimpProtocol_V8
                     uint autoClipValue = value;
 					
 					// Clip to within range
-					if (autoClipValue > ((uint)0xffffff00))
+					if (autoClipValue > 0xffffff00)
 					{
-						autoClipValue = (uint)0xffffff00;
+						autoClipValue = 0xffffff00;
 					}
 					
 					// Clip to within range
-					if (autoClipValue < ((uint)0x00))
+					if (autoClipValue < 0x00)
 					{
-						autoClipValue = (uint)0x00;
+						autoClipValue = 0x00;
 					}
 					
                     if (IsValidID(autoClipValue))
@@ -394,11 +394,11 @@ namespace EPATimpProtocol_V8
 			// Max gain defaults to the upper limit and min gain to the lower limit, so the full
 			// -65..20 range is open by default.
 			TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_GAIN = 0.0m;
-			TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE = (byte)0x00;
+			TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE = 0x00;
 			TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN = 20.0m;
 			TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN = -65.0m;
 			TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_LABEL = "";
-			ID = (uint)0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
         }
@@ -505,7 +505,7 @@ namespace EPATimpProtocol_V8
 			// and min gain 6 each. The label goes last, padded with '\0' to its full width, so the
 			// reader can take a fixed-width tail.
 			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_GAIN,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_GAIN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			payload += TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
@@ -546,11 +546,11 @@ namespace EPATimpProtocol_V8
 			// is valid. -12.3 gives -12300, which is rejected, so the setter keeps the old value.
 			// Convert.ToInt64 rounds to the nearest integer, so digits beyond thousandths are
 			// rounded before the step test.
-			if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_gain * (decimal)1000))  < Convert.ToInt64(-65000.000m) ||  (Convert.ToInt64(timp018bluetooth_exp_txlevel_level_gain * (decimal)1000))  > Convert.ToInt64(20000.000m))
+			if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_gain * 1000))  < Convert.ToInt64(-65000.000m) ||  (Convert.ToInt64(timp018bluetooth_exp_txlevel_level_gain * 1000))  > Convert.ToInt64(20000.000m))
 			{
 				isValid = false;
 			}
-			else if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_gain * (decimal)1000) % Convert.ToInt64(500.000m) != 0) && (timp018bluetooth_exp_txlevel_level_gain != 20.000m))
+			else if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_gain * 1000) % Convert.ToInt64(500.000m) != 0) && (timp018bluetooth_exp_txlevel_level_gain != 20.000m))
 			{
 				isValid = false;
 			}
@@ -559,11 +559,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidTIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE(byte timp018bluetooth_exp_txlevel_level_mute)
         {
             bool isValid = true;
-			if (timp018bluetooth_exp_txlevel_level_mute < ((byte)0x00) || timp018bluetooth_exp_txlevel_level_mute > ((byte)0x02))
+			if (timp018bluetooth_exp_txlevel_level_mute < 0x00 || timp018bluetooth_exp_txlevel_level_mute > 0x02)
 			{
 				isValid = false;
 			}
-			else if ((timp018bluetooth_exp_txlevel_level_mute % 1 != 0) && (timp018bluetooth_exp_txlevel_level_mute != (byte)0x02))
+			else if ((timp018bluetooth_exp_txlevel_level_mute % 1 != 0) && (timp018bluetooth_exp_txlevel_level_mute != 0x02))
 			{
 				isValid = false;
 			}
@@ -574,11 +574,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 			// Same range and 0.5-step rule as the gain. Example: 19.5 gives 19500, which is valid.
 			// 19.7 is rejected.
-			if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_max_gain * (decimal)1000))  < Convert.ToInt64(-65000.000m) ||  (Convert.ToInt64(timp018bluetooth_exp_txlevel_level_max_gain * (decimal)1000))  > Convert.ToInt64(20000.000m))
+			if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_max_gain * 1000))  < Convert.ToInt64(-65000.000m) ||  (Convert.ToInt64(timp018bluetooth_exp_txlevel_level_max_gain * 1000))  > Convert.ToInt64(20000.000m))
 			{
 				isValid = false;
 			}
-			else if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_max_gain * (decimal)1000) % Convert.ToInt64(500.000m) != 0) && (timp018bluetooth_exp_txlevel_level_max_gain != 20.000m))
+			else if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_max_gain * 1000) % Convert.ToInt64(500.000m) != 0) && (timp018bluetooth_exp_txlevel_level_max_gain != 20.000m))
 			{
 				isValid = false;
 			}
@@ -589,11 +589,11 @@ namespace EPATimpProtocol_V8
             bool isValid = true;
 			// Same range and 0.5-step rule as the gain. Example: -64.5 gives -64500, which is
 			// valid.
-			if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_min_gain * (decimal)1000))  < Convert.ToInt64(-65000.000m) ||  (Convert.ToInt64(timp018bluetooth_exp_txlevel_level_min_gain * (decimal)1000))  > Convert.ToInt64(20000.000m))
+			if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_min_gain * 1000))  < Convert.ToInt64(-65000.000m) ||  (Convert.ToInt64(timp018bluetooth_exp_txlevel_level_min_gain * 1000))  > Convert.ToInt64(20000.000m))
 			{
 				isValid = false;
 			}
-			else if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_min_gain * (decimal)1000) % Convert.ToInt64(500.000m) != 0) && (timp018bluetooth_exp_txlevel_level_min_gain != 20.000m))
+			else if ((Convert.ToInt64(timp018bluetooth_exp_txlevel_level_min_gain * 1000) % Convert.ToInt64(500.000m) != 0) && (timp018bluetooth_exp_txlevel_level_min_gain != 20.000m))
 			{
 				isValid = false;
 			}
@@ -615,11 +615,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(uint id)
         {
             bool isValid = true;
-			if (id < ((uint)0x00) || id > ((uint)0xffffff00))
+			if (id < 0x00 || id > 0xffffff00)
 			{
 				isValid = false;
 			}
-			else if ((id % 1 != 0) && (id != (uint)0xffffff00))
+			else if ((id % 1 != 0) && (id != 0xffffff00))
 			{
 				isValid = false;
 			}

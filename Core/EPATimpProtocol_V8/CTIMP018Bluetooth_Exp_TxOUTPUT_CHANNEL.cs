@@ -271,8 +271,8 @@ namespace EPATimpProtocol_V8
 
        public virtual void SetDefaultValues()
         {
-            this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = (Byte)0;
-            this.ID = (UInt32)0;
+            this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = 0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -334,7 +334,7 @@ namespace EPATimpProtocol_V8
             // Output is produced only when both the sub-block and the parameter number match the
             // output-channel number; for any other pair macrostring stays empty. The text is
             // "prefix,channel", for example "P,5".
-            if (subBlockNumber == (ushort)3 && parameterNumber == (ushort)1) macrostring += string.Format("{0},{1}", prefix, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER); 
+            if (subBlockNumber == 3 && parameterNumber == 1) macrostring += string.Format("{0},{1}", prefix, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER); 
         }
 
         public virtual void GetEPAPayloadLength(ref string payloadLength)
@@ -349,7 +349,7 @@ namespace EPATimpProtocol_V8
             // The channel number is written into a field of MaxParameterSize (6) characters, with
             // its own digit count as the last argument. For example, channel 12 passes a length of
             // 2.
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
         }
 
         public virtual void SetEPACommandPayload(string payload)

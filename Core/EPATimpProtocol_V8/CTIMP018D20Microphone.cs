@@ -517,7 +517,7 @@ namespace EPATimpProtocol_V8
       bool flag = true;
 			// A string's Length is never negative, so only null and lengths above 255 are
 			// rejected. An empty string is valid.
-			if (rmrlabel == null || (long) rmrlabel.Length < 0L || (long) rmrlabel.Length > 255L)
+			if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L)
         flag = false;
       return flag;
     }
@@ -525,7 +525,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
     {
       bool flag = true;
-			if (rmrtype == null || (long) rmrtype.Length < 0L || (long) rmrtype.Length > 255L)
+			if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L)
         flag = false;
       return flag;
     }

@@ -313,7 +313,7 @@ namespace EPATimpProtocol_V8
       bool flag = true;
 			// Null and lengths above 32 are rejected; the length check matches the 32 characters
 			// that SetEPACommandPayload reads.
-			if (timp018d20microphoneexp_exp_sn == null || (long) timp018d20microphoneexp_exp_sn.Length < 0L || (long) timp018d20microphoneexp_exp_sn.Length > 32L)
+			if (timp018d20microphoneexp_exp_sn == null || timp018d20microphoneexp_exp_sn.Length < 0L || timp018d20microphoneexp_exp_sn.Length > 32L)
         flag = false;
       return flag;
     }
@@ -332,7 +332,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrLabel(string rmrlabel)
     {
       bool flag = true;
-			if (rmrlabel == null || (long) rmrlabel.Length < 0L || (long) rmrlabel.Length > 255L)
+			if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L)
         flag = false;
       return flag;
     }
@@ -340,7 +340,7 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
     {
       bool flag = true;
-			if (rmrtype == null || (long) rmrtype.Length < 0L || (long) rmrtype.Length > 255L)
+			if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L)
         flag = false;
       return flag;
     }

@@ -530,9 +530,9 @@ prefix, TIMP018D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER
         {
             // The length is the sum of the declared maximum sizes, not of the actual values: 6 + 0
             // always gives "6".
-            UInt32 payLoadLength = (UInt32)(
+            UInt32 payLoadLength = 
             TIMP018D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize+
-            ID_MaxParameterSize);
+            ID_MaxParameterSize;
             payloadLength = String.Format("{0}", payLoadLength);
         }
         /// <summary>

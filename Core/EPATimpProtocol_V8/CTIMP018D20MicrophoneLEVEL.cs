@@ -112,7 +112,7 @@ _TIMP018D20MicrophoneLEVEL.RmrType = String.Empty;
 					if (timp018d20microphonelevel_level_gain< -20) timp018d20microphonelevel_level_gain= -20;
                     if (IsValidTIMP018D20MicrophoneLEVEL_LEVEL_GAIN(timp018d20microphonelevel_level_gain))
                     {
-                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_GAIN = (Int16)timp018d20microphonelevel_level_gain;
+                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_GAIN = timp018d20microphonelevel_level_gain;
                     }
                 }
 
@@ -146,7 +146,7 @@ _TIMP018D20MicrophoneLEVEL.RmrType = String.Empty;
 					if (timp018d20microphonelevel_level_mute< 0) timp018d20microphonelevel_level_mute= 0;
                     if (IsValidTIMP018D20MicrophoneLEVEL_LEVEL_MUTE(timp018d20microphonelevel_level_mute))
                     {
-                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_MUTE = (byte)timp018d20microphonelevel_level_mute;
+                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_MUTE = timp018d20microphonelevel_level_mute;
                     }
                 }
 
@@ -176,7 +176,7 @@ _TIMP018D20MicrophoneLEVEL.RmrType = String.Empty;
 					if (timp018d20microphonelevel_level_max_gain< -20) timp018d20microphonelevel_level_max_gain= -20;
                     if (IsValidTIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN(timp018d20microphonelevel_level_max_gain))
                     {
-                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN = (Int16)timp018d20microphonelevel_level_max_gain;
+                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN = timp018d20microphonelevel_level_max_gain;
                     }
                 }
 
@@ -206,7 +206,7 @@ _TIMP018D20MicrophoneLEVEL.RmrType = String.Empty;
 					if (timp018d20microphonelevel_level_min_gain< -20) timp018d20microphonelevel_level_min_gain= -20;
                     if (IsValidTIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN(timp018d20microphonelevel_level_min_gain))
                     {
-                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN = (Int16)timp018d20microphonelevel_level_min_gain;
+                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN = timp018d20microphonelevel_level_min_gain;
                     }
                 }
 
@@ -236,7 +236,7 @@ _TIMP018D20MicrophoneLEVEL.RmrType = String.Empty;
 					if (timp018d20microphonelevel_level_mode< 0) timp018d20microphonelevel_level_mode= 0;
                     if (IsValidTIMP018D20MicrophoneLEVEL_LEVEL_MODE(timp018d20microphonelevel_level_mode))
                     {
-                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_MODE = (byte)timp018d20microphonelevel_level_mode;
+                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_MODE = timp018d20microphonelevel_level_mode;
                     }
                 }
 
@@ -375,63 +375,63 @@ _TIMP018D20MicrophoneLEVEL.RmrType = String.Empty;
         /// ParameterNumber is the number that identifies a field in config and macro strings.
         /// MaxParameterSize is the field's fixed width in the command payload.
         /// </summary>
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_GAIN_ParameterNumber { get { return (uint)1; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_GAIN_ParameterNumber { get { return 1; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_GAIN_MaxParameterSize { get { return (uint)8; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_GAIN_MaxParameterSize { get { return 8; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_GAIN_PropertyID { get { return  (uint)2172; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_GAIN_PropertyID { get { return  2172; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MUTE_ParameterNumber { get { return (uint)2; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MUTE_ParameterNumber { get { return 2; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize { get { return (uint)3; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize { get { return 3; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MUTE_PropertyID { get { return  (uint)2173; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MUTE_PropertyID { get { return  2173; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN_ParameterNumber { get { return (uint)5; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN_ParameterNumber { get { return 5; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize { get { return (uint)6; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize { get { return 6; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN_PropertyID { get { return  (uint)2174; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN_PropertyID { get { return  2174; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN_ParameterNumber { get { return (uint)6; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN_ParameterNumber { get { return 6; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize { get { return (uint)6; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize { get { return 6; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN_PropertyID { get { return  (uint)2175; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN_PropertyID { get { return  2175; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MODE_ParameterNumber { get { return (uint)7; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MODE_ParameterNumber { get { return 7; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MODE_MaxParameterSize { get { return (uint)3; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MODE_MaxParameterSize { get { return 3; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MODE_PropertyID { get { return  (uint)2176; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_MODE_PropertyID { get { return  2176; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_LABEL_ParameterNumber { get { return (uint)8; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_LABEL_ParameterNumber { get { return 8; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize { get { return (uint)129; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize { get { return 129; } }
 
-        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_LABEL_PropertyID { get { return  (uint)2177; } }
+        public static uint TIMP018D20MicrophoneLEVEL_LEVEL_LABEL_PropertyID { get { return  2177; } }
 
 		/// <summary>
 		/// ID, RmrLabel and RmrType have parameter number 0 and width 0. For that reason they are
 		/// never written to or read from the command payload.
 		/// </summary>
-		public static uint ID_ParameterNumber { get { return (uint)0; } }
+		public static uint ID_ParameterNumber { get { return 0; } }
 
-        public static uint ID_MaxParameterSize { get { return (uint)0; } }
+        public static uint ID_MaxParameterSize { get { return 0; } }
 
-        public static uint ID_PropertyID { get { return  (uint)5480; } }
+        public static uint ID_PropertyID { get { return  5480; } }
 
-        public static uint RmrLabel_ParameterNumber { get { return (uint)0; } }
+        public static uint RmrLabel_ParameterNumber { get { return 0; } }
 
-        public static uint RmrLabel_MaxParameterSize { get { return (uint)0; } }
+        public static uint RmrLabel_MaxParameterSize { get { return 0; } }
 
-        public static uint RmrLabel_PropertyID { get { return  (uint)65538; } }
+        public static uint RmrLabel_PropertyID { get { return  65538; } }
 
-        public static uint RmrType_ParameterNumber { get { return (uint)0; } }
+        public static uint RmrType_ParameterNumber { get { return 0; } }
 
-        public static uint RmrType_MaxParameterSize { get { return (uint)0; } }
+        public static uint RmrType_MaxParameterSize { get { return 0; } }
 
-        public static uint RmrType_PropertyID { get { return  (uint)65539; } }
+        public static uint RmrType_PropertyID { get { return  65539; } }
         #endregion
 
 
@@ -553,22 +553,22 @@ switch (subBlockNumber)
 case 1:
 switch(parameterNumber)
 {
-case (UInt32)1:
+case 1:
 macrostring = string.Format("{0},{1}",prefix,TIMP018D20MicrophoneLEVEL_LEVEL_GAIN);
 break;
-case (UInt32)2:
+case 2:
 macrostring = string.Format("{0},{1}",prefix,TIMP018D20MicrophoneLEVEL_LEVEL_MUTE);
 break;
-case (UInt32)5:
+case 5:
 macrostring = string.Format("{0},{1}",prefix,TIMP018D20MicrophoneLEVEL_LEVEL_MAX_GAIN);
 break;
-case (UInt32)6:
+case 6:
 macrostring = string.Format("{0},{1}",prefix,TIMP018D20MicrophoneLEVEL_LEVEL_MIN_GAIN);
 break;
-case (UInt32)7:
+case 7:
 macrostring = string.Format("{0},{1}",prefix,TIMP018D20MicrophoneLEVEL_LEVEL_MODE);
 break;
-case (UInt32)8:
+case 8:
 macrostring = string.Format("{0},{1}",prefix,TIMP018D20MicrophoneLEVEL_LEVEL_LABEL);
 break;
 }

@@ -277,7 +277,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
-            string keyString = string.Format("{0},{1},{2},", prefix, subBlockNumber, (UInt32)parameterNumber);
+            string keyString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
                 case 6:

@@ -266,15 +266,15 @@ namespace EPATimpProtocol_V8
         /// These property IDs identify ID, RmrLabel and RmrType, and each parameter number and
         /// maximum size is 0.
         /// </summary>
-        public static uint ID_ParameterNumber => (uint)0;
-        public static uint ID_MaxParameterSize => (uint)0;
-        public static uint ID_PropertyID => (uint)5480;
-        public static uint RmrLabel_ParameterNumber => (uint)0;
-        public static uint RmrLabel_MaxParameterSize => (uint)0;
-        public static uint RmrLabel_PropertyID => (uint)65538;
-        public static uint RmrType_ParameterNumber => (uint)0;
-        public static uint RmrType_MaxParameterSize => (uint)0;
-        public static uint RmrType_PropertyID => (uint)65539;
+        public static uint ID_ParameterNumber => 0;
+        public static uint ID_MaxParameterSize => 0;
+        public static uint ID_PropertyID => 5480;
+        public static uint RmrLabel_ParameterNumber => 0;
+        public static uint RmrLabel_MaxParameterSize => 0;
+        public static uint RmrLabel_PropertyID => 65538;
+        public static uint RmrType_ParameterNumber => 0;
+        public static uint RmrType_MaxParameterSize => 0;
+        public static uint RmrType_PropertyID => 65539;
 
         #endregion
         

@@ -77,13 +77,13 @@ namespace EPATimpProtocol_V8
                     byte actvalue = value;
                     // Values above 1 are clamped to 1, not rejected; setting 7 stores 1. A byte is
                     // never below 0, so the lower check never changes anything.
-                    if (value > (byte)1)
+                    if (value > 1)
                     {
-                        actvalue = (byte)1;
+                        actvalue = 1;
                     }
-                    if (value < (byte)0)
+                    if (value < 0)
                     {
-                        actvalue = (byte)0;
+                        actvalue = 0;
                     }
                     if (this.IsValidTIMP018D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE(actvalue))
                     {
@@ -106,13 +106,13 @@ namespace EPATimpProtocol_V8
                     byte actvalue = value;
                     // Same clamp as the mode: any value above 1 becomes 1, so only 0 or 1 is ever
                     // stored.
-                    if (value > (byte)1)
+                    if (value > 1)
                     {
-                        actvalue = (byte)1;
+                        actvalue = 1;
                     }
-                    if (value < (byte)0)
+                    if (value < 0)
                     {
-                        actvalue = (byte)0;
+                        actvalue = 0;
                     }
                     if (this.IsValidTIMP018D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE(actvalue))
                     {
@@ -135,13 +135,13 @@ namespace EPATimpProtocol_V8
                     uint actvalue = value;
                     // IDs above 0xFFFFFF00 are clamped to 0xFFFFFF00 (4294967040), not rejected. A
                     // uint is never below 0.
-                    if (value > (uint)0xFFFFFF00)
+                    if (value > 0xFFFFFF00)
                     {
-                        actvalue = (uint)0xFFFFFF00;
+                        actvalue = 0xFFFFFF00;
                     }
-                    if (value < (uint)0)
+                    if (value < 0)
                     {
-                        actvalue = (uint)0;
+                        actvalue = 0;
                     }
                     if (this.IsValidID(actvalue))
                     {
@@ -215,9 +215,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.TIMP018D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE = (byte)0;
-            this.TIMP018D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE = (byte)0;
-            this.ID = (uint)0;
+            this.TIMP018D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE = 0;
+            this.TIMP018D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE = 0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }

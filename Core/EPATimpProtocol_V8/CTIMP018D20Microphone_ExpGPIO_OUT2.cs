@@ -159,7 +159,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static uint TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_ParameterNumber
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         /// <summary>
         /// Digits reserved in the fixed-width command payload; both parameters use 3, so a payload
@@ -167,59 +167,59 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public static uint TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_MaxParameterSize
         {
-            get { return (uint)3; }
+            get { return 3; }
         }
         public static uint TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_PropertyID
         {
-            get { return (uint)2464; }
+            get { return 2464; }
         }
         public static uint TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_ParameterNumber
         {
-            get { return (uint)2; }
+            get { return 2; }
         }
         public static uint TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_MaxParameterSize
         {
-            get { return (uint)3; }
+            get { return 3; }
         }
         public static uint TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_PropertyID
         {
-            get { return (uint)2465; }
+            get { return 2465; }
         }
         public static uint ID_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint ID_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint ID_PropertyID
         {
-            get { return (uint)5480; }
+            get { return 5480; }
         }
         public static uint RmrLabel_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrLabel_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrLabel_PropertyID
         {
-            get { return (uint)65538; }
+            get { return 65538; }
         }
         public static uint RmrType_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrType_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrType_PropertyID
         {
-            get { return (uint)65539; }
+            get { return 65539; }
         }
 
         /// <summary>
@@ -228,9 +228,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE = (byte)0; 
-            TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE = (byte)0; 
-            ID = (UInt32)0;
+            TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE = 0; 
+            TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE = 0; 
+            ID = 0;
             RmrLabel = "";
             RmrType = ""; 
         }
@@ -340,8 +340,8 @@ _TIMP018D20Microphone_ExpGPIO_OUT2.RmrType==otherCTIMP018D20Microphone_ExpGPIO_O
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE, TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_MaxParameterSize, TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE, TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_MaxParameterSize, TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE, TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_MaxParameterSize, TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE, TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_MaxParameterSize, TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE.ToString().Length);
         }
 
         /// <summary>

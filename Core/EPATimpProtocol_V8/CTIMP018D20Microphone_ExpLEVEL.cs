@@ -135,66 +135,66 @@ namespace EPATimpProtocol_V8
 
         public static uint TIMP018D20Microphone_ExpLEVEL_LEVEL_LED_ParameterNumber
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         public static uint TIMP018D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize
         {
-            get { return (uint)3; }
+            get { return 3; }
         }
         public static uint TIMP018D20Microphone_ExpLEVEL_LEVEL_LED_PropertyID
         {
-            get { return (uint)2426; }
+            get { return 2426; }
         }
         public static uint TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL_ParameterNumber
         {
-            get { return (uint)2; }
+            get { return 2; }
         }
         /// <summary>
         /// The label takes a fixed 129 characters in the payload being parsed.
         /// </summary>
         public static uint TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize
         {
-            get { return (uint)129; }
+            get { return 129; }
         }
         public static uint TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL_PropertyID
         {
-            get { return (uint)2427; }
+            get { return 2427; }
         }
         public static uint ID_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint ID_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint ID_PropertyID
         {
-            get { return (uint)5480; }
+            get { return 5480; }
         }
         public static uint RmrLabel_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrLabel_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrLabel_PropertyID
         {
-            get { return (uint)65538; }
+            get { return 65538; }
         }
         public static uint RmrType_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrType_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrType_PropertyID
         {
-            get { return (uint)65539; }
+            get { return 65539; }
         }
 
         /// <summary>
@@ -202,9 +202,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP018D20Microphone_ExpLEVEL_LEVEL_LED = (byte)1; 
+            TIMP018D20Microphone_ExpLEVEL_LEVEL_LED = 1; 
             TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL = ""; 
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = ""; 
         }
@@ -311,7 +311,7 @@ _TIMP018D20Microphone_ExpLEVEL.RmrType==otherCTIMP018D20Microphone_ExpLEVEL._TIM
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpLEVEL_LEVEL_LED, TIMP018D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP018D20Microphone_ExpLEVEL_LEVEL_LED.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpLEVEL_LEVEL_LED, TIMP018D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP018D20Microphone_ExpLEVEL_LEVEL_LED.ToString().Length);
             // The label is padded with NULs to the exact 129 characters that SetEPACommandPayload
             // expects.
             payload += TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');

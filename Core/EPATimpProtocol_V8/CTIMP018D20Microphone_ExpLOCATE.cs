@@ -200,10 +200,10 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			TIMP018D20Microphone_ExpLOCATE_LOCATE_MODE = (byte)0;
-			TIMP018D20Microphone_ExpLOCATE_LOCATE_TIMEOUT = (byte)30;
-			TIMP018D20Microphone_ExpLOCATE_LOCATE_ENABLE = (byte)0;
-			ID = (UInt32)0;
+			TIMP018D20Microphone_ExpLOCATE_LOCATE_MODE = 0;
+			TIMP018D20Microphone_ExpLOCATE_LOCATE_TIMEOUT = 30;
+			TIMP018D20Microphone_ExpLOCATE_LOCATE_ENABLE = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		   

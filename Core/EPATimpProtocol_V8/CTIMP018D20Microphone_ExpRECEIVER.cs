@@ -647,13 +647,13 @@ namespace EPATimpProtocol_V8
 			// Each number is written into a slot of its MaxParameterSize width. The third argument
 			// passes the digit count of the value, so display mode 2 is sent as one digit in a
 			// 3-wide slot.
-			payload = payload+ C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE.ToString().Length);
-			payload = payload+ C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER.ToString().Length);
-			payload = payload+ C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT.ToString().Length);
-			payload = payload+ C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE.ToString().Length);
+			payload = payload+ C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE.ToString().Length);
+			payload = payload+ C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER.ToString().Length);
+			payload = payload+ C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT.ToString().Length);
+			payload = payload+ C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE.ToString().Length);
 			// The level slot is 8 wide to hold negative values such as -100.
-			payload = payload+ C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL.ToString().Length);
-			payload = payload+ C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE.ToString().Length);
+			payload = payload+ C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL.ToString().Length);
+			payload = payload+ C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE_MaxParameterSize, TIMP018D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE.ToString().Length);
 		}
 	
 		/// <summary>

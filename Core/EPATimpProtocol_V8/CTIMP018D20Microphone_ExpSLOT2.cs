@@ -353,12 +353,12 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			TIMP018D20Microphone_ExpSLOT2_SLOT2_NAME = "";
-			TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM = (byte)(0);
-			TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE = (byte)(0);
+			TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM = 0;
+			TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE = 0;
 			TIMP018D20Microphone_ExpSLOT2_SLOT2_KEY = "";
-			TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE = (byte)(0);
-			TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL = (short)(0);
-			ID = (uint)(0);
+			TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE = 0;
+			TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -495,13 +495,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
-			uint payload = (uint)(TIMP018D20Microphone_ExpSLOT2_SLOT2_NAME_MaxParameterSize +
+			uint payload = TIMP018D20Microphone_ExpSLOT2_SLOT2_NAME_MaxParameterSize +
 							TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM_MaxParameterSize +
 							TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE_MaxParameterSize +
 							TIMP018D20Microphone_ExpSLOT2_SLOT2_KEY_MaxParameterSize +
 							TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE_MaxParameterSize +
 							TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL_MaxParameterSize +
-							ID_MaxParameterSize);
+							ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", payload);
 		}
 		/// <summary>
@@ -534,14 +534,14 @@ namespace EPATimpProtocol_V8
 			// C1Packet.ConvertStringToNumber moves p forward itself, so p is only advanced by hand
 			// for the string fields. Convert.ToByte throws if the parsed number falls outside
 			// 0..255.
-			TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM = (byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref p, TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM_MaxParameterSize));
-			TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE = (byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref p, TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE_MaxParameterSize));
+			TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref p, TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM_MaxParameterSize));
+			TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref p, TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE_MaxParameterSize));
 			TIMP018D20Microphone_ExpSLOT2_SLOT2_KEY = payload.Substring(p, (int)TIMP018D20Microphone_ExpSLOT2_SLOT2_KEY_MaxParameterSize).Trim('\0');
 			p += (int)TIMP018D20Microphone_ExpSLOT2_SLOT2_KEY_MaxParameterSize;
-			TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE = (byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref p, TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE_MaxParameterSize));
+			TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref p, TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE_MaxParameterSize));
 			// Convert.ToInt16 throws outside the short range. A level that parses but falls
 			// outside -100..0 is clamped by the setter.
-			TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL = (short)Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref p, TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL_MaxParameterSize));
+			TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref p, TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL_MaxParameterSize));
 		}
 
 

@@ -58,13 +58,13 @@ namespace EPATimpProtocol_V8
                 {
                     uint _value = value;
                     // Values above 4294967040 are clamped to it instead of being rejected.
-                    if (_value > (uint)4294967040)
+                    if (_value > 4294967040)
                     {
-                        _value = (uint)4294967040;
+                        _value = 4294967040;
                     }
-                    if (_value < (uint)0)
+                    if (_value < 0)
                     {
-                        _value = (uint)0;
+                        _value = 0;
                     }
                     // The value is stored only if it passes the range check. Otherwise the old ID
                     // stays.
@@ -409,13 +409,13 @@ namespace EPATimpProtocol_V8
                 {
                     Byte _value = value;
                     // Values above 4 become 4 and 0 becomes 1. Setting 9 stores 4.
-                    if (_value > (Byte)4)
+                    if (_value > 4)
                     {
-                        _value = (Byte)4;
+                        _value = 4;
                     }
-                    if (_value < (Byte)1)
+                    if (_value < 1)
                     {
-                        _value = (Byte)1;
+                        _value = 1;
                     }
                     if (IsValidTIMP018GPIOPIN_PIN_MODE(_value))
                     {
@@ -440,13 +440,13 @@ namespace EPATimpProtocol_V8
                 {
                     UInt16 _value = value;
                     // Values above 7 become 7. Setting 12 stores 7.
-                    if (_value > (UInt16)7)
+                    if (_value > 7)
                     {
-                        _value = (UInt16)7;
+                        _value = 7;
                     }
-                    if (_value < (UInt16)0)
+                    if (_value < 0)
                     {
-                        _value = (UInt16)0;
+                        _value = 0;
                     }
                     if (IsValidTIMP018GPIOPIN_PIN_STATE(_value))
                     {
@@ -495,13 +495,13 @@ namespace EPATimpProtocol_V8
                 {
                     uint _value = value;
                     // Values above 4294967040 are clamped to it, the same as in the block's ID.
-                    if (_value > (uint)4294967040)
+                    if (_value > 4294967040)
                     {
-                        _value = (uint)4294967040;
+                        _value = 4294967040;
                     }
-                    if (_value < (uint)0)
+                    if (_value < 0)
                     {
-                        _value = (uint)0;
+                        _value = 0;
                     }
                     if (IsValidID(_value))
                     {

@@ -617,9 +617,9 @@ namespace EPATimpProtocol_V8
             // Fields are read in parameter order 1, 2, 3, and each read advances payloadposition
             // by that field's MaxParameterSize. This order must match GetEPACommandPayload, or
             // every later field is read from the wrong offset.
-            TIMP018GPIO_ExpLOCATE_LOCATE_MODE = System.Convert.ToByte((System.Decimal)C1Packet.ConvertStringToNumber(payload, ref payloadposition, TIMP018GPIO_ExpLOCATE_LOCATE_MODE_MaxParameterSize));
-            TIMP018GPIO_ExpLOCATE_LOCATE_TIMEOUT = System.Convert.ToByte((System.Decimal)C1Packet.ConvertStringToNumber(payload, ref payloadposition, TIMP018GPIO_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize));
-            TIMP018GPIO_ExpLOCATE_LOCATE_ENABLE = System.Convert.ToByte((System.Decimal)C1Packet.ConvertStringToNumber(payload, ref payloadposition, TIMP018GPIO_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize));
+            TIMP018GPIO_ExpLOCATE_LOCATE_MODE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadposition, TIMP018GPIO_ExpLOCATE_LOCATE_MODE_MaxParameterSize));
+            TIMP018GPIO_ExpLOCATE_LOCATE_TIMEOUT = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadposition, TIMP018GPIO_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize));
+            TIMP018GPIO_ExpLOCATE_LOCATE_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadposition, TIMP018GPIO_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize));
         }
 
         #endregion

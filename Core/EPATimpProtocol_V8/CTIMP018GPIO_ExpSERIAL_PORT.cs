@@ -471,7 +471,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(ref String configString)
         {
-            const UInt16 subBlockNumber = (ushort)2; 
+            const UInt16 subBlockNumber = 2; 
             // The default prefix is the sub-block number and the ID, so each config line begins
             // with the sub-block number twice: once from the prefix and once from the format.
             String configBeginning = String.Format("{0},{1},", subBlockNumber, ID);
@@ -479,7 +479,7 @@ namespace EPATimpProtocol_V8
 		}
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
-            const UInt16 subBlockNumber = (ushort)2; 
+            const UInt16 subBlockNumber = 2; 
             // Only baud rate (parameter 1) and enable (parameter 7) are written as config lines;
             // the other five settings never appear in the config text. Each line is the prefix,
             // the sub-block number, the parameter number and the value, ended by CR LF. For
@@ -491,7 +491,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref String configString)
         {
-            const UInt16 subBlockNumber = (ushort)2; 
+            const UInt16 subBlockNumber = 2; 
             // This replaces configString rather than appending to it, unlike GetEPAConfigString.
             configString = String.Format("{0},{1}", subBlockNumber, ID);
         }
@@ -506,7 +506,7 @@ namespace EPATimpProtocol_V8
             // used in the result.
             switch ( subBlockNumber )
             {
-                case (uint)2:
+                case 2:
                     switch( parameterNumber )
                     {
                         case 1:
@@ -535,15 +535,15 @@ namespace EPATimpProtocol_V8
             // MaxParameterSize. SetEPACommandPayload reads them back in the same order and widths,
             // so reordering either side or changing a width breaks the round trip. ID, RmrLabel
             // and RmrType are not part of the payload.
-            payload += C1Packet.ConvertNumberToString((decimal)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE), TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize, (int)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE.ToString().Length));
-            payload += C1Packet.ConvertNumberToString((decimal)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS), TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize, (int)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS.ToString().Length));
+            payload += C1Packet.ConvertNumberToString(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS.ToString().Length);
             // Stop bits is a decimal, so its text length counts the decimal point. For example,
             // 1.5 is 3 characters and must fit the 4-character field.
-            payload += C1Packet.ConvertNumberToString(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize, (int)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS.ToString().Length));
-            payload += C1Packet.ConvertNumberToString((decimal)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY), TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize, (int)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY.ToString().Length));
-            payload += C1Packet.ConvertNumberToString((decimal)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL), TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize, (int)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL.ToString().Length));
-            payload += C1Packet.ConvertNumberToString((decimal)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO), TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize, (int)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO.ToString().Length));
-            payload += C1Packet.ConvertNumberToString((decimal)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE), TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize, (int)(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE.ToString().Length));
+            payload += C1Packet.ConvertNumberToString(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize, TIMP018GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE.ToString().Length);
         }
 
         public virtual void SetEPACommandPayload(String payload)

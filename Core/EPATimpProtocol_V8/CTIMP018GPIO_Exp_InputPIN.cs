@@ -238,7 +238,7 @@ namespace EPATimpProtocol_V8
         {
             // The state is written using the 3-character width declared for it, so the output
             // lines up with SetEPACommandPayload.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP018GPIO_Exp_InputPIN_PIN_STATE, TIMP018GPIO_Exp_InputPIN_PIN_STATE_MaxParameterSize, TIMP018GPIO_Exp_InputPIN_PIN_STATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018GPIO_Exp_InputPIN_PIN_STATE, TIMP018GPIO_Exp_InputPIN_PIN_STATE_MaxParameterSize, TIMP018GPIO_Exp_InputPIN_PIN_STATE.ToString().Length);
         }
         /// <summary>
         /// Sets the values of this structure from the command payload string

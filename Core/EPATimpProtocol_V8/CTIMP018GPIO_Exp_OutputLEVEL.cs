@@ -94,7 +94,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP018GPIO_Exp_OutputLEVEL.ID)
                 {
-                    uint candidate = (uint)value; // downcast so we use the setter that accepts the downcast type
+                    uint candidate = value; // downcast so we use the setter that accepts the downcast type
                     // 4294967040 is the upper bound; the clamp makes any larger value store as
                     // 4294967040 rather than be rejected.
                     if (candidate > 4294967040)
@@ -346,8 +346,8 @@ namespace EPATimpProtocol_V8
             // The sum is 129 + 0 = 129, the label's fixed size, since ID adds nothing to the
             // payload.
             uint tmp = 0;
-            tmp += (uint)TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL_MaxParameterSize;
-            tmp += (uint)ID_MaxParameterSize;
+            tmp += TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL_MaxParameterSize;
+            tmp += ID_MaxParameterSize;
             payloadLength = string.Format("{0}", tmp);
         }
 

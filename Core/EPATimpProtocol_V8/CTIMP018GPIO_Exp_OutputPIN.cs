@@ -62,7 +62,7 @@ namespace EPATimpProtocol_V8
                 // below.
                 if (value != _TIMP018GPIO_Exp_OutputPIN.TIMP018GPIO_Exp_OutputPIN_PIN_STATE)
                 {
-                    byte candidate = (byte)value; // downcast so we use the setter that accepts the downcast type
+                    byte candidate = value; // downcast so we use the setter that accepts the downcast type
                     // States run from 0 to 2; a larger value is clamped to 2 rather than rejected,
                     // so 7 becomes 2.
                     if (candidate > 2)
@@ -100,7 +100,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP018GPIO_Exp_OutputPIN.ID)
                 {
-                    uint candidate = (uint)value; // downcast so we use the setter that accepts the downcast type
+                    uint candidate = value; // downcast so we use the setter that accepts the downcast type
                     // 4294967040 is the upper bound; any larger ID is clamped to it rather than
                     // refused.
                     if (candidate > 4294967040)
@@ -348,8 +348,8 @@ namespace EPATimpProtocol_V8
         {
             // The payload is 3 + 0 = 3 characters, the width for a state of 0 to 2.
             uint tmp = 0;
-            tmp += (uint)TIMP018GPIO_Exp_OutputPIN_PIN_STATE_MaxParameterSize;
-            tmp += (uint)ID_MaxParameterSize;
+            tmp += TIMP018GPIO_Exp_OutputPIN_PIN_STATE_MaxParameterSize;
+            tmp += ID_MaxParameterSize;
             payloadLength = string.Format("{0}", tmp);
         }
 
@@ -362,7 +362,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Convert TIMP018GPIO_Exp_OutputPIN_PIN_STATE into the payload string.
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018GPIO_Exp_OutputPIN_PIN_STATE, TIMP018GPIO_Exp_OutputPIN_PIN_STATE_MaxParameterSize, this.TIMP018GPIO_Exp_OutputPIN_PIN_STATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018GPIO_Exp_OutputPIN_PIN_STATE, TIMP018GPIO_Exp_OutputPIN_PIN_STATE_MaxParameterSize, this.TIMP018GPIO_Exp_OutputPIN_PIN_STATE.ToString().Length);
         }
 
         /// <summary>

@@ -557,27 +557,27 @@ namespace EPATimpProtocol_V8 {
             macrostring = string.Empty;
             string actualparameterstring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch( subBlockNumber) {
-                case (uint)3:
+                case 3:
                      switch(parameterNumber) {
-                        case (uint)1:
+                        case 1:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_TYPE);
                             break;
-                        case (uint)2:
+                        case 2:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_FCY);
                             break;
-                        case (uint)3:
+                        case 3:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_GAIN);
                             break;
-                        case (uint)4:
+                        case 4:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_SLOPE);
                             break;
-                        case (uint)5:
+                        case 5:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_SFT);
                             break;
-                        case (uint)6:
+                        case 6:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_BW);
                             break;
-                        case (uint)7:
+                        case 7:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_ENABLE);
                             break;
                         default:

@@ -138,9 +138,9 @@ protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
                         decimal clampedProp = value;
                             // The limits are written in thousandths and divided by 1000, giving a
                             // range of -65 to 20 dBu. For example, 25 is stored as 20.
-                            if ( clampedProp > (decimal) 20000 / (decimal)1000 ) { clampedProp = (decimal) 20000 / (decimal)1000;}
+                            if ( clampedProp > 20000 / (decimal)1000 ) { clampedProp = 20000 / (decimal)1000;}
 
-                            if ( clampedProp < (decimal) (-65000) / (decimal)1000 ) { clampedProp = (decimal) (-65000) / (decimal)1000;}
+                            if ( clampedProp < -65000 / (decimal)1000 ) { clampedProp = -65000 / (decimal)1000;}
                             // A clamped value that is off the 0.5 dB step fails here and is
                             // dropped without notice. For example, -3.2 keeps the previous
                             // threshold, while -3.5 is stored.
@@ -178,9 +178,9 @@ protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
                         // Saturate property if it is outside of range.
                         uint clampedProp = value;
                             // IDs above 4294967040 are saturated to that value.
-                            if ( clampedProp > (uint)4294967040 ) { clampedProp = (uint)4294967040;}
+                            if ( clampedProp > 4294967040 ) { clampedProp = 4294967040;}
 
-                            if ( clampedProp < (uint)0 ) { clampedProp = (uint)0;}
+                            if ( clampedProp < 0 ) { clampedProp = 0;}
                             if (IsValidID(clampedProp))
                             {
 			
@@ -325,10 +325,10 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 	{
 			// The defaults go through the property setters, so each one raises PropertyChanged
 			// whenever notification is enabled.
-			TIMP018Output_LineLIMITER_LIMITER_ENABLE = (byte) 0;
+			TIMP018Output_LineLIMITER_LIMITER_ENABLE = 0;
 			// 0 / 1000 is a threshold of 0 dBu.
-			TIMP018Output_LineLIMITER_LIMITER_THRESHOLD = (decimal) 0 / (decimal)1000;
-			ID = (uint) 0;
+			TIMP018Output_LineLIMITER_LIMITER_THRESHOLD = 0 / (decimal)1000;
+			ID = 0;
 			RmrLabel=  "";
 			RmrType=  "";
 	}
@@ -455,10 +455,10 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		// The ID adds 0, so the length is 3 + 6 = 9.
-		uint configLength = (uint)(
+		uint configLength = 
 			TIMP018Output_LineLIMITER_LIMITER_ENABLE_MaxParameterSize +
 		 	TIMP018Output_LineLIMITER_LIMITER_THRESHOLD_MaxParameterSize +
-		 	ID_MaxParameterSize);
+		 	ID_MaxParameterSize;
 
 		payloadLength = string.Format("{0}", configLength);
 	}
@@ -470,7 +470,7 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 	{ 
 		// The field widths are 3 for ENABLE and 6 for THRESHOLD, and they must match the widths
 		// read back in SetEPACommandPayload.
-		payload += C1Packet.ConvertNumberToString((decimal)TIMP018Output_LineLIMITER_LIMITER_ENABLE, TIMP018Output_LineLIMITER_LIMITER_ENABLE_MaxParameterSize, TIMP018Output_LineLIMITER_LIMITER_ENABLE.ToString().Length );
+		payload += C1Packet.ConvertNumberToString(TIMP018Output_LineLIMITER_LIMITER_ENABLE, TIMP018Output_LineLIMITER_LIMITER_ENABLE_MaxParameterSize, TIMP018Output_LineLIMITER_LIMITER_ENABLE.ToString().Length );
 		payload += C1Packet.ConvertNumberToString(TIMP018Output_LineLIMITER_LIMITER_THRESHOLD, TIMP018Output_LineLIMITER_LIMITER_THRESHOLD_MaxParameterSize, TIMP018Output_LineLIMITER_LIMITER_THRESHOLD.ToString().Length );
 	}
 
@@ -532,15 +532,15 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 
 	
 		// Range Checking
-		if ( System.Convert.ToInt64(timp018output_linelimiter_limiter_threshold * (decimal)1000) < System.Convert.ToInt64((decimal) (-65000) ) || System.Convert.ToInt64(timp018output_linelimiter_limiter_threshold * (decimal)1000) > System.Convert.ToInt64((decimal) 20000 ) )
+		if ( System.Convert.ToInt64(timp018output_linelimiter_limiter_threshold * 1000) < System.Convert.ToInt64((decimal) (-65000) ) || System.Convert.ToInt64(timp018output_linelimiter_limiter_threshold * 1000) > System.Convert.ToInt64((decimal) 20000 ) )
 		{
 			valid = false;
 		}
 	
 
 		// Step value checking
-		if ((System.Convert.ToInt64(timp018output_linelimiter_limiter_threshold *(decimal)1000) % System.Convert.ToInt64((decimal) 500 ) != 0) && 
-			timp018output_linelimiter_limiter_threshold != (decimal) 20000 / (decimal)1000)
+		if ((System.Convert.ToInt64(timp018output_linelimiter_limiter_threshold *1000) % System.Convert.ToInt64((decimal) 500 ) != 0) && 
+			timp018output_linelimiter_limiter_threshold != 20000 / (decimal)1000)
 		{
 			valid = false;
 		}

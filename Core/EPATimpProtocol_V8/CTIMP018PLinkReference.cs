@@ -88,9 +88,9 @@ protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
                         uint clampedProp = value;
                             // IDs above 4294967040 are saturated to that value. A rejected value
                             // keeps the old one, and ID is still announced as changed.
-                            if ( clampedProp > (uint)4294967040 ) { clampedProp = (uint)4294967040;}
+                            if ( clampedProp > 4294967040 ) { clampedProp = 4294967040;}
 
-                            if ( clampedProp < (uint)0 ) { clampedProp = (uint)0;}
+                            if ( clampedProp < 0 ) { clampedProp = 0;}
                             if (IsValidID(clampedProp))
                             {
 			
@@ -210,7 +210,7 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 	{
 			// The defaults go through the setters, so each one raises a change event while
 			// notification is enabled.
-			ID = (uint) 0;
+			ID = 0;
 			RmrLabel=  "";
 			RmrType=  "";
 	}
@@ -308,8 +308,8 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		// The ID size is 0, so the payload length is always "0".
-		uint configLength = (uint)(
-		 	ID_MaxParameterSize);
+		uint configLength = 
+		 	ID_MaxParameterSize;
 
 		payloadLength = string.Format("{0}", configLength);
 	}

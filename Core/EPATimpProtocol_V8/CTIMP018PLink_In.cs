@@ -88,9 +88,9 @@ protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
 			
                         // Saturate property if it is outside of range.
                         uint clampedProp = value;
-                            if ( clampedProp > (uint)4294967040 ) { clampedProp = (uint)4294967040;}
+                            if ( clampedProp > 4294967040 ) { clampedProp = 4294967040;}
 
-                            if ( clampedProp < (uint)0 ) { clampedProp = (uint)0;}
+                            if ( clampedProp < 0 ) { clampedProp = 0;}
                             if (IsValidID(clampedProp))
                             {
 			
@@ -222,13 +222,13 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 	/// </summary>
 	public virtual void SetDefaultValues()
 	{
-			ID = (uint) 0;
+			ID = 0;
 			RmrLabel=  "";
 			RmrType=  "";
 			TIMP018PLink_InLEVEL.SetDefaultValues();
 			// The child's ID is set to 1 after its own defaults are applied, because those
 			// defaults would otherwise overwrite it.
-			TIMP018PLink_InLEVEL.ID  =  (uint) 1;
+			TIMP018PLink_InLEVEL.ID  =  1;
 	}
 
 	/// <summary>
@@ -338,8 +338,8 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		// The ID size is 0, so the length is "0" and the child's size is not counted.
-		uint configLength = (uint)(
-		 	ID_MaxParameterSize);
+		uint configLength = 
+		 	ID_MaxParameterSize;
 
 		payloadLength = string.Format("{0}", configLength);
 	}

@@ -162,17 +162,17 @@ namespace EPATimpProtocol_V8
                     byte localValue = value;
                       
                     //Check upper bounds limit
-                    if( localValue > (byte) 2 ) 
+                    if( localValue > 2 ) 
                     {
                         //Pin to Max value.
-                        localValue = (byte) 2;
+                        localValue = 2;
                     }
                     
                     //Check lower bounds limit
-                    if( localValue < (byte) 0 ) 
+                    if( localValue < 0 ) 
                     {
                         //Pin to Min value.
-                        localValue = (byte) 0;
+                        localValue = 0;
                     }
 
                     if (IsValidTIMP018PLink_InLEVEL_LEVEL_MUTE(localValue))
@@ -314,17 +314,17 @@ namespace EPATimpProtocol_V8
                     UInt32 localValue = value;
                       
                     //Check upper bounds limit
-                    if( localValue > (UInt32) 4294967040 ) 
+                    if( localValue > 4294967040 ) 
                     {
                         //Pin to Max value.
-                        localValue = (UInt32) 4294967040;
+                        localValue = 4294967040;
                     }
                     
                     //Check lower bounds limit
-                    if( localValue < (UInt32) 0 ) 
+                    if( localValue < 0 ) 
                     {
                         //Pin to Min value.
-                        localValue = (UInt32) 0;
+                        localValue = 0;
                     }
 
                     if (IsValidID(localValue))
@@ -394,38 +394,38 @@ namespace EPATimpProtocol_V8
         // CTIMP018PLink_InLEVEL Static Attributes
         // ------------------------------------------------------------------
       
-        public static uint TIMP018PLink_InLEVEL_LEVEL_GAIN_ParameterNumber { get { return (uint) 1 ; } }        
+        public static uint TIMP018PLink_InLEVEL_LEVEL_GAIN_ParameterNumber { get { return 1 ; } }        
         /// <summary>
         /// The MaxParameterSize values set field widths in the command payload and the total in
         /// GetEPAPayloadLength. Changing one changes the wire layout.
         /// </summary>
-        public static uint TIMP018PLink_InLEVEL_LEVEL_GAIN_MaxParameterSize { get { return (uint) 8 ; } }
-        public static uint TIMP018PLink_InLEVEL_LEVEL_GAIN_PropertyID { get { return (uint) 1771 ; } }        
-        public static uint TIMP018PLink_InLEVEL_LEVEL_MUTE_ParameterNumber { get { return (uint) 2 ; } }        
-        public static uint TIMP018PLink_InLEVEL_LEVEL_MUTE_MaxParameterSize { get { return (uint) 8 ; } }
-        public static uint TIMP018PLink_InLEVEL_LEVEL_MUTE_PropertyID { get { return (uint) 1772 ; } }        
-        public static uint TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN_ParameterNumber { get { return (uint) 5 ; } }        
-        public static uint TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN_MaxParameterSize { get { return (uint) 6 ; } }
-        public static uint TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN_PropertyID { get { return (uint) 1773 ; } }        
-        public static uint TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN_ParameterNumber { get { return (uint) 6 ; } }        
-        public static uint TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize { get { return (uint) 6 ; } }
-        public static uint TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN_PropertyID { get { return (uint) 1774 ; } }        
-        public static uint TIMP018PLink_InLEVEL_LEVEL_LABEL_ParameterNumber { get { return (uint) 7 ; } }        
-        public static uint TIMP018PLink_InLEVEL_LEVEL_LABEL_MaxParameterSize { get { return (uint) 129 ; } }
-        public static uint TIMP018PLink_InLEVEL_LEVEL_LABEL_PropertyID { get { return (uint) 1775 ; } }
+        public static uint TIMP018PLink_InLEVEL_LEVEL_GAIN_MaxParameterSize { get { return 8 ; } }
+        public static uint TIMP018PLink_InLEVEL_LEVEL_GAIN_PropertyID { get { return 1771 ; } }        
+        public static uint TIMP018PLink_InLEVEL_LEVEL_MUTE_ParameterNumber { get { return 2 ; } }        
+        public static uint TIMP018PLink_InLEVEL_LEVEL_MUTE_MaxParameterSize { get { return 8 ; } }
+        public static uint TIMP018PLink_InLEVEL_LEVEL_MUTE_PropertyID { get { return 1772 ; } }        
+        public static uint TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN_ParameterNumber { get { return 5 ; } }        
+        public static uint TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN_MaxParameterSize { get { return 6 ; } }
+        public static uint TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN_PropertyID { get { return 1773 ; } }        
+        public static uint TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN_ParameterNumber { get { return 6 ; } }        
+        public static uint TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize { get { return 6 ; } }
+        public static uint TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN_PropertyID { get { return 1774 ; } }        
+        public static uint TIMP018PLink_InLEVEL_LEVEL_LABEL_ParameterNumber { get { return 7 ; } }        
+        public static uint TIMP018PLink_InLEVEL_LEVEL_LABEL_MaxParameterSize { get { return 129 ; } }
+        public static uint TIMP018PLink_InLEVEL_LEVEL_LABEL_PropertyID { get { return 1775 ; } }
         /// <summary>
         /// ID, RmrLabel and RmrType have parameter number 0 and size 0. None of them appears in the
         /// config lines, the macro or the command payload.
         /// </summary>
-        public static uint ID_ParameterNumber { get { return (uint) 0 ; } }        
-        public static uint ID_MaxParameterSize { get { return (uint) 0 ; } }
-        public static uint ID_PropertyID { get { return (uint) 5480 ; } }
-        public static uint RmrLabel_ParameterNumber { get { return (uint) 0 ; } }        
-        public static uint RmrLabel_MaxParameterSize { get { return (uint) 0 ; } }
-        public static uint RmrLabel_PropertyID { get { return (uint) 65538 ; } }
-        public static uint RmrType_ParameterNumber { get { return (uint) 0 ; } }        
-        public static uint RmrType_MaxParameterSize { get { return (uint) 0 ; } }
-        public static uint RmrType_PropertyID { get { return (uint) 65539 ; } }
+        public static uint ID_ParameterNumber { get { return 0 ; } }        
+        public static uint ID_MaxParameterSize { get { return 0 ; } }
+        public static uint ID_PropertyID { get { return 5480 ; } }
+        public static uint RmrLabel_ParameterNumber { get { return 0 ; } }        
+        public static uint RmrLabel_MaxParameterSize { get { return 0 ; } }
+        public static uint RmrLabel_PropertyID { get { return 65538 ; } }
+        public static uint RmrType_ParameterNumber { get { return 0 ; } }        
+        public static uint RmrType_MaxParameterSize { get { return 0 ; } }
+        public static uint RmrType_PropertyID { get { return 65539 ; } }
 
 
         // ------------------------------------------------------------------
@@ -438,12 +438,12 @@ namespace EPATimpProtocol_V8
         
             // The defaults are gain 0, unmuted, and the widest limits 20 and -65, which is the
             // full allowed range.
-            TIMP018PLink_InLEVEL_LEVEL_GAIN=(decimal) 0;
-            TIMP018PLink_InLEVEL_LEVEL_MUTE=(byte) 0;
-            TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN=(decimal) 20;
-            TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN=(decimal) -65;
+            TIMP018PLink_InLEVEL_LEVEL_GAIN=0;
+            TIMP018PLink_InLEVEL_LEVEL_MUTE=0;
+            TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN=20;
+            TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN=-65;
             TIMP018PLink_InLEVEL_LEVEL_LABEL="";
-            ID=(uint) 0;
+            ID=0;
             RmrLabel="";
             RmrType="";
           
@@ -564,10 +564,10 @@ namespace EPATimpProtocol_V8
 			// Each line reads prefix, 1, parameter number, value. With the default prefix, an ID
 			// of 7 and a gain of -3.5, the line is "1,7,1,1,-3.5\r\n". The parameter numbers 1, 2,
 			// 5, 6 and 7 match the *_ParameterNumber constants.
-			configString = configString +  string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)1, (decimal) TIMP018PLink_InLEVEL_LEVEL_GAIN);
-			configString = configString +  string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)2, (byte) TIMP018PLink_InLEVEL_LEVEL_MUTE);
-			configString = configString +  string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)5, (decimal) TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN);
-			configString = configString +  string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)6, (decimal) TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN);
+			configString = configString +  string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)1, TIMP018PLink_InLEVEL_LEVEL_GAIN);
+			configString = configString +  string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)2, TIMP018PLink_InLEVEL_LEVEL_MUTE);
+			configString = configString +  string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)5, TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN);
+			configString = configString +  string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)6, TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN);
 			configString = configString +  string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)7, TIMP018PLink_InLEVEL_LEVEL_LABEL );
 		
         }
@@ -611,35 +611,35 @@ namespace EPATimpProtocol_V8
             // "prefix,value". Every other pair leaves macrostring empty.
             switch (subBlockNumber)
 			{
-				case (uint)1: // Module Block
+				case 1: // Module Block
 				{
 					switch (parameterNumber)
 					{
-						case (uint)1:		// TIMP018PLink_InLEVEL_LEVEL_GAIN
+						case 1:		// TIMP018PLink_InLEVEL_LEVEL_GAIN
 						{
 						   macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_GAIN);
 						   break;
 						}
 						
-						case (uint)2:		// TIMP018PLink_InLEVEL_LEVEL_MUTE
+						case 2:		// TIMP018PLink_InLEVEL_LEVEL_MUTE
 						{
 						   macrostring = string.Format("{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_MUTE);
 						   break;
 						}
 						
-						case (uint)5:		// TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN
+						case 5:		// TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN
 						{
 						   macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN);
 						   break;
 						}
 						
-						case (uint)6:		// TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN
+						case 6:		// TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN
 						{
 						   macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN);
 						   break;
 						}
 						
-						case (uint)7:		// TIMP018PLink_InLEVEL_LEVEL_LABEL
+						case 7:		// TIMP018PLink_InLEVEL_LEVEL_LABEL
 						{
 						   macrostring = string.Format("{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_LABEL);
 						   break;
@@ -654,7 +654,7 @@ namespace EPATimpProtocol_V8
 				}
 				
 				// Sub-block 4 has no parameters here, so it always leaves macrostring empty.
-				case (uint)4: // Misc Block
+				case 4: // Misc Block
 				{
 					switch (parameterNumber)
 					{
@@ -704,10 +704,10 @@ namespace EPATimpProtocol_V8
 			// Each numeric field is converted with its MaxParameterSize and the length of its own
 			// ToString text. The order gain, mute, max gain, min gain, label must match
 			// SetEPACommandPayload.
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP018PLink_InLEVEL_LEVEL_GAIN, TIMP018PLink_InLEVEL_LEVEL_GAIN_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_GAIN.ToString().Length)  );
-			payload = payload + C1Packet.ConvertNumberToString((decimal) TIMP018PLink_InLEVEL_LEVEL_MUTE, TIMP018PLink_InLEVEL_LEVEL_MUTE_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_MUTE.ToString().Length)  );
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN, TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN.ToString().Length)  );
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN, TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN.ToString().Length)  );
+			payload = payload + C1Packet.ConvertNumberToString(TIMP018PLink_InLEVEL_LEVEL_GAIN, TIMP018PLink_InLEVEL_LEVEL_GAIN_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_GAIN.ToString().Length)  );
+			payload = payload + C1Packet.ConvertNumberToString(TIMP018PLink_InLEVEL_LEVEL_MUTE, TIMP018PLink_InLEVEL_LEVEL_MUTE_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_MUTE.ToString().Length)  );
+			payload = payload + C1Packet.ConvertNumberToString(TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN, TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN.ToString().Length)  );
+			payload = payload + C1Packet.ConvertNumberToString(TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN, TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN.ToString().Length)  );
 			// The label is padded with NULs to its fixed 129-character field and written last.
 			payload = payload + TIMP018PLink_InLEVEL_LEVEL_LABEL.PadRight((int)TIMP018PLink_InLEVEL_LEVEL_LABEL_MaxParameterSize, '\0') ;
 
@@ -766,12 +766,12 @@ namespace EPATimpProtocol_V8
  
                 	 
             	 //Check in range.
-                if ((Convert.ToInt64(timp018plink_inlevel_level_gain * (decimal) 1000) < Convert.ToInt64(  ( decimal )  -65000  ) ) || (Convert.ToInt64(timp018plink_inlevel_level_gain*(decimal)1000) > Convert.ToInt64(  ( decimal )   20000  ) ) )
+                if ((Convert.ToInt64(timp018plink_inlevel_level_gain * 1000) < Convert.ToInt64(  ( decimal )  -65000  ) ) || (Convert.ToInt64(timp018plink_inlevel_level_gain*1000) > Convert.ToInt64(  ( decimal )   20000  ) ) )
 			    {
 				    valid = false;
 			    }
                 //Check increments
-				else if ( Convert.ToInt64(timp018plink_inlevel_level_gain*(decimal)1000) % Convert.ToInt64( (decimal) 500 ) != 0 && timp018plink_inlevel_level_gain != (decimal)  20.000  ) 
+				else if ( Convert.ToInt64(timp018plink_inlevel_level_gain*1000) % Convert.ToInt64( (decimal) 500 ) != 0 && timp018plink_inlevel_level_gain != (decimal)  20.000  ) 
 				{
                     valid = false;
                 }   
@@ -791,12 +791,12 @@ namespace EPATimpProtocol_V8
  
                 	 
             	 //Check in range.
-                if ((timp018plink_inlevel_level_mute < (byte)0 ) || (timp018plink_inlevel_level_mute > (byte)  2  ) )
+                if ((timp018plink_inlevel_level_mute < 0 ) || (timp018plink_inlevel_level_mute > 2  ) )
 			    {
 				    valid = false;
 			    }
                 //Check increments
-				else if ( timp018plink_inlevel_level_mute % 1 != 0 && timp018plink_inlevel_level_mute != (byte)  2  ) 
+				else if ( timp018plink_inlevel_level_mute % 1 != 0 && timp018plink_inlevel_level_mute != 2  ) 
 				{
                     valid = false;
                 }   
@@ -816,12 +816,12 @@ namespace EPATimpProtocol_V8
  
                 	 
             	 //Check in range.
-                if ((Convert.ToInt64(timp018plink_inlevel_level_max_gain * (decimal) 1000) < Convert.ToInt64(  ( decimal )  -65000  ) ) || (Convert.ToInt64(timp018plink_inlevel_level_max_gain*(decimal)1000) > Convert.ToInt64(  ( decimal )   20000  ) ) )
+                if ((Convert.ToInt64(timp018plink_inlevel_level_max_gain * 1000) < Convert.ToInt64(  ( decimal )  -65000  ) ) || (Convert.ToInt64(timp018plink_inlevel_level_max_gain*1000) > Convert.ToInt64(  ( decimal )   20000  ) ) )
 			    {
 				    valid = false;
 			    }
                 //Check increments
-				else if ( Convert.ToInt64(timp018plink_inlevel_level_max_gain*(decimal)1000) % Convert.ToInt64( (decimal) 500 ) != 0 && timp018plink_inlevel_level_max_gain != (decimal)  20.000  ) 
+				else if ( Convert.ToInt64(timp018plink_inlevel_level_max_gain*1000) % Convert.ToInt64( (decimal) 500 ) != 0 && timp018plink_inlevel_level_max_gain != (decimal)  20.000  ) 
 				{
                     valid = false;
                 }   
@@ -841,12 +841,12 @@ namespace EPATimpProtocol_V8
  
                 	 
             	 //Check in range.
-                if ((Convert.ToInt64(timp018plink_inlevel_level_min_gain * (decimal) 1000) < Convert.ToInt64(  ( decimal )  -65000  ) ) || (Convert.ToInt64(timp018plink_inlevel_level_min_gain*(decimal)1000) > Convert.ToInt64(  ( decimal )   20000  ) ) )
+                if ((Convert.ToInt64(timp018plink_inlevel_level_min_gain * 1000) < Convert.ToInt64(  ( decimal )  -65000  ) ) || (Convert.ToInt64(timp018plink_inlevel_level_min_gain*1000) > Convert.ToInt64(  ( decimal )   20000  ) ) )
 			    {
 				    valid = false;
 			    }
                 //Check increments
-				else if ( Convert.ToInt64(timp018plink_inlevel_level_min_gain*(decimal)1000) % Convert.ToInt64( (decimal) 500 ) != 0 && timp018plink_inlevel_level_min_gain != (decimal)  20.000  ) 
+				else if ( Convert.ToInt64(timp018plink_inlevel_level_min_gain*1000) % Convert.ToInt64( (decimal) 500 ) != 0 && timp018plink_inlevel_level_min_gain != (decimal)  20.000  ) 
 				{
                     valid = false;
                 }   
@@ -886,12 +886,12 @@ namespace EPATimpProtocol_V8
  
                 	 
             	 //Check in range.
-                if ((id < 0 ) || (id > (uint)  4294967040  ) )
+                if ((id < 0 ) || (id > 4294967040  ) )
 			    {
 				    valid = false;
 			    }
                 //Check increments
-				else if ( id % 1 != 0 && id!= (uint)  4294967040  ) 
+				else if ( id % 1 != 0 && id!= 4294967040  ) 
 				{
                     valid = false;
                 }   

@@ -500,7 +500,7 @@ namespace EPATimpProtocol_V8
 	
 			// Only sub-block 1, parameter 7 produces a macro, and every other pair leaves it
 			// empty.
-			if ((subBlockNumber == (ushort)1) && (parameterNumber == (ushort)7))
+			if ((subBlockNumber == 1) && (parameterNumber == 7))
 			{
 				macrostring = string.Format("{0},{1}", prefix, TIMP018PLink_OutLEVEL_LEVEL_LABEL);
 			}

@@ -584,7 +584,7 @@ using PelreTix;
 			bool valid = true;
 			// Only the range test can reject a whole-number value here, because any integer % 1 is
 			// 0.
-			if(timp018processingcompressor_compressor_enable < (byte) 0 || timp018processingcompressor_compressor_enable > (byte) 2)
+			if(timp018processingcompressor_compressor_enable < 0 || timp018processingcompressor_compressor_enable > 2)
 			{
 				valid = false;
 			}
@@ -598,7 +598,7 @@ using PelreTix;
 		protected bool IsValidTIMP018ProcessingCOMPRESSOR_COMPRESSOR_GROUP(byte timp018processingcompressor_compressor_group)
 		{
 			bool valid = true;
-			if(timp018processingcompressor_compressor_group < (byte) 0 || timp018processingcompressor_compressor_group > (byte) 4)
+			if(timp018processingcompressor_compressor_group < 0 || timp018processingcompressor_compressor_group > 4)
 			{
 				valid = false;
 			}
@@ -662,7 +662,7 @@ using PelreTix;
 		{
 			bool valid = true;
 			// Ratio must be 1..20. The step test cannot reject any byte.
-			if(timp018processingcompressor_compressor_ratio < (byte) 1 || timp018processingcompressor_compressor_ratio > (byte) 20)
+			if(timp018processingcompressor_compressor_ratio < 1 || timp018processingcompressor_compressor_ratio > 20)
 			{
 				valid = false;
 			}
@@ -677,7 +677,7 @@ using PelreTix;
 		{
 			bool valid = true;
 			// Release must be 100..2000. The step test cannot reject any ushort.
-			if(timp018processingcompressor_compressor_release < (ushort) 100 || timp018processingcompressor_compressor_release > (ushort) 2000)
+			if(timp018processingcompressor_compressor_release < 100 || timp018processingcompressor_compressor_release > 2000)
 			{
 				valid = false;
 			}
@@ -691,7 +691,7 @@ using PelreTix;
 		protected bool IsValidTIMP018ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE(byte timp018processingcompressor_compressor_delay_enable)
 		{
 			bool valid = true;
-			if(timp018processingcompressor_compressor_delay_enable < (byte) 0 || timp018processingcompressor_compressor_delay_enable > (byte) 2)
+			if(timp018processingcompressor_compressor_delay_enable < 0 || timp018processingcompressor_compressor_delay_enable > 2)
 			{
 				valid = false;
 			}
@@ -722,7 +722,7 @@ using PelreTix;
 		{
 			bool valid = true;
 			// The upper limit, 4294967040, is the only rule here, because a uint is never below 0.
-			if(id < (uint) 0 || id > (uint) 4294967295 - 255)
+			if(id < 0 || id > 4294967295 - 255)
 			{
 				valid = false;
 			}

@@ -70,11 +70,11 @@ using PelreTix;
                     byte tmpValue = value;
                     if ( tmpValue > 2)
                     {
-                        tmpValue = (byte)2;
+                        tmpValue = 2;
                     }
                     if ( tmpValue < 0)
                     {
-                        tmpValue = (byte)0;
+                        tmpValue = 0;
                     }
                     if (IsValidTIMP018ProcessingDELAY_DELAY_ENABLE(tmpValue))
                     {
@@ -196,7 +196,7 @@ using PelreTix;
         }
         public static uint TIMP018ProcessingDELAY_DELAY_ENABLE_ParameterNumber
         {
-            get { return (uint)1; }
+            get { return 1; }
         }
         /// <summary>
         /// Payload field width in characters; GetEPACommandPayload and SetEPACommandPayload both
@@ -204,15 +204,15 @@ using PelreTix;
         /// </summary>
         public static uint TIMP018ProcessingDELAY_DELAY_ENABLE_MaxParameterSize
         {
-            get { return (uint)3; }
+            get { return 3; }
         }
         public static uint TIMP018ProcessingDELAY_DELAY_ENABLE_PropertyID
         {
-            get { return (uint)1160; }
+            get { return 1160; }
         }
         public static uint TIMP018ProcessingDELAY_DELAY_VALUE_ParameterNumber
         {
-            get { return (uint)2; }
+            get { return 2; }
         }
         /// <summary>
         /// Width of the delay value in the payload, giving 3 + 7 = 10 characters together with the
@@ -220,47 +220,47 @@ using PelreTix;
         /// </summary>
         public static uint TIMP018ProcessingDELAY_DELAY_VALUE_MaxParameterSize
         {
-            get { return (uint)7; }
+            get { return 7; }
         }
         public static uint TIMP018ProcessingDELAY_DELAY_VALUE_PropertyID
         {
-            get { return (uint)1161; }
+            get { return 1161; }
         }
         public static uint ID_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint ID_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint ID_PropertyID
         {
-            get { return (uint)5480; }
+            get { return 5480; }
         }
         public static uint RmrLabel_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrLabel_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrLabel_PropertyID
         {
-            get { return (uint)65538; }
+            get { return 65538; }
         }
         public static uint RmrType_ParameterNumber
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrType_MaxParameterSize
         {
-            get { return (uint)0; }
+            get { return 0; }
         }
         public static uint RmrType_PropertyID
         {
-            get { return (uint)65539; }
+            get { return 65539; }
         }
 
         #endregion Properties
@@ -273,9 +273,9 @@ using PelreTix;
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP018ProcessingDELAY_DELAY_ENABLE = (byte)0;
+            TIMP018ProcessingDELAY_DELAY_ENABLE = 0;
             TIMP018ProcessingDELAY_DELAY_VALUE = 0.0m;
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

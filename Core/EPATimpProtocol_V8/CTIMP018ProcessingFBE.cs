@@ -412,17 +412,17 @@ namespace EPATimpProtocol_V8
         
         public virtual void SetDefaultValues()
         {
-            TIMP018ProcessingFBE_FBE_TARGET_GAIN_BF = (byte)0;
+            TIMP018ProcessingFBE_FBE_TARGET_GAIN_BF = 0;
             // The setter clamps 0 up to 1 before storing, so after defaults this field holds 1,
             // not 0.
-            TIMP018ProcessingFBE_FBE_MAX_REQ_FIXED_NODES = (byte)0;
-            TIMP018ProcessingFBE_FBE_DEPTH_MODE = (byte)0;
-            TIMP018ProcessingFBE_FBE_MODE = (byte)0;
-            TIMP018ProcessingFBE_FBE_RING_ELIMINATION = (byte)0;
+            TIMP018ProcessingFBE_FBE_MAX_REQ_FIXED_NODES = 0;
+            TIMP018ProcessingFBE_FBE_DEPTH_MODE = 0;
+            TIMP018ProcessingFBE_FBE_MODE = 0;
+            TIMP018ProcessingFBE_FBE_RING_ELIMINATION = 0;
             // Q starts at 5, the lowest value its validator accepts.
-            TIMP018ProcessingFBE_FBE_Q = (byte)5;
-            TIMP018ProcessingFBE_FBE_ENABLE = (byte)0;
-            ID = (UInt32)0;
+            TIMP018ProcessingFBE_FBE_Q = 5;
+            TIMP018ProcessingFBE_FBE_ENABLE = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -490,7 +490,7 @@ namespace EPATimpProtocol_V8
         {
             // Builds the line prefix from the block number 37 and the ID; for example, ID 12 gives
             // "37,12,".
-            string configBeginning = string.Format("{0},{1},", (UInt16)(37), (UInt32)ID); 
+            string configBeginning = string.Format("{0},{1},", (UInt16)(37), ID); 
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -517,7 +517,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString, unlike GetEPAConfigString, which appends to it.
-            configString = string.Format("{0},{1}", (UInt16)(37), (UInt32)(ID));
+            configString = string.Format("{0},{1}", (UInt16)(37), ID);
         }     
         /// <summary>
         /// The result stays empty when the sub-block is not 37 or the parameter number is not 1..7.
@@ -563,7 +563,7 @@ namespace EPATimpProtocol_V8
         {
             // The sum is 3+4+3+3+3+4+3+0 = 23 characters, the fixed length of the payload built
             // below.
-            UInt32 myPayloadLength = (UInt32) (
+            UInt32 myPayloadLength = 
             TIMP018ProcessingFBE_FBE_TARGET_GAIN_BF_MaxParameterSize + 			
             TIMP018ProcessingFBE_FBE_MAX_REQ_FIXED_NODES_MaxParameterSize + 			
             TIMP018ProcessingFBE_FBE_DEPTH_MODE_MaxParameterSize + 			
@@ -574,7 +574,7 @@ namespace EPATimpProtocol_V8
             ID_MaxParameterSize + 			
 					
             0
-            );
+            ;
             payloadLength = string.Format("{0}", myPayloadLength);		
             
         }

@@ -443,7 +443,7 @@ namespace EPATimpProtocol_V8
         {
             // The payload length is the sum of the field sizes: 10 + 3 + 4 + 0 = 17. ID
             // contributes 0 because it is not part of the command payload.
-            UInt32 totalpayload = (UInt32)(TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_FCY_MaxParameterSize + TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_Q_MaxParameterSize + TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH_MaxParameterSize + ID_MaxParameterSize);
+            UInt32 totalpayload = TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_FCY_MaxParameterSize + TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_Q_MaxParameterSize + TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", totalpayload);
         }
 

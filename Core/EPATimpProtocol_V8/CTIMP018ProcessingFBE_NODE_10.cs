@@ -254,7 +254,7 @@ namespace EPATimpProtocol_V8
         } //+ RmrLabel_MaxParameterSize
         public static uint RmrLabel_PropertyID
         {
-            get { return ((uint) 65538); }
+            get { return 65538; }
         } //+ RmrLabel_PropertyID
         public static uint RmrType_ParameterNumber
         {
@@ -266,7 +266,7 @@ namespace EPATimpProtocol_V8
         } //+ RmrType_MaxParameterSize
         public static uint RmrType_PropertyID
         {
-            get { return ((uint) 65539); }
+            get { return 65539; }
         } //+ RmrType_PropertyID
         // -- methods --
         public virtual void SetDefaultValues()

@@ -510,8 +510,8 @@ namespace EPATimpProtocol_V8 {
             // Field order frequency, Q, depth must match the read order in SetEPACommandPayload.
             // Each field is padded to its MaxParameterSize width.
             payload += C1Packet.ConvertNumberToString(this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_FCY, TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_FCY_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_FCY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_Q, TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_Q_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_Q.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH, TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_Q, TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_Q_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_Q.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH, TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH.ToString().Length);
         }
 
         /// <summary>

@@ -386,9 +386,9 @@ namespace EPATimpProtocol_V8
             // Fields are appended in the order FCY, Q, DEPTH, each at its MaxParameterSize width.
             // SetEPACommandPayload reads them back in that same order, so the two methods must
             // change together.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY_MaxParameterSize, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_Q, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_Q_MaxParameterSize, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_Q.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_MaxParameterSize, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY_MaxParameterSize, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_Q, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_Q_MaxParameterSize, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_Q.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_MaxParameterSize, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH.ToString().Length);
                      }
         /// <summary>
         ///

@@ -64,8 +64,8 @@ namespace EPATimpProtocol_V8
           var fix = value;
 
           //Fix validation problems
-          if (fix > (Decimal)20000) { fix= (Decimal)20000;}
-          if (fix < (Decimal)20) { fix= (Decimal)20;}
+          if (fix > 20000) { fix= 20000;}
+          if (fix < 20) { fix= 20;}
 
           if (IsValidTIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY(fix))
           {
@@ -88,8 +88,8 @@ namespace EPATimpProtocol_V8
           var fix = value;
 
           //Fix validation problems
-          if (fix > (Byte)10) { fix= (Byte)10;}
-          if (fix < (Byte)5) { fix= (Byte)5;}
+          if (fix > 10) { fix= 10;}
+          if (fix < 5) { fix= 5;}
 
           if (IsValidTIMP018ProcessingFBE_NODE_13_FBE_NODE_13_Q(fix))
           {
@@ -110,8 +110,8 @@ namespace EPATimpProtocol_V8
           var fix = value;
 
           //Fix validation problems
-          if (fix > (Int16)(-3)) { fix= (Int16)(-3);}
-          if (fix < (Int16)(-12)) { fix= (Int16)(-12);}
+          if (fix > -3) { fix= -3;}
+          if (fix < -12) { fix= -12;}
 
           if (IsValidTIMP018ProcessingFBE_NODE_13_FBE_NODE_13_DEPTH(fix))
           {
@@ -132,8 +132,8 @@ namespace EPATimpProtocol_V8
           var fix = value;
 
           //Fix validation problems
-          if (fix > (UInt32)4294967040) { fix= (UInt32)4294967040;}
-          if (fix < (UInt32)0) { fix= (UInt32)0;}
+          if (fix > 4294967040) { fix= 4294967040;}
+          if (fix < 0) { fix= 0;}
 
           if (IsValidID(fix))
           {
@@ -205,9 +205,9 @@ namespace EPATimpProtocol_V8
       // Each default goes through its setter, so the defaults must themselves be valid: 1000.00,
       // 10 and -3 all pass. A listener attached later does not see these notices.
       TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY = (Decimal) 1000.00;
-      TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_Q = (Byte) 10;
-      TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_DEPTH = (Int16) (-3);
-      ID = (UInt32) 0;
+      TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_Q = 10;
+      TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_DEPTH = -3;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
     }
@@ -270,7 +270,7 @@ namespace EPATimpProtocol_V8
     {
       // 33 is the sub-block number that GetEPAMacroString checks for. The default prefix is
       // "33,<ID>,".
-      string configBeginning = string.Format("{0},{1},", (UInt16)33, (UInt32)ID);
+      string configBeginning = string.Format("{0},{1},", (UInt16)33, ID);
       GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -286,7 +286,7 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // This overwrites configString instead of appending to it, unlike GetEPAConfigString.
-      configString = string.Format("{0},{1}", (UInt16)33, (UInt32)ID);
+      configString = string.Format("{0},{1}", (UInt16)33, ID);
     }
 
     public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -297,21 +297,21 @@ namespace EPATimpProtocol_V8
       string commandPrefixString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
       //Check if the setting is part of this subblock
-      if(subBlockNumber == (UInt16)33)
+      if(subBlockNumber == 33)
       {
         switch(parameterNumber)
         {
           // FBE_NODE_13_FBE_NODE_13_FCY
-          case (UInt16)1:
+          case 1:
             // commandPrefixString is built but not used here. The output is just prefix and value.
             macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY);
             break;
           // FBE_NODE_13_FBE_NODE_13_Q
-          case (UInt16)2:
+          case 2:
             macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_Q);
             break;
           // FBE_NODE_13_FBE_NODE_13_DEPTH
-          case (UInt16)3:
+          case 3:
             macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_DEPTH);
             break;
           default:
@@ -324,7 +324,7 @@ namespace EPATimpProtocol_V8
     {
       // ID's width is 0, so the length is 10 + 3 + 4 = 17, the width of the three fields in the
       // command payload.
-      UInt32 len = (UInt32)(TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY_MaxParameterSize+TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_Q_MaxParameterSize+TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_DEPTH_MaxParameterSize+ID_MaxParameterSize);
+      UInt32 len = TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY_MaxParameterSize+TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_Q_MaxParameterSize+TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_DEPTH_MaxParameterSize+ID_MaxParameterSize;
       payloadLength = string.Format("{0}", len);
     }
 
@@ -343,7 +343,7 @@ namespace EPATimpProtocol_V8
       // payloadIndex is advanced by each read. The reads must keep the order and widths used in
       // GetEPACommandPayload.
       int payloadIndex = 0;
-      TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY               = (Decimal) C1Packet.ConvertStringToNumber(payload, ref payloadIndex , TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY_MaxParameterSize);
+      TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY               = C1Packet.ConvertStringToNumber(payload, ref payloadIndex , TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY_MaxParameterSize);
       // The parsed number then goes through the Q setter, so it is clamped and step-checked like
       // any other assignment.
       TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_Q                 = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadIndex , TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_Q_MaxParameterSize));

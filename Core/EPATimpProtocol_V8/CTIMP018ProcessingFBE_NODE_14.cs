@@ -354,8 +354,8 @@ namespace EPATimpProtocol_V8
 			// The field order FCY, Q, DEPTH must match the read order in SetEPACommandPayload.
 			// Both sides walk the same fixed widths in sequence.
 			payload += C1Packet.ConvertNumberToString ( TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_FCY, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_FCY_MaxParameterSize, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_FCY.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_Q, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_Q_MaxParameterSize, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_Q.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH_MaxParameterSize, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_Q, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_Q_MaxParameterSize, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_Q.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH_MaxParameterSize, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload( string payload )
@@ -363,7 +363,7 @@ namespace EPATimpProtocol_V8
 			// subindex is shared across the three reads and advanced by each one, so reordering
 			// these lines shifts every field after the change.
 			int subindex = 0;
-			this.TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_FCY = (decimal)C1Packet.ConvertStringToNumber ( payload, ref subindex, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_FCY_MaxParameterSize );
+			this.TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_FCY = C1Packet.ConvertStringToNumber ( payload, ref subindex, TIMP018ProcessingFBE_NODE_14_FBE_NODE_14_FCY_MaxParameterSize );
 			// Convert.ToByte and Convert.ToInt16 throw OverflowException if the decoded number is
 			// outside the byte or short range. Values inside that range are then clamped by the
 			// setters.

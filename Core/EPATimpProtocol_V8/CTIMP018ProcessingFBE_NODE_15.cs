@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
 		[System.ComponentModel.Browsable(false)]
 		public static uint TIMP018ProcessingFBE_NODE_15_FBE_NODE_15_FCY_PropertyID
 		{
-			get { return (uint)1319; }
+			get { return 1319; }
 		}
 
 		[System.ComponentModel.Browsable(false)]
@@ -268,7 +268,7 @@ namespace EPATimpProtocol_V8
 		[System.ComponentModel.Browsable(false)]
 		public static uint TIMP018ProcessingFBE_NODE_15_FBE_NODE_15_Q_PropertyID
 		{
-			get { return (uint)1320; }
+			get { return 1320; }
 		}
 
 		[System.ComponentModel.Browsable(false)]
@@ -286,7 +286,7 @@ namespace EPATimpProtocol_V8
 		[System.ComponentModel.Browsable(false)]
 		public static uint TIMP018ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH_PropertyID
 		{
-			get { return (uint)1321; }
+			get { return 1321; }
 		}
 
 		/// <summary>
@@ -308,7 +308,7 @@ namespace EPATimpProtocol_V8
 		[System.ComponentModel.Browsable(false)]
 		public static uint ID_PropertyID
 		{
-			get { return (uint)5480; }
+			get { return 5480; }
 		}
 
 		[System.ComponentModel.Browsable(false)]
@@ -326,7 +326,7 @@ namespace EPATimpProtocol_V8
 		[System.ComponentModel.Browsable(false)]
 		public static uint RmrLabel_PropertyID
 		{
-			get { return (uint)65538; }
+			get { return 65538; }
 		}
 
 		[System.ComponentModel.Browsable(false)]
@@ -344,7 +344,7 @@ namespace EPATimpProtocol_V8
 		[System.ComponentModel.Browsable(false)]
 		public static uint RmrType_PropertyID
 		{
-			get { return (uint)65539; }
+			get { return 65539; }
 		}
 		#endregion
 

@@ -489,7 +489,7 @@ namespace EPATimpProtocol_V8
 			// Left empty when the sub-block is not this component type or the parameter number
 			// matches none of the three parameters, so callers can test for an empty result.
 			macrostring = string.Empty;
-			if( subBlockNumber == (ushort)36 ) {
+			if( subBlockNumber == 36 ) {
 				if( parameterNumber == TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_FCY_ParameterNumber ) {
 					macrostring = string.Format( "{0},{1}", prefix, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_FCY );
 				} else if( parameterNumber == TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_Q_ParameterNumber ) {

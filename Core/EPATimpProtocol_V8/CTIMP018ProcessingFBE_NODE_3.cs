@@ -285,9 +285,9 @@ namespace EPATimpProtocol_V8
 			// accepted.
 			TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_FCY = 100000/100m;
 			// 10 and -3 are the upper ends of their ranges and lie on their steps.
-			TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q = (byte)10;
-			TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = (short)-3;
-			ID = (uint)0;
+			TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q = 10;
+			TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = -3;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -418,10 +418,10 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_FCY, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_FCY_MaxParameterSize, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_FCY.ToString().Length);
 
 			//byte TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q_MaxParameterSize, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q_MaxParameterSize, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q.ToString().Length);
 
 			//short TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH_MaxParameterSize, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH_MaxParameterSize, TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH.ToString().Length);
 
 		}
 

@@ -58,12 +58,12 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
           decimal timP018ProcessingFbeNode7FbeNode7Fcy = value;
           // new decimal(20000000, 0, 0, false, 3) is 20000.000, the upper clamp; the lower clamp
           // below is 20.000.
-          decimal d1 = new decimal(20000000, 0, 0, false, (byte) 3);
+          decimal d1 = new decimal(20000000, 0, 0, false, 3);
           if (timP018ProcessingFbeNode7FbeNode7Fcy > d1)
-            timP018ProcessingFbeNode7FbeNode7Fcy = new decimal(20000000, 0, 0, false, (byte) 3);
-          decimal d2 = new decimal(20000, 0, 0, false, (byte) 3);
+            timP018ProcessingFbeNode7FbeNode7Fcy = new decimal(20000000, 0, 0, false, 3);
+          decimal d2 = new decimal(20000, 0, 0, false, 3);
           if (timP018ProcessingFbeNode7FbeNode7Fcy < d2)
-            timP018ProcessingFbeNode7FbeNode7Fcy = new decimal(20000, 0, 0, false, (byte) 3);
+            timP018ProcessingFbeNode7FbeNode7Fcy = new decimal(20000, 0, 0, false, 3);
           // A clamped value that is off the 0.01 step is dropped here and the old value is kept,
           // with no error reported.
           if (this.IsValidTIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY(timP018ProcessingFbeNode7FbeNode7Fcy))
@@ -93,10 +93,10 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
         if (value != this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q)
         {
           byte timp018ProcessingFbeNode7FbeNode7Q = value;
-          if (timp018ProcessingFbeNode7FbeNode7Q > (byte) 10)
-            timp018ProcessingFbeNode7FbeNode7Q = (byte) 10;
-          if (timp018ProcessingFbeNode7FbeNode7Q < (byte) 5)
-            timp018ProcessingFbeNode7FbeNode7Q = (byte) 5;
+          if (timp018ProcessingFbeNode7FbeNode7Q > 10)
+            timp018ProcessingFbeNode7FbeNode7Q = 10;
+          if (timp018ProcessingFbeNode7FbeNode7Q < 5)
+            timp018ProcessingFbeNode7FbeNode7Q = 5;
           if (this.IsValidTIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q(timp018ProcessingFbeNode7FbeNode7Q))
             this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q = timp018ProcessingFbeNode7FbeNode7Q;
         }
@@ -121,13 +121,13 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
       get => this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH;
       set
       {
-        if ((int) value != (int) this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH)
+        if (value != this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH)
         {
           short mgFbeNode7FbeNode7Depth = value;
-          if ((int) mgFbeNode7FbeNode7Depth > -3)
-            mgFbeNode7FbeNode7Depth = (short) -3;
-          if ((int) mgFbeNode7FbeNode7Depth < -12)
-            mgFbeNode7FbeNode7Depth = (short) -12;
+          if (mgFbeNode7FbeNode7Depth > -3)
+            mgFbeNode7FbeNode7Depth = -3;
+          if (mgFbeNode7FbeNode7Depth < -12)
+            mgFbeNode7FbeNode7Depth = -12;
           if (this.IsValidTIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH(mgFbeNode7FbeNode7Depth))
             this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH = mgFbeNode7FbeNode7Depth;
         }
@@ -229,9 +229,9 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     /// </summary>
     public virtual void SetDefaultValues()
     {
-      this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY = new decimal(100000, 0, 0, false, (byte) 2);
-      this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q = (byte) 10;
-      this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH = (short) -3;
+      this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY = new decimal(100000, 0, 0, false, 2);
+      this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q = 10;
+      this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH = -3;
       this.ID = 0U;
       this.RmrLabel = "";
       this.RmrType = "";
@@ -256,7 +256,7 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     /// </summary>
     public override bool Equals(object other)
     {
-      return other is CTIMP018ProcessingFBE_NODE_7 && (this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY == ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY && (int) this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q == (int) ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q && (int) this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH == (int) ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH && (int) this._TIMP018ProcessingFBE_NODE_7.ID == (int) ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.ID && this._TIMP018ProcessingFBE_NODE_7.RmrLabel == ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.RmrLabel && this._TIMP018ProcessingFBE_NODE_7.RmrType == ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.RmrType);
+      return other is CTIMP018ProcessingFBE_NODE_7 && (this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY == ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY && this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q == ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q && this._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH == ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH && (int) this._TIMP018ProcessingFBE_NODE_7.ID == (int) ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.ID && this._TIMP018ProcessingFBE_NODE_7.RmrLabel == ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.RmrLabel && this._TIMP018ProcessingFBE_NODE_7.RmrType == ((CTIMP018ProcessingFBE_NODE_7) other)._TIMP018ProcessingFBE_NODE_7.RmrType);
     }
 
     public override int GetHashCode() => base.GetHashCode();
@@ -340,8 +340,8 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     public virtual void GetEPACommandPayload(ref string payload)
     {
       payload += C1Packet.ConvertNumberToString(this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY, CTIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY.ToString().Length);
-      payload += C1Packet.ConvertNumberToString((decimal) this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q, CTIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q.ToString().Length);
-      payload += C1Packet.ConvertNumberToString((decimal) this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH, CTIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q, CTIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH, CTIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH_MaxParameterSize, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH.ToString().Length);
     }
 
     /// <summary>
@@ -382,9 +382,9 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
       // Values are scaled by 1000 and compared as whole numbers. The bounds work out to 20 and
       // 20000000, which equals 20.000 to 20000.000 before scaling. new decimal(-1474836480, 4, 0,
       // false, 3) has the bits of 20000000000 at scale 3.
-      if (System.Convert.ToInt64(timp018processingfbe_node_7_fbe_node_7_fcy * new decimal(1000)) < System.Convert.ToInt64(new decimal(20000000, 0, 0, false, (byte) 3)) || System.Convert.ToInt64(timp018processingfbe_node_7_fbe_node_7_fcy * new decimal(1000)) > System.Convert.ToInt64(new decimal(-1474836480, 4, 0, false, (byte) 3)))
+      if (System.Convert.ToInt64(timp018processingfbe_node_7_fbe_node_7_fcy * new decimal(1000)) < System.Convert.ToInt64(new decimal(20000000, 0, 0, false, 3)) || System.Convert.ToInt64(timp018processingfbe_node_7_fbe_node_7_fcy * new decimal(1000)) > System.Convert.ToInt64(new decimal(-1474836480, 4, 0, false, 3)))
         flag = false;
-      else if (System.Convert.ToInt64(timp018processingfbe_node_7_fbe_node_7_fcy * new decimal(1000)) % System.Convert.ToInt64(new decimal(10000, 0, 0, false, (byte) 3)) != 0L && timp018processingfbe_node_7_fbe_node_7_fcy != new decimal(20000000, 0, 0, false, (byte) 3))
+      else if (System.Convert.ToInt64(timp018processingfbe_node_7_fbe_node_7_fcy * new decimal(1000)) % System.Convert.ToInt64(new decimal(10000, 0, 0, false, 3)) != 0L && timp018processingfbe_node_7_fbe_node_7_fcy != new decimal(20000000, 0, 0, false, 3))
         flag = false;
       return flag;
     }
@@ -394,9 +394,9 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     {
       bool flag = true;
       // The step is 5 counted from 5, so only 5 and 10 pass.
-      if ((int) timp018processingfbe_node_7_fbe_node_7_q < 5 || (int) timp018processingfbe_node_7_fbe_node_7_q > 10)
+      if (timp018processingfbe_node_7_fbe_node_7_q < 5 || timp018processingfbe_node_7_fbe_node_7_q > 10)
         flag = false;
-      else if (((int) timp018processingfbe_node_7_fbe_node_7_q - 5) % 5 != 0 && (int) timp018processingfbe_node_7_fbe_node_7_q != 10)
+      else if ((timp018processingfbe_node_7_fbe_node_7_q - 5) % 5 != 0 && timp018processingfbe_node_7_fbe_node_7_q != 10)
         flag = false;
       return flag;
     }
@@ -406,9 +406,9 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     {
       bool flag = true;
       // The step is 3 counted from -12, so only -12, -9, -6 and -3 pass.
-      if ((int) timp018processingfbe_node_7_fbe_node_7_depth < -12 || (int) timp018processingfbe_node_7_fbe_node_7_depth > -3)
+      if (timp018processingfbe_node_7_fbe_node_7_depth < -12 || timp018processingfbe_node_7_fbe_node_7_depth > -3)
         flag = false;
-      else if (((int) timp018processingfbe_node_7_fbe_node_7_depth - -12) % 3 != 0 && (int) timp018processingfbe_node_7_fbe_node_7_depth != -3)
+      else if ((timp018processingfbe_node_7_fbe_node_7_depth - -12) % 3 != 0 && timp018processingfbe_node_7_fbe_node_7_depth != -3)
         flag = false;
       return flag;
     }
@@ -426,7 +426,7 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     protected bool IsValidRmrLabel(string rmrlabel)
     {
       bool flag = true;
-      if (rmrlabel == null || (long) rmrlabel.Length < 0L || (long) rmrlabel.Length > (long) byte.MaxValue)
+      if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }
@@ -434,7 +434,7 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     protected bool IsValidRmrType(string rmrtype)
     {
       bool flag = true;
-      if (rmrtype == null || (long) rmrtype.Length < 0L || (long) rmrtype.Length > (long) byte.MaxValue)
+      if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > (long) byte.MaxValue)
         flag = false;
       return flag;
     }

@@ -464,8 +464,8 @@ namespace EPATimpProtocol_V8
             // passed alongside, so the payload is always the same length as GetEPAPayloadLength
             // reports.
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_FCY, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_FCY_MaxParameterSize, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_FCY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q_MaxParameterSize, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH_MaxParameterSize, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q_MaxParameterSize, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH_MaxParameterSize, TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)
         {

@@ -626,7 +626,7 @@ using PelreTix;
             // Parsed values pass through the setters, so they are clamped and step-checked like
             // any other assignment. The index is advanced by each read, so the three reads must
             // stay in this order.
-            TIMP018ProcessingFBE_NODE_9_FBE_NODE_9_FCY = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, TIMP018ProcessingFBE_NODE_9_FBE_NODE_9_FCY_MaxParameterSize);
+            TIMP018ProcessingFBE_NODE_9_FBE_NODE_9_FCY = C1Packet.ConvertStringToNumber(payload, ref index, TIMP018ProcessingFBE_NODE_9_FBE_NODE_9_FCY_MaxParameterSize);
             // Convert.ToByte and Convert.ToInt16 throw OverflowException when the parsed number
             // falls outside byte or short range, before any clamping can happen.
             TIMP018ProcessingFBE_NODE_9_FBE_NODE_9_Q = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018ProcessingFBE_NODE_9_FBE_NODE_9_Q_MaxParameterSize));

@@ -966,15 +966,15 @@ namespace EPATimpProtocol_V8
             // matching the MaxParameterSize values, and their trailing '\0' padding is trimmed. A
             // payload shorter than the running offset makes Substring throw
             // ArgumentOutOfRangeException, and the fields already assigned keep their new values.
-            TIMP018ProcessingFILTER_12_FILTER_12_FCY = payload.Substring(offset, (int)10).Trim('\0');
+            TIMP018ProcessingFILTER_12_FILTER_12_FCY = payload.Substring(offset, 10).Trim('\0');
             offset += 10;
-            TIMP018ProcessingFILTER_12_FILTER_12_GAIN = payload.Substring(offset, (int)7).Trim('\0');
+            TIMP018ProcessingFILTER_12_FILTER_12_GAIN = payload.Substring(offset, 7).Trim('\0');
             offset += 7;
-            TIMP018ProcessingFILTER_12_FILTER_12_SLOPE = payload.Substring(offset, (int)7).Trim('\0');
+            TIMP018ProcessingFILTER_12_FILTER_12_SLOPE = payload.Substring(offset, 7).Trim('\0');
             offset += 7;
-            TIMP018ProcessingFILTER_12_FILTER_12_SFT = payload.Substring(offset, (int)3).Trim('\0');
+            TIMP018ProcessingFILTER_12_FILTER_12_SFT = payload.Substring(offset, 3).Trim('\0');
             offset += 3;
-            TIMP018ProcessingFILTER_12_FILTER_12_BW = payload.Substring(offset, (int)7).Trim('\0');
+            TIMP018ProcessingFILTER_12_FILTER_12_BW = payload.Substring(offset, 7).Trim('\0');
             offset += 7;
             // The enable field is read last, through C1Packet, using the offset built up by the
             // string fields before it.

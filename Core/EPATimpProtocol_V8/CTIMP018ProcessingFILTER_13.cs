@@ -764,7 +764,7 @@ namespace EPATimpProtocol_V8
                 if (parameterNumber == 1)
                 {
                     // The result is prefix, comma, value, e.g. "P,3" for type 3.
-                    macrostring = string.Format("{0},{1}", prefix, (byte)this.TIMP018ProcessingFILTER_13_FILTER_13_TYPE);
+                    macrostring = string.Format("{0},{1}", prefix, this.TIMP018ProcessingFILTER_13_FILTER_13_TYPE);
                 }
                 else if (parameterNumber == 2)
                 {
@@ -788,7 +788,7 @@ namespace EPATimpProtocol_V8
                 }
                 else if (parameterNumber == 7)
                 {
-                    macrostring = string.Format("{0},{1}", prefix, (byte)this.TIMP018ProcessingFILTER_13_FILTER_13_ENABLE);
+                    macrostring = string.Format("{0},{1}", prefix, this.TIMP018ProcessingFILTER_13_FILTER_13_ENABLE);
                 }
             }
         }

@@ -699,38 +699,38 @@ namespace EPATimpProtocol_V8
 			// The string is reset first, so an unknown subblock or parameter leaves it empty.
 			macrostring = String.Empty;
 			
-			if (subBlockNumber == (uint)17)
+			if (subBlockNumber == 17)
 			{
                 switch (parameterNumber)
 				{
 
 					// Each case emits "prefix,value" with the current value formatted by
 					// String.Format.
-					case (uint)1:
+					case 1:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_TYPE);
                         break;
 
-					case (uint)2:
+					case 2:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_FCY);
                         break;
 
-					case (uint)3:
+					case 3:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_GAIN);
                         break;
 
-					case (uint)4:
+					case 4:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_SLOPE);
                         break;
 
-					case (uint)5:
+					case 5:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_SFT);
                         break;
 
-					case (uint)6:
+					case 6:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_BW);
                         break;
 
-					case (uint)7:
+					case 7:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_ENABLE);
 						break;
 

@@ -750,13 +750,13 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
-      payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFILTER_2_FILTER_2_TYPE, TIMP018ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_2_FILTER_2_TYPE, TIMP018ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
       payload += TIMP018ProcessingFILTER_2_FILTER_2_FCY.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize, '\U00000000');
       payload += TIMP018ProcessingFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\U00000000');
       payload += TIMP018ProcessingFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\U00000000');
       payload += TIMP018ProcessingFILTER_2_FILTER_2_SFT.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize, '\U00000000');
       payload += TIMP018ProcessingFILTER_2_FILTER_2_BW.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_BW_MaxParameterSize, '\U00000000');
-      payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFILTER_2_FILTER_2_ENABLE, TIMP018ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_2_FILTER_2_ENABLE, TIMP018ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);
     }
     public virtual void SetEPACommandPayload(string payload)
     {

@@ -438,14 +438,14 @@ namespace EPATimpProtocol_V8
 		{
 			// Adds up the widths: 3+10+7+7+3+7+6+0 = 43 characters. This must stay in step with
 			// the field order and widths used in the payload get/set methods.
-			UInt32 length = (UInt32)( TIMP018ProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize
+			UInt32 length =  TIMP018ProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize
 				+ TIMP018ProcessingFILTER_5_FILTER_5_FCY_MaxParameterSize
 				+ TIMP018ProcessingFILTER_5_FILTER_5_GAIN_MaxParameterSize
 				+ TIMP018ProcessingFILTER_5_FILTER_5_SLOPE_MaxParameterSize
 				+ TIMP018ProcessingFILTER_5_FILTER_5_SFT_MaxParameterSize
 				+ TIMP018ProcessingFILTER_5_FILTER_5_BW_MaxParameterSize
 				+ TIMP018ProcessingFILTER_5_FILTER_5_ENABLE_MaxParameterSize + ID_MaxParameterSize
-			);
+			;
 			payloadLength = String.Format( "{0}", length );
 		}
 
@@ -454,13 +454,13 @@ namespace EPATimpProtocol_V8
 		{
 			// The numeric fields go through C1Packet with their maximum width. The string fields
 			// that follow are padded with NUL characters to their full width.
-			payload += C1Packet.ConvertNumberToString( (decimal)TIMP018ProcessingFILTER_5_FILTER_5_TYPE, TIMP018ProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_5_FILTER_5_TYPE.ToString().Length );
+			payload += C1Packet.ConvertNumberToString( TIMP018ProcessingFILTER_5_FILTER_5_TYPE, TIMP018ProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_5_FILTER_5_TYPE.ToString().Length );
 			payload += TIMP018ProcessingFILTER_5_FILTER_5_FCY.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_FCY_MaxParameterSize, '\0' );
 			payload += TIMP018ProcessingFILTER_5_FILTER_5_GAIN.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_GAIN_MaxParameterSize, '\0' );
 			payload += TIMP018ProcessingFILTER_5_FILTER_5_SLOPE.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_SLOPE_MaxParameterSize, '\0' );
 			payload += TIMP018ProcessingFILTER_5_FILTER_5_SFT.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_SFT_MaxParameterSize, '\0' );
 			payload += TIMP018ProcessingFILTER_5_FILTER_5_BW.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_BW_MaxParameterSize, '\0' );
-			payload += C1Packet.ConvertNumberToString( (decimal)TIMP018ProcessingFILTER_5_FILTER_5_ENABLE, TIMP018ProcessingFILTER_5_FILTER_5_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_5_FILTER_5_ENABLE.ToString().Length );
+			payload += C1Packet.ConvertNumberToString( TIMP018ProcessingFILTER_5_FILTER_5_ENABLE, TIMP018ProcessingFILTER_5_FILTER_5_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_5_FILTER_5_ENABLE.ToString().Length );
 		}
 
 		// use command packet payload to set the values

@@ -555,7 +555,7 @@ namespace EPATimpProtocol_V8
 			// or when the parameter number is not between 1 and 7.
 			macrostring = string.Empty;
 
-			if (subBlockNumber == (ushort)11)
+			if (subBlockNumber == 11)
 			{
 				switch (parameterNumber)
 				{

@@ -304,7 +304,7 @@ namespace EPATimpProtocol_V8
       get
       {
         // A maximum size of 0 means GetEPAPayloadLength always reports "0" for this object.
-        return ((uint)0); 
+        return 0; 
       }
     }
 
@@ -312,7 +312,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0); 
+        return 0; 
       }
     }
 
@@ -322,7 +322,7 @@ namespace EPATimpProtocol_V8
       {
         // The property IDs are fixed protocol identifiers and must stay in step with whatever
         // reads or writes these properties.
-        return ((uint)5480); 
+        return 5480; 
       }
     }
 
@@ -330,7 +330,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0); 
+        return 0; 
       }
     }
 
@@ -338,7 +338,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0); 
+        return 0; 
       }
     }
 
@@ -346,7 +346,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)65538); 
+        return 65538; 
       }
     }
 
@@ -354,7 +354,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0); 
+        return 0; 
       }
     }
 
@@ -362,7 +362,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)0); 
+        return 0; 
       }
     }
 
@@ -370,7 +370,7 @@ namespace EPATimpProtocol_V8
     {
       get
       {
-        return ((uint)65539); 
+        return 65539; 
       }
     }
     
@@ -631,7 +631,7 @@ namespace EPATimpProtocol_V8
       bool retVal = true;
       // Both tests are always false for a uint: it is never below zero, and the setter clamps
       // before calling this.
-      if((id < (uint)0) || (id > (uint)4294967040))
+      if((id < 0) || (id > 4294967040))
       {
         retVal = false;
       }

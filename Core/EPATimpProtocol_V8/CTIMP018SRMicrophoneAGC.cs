@@ -606,17 +606,17 @@ namespace EPATimpProtocol_V8
             bool timp018srmicrophoneagc_agc_gainisvalid = true;
             
             if (
-                (Convert.ToInt64(timp018srmicrophoneagc_agc_gain * (decimal)1000) < Convert.ToInt64((decimal)0 * (decimal)1000)) ||
-                (Convert.ToInt64(timp018srmicrophoneagc_agc_gain * (decimal)1000) > Convert.ToInt64((decimal)18 * (decimal)1000))
+                (Convert.ToInt64(timp018srmicrophoneagc_agc_gain * 1000) < Convert.ToInt64(0 * (decimal)1000)) ||
+                (Convert.ToInt64(timp018srmicrophoneagc_agc_gain * 1000) > Convert.ToInt64(18 * (decimal)1000))
                 )
             {
                 timp018srmicrophoneagc_agc_gainisvalid = false;
             }
             else
             {
-                if (Convert.ToInt64(timp018srmicrophoneagc_agc_gain * (decimal)1000) % Convert.ToInt64((decimal)0.5 * (decimal)1000.0) != 0) // must follow resolution
+                if (Convert.ToInt64(timp018srmicrophoneagc_agc_gain * 1000) % Convert.ToInt64((decimal)0.5 * (decimal)1000.0) != 0) // must follow resolution
                 {
-                    if(timp018srmicrophoneagc_agc_gain != (decimal)18)
+                    if(timp018srmicrophoneagc_agc_gain != 18)
                     {
                         timp018srmicrophoneagc_agc_gainisvalid = false;
                     }
@@ -632,17 +632,17 @@ namespace EPATimpProtocol_V8
             bool timp018srmicrophoneagc_agc_target_levelisvalid = true;
             
             if (
-                (Convert.ToInt64(timp018srmicrophoneagc_agc_target_level * (decimal)1000) < Convert.ToInt64((decimal)-30 * (decimal)1000)) ||
-                (Convert.ToInt64(timp018srmicrophoneagc_agc_target_level * (decimal)1000) > Convert.ToInt64((decimal)20 * (decimal)1000))
+                (Convert.ToInt64(timp018srmicrophoneagc_agc_target_level * 1000) < Convert.ToInt64(-30 * (decimal)1000)) ||
+                (Convert.ToInt64(timp018srmicrophoneagc_agc_target_level * 1000) > Convert.ToInt64(20 * (decimal)1000))
                 )
             {
                 timp018srmicrophoneagc_agc_target_levelisvalid = false;
             }
             else
             {
-                if (Convert.ToInt64(timp018srmicrophoneagc_agc_target_level * (decimal)1000) % Convert.ToInt64((decimal)0.5 * (decimal)1000.0) != 0) // must follow resolution
+                if (Convert.ToInt64(timp018srmicrophoneagc_agc_target_level * 1000) % Convert.ToInt64((decimal)0.5 * (decimal)1000.0) != 0) // must follow resolution
                 {
-                    if(timp018srmicrophoneagc_agc_target_level != (decimal)20)
+                    if(timp018srmicrophoneagc_agc_target_level != 20)
                     {
                         timp018srmicrophoneagc_agc_target_levelisvalid = false;
                     }
@@ -684,17 +684,17 @@ namespace EPATimpProtocol_V8
             bool timp018srmicrophoneagc_agc_thresholdisvalid = true;
             
             if (
-                (Convert.ToInt64(timp018srmicrophoneagc_agc_threshold * (decimal)1000) < Convert.ToInt64((decimal)-50 * (decimal)1000)) ||
-                (Convert.ToInt64(timp018srmicrophoneagc_agc_threshold * (decimal)1000) > Convert.ToInt64((decimal)0 * (decimal)1000))
+                (Convert.ToInt64(timp018srmicrophoneagc_agc_threshold * 1000) < Convert.ToInt64(-50 * (decimal)1000)) ||
+                (Convert.ToInt64(timp018srmicrophoneagc_agc_threshold * 1000) > Convert.ToInt64(0 * (decimal)1000))
                 )
             {
                 timp018srmicrophoneagc_agc_thresholdisvalid = false;
             }
             else
             {
-                if (Convert.ToInt64(timp018srmicrophoneagc_agc_threshold * (decimal)1000) % Convert.ToInt64((decimal)0.5 * (decimal)1000.0) != 0) // must follow resolution
+                if (Convert.ToInt64(timp018srmicrophoneagc_agc_threshold * 1000) % Convert.ToInt64((decimal)0.5 * (decimal)1000.0) != 0) // must follow resolution
                 {
-                    if(timp018srmicrophoneagc_agc_threshold != (decimal)0)
+                    if(timp018srmicrophoneagc_agc_threshold != 0)
                     {
                         timp018srmicrophoneagc_agc_thresholdisvalid = false;
                     }

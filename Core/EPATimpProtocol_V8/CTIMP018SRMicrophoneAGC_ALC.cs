@@ -237,7 +237,7 @@ namespace EPATimpProtocol_V8
 
             // Only parameter 1 of this function produces output, in the form "prefix,mode". The
             // parameter numbers are not part of the result.
-            if (subBlockNumber == (UInt16)5 && parameterNumber == TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE_ParameterNumber) macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE);
+            if (subBlockNumber == 5 && parameterNumber == TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE_ParameterNumber) macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE);
         }
 
         public virtual void GetEPAPayloadLength(ref string payloadLength)

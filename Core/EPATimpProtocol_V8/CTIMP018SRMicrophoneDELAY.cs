@@ -257,7 +257,7 @@ namespace EPATimpProtocol_V8
 
             // The function number must match, and parameter 1 or 2 then picks the field. Anything
             // else leaves the macro string empty.
-            if (subBlockNumber == (UInt16)13)
+            if (subBlockNumber == 13)
                 switch (parameterNumber)
                 {
                     case 1:

@@ -75,7 +75,7 @@ namespace EPATimpProtocol_V8
                         newValue = 999;
                     // An unsigned value can never be below zero, so this lower clamp never changes
                     // anything.
-                    if (newValue < (UInt16) 0)
+                    if (newValue < 0)
                         newValue = 0;
                     if (IsValidTIMP018SRMicrophoneEBUSS_EBUSS_CHAN(newValue))
                     {
@@ -90,15 +90,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 TIMP018SRMicrophoneEBUSS_EBUSS_CHAN_ParameterNumber
         {
-            get { return (UInt32) 1; }
+            get { return 1; }
         }
         public static UInt32 TIMP018SRMicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize
         {
-            get { return (UInt32) 5; }
+            get { return 5; }
         }
         public static UInt32 TIMP018SRMicrophoneEBUSS_EBUSS_CHAN_PropertyID
         {
-            get { return (UInt32) 1898; }
+            get { return 1898; }
         }
         // end TIMP018SRMicrophoneEBUSS_EBUSS_CHAN
         
@@ -116,9 +116,9 @@ namespace EPATimpProtocol_V8
                     UInt32 newValue = value;
                     // The ID is clamped to 4294967040 at most, which is below UInt32.MaxValue.
                     // Example: 4294967295 is stored as 4294967040.
-                    if (newValue > (UInt32) 4294967040)
-                        newValue = (UInt32) 4294967040;
-                    if (newValue < (UInt32) 0)
+                    if (newValue > 4294967040)
+                        newValue = 4294967040;
+                    if (newValue < 0)
                         newValue = 0;
                     if (IsValidID(newValue))
                     {
@@ -131,15 +131,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 ID_ParameterNumber
         {
-            get { return (UInt32) 0; }
+            get { return 0; }
         }
         public static UInt32 ID_MaxParameterSize
         {
-            get { return (UInt32) 0; }
+            get { return 0; }
         }
         public static UInt32 ID_PropertyID
         {
-            get { return (UInt32) 5480; }
+            get { return 5480; }
         }
         // end TIMP018SRMicrophoneEBUSS
         
@@ -168,15 +168,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RmrLabel_ParameterNumber
         {
-            get { return (UInt32) 0; }
+            get { return 0; }
         }
         public static UInt32 RmrLabel_MaxParameterSize
         {
-            get { return (UInt32) 0; }
+            get { return 0; }
         }
         public static UInt32 RmrLabel_PropertyID
         {
-            get { return (UInt32) 65538; }
+            get { return 65538; }
         }
         // end TIMP018SRMicrophoneEBUSS
         
@@ -205,15 +205,15 @@ namespace EPATimpProtocol_V8
         }
         public static UInt32 RmrType_ParameterNumber
         {
-            get { return (UInt32) 0; }
+            get { return 0; }
         }
         public static UInt32 RmrType_MaxParameterSize
         {
-            get { return (UInt32) 0; }
+            get { return 0; }
         }
         public static UInt32 RmrType_PropertyID
         {
-            get { return (UInt32) 65539; }
+            get { return 65539; }
         }
         // end TIMP018SRMicrophoneEBUSS
         
@@ -222,7 +222,7 @@ namespace EPATimpProtocol_V8
         {
             // Runs the setters, so change events fire here when notifications are enabled.
             TIMP018SRMicrophoneEBUSS_EBUSS_CHAN = 0;
-            ID = (UInt32) 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -294,8 +294,8 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             // startString is built but not included in the returned text.
             string startString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt32) 11)
-            if (parameterNumber == (UInt32) 1)
+            if (subBlockNumber == 11)
+            if (parameterNumber == 1)
             {
                 // Example: prefix "P" with channel 12 gives "P,12".
                 macrostring = string.Format("{0},{1}", prefix, this.TIMP018SRMicrophoneEBUSS_EBUSS_CHAN);
@@ -304,7 +304,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is zero, so the length equals the channel field size, 5.
-            UInt32 ipayloadLength = (UInt32) TIMP018SRMicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize + (UInt32) ID_MaxParameterSize;
+            UInt32 ipayloadLength = TIMP018SRMicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", ipayloadLength);
         }
         public virtual void GetEPACommandPayload(ref string payload)
@@ -312,7 +312,7 @@ namespace EPATimpProtocol_V8
             // Appends to the existing payload, so callers build up a multi-block payload by
             // calling this in sequence. The channel is written into a field sized by
             // MaxParameterSize (5).
-            payload = payload + C1Packet.ConvertNumberToString((decimal) TIMP018SRMicrophoneEBUSS_EBUSS_CHAN, TIMP018SRMicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP018SRMicrophoneEBUSS_EBUSS_CHAN.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP018SRMicrophoneEBUSS_EBUSS_CHAN, TIMP018SRMicrophoneEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP018SRMicrophoneEBUSS_EBUSS_CHAN.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)
         {
@@ -339,10 +339,10 @@ namespace EPATimpProtocol_V8
         {
             bool bIsValid = true;
             // check min max
-            if (timp018srmicrophoneebuss_ebuss_chan < (UInt16) 0 || timp018srmicrophoneebuss_ebuss_chan > (UInt16) 999)
+            if (timp018srmicrophoneebuss_ebuss_chan < 0 || timp018srmicrophoneebuss_ebuss_chan > 999)
             bIsValid = false;
             // check increment
-            else if (timp018srmicrophoneebuss_ebuss_chan % 1 != 0 && timp018srmicrophoneebuss_ebuss_chan != (UInt16) 999)
+            else if (timp018srmicrophoneebuss_ebuss_chan % 1 != 0 && timp018srmicrophoneebuss_ebuss_chan != 999)
             bIsValid = false;
             return bIsValid;
         }
@@ -350,10 +350,10 @@ namespace EPATimpProtocol_V8
         {
             bool bIsValid = true;
             // check min max
-            if (id < (UInt32) 0 || id > (UInt32) 4294967040)
+            if (id < 0 || id > 4294967040)
             bIsValid = false;
             // check increment
-            else if (id % 1 != 0 && id != (UInt32) 4294967040)
+            else if (id % 1 != 0 && id != 4294967040)
             bIsValid = false;
             return bIsValid;
         }

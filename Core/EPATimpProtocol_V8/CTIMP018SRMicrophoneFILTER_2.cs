@@ -45,11 +45,11 @@ namespace EPATimpProtocol_V8
 					byte newValue = value;
 					if(newValue<0)
 					{
-						newValue = (byte)0;
+						newValue = 0;
 					}
 					if(newValue>11)
 					{
-						newValue = (byte)11;
+						newValue = 11;
 					}
                     if (IsValidTIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE(newValue))
                     {
@@ -280,12 +280,12 @@ namespace EPATimpProtocol_V8
 					byte newValue = value;
 					if(newValue<0)
 					{
-						newValue = (byte)0;
+						newValue = 0;
 					}
 					// ENABLE is clamped to 0..2; for example, 5 is stored as 2.
 					if(newValue>2)
 					{
-						newValue = (byte)2;
+						newValue = 2;
 					}
                     if (IsValidTIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE(newValue))
                     {
@@ -326,12 +326,12 @@ namespace EPATimpProtocol_V8
 					uint newValue = value;
 					if(newValue<0)
 					{
-						newValue = (uint)0;
+						newValue = 0;
 					}
 					// ID is capped at 4294967040, so any larger uint is stored as that ceiling.
 					if(newValue>4294967040)
 					{
-						newValue = (uint)4294967040;
+						newValue = 4294967040;
 					}
                     if (IsValidID(newValue))
                     {

@@ -86,13 +86,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_GROUP)
                 {
                     byte timp018srmicrophonegating_gating_group = value;
-                    if (timp018srmicrophonegating_gating_group > (Byte)8)
+                    if (timp018srmicrophonegating_gating_group > 8)
                     {
-                        timp018srmicrophonegating_gating_group = (Byte)8;
+                        timp018srmicrophonegating_gating_group = 8;
                     }
-                    if (timp018srmicrophonegating_gating_group < (Byte)0)
+                    if (timp018srmicrophonegating_gating_group < 0)
                     {
-                        timp018srmicrophonegating_gating_group = (Byte)0;
+                        timp018srmicrophonegating_gating_group = 0;
                     }
                     if (IsValidTIMP018SRMicrophoneGATING_GATING_GROUP(timp018srmicrophonegating_gating_group))
                     {
@@ -106,11 +106,11 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidTIMP018SRMicrophoneGATING_GATING_GROUP(byte timp018srmicrophonegating_gating_group)
         {
             bool isValid = true;
-            if (timp018srmicrophonegating_gating_group < (Byte)0 || timp018srmicrophonegating_gating_group > (Byte)8)
+            if (timp018srmicrophonegating_gating_group < 0 || timp018srmicrophonegating_gating_group > 8)
             {
                 isValid = false;
             }
-            else if (((timp018srmicrophonegating_gating_group - (Byte)0) % 1) != 0 && timp018srmicrophonegating_gating_group != (Byte)8)
+            else if (((timp018srmicrophonegating_gating_group - 0) % 1) != 0 && timp018srmicrophonegating_gating_group != 8)
             {
                 isValid = false;
             }
@@ -120,9 +120,9 @@ namespace EPATimpProtocol_V8
         /// ParameterNumber gives the field's position in the command payload. MaxParameterSize
         /// gives its fixed width there.
         /// </summary>
-        public static uint TIMP018SRMicrophoneGATING_GATING_GROUP_ParameterNumber { get { return (uint)1; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize { get { return (uint)5; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_GROUP_PropertyID { get { return (uint)1858; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_GROUP_ParameterNumber { get { return 1; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize { get { return 5; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_GROUP_PropertyID { get { return 1858; } }
         public byte TIMP018SRMicrophoneGATING_GATING_NONE
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_NONE; }
@@ -151,19 +151,19 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidTIMP018SRMicrophoneGATING_GATING_NONE(byte timp018srmicrophonegating_gating_none)
         {
             bool isValid = true;
-            if (timp018srmicrophonegating_gating_none < (Byte)0 || timp018srmicrophonegating_gating_none > (Byte)2)
+            if (timp018srmicrophonegating_gating_none < 0 || timp018srmicrophonegating_gating_none > 2)
             {
                 isValid = false;
             }
-            else if (((timp018srmicrophonegating_gating_none - (Byte)0) % 1) != 0 && timp018srmicrophonegating_gating_none != (Byte)2)
+            else if (((timp018srmicrophonegating_gating_none - 0) % 1) != 0 && timp018srmicrophonegating_gating_none != 2)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_NONE_ParameterNumber { get { return (uint)2; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize { get { return (uint)5; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_NONE_PropertyID { get { return (uint)1859; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_NONE_ParameterNumber { get { return 2; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize { get { return 5; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_NONE_PropertyID { get { return 1859; } }
         public byte TIMP018SRMicrophoneGATING_GATING_MODE
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_MODE; }
@@ -172,13 +172,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_MODE)
                 {
                     byte timp018srmicrophonegating_gating_mode = value;
-                    if (timp018srmicrophonegating_gating_mode > (Byte)3)
+                    if (timp018srmicrophonegating_gating_mode > 3)
                     {
-                        timp018srmicrophonegating_gating_mode = (Byte)3;
+                        timp018srmicrophonegating_gating_mode = 3;
                     }
-                    if (timp018srmicrophonegating_gating_mode < (Byte)1)
+                    if (timp018srmicrophonegating_gating_mode < 1)
                     {
-                        timp018srmicrophonegating_gating_mode = (Byte)1;
+                        timp018srmicrophonegating_gating_mode = 1;
                     }
                     if (IsValidTIMP018SRMicrophoneGATING_GATING_MODE(timp018srmicrophonegating_gating_mode))
                     {
@@ -192,19 +192,19 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidTIMP018SRMicrophoneGATING_GATING_MODE(byte timp018srmicrophonegating_gating_mode)
         {
             bool isValid = true;
-            if (timp018srmicrophonegating_gating_mode < (Byte)1 || timp018srmicrophonegating_gating_mode > (Byte)3)
+            if (timp018srmicrophonegating_gating_mode < 1 || timp018srmicrophonegating_gating_mode > 3)
             {
                 isValid = false;
             }
-            else if (((timp018srmicrophonegating_gating_mode - (Byte)1) % 1) != 0 && timp018srmicrophonegating_gating_mode != (Byte)3)
+            else if (((timp018srmicrophonegating_gating_mode - 1) % 1) != 0 && timp018srmicrophonegating_gating_mode != 3)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_MODE_ParameterNumber { get { return (uint)3; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize { get { return (uint)5; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_MODE_PropertyID { get { return (uint)1860; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_MODE_ParameterNumber { get { return 3; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize { get { return 5; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_MODE_PropertyID { get { return 1860; } }
         public byte TIMP018SRMicrophoneGATING_GATING_CHAIRMAN
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_CHAIRMAN; }
@@ -233,19 +233,19 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidTIMP018SRMicrophoneGATING_GATING_CHAIRMAN(byte timp018srmicrophonegating_gating_chairman)
         {
             bool isValid = true;
-            if (timp018srmicrophonegating_gating_chairman < (Byte)0 || timp018srmicrophonegating_gating_chairman > (Byte)2)
+            if (timp018srmicrophonegating_gating_chairman < 0 || timp018srmicrophonegating_gating_chairman > 2)
             {
                 isValid = false;
             }
-            else if (((timp018srmicrophonegating_gating_chairman - (Byte)0) % 1) != 0 && timp018srmicrophonegating_gating_chairman != (Byte)2)
+            else if (((timp018srmicrophonegating_gating_chairman - 0) % 1) != 0 && timp018srmicrophonegating_gating_chairman != 2)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_ParameterNumber { get { return (uint)4; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize { get { return (uint)5; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_PropertyID { get { return (uint)1861; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_ParameterNumber { get { return 4; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize { get { return 5; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_PropertyID { get { return 1861; } }
         public byte TIMP018SRMicrophoneGATING_GATING_PA_ADAPT
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_PA_ADAPT; }
@@ -274,19 +274,19 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidTIMP018SRMicrophoneGATING_GATING_PA_ADAPT(byte timp018srmicrophonegating_gating_pa_adapt)
         {
             bool isValid = true;
-            if (timp018srmicrophonegating_gating_pa_adapt < (Byte)0 || timp018srmicrophonegating_gating_pa_adapt > (Byte)2)
+            if (timp018srmicrophonegating_gating_pa_adapt < 0 || timp018srmicrophonegating_gating_pa_adapt > 2)
             {
                 isValid = false;
             }
-            else if (((timp018srmicrophonegating_gating_pa_adapt - (Byte)0) % 1) != 0 && timp018srmicrophonegating_gating_pa_adapt != (Byte)2)
+            else if (((timp018srmicrophonegating_gating_pa_adapt - 0) % 1) != 0 && timp018srmicrophonegating_gating_pa_adapt != 2)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_ParameterNumber { get { return (uint)5; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize { get { return (uint)5; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_PropertyID { get { return (uint)1862; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_ParameterNumber { get { return 5; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize { get { return 5; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_PropertyID { get { return 1862; } }
         public byte TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB; }
@@ -315,19 +315,19 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidTIMP018SRMicrophoneGATING_GATING_ADAPT_AMB(byte timp018srmicrophonegating_gating_adapt_amb)
         {
             bool isValid = true;
-            if (timp018srmicrophonegating_gating_adapt_amb < (Byte)0 || timp018srmicrophonegating_gating_adapt_amb > (Byte)2)
+            if (timp018srmicrophonegating_gating_adapt_amb < 0 || timp018srmicrophonegating_gating_adapt_amb > 2)
             {
                 isValid = false;
             }
-            else if (((timp018srmicrophonegating_gating_adapt_amb - (Byte)0) % 1) != 0 && timp018srmicrophonegating_gating_adapt_amb != (Byte)2)
+            else if (((timp018srmicrophonegating_gating_adapt_amb - 0) % 1) != 0 && timp018srmicrophonegating_gating_adapt_amb != 2)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_ParameterNumber { get { return (uint)6; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize { get { return (uint)5; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_PropertyID { get { return (uint)1863; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_ParameterNumber { get { return 6; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize { get { return 5; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_PropertyID { get { return 1863; } }
         public Decimal TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL; }
@@ -368,7 +368,7 @@ namespace EPATimpProtocol_V8
             {
                 isValid = false;
             }
-            else if ((System.Convert.ToInt64(timp018srmicrophonegating_gating_amb_level * 1000) % System.Convert.ToInt64((decimal)(500))) != 0 && timp018srmicrophonegating_gating_amb_level != (decimal)(0))
+            else if ((System.Convert.ToInt64(timp018srmicrophonegating_gating_amb_level * 1000) % System.Convert.ToInt64((decimal)(500))) != 0 && timp018srmicrophonegating_gating_amb_level != 0)
             {
                 isValid = false;
             }
@@ -377,9 +377,9 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Decimal fields use a 7-character payload width, compared with 5 for the byte fields.
         /// </summary>
-        public static uint TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_ParameterNumber { get { return (uint)7; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize { get { return (uint)7; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_PropertyID { get { return (uint)1864; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_ParameterNumber { get { return 7; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize { get { return 7; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_PropertyID { get { return 1864; } }
         public Decimal TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN; }
@@ -412,15 +412,15 @@ namespace EPATimpProtocol_V8
             {
                 isValid = false;
             }
-            else if ((System.Convert.ToInt64(timp018srmicrophonegating_gating_off_atten * 1000) % System.Convert.ToInt64((decimal)(500))) != 0 && timp018srmicrophonegating_gating_off_atten != (decimal)(60))
+            else if ((System.Convert.ToInt64(timp018srmicrophonegating_gating_off_atten * 1000) % System.Convert.ToInt64((decimal)(500))) != 0 && timp018srmicrophonegating_gating_off_atten != 60)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_ParameterNumber { get { return (uint)8; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize { get { return (uint)7; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_PropertyID { get { return (uint)1865; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_ParameterNumber { get { return 8; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize { get { return 7; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_PropertyID { get { return 1865; } }
         public Decimal TIMP018SRMicrophoneGATING_GATING_GATE_RATIO
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_GATE_RATIO; }
@@ -453,15 +453,15 @@ namespace EPATimpProtocol_V8
             {
                 isValid = false;
             }
-            else if ((System.Convert.ToInt64(timp018srmicrophonegating_gating_gate_ratio * 1000) % System.Convert.ToInt64((decimal)(500))) != 0 && timp018srmicrophonegating_gating_gate_ratio != (decimal)(50))
+            else if ((System.Convert.ToInt64(timp018srmicrophonegating_gating_gate_ratio * 1000) % System.Convert.ToInt64((decimal)(500))) != 0 && timp018srmicrophonegating_gating_gate_ratio != 50)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_ParameterNumber { get { return (uint)9; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize { get { return (uint)7; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_PropertyID { get { return (uint)1866; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_ParameterNumber { get { return 9; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize { get { return 7; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_PropertyID { get { return 1866; } }
         public Decimal TIMP018SRMicrophoneGATING_GATING_HOLD_TIME
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_HOLD_TIME; }
@@ -500,15 +500,15 @@ namespace EPATimpProtocol_V8
             {
                 isValid = false;
             }
-            else if ((System.Convert.ToInt64(timp018srmicrophonegating_gating_hold_time * 1000) % System.Convert.ToInt64((decimal)(100))) != 0 && timp018srmicrophonegating_gating_hold_time != (decimal)(8))
+            else if ((System.Convert.ToInt64(timp018srmicrophonegating_gating_hold_time * 1000) % System.Convert.ToInt64((decimal)(100))) != 0 && timp018srmicrophonegating_gating_hold_time != 8)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_ParameterNumber { get { return (uint)10; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize { get { return (uint)7; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_PropertyID { get { return (uint)1867; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_ParameterNumber { get { return 10; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize { get { return 7; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_PropertyID { get { return 1867; } }
         public byte TIMP018SRMicrophoneGATING_GATING_DECAY_RATE
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE; }
@@ -517,13 +517,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE)
                 {
                     byte timp018srmicrophonegating_gating_decay_rate = value;
-                    if (timp018srmicrophonegating_gating_decay_rate > (Byte)3)
+                    if (timp018srmicrophonegating_gating_decay_rate > 3)
                     {
-                        timp018srmicrophonegating_gating_decay_rate = (Byte)3;
+                        timp018srmicrophonegating_gating_decay_rate = 3;
                     }
-                    if (timp018srmicrophonegating_gating_decay_rate < (Byte)1)
+                    if (timp018srmicrophonegating_gating_decay_rate < 1)
                     {
-                        timp018srmicrophonegating_gating_decay_rate = (Byte)1;
+                        timp018srmicrophonegating_gating_decay_rate = 1;
                     }
                     if (IsValidTIMP018SRMicrophoneGATING_GATING_DECAY_RATE(timp018srmicrophonegating_gating_decay_rate))
                     {
@@ -537,19 +537,19 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidTIMP018SRMicrophoneGATING_GATING_DECAY_RATE(byte timp018srmicrophonegating_gating_decay_rate)
         {
             bool isValid = true;
-            if (timp018srmicrophonegating_gating_decay_rate < (Byte)1 || timp018srmicrophonegating_gating_decay_rate > (Byte)3)
+            if (timp018srmicrophonegating_gating_decay_rate < 1 || timp018srmicrophonegating_gating_decay_rate > 3)
             {
                 isValid = false;
             }
-            else if (((timp018srmicrophonegating_gating_decay_rate - (Byte)1) % 1) != 0 && timp018srmicrophonegating_gating_decay_rate != (Byte)3)
+            else if (((timp018srmicrophonegating_gating_decay_rate - 1) % 1) != 0 && timp018srmicrophonegating_gating_decay_rate != 3)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_ParameterNumber { get { return (uint)11; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize { get { return (uint)5; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_PropertyID { get { return (uint)1868; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_ParameterNumber { get { return 11; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize { get { return 5; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_PropertyID { get { return 1868; } }
         public string TIMP018SRMicrophoneGATING_GATING_STATUS
         {
             get { return _TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_STATUS; }
@@ -575,18 +575,18 @@ namespace EPATimpProtocol_V8
         {
             bool isValid = true;
             // A null status fails here, so assigning null leaves the stored status as it was.
-            if (timp018srmicrophonegating_gating_status == null || timp018srmicrophonegating_gating_status.Length < (Int32)0 || timp018srmicrophonegating_gating_status.Length > (Int32)0)
+            if (timp018srmicrophonegating_gating_status == null || timp018srmicrophonegating_gating_status.Length < 0 || timp018srmicrophonegating_gating_status.Length > 0)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint TIMP018SRMicrophoneGATING_GATING_STATUS_ParameterNumber { get { return (uint)12; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_STATUS_ParameterNumber { get { return 12; } }
         /// <summary>
         /// A width of 0 means the status takes no fixed space in the payload length.
         /// </summary>
-        public static uint TIMP018SRMicrophoneGATING_GATING_STATUS_MaxParameterSize { get { return (uint)0; } }
-        public static uint TIMP018SRMicrophoneGATING_GATING_STATUS_PropertyID { get { return (uint)1869; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_STATUS_MaxParameterSize { get { return 0; } }
+        public static uint TIMP018SRMicrophoneGATING_GATING_STATUS_PropertyID { get { return 1869; } }
         public uint ID
         {
             get { return _TIMP018SRMicrophoneGATING.ID; }
@@ -597,13 +597,13 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP018SRMicrophoneGATING.ID)
                 {
                     uint id = value;
-                    if (id > (uint)4294967040)
+                    if (id > 4294967040)
                     {
-                        id = (uint)4294967040;
+                        id = 4294967040;
                     }
-                    if (id < (uint)0)
+                    if (id < 0)
                     {
-                        id = (uint)0;
+                        id = 0;
                     }
                     if (IsValidID(id))
                     {
@@ -617,11 +617,11 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidID(uint id)
         {
             bool isValid = true;
-            if (id < (UInt32)0 || id > (UInt32)4294967040)
+            if (id < 0 || id > 4294967040)
             {
                 isValid = false;
             }
-            else if ((id - (UInt32)0) % (UInt32)1 != 0 && id != (UInt32)4294967040)
+            else if ((id - 0) % 1 != 0 && id != 4294967040)
             {
                 isValid = false;
             }
@@ -631,9 +631,9 @@ namespace EPATimpProtocol_V8
         /// ID and the label fields have number and size 0, so they are not part of the command
         /// payload.
         /// </summary>
-        public static uint ID_ParameterNumber { get { return (uint)0; } }
-        public static uint ID_MaxParameterSize { get { return (uint)0; } }
-        public static uint ID_PropertyID { get { return (uint)5480; } }
+        public static uint ID_ParameterNumber { get { return 0; } }
+        public static uint ID_MaxParameterSize { get { return 0; } }
+        public static uint ID_PropertyID { get { return 5480; } }
         public string RmrLabel
         {
             get { return _TIMP018SRMicrophoneGATING.RmrLabel; }
@@ -657,15 +657,15 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidRmrLabel(string rmrlabel)
         {
             bool isValid = true;
-            if (rmrlabel == null || rmrlabel.Length < (Int32)0 || rmrlabel.Length > (Int32)255)
+            if (rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > 255)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint RmrLabel_ParameterNumber { get { return (uint)0; } }
-        public static uint RmrLabel_MaxParameterSize { get { return (uint)0; } }
-        public static uint RmrLabel_PropertyID { get { return (uint)65538; } }
+        public static uint RmrLabel_ParameterNumber { get { return 0; } }
+        public static uint RmrLabel_MaxParameterSize { get { return 0; } }
+        public static uint RmrLabel_PropertyID { get { return 65538; } }
         public string RmrType
         {
             get { return _TIMP018SRMicrophoneGATING.RmrType; }
@@ -689,15 +689,15 @@ namespace EPATimpProtocol_V8
         protected Boolean IsValidRmrType(string rmrtype)
         {
             bool isValid = true;
-            if (rmrtype == null || rmrtype.Length < (Int32)0 || rmrtype.Length > (Int32)255)
+            if (rmrtype == null || rmrtype.Length < 0 || rmrtype.Length > 255)
             {
                 isValid = false;
             }
             return isValid;
         }
-        public static uint RmrType_ParameterNumber { get { return (uint)0; } }
-        public static uint RmrType_MaxParameterSize { get { return (uint)0; } }
-        public static uint RmrType_PropertyID { get { return (uint)65539; } }
+        public static uint RmrType_ParameterNumber { get { return 0; } }
+        public static uint RmrType_MaxParameterSize { get { return 0; } }
+        public static uint RmrType_PropertyID { get { return 65539; } }
         #endregion
 
         #region Data Memebers
@@ -722,16 +722,16 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             TIMP018SRMicrophoneGATING_GATING_GROUP = 0;
-            TIMP018SRMicrophoneGATING_GATING_NONE = (Byte)1;
-            TIMP018SRMicrophoneGATING_GATING_MODE = (Byte)1;
-            TIMP018SRMicrophoneGATING_GATING_CHAIRMAN = (Byte)0;
-            TIMP018SRMicrophoneGATING_GATING_PA_ADAPT = (Byte)0;
-            TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB = (Byte)1;
+            TIMP018SRMicrophoneGATING_GATING_NONE = 1;
+            TIMP018SRMicrophoneGATING_GATING_MODE = 1;
+            TIMP018SRMicrophoneGATING_GATING_CHAIRMAN = 0;
+            TIMP018SRMicrophoneGATING_GATING_PA_ADAPT = 0;
+            TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB = 1;
             TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL = -30.0m;
             TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN = 6.0m;
             TIMP018SRMicrophoneGATING_GATING_GATE_RATIO = 9.0m;
             TIMP018SRMicrophoneGATING_GATING_HOLD_TIME = 0.3m;
-            TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = (Byte)2;
+            TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = 2;
             TIMP018SRMicrophoneGATING_GATING_STATUS = "";
             ID = 0;
             RmrLabel = "";
@@ -861,44 +861,44 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (uint)6)
+            if (subBlockNumber == 6)
             {
                 switch (parameterNumber)
                 {
-                    case (uint)1:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GROUP);
                         break;
-                    case (uint)2:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_NONE);
                         break;
-                    case (uint)3:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_MODE);
                         break;
-                    case (uint)4:
+                    case 4:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
                         break;
-                    case (uint)5:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
                         break;
-                    case (uint)6:
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
                         break;
-                    case (uint)7:
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
                         break;
-                    case (uint)8:
+                    case 8:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
                         break;
-                    case (uint)9:
+                    case 9:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
                         break;
-                    case (uint)10:
+                    case 10:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
                         break;
-                    case (uint)11:
+                    case 11:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
                         break;
-                    case (uint)12:
+                    case 12:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_STATUS);
                         break;
                 }
@@ -938,17 +938,17 @@ namespace EPATimpProtocol_V8
         {
             // Each number is padded to its MaxParameterSize: 5 for the byte fields and 7 for the
             // decimal fields.
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GROUP), TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GROUP.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_NONE), TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_NONE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_MODE), TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_MODE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_CHAIRMAN), TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_PA_ADAPT), TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB), TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL), TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN), TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GATE_RATIO), TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_HOLD_TIME), TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_DECAY_RATE), TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_GROUP, TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GROUP.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_NONE, TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_NONE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_MODE, TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_MODE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_CHAIRMAN, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_PA_ADAPT, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_GATE_RATIO, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_HOLD_TIME, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneGATING_GATING_DECAY_RATE, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE.ToString().Length);
             // The status is appended raw, with no padding. Since its MaxParameterSize is 0 and the
             // setter only accepts an empty string, it adds nothing to a payload built from stored
             // state.

@@ -88,14 +88,14 @@ namespace EPATimpProtocol_V8
                 if(value != _TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE )
                 {
                     byte tmptimp018srmicrophonelevel_level_mute = value;
-                    if( tmptimp018srmicrophonelevel_level_mute > (byte)2 )
+                    if( tmptimp018srmicrophonelevel_level_mute > 2 )
                     {
-                        tmptimp018srmicrophonelevel_level_mute = (byte)2;
+                        tmptimp018srmicrophonelevel_level_mute = 2;
                     }
 
-                    if( tmptimp018srmicrophonelevel_level_mute < (byte)0 )
+                    if( tmptimp018srmicrophonelevel_level_mute < 0 )
                     {
-                        tmptimp018srmicrophonelevel_level_mute = (byte)0;
+                        tmptimp018srmicrophonelevel_level_mute = 0;
                     }
 
                     if( IsValidTIMP018SRMicrophoneLEVEL_LEVEL_MUTE( tmptimp018srmicrophonelevel_level_mute ) == true)
@@ -117,14 +117,14 @@ namespace EPATimpProtocol_V8
                 if(value != _TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR )
                 {
                     byte tmptimp018srmicrophonelevel_level_phan_pwr = value;
-                    if( tmptimp018srmicrophonelevel_level_phan_pwr > (byte)2 )
+                    if( tmptimp018srmicrophonelevel_level_phan_pwr > 2 )
                     {
-                        tmptimp018srmicrophonelevel_level_phan_pwr = (byte)2;
+                        tmptimp018srmicrophonelevel_level_phan_pwr = 2;
                     }
 
-                    if( tmptimp018srmicrophonelevel_level_phan_pwr < (byte)0 )
+                    if( tmptimp018srmicrophonelevel_level_phan_pwr < 0 )
                     {
-                        tmptimp018srmicrophonelevel_level_phan_pwr = (byte)0;
+                        tmptimp018srmicrophonelevel_level_phan_pwr = 0;
                     }
 
                     if( IsValidTIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR( tmptimp018srmicrophonelevel_level_phan_pwr ) == true)
@@ -148,14 +148,14 @@ namespace EPATimpProtocol_V8
                 if(value != _TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE )
                 {
                     byte tmptimp018srmicrophonelevel_level_gain_coarse = value;
-                    if( tmptimp018srmicrophonelevel_level_gain_coarse > (byte)56 )
+                    if( tmptimp018srmicrophonelevel_level_gain_coarse > 56 )
                     {
-                        tmptimp018srmicrophonelevel_level_gain_coarse = (byte)56;
+                        tmptimp018srmicrophonelevel_level_gain_coarse = 56;
                     }
 
-                    if( tmptimp018srmicrophonelevel_level_gain_coarse < (byte)0 )
+                    if( tmptimp018srmicrophonelevel_level_gain_coarse < 0 )
                     {
-                        tmptimp018srmicrophonelevel_level_gain_coarse = (byte)0;
+                        tmptimp018srmicrophonelevel_level_gain_coarse = 0;
                     }
 
                     if( IsValidTIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE( tmptimp018srmicrophonelevel_level_gain_coarse ) == true)
@@ -283,14 +283,14 @@ namespace EPATimpProtocol_V8
                 if(value != _TIMP018SRMicrophoneLEVEL.ID )
                 {
                     uint tmpid = value;
-                    if( tmpid > (uint)4294967040 )
+                    if( tmpid > 4294967040 )
                     {
-                        tmpid = (uint)4294967040;
+                        tmpid = 4294967040;
                     }
 
-                    if( tmpid < (uint)0 )
+                    if( tmpid < 0 )
                     {
-                        tmpid = (uint)0;
+                        tmpid = 0;
                     }
 
                     if( IsValidID( tmpid ) == true)
@@ -411,14 +411,14 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE = (decimal)0.0;
-            TIMP018SRMicrophoneLEVEL_LEVEL_MUTE = (byte)0;
-            TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR = (byte)0;
-            TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE = (byte)0;
+            TIMP018SRMicrophoneLEVEL_LEVEL_MUTE = 0;
+            TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR = 0;
+            TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE = 0;
             TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN = (decimal)20.0;
             TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN = (decimal)-65.0;
             TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC = "";
             TIMP018SRMicrophoneLEVEL_LEVEL_LABEL = "";
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -569,9 +569,9 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE, TIMP018SRMicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR, TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE, TIMP018SRMicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR, TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC.PadRight((int)TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC_MaxParameterSize, '\0');
@@ -672,11 +672,11 @@ namespace EPATimpProtocol_V8
             bool retVal = true;
    
             // Range 0..2. A byte is never below 0, so only the upper bound can fail.
-            if( timp018srmicrophonelevel_level_mute < (byte)0 || timp018srmicrophonelevel_level_mute > (byte)2 )
+            if( timp018srmicrophonelevel_level_mute < 0 || timp018srmicrophonelevel_level_mute > 2 )
             {
                 retVal = false;
             }
-            else if( timp018srmicrophonelevel_level_mute % (byte)1 != 0 && timp018srmicrophonelevel_level_mute != (byte)2)
+            else if( timp018srmicrophonelevel_level_mute % 1 != 0 && timp018srmicrophonelevel_level_mute != 2)
             {
                 retVal = false;
             }
@@ -688,11 +688,11 @@ namespace EPATimpProtocol_V8
         {            
             bool retVal = true;
    
-            if( timp018srmicrophonelevel_level_phan_pwr < (byte)0 || timp018srmicrophonelevel_level_phan_pwr > (byte)2 )
+            if( timp018srmicrophonelevel_level_phan_pwr < 0 || timp018srmicrophonelevel_level_phan_pwr > 2 )
             {
                 retVal = false;
             }
-            else if( timp018srmicrophonelevel_level_phan_pwr % (byte)1 != 0 && timp018srmicrophonelevel_level_phan_pwr != (byte)2)
+            else if( timp018srmicrophonelevel_level_phan_pwr % 1 != 0 && timp018srmicrophonelevel_level_phan_pwr != 2)
             {
                 retVal = false;
             }
@@ -705,11 +705,11 @@ namespace EPATimpProtocol_V8
             bool retVal = true;
    
             // Range 0..56. Every whole number in it is valid.
-            if( timp018srmicrophonelevel_level_gain_coarse < (byte)0 || timp018srmicrophonelevel_level_gain_coarse > (byte)56 )
+            if( timp018srmicrophonelevel_level_gain_coarse < 0 || timp018srmicrophonelevel_level_gain_coarse > 56 )
             {
                 retVal = false;
             }
-            else if( timp018srmicrophonelevel_level_gain_coarse % (byte)1 != 0 && timp018srmicrophonelevel_level_gain_coarse != (byte)56)
+            else if( timp018srmicrophonelevel_level_gain_coarse % 1 != 0 && timp018srmicrophonelevel_level_gain_coarse != 56)
             {
                 retVal = false;
             }
@@ -781,11 +781,11 @@ namespace EPATimpProtocol_V8
             bool retVal = true;
 
             // Only values above 4294967040 fail.
-            if( id < (uint)0 || id > (uint)4294967040 )
+            if( id < 0 || id > 4294967040 )
             {
                 retVal = false;
             }
-            else if( id % (uint)1 != 0 && id != (uint)4294967040)
+            else if( id % 1 != 0 && id != 4294967040)
             {
                 retVal = false;
             }

@@ -65,8 +65,8 @@ namespace EPATimpProtocol_V8
 				{
 					var for_value = value;
 					// IDs above 4294967040 are clamped down to it, not rejected.
-					if (for_value > (UInt32)(4294967040))
-						for_value = (UInt32)(4294967040);
+					if (for_value > 4294967040)
+						for_value = 4294967040;
 					if (for_value < (0))
 						for_value = 0;
 					if (IsValidID(for_value))
@@ -382,11 +382,11 @@ namespace EPATimpProtocol_V8
 		{
 			bool valid = true;
 			if (id < 0 ||
-				id > (UInt32)(4294967040))
+				id > 4294967040)
 			{
 				valid = false;
 			}
-			else if ((id - 0) % 1 != 0 && id != (UInt32)(4294967040))
+			else if ((id - 0) % 1 != 0 && id != 4294967040)
 			{
 				valid = false;
 			}

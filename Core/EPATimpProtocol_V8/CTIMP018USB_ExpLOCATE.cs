@@ -87,8 +87,8 @@ namespace EPATimpProtocol_V8
 				if (value != m_TIMP018USB_ExpLOCATE.ID)
 				{
 					var for_value = value;
-					if (for_value > (UInt32)(4294967040))
-						for_value = (UInt32)(4294967040);
+					if (for_value > 4294967040)
+						for_value = 4294967040;
 					if (for_value < (0))
 						for_value = 0;
 					if (IsValidID(for_value))
@@ -336,20 +336,20 @@ namespace EPATimpProtocol_V8
 		// returns an empty string.
 		switch (subBlockNumber)
 		{
-		case (UInt32)(4):
+		case 4:
 		{
 			switch (parameterNumber) {
-			case (UInt32)(1): {
+			case 1: {
 				macrostring = string.Format("{0},{1}",
 					prefix, TIMP018USB_ExpLOCATE_LOCATE_MODE);
 				break;
 			}
-			case (UInt32)(2): {
+			case 2: {
 				macrostring = string.Format("{0},{1}",
 					prefix, TIMP018USB_ExpLOCATE_LOCATE_TIMEOUT);
 				break;
 			}
-			case (UInt32)(3): {
+			case 3: {
 				macrostring = string.Format("{0},{1}",
 					prefix, TIMP018USB_ExpLOCATE_LOCATE_ENABLE);
 				break;
@@ -466,11 +466,11 @@ namespace EPATimpProtocol_V8
 		{
 			bool valid = true;
 			if (id < 0 ||
-				id > (UInt32)(4294967040))
+				id > 4294967040)
 			{
 				valid = false;
 			}
-			else if ((id - 0) % 1 != 0 && id != (UInt32)(4294967040))
+			else if ((id - 0) % 1 != 0 && id != 4294967040)
 			{
 				valid = false;
 			}

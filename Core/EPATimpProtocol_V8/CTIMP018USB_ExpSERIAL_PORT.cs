@@ -88,12 +88,12 @@ namespace EPATimpProtocol_V8
 					// adjust the value to its max if its over
 					if (temp > 115200)
 					{
-						temp = (uint)115200;
+						temp = 115200;
 					}
 					// adjust the value to its min if its under
 					if (temp < 9600)
 					{
-						temp = (uint)9600;
+						temp = 9600;
 					}
 
 					if (IsValidTIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE(temp))
@@ -123,12 +123,12 @@ namespace EPATimpProtocol_V8
 					// adjust the value to its max if its over
 					if (temp > 10)
 					{
-						temp = (byte)10;
+						temp = 10;
 					}
 					// adjust the value to its min if its under
 					if (temp < 8)
 					{
-						temp = (byte)8;
+						temp = 8;
 					}
 
 					if (IsValidTIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS(temp))
@@ -187,12 +187,12 @@ namespace EPATimpProtocol_V8
 					// adjust the value to its max if its over
 					if (temp > 1)
 					{
-						temp = (byte)1;
+						temp = 1;
 					}
 					// adjust the value to its min if its under
 					if (temp < 0)
 					{
-						temp = (byte)0;
+						temp = 0;
 					}
 
 					if (IsValidTIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY(temp))
@@ -217,12 +217,12 @@ namespace EPATimpProtocol_V8
 					// adjust the value to its max if its over
 					if (temp > 1)
 					{
-						temp = (byte)1;
+						temp = 1;
 					}
 					// adjust the value to its min if its under
 					if (temp < 0)
 					{
-						temp = (byte)0;
+						temp = 0;
 					}
 
 					if (IsValidTIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL(temp))
@@ -247,12 +247,12 @@ namespace EPATimpProtocol_V8
 					// adjust the value to its max if its over
 					if (temp > 1)
 					{
-						temp = (byte)1;
+						temp = 1;
 					}
 					// adjust the value to its min if its under
 					if (temp < 0)
 					{
-						temp = (byte)0;
+						temp = 0;
 					}
 
 					if (IsValidTIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO(temp))
@@ -277,12 +277,12 @@ namespace EPATimpProtocol_V8
 					// adjust the value to its max if its over
 					if (temp > 1)
 					{
-						temp = (byte)1;
+						temp = 1;
 					}
 					// adjust the value to its min if its under
 					if (temp < 0)
 					{
-						temp = (byte)0;
+						temp = 0;
 					}
 
 					if (IsValidTIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE(temp))
@@ -311,12 +311,12 @@ namespace EPATimpProtocol_V8
 					// adjust the value to its max if its over
 					if (temp > 4294967040)
 					{
-						temp = (uint)4294967040;
+						temp = 4294967040;
 					}
 					// adjust the value to its min if its under
 					if (temp < 0)
 					{
-						temp = (uint)0;
+						temp = 0;
 					}
 
 					if (IsValidID(temp))
@@ -505,7 +505,7 @@ namespace EPATimpProtocol_V8
 
       switch (subBlockNumber)
       {
-        case (uint)2:
+        case 2:
           switch (parameterNumber)
           { 
             case uint p when p == TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_ParameterNumber: macrostring = string.Format("{0},{1}", prefix, TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE); break;
@@ -522,7 +522,7 @@ namespace EPATimpProtocol_V8
     /// the string built by GetEPACommandPayload and the reads in SetEPACommandPayload must change
     /// with it.
     /// </summary>
-    public virtual void GetEPAPayloadLength(ref string payloadLength) { uint length = (uint)(TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize + ID_MaxParameterSize);
+    public virtual void GetEPAPayloadLength(ref string payloadLength) { uint length = TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize + TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize + ID_MaxParameterSize;
       payloadLength = string.Format("{0}", length); }
 
     /// <summary>

@@ -58,10 +58,10 @@ namespace EPATimpProtocol_V8 {
                     // Values above 16 are clamped rather than rejected, so assigning 200 stores
                     // 16. The following validity check then passes for any clamped byte.
                     if ((timp018usb_exp_rxinput_channel_input_channel_number > 16)) {
-                        timp018usb_exp_rxinput_channel_input_channel_number = ((byte)(16));
+                        timp018usb_exp_rxinput_channel_input_channel_number = 16;
                     }
                     if ((timp018usb_exp_rxinput_channel_input_channel_number < 0)) {
-                        timp018usb_exp_rxinput_channel_input_channel_number = ((byte)(0));
+                        timp018usb_exp_rxinput_channel_input_channel_number = 0;
                     }
                     if (this.IsValidTIMP018USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER(timp018usb_exp_rxinput_channel_input_channel_number)) {
                         this._TIMP018USB_Exp_RxINPUT_CHANNEL.TIMP018USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = timp018usb_exp_rxinput_channel_input_channel_number;
@@ -88,10 +88,10 @@ namespace EPATimpProtocol_V8 {
                     // Values above 4294967040 are clamped to that ceiling, so assigning
                     // uint.MaxValue stores 4294967040.
                     if ((id > 4294967040)) {
-                        id = ((uint)(4294967040));
+                        id = 4294967040;
                     }
                     if ((id < 0)) {
-                        id = ((uint)(0));
+                        id = 0;
                     }
                     if (this.IsValidID(id)) {
                         this._TIMP018USB_Exp_RxINPUT_CHANNEL.ID = id;
@@ -231,8 +231,8 @@ namespace EPATimpProtocol_V8 {
         public virtual void SetDefaultValues() {
             // The values go through the setters, so clamping and validation apply and one change
             // event is raised per field while notifications are on.
-            this.TIMP018USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = ((byte)(0));
-            this.ID = ((uint)(0));
+            this.TIMP018USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }

@@ -305,7 +305,7 @@ namespace EPATimpProtocol_V8
         {
             // Passes the channel's digit count as the third argument. For example, channel 12
             // passes 2 and channel 3 passes 1.
-            payload = payload + C1Packet.ConvertNumberToString((decimal)this.TIMP018USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP018USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP018USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(this.TIMP018USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP018USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP018USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -590,10 +590,10 @@ public class CTIMP018USB_Exp_TxLEVEL : INotifyPropertyChanged
     {
         // Each default goes through its setter and lies inside the allowed range. The gain limits
         // start at the full range of -65 to 20.
-        this.TIMP018USB_Exp_TxLEVEL_LEVEL_GAIN = (decimal)0.0m;
+        this.TIMP018USB_Exp_TxLEVEL_LEVEL_GAIN = 0.0m;
         this.TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE = 0;
-        this.TIMP018USB_Exp_TxLEVEL_LEVEL_MAX_GAIN = (decimal)20.0m;
-        this.TIMP018USB_Exp_TxLEVEL_LEVEL_MIN_GAIN = (decimal)-65.0m;
+        this.TIMP018USB_Exp_TxLEVEL_LEVEL_MAX_GAIN = 20.0m;
+        this.TIMP018USB_Exp_TxLEVEL_LEVEL_MIN_GAIN = -65.0m;
         this.TIMP018USB_Exp_TxLEVEL_LEVEL_LABEL = "";
         this.ID = 0;
         this.RmrLabel = "";
@@ -769,7 +769,7 @@ public class CTIMP018USB_Exp_TxLEVEL : INotifyPropertyChanged
         // parameter-number order. The label is appended last, padded with '\0' to its width of
         // 129, so the reader depends on this order and on that width.
         payload += C1Packet.ConvertNumberToString(this.TIMP018USB_Exp_TxLEVEL_LEVEL_GAIN, TIMP018USB_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP018USB_Exp_TxLEVEL_LEVEL_GAIN.ToString().Length);
-        payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE, TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
+        payload += C1Packet.ConvertNumberToString(this.TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE, TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
         payload += C1Packet.ConvertNumberToString(this.TIMP018USB_Exp_TxLEVEL_LEVEL_MAX_GAIN, TIMP018USB_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP018USB_Exp_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(this.TIMP018USB_Exp_TxLEVEL_LEVEL_MIN_GAIN, TIMP018USB_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP018USB_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
         payload += this.TIMP018USB_Exp_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP018USB_Exp_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');

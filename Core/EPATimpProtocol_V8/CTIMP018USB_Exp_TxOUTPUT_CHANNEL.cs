@@ -370,7 +370,7 @@ namespace EPATimpProtocol_V8
             var parameterPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)3:
+                case 3:
                 {
                     if (parameterNumber == 1)
                     {
@@ -386,8 +386,8 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Count Max Payload Length
-            var length = (uint)(TIMP018USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize +
-                ID_MaxParameterSize);
+            var length = TIMP018USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize +
+                ID_MaxParameterSize;
             payloadLength = String.Format("{0}", length);
         }
 

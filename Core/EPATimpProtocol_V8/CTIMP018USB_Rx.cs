@@ -294,11 +294,11 @@ namespace EPATimpProtocol_V8
             switch(subBlockNumber)
             {
                 // The receiver block has no macro of its own, so the result stays empty.
-                case (uint)14:
+                case 14:
                 {
                 }
                 break;
-                case (uint)1:
+                case 1:
                 {
                     // The child gets the prefix that already holds the block and parameter
                     // numbers, not the bare prefix.
@@ -311,7 +311,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Count Max Payload Length
-            var length = (uint)(ID_MaxParameterSize);
+            var length = ID_MaxParameterSize;
             // ID_MaxParameterSize is zero, so the length is always "0".
             payloadLength = String.Format("{0}", length);
         }

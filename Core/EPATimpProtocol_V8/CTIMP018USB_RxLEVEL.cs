@@ -327,77 +327,77 @@ namespace EPATimpProtocol_V8
 		#region C1 Classes and Constants
 
 		// [TIMP018USB_RxLEVEL_LEVEL_GAIN ParameterNumber]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_GAIN_ParameterNumber => (uint)1;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_GAIN_ParameterNumber => 1;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_GAIN MaxParameterSize]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_GAIN_MaxParameterSize => (uint)7;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_GAIN_MaxParameterSize => 7;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_GAIN PropertyID]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_GAIN_PropertyID => (uint)1683;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_GAIN_PropertyID => 1683;
 		
 		
 		// [TIMP018USB_RxLEVEL_LEVEL_LABEL ParameterNumber]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_LABEL_ParameterNumber => (uint)7;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_LABEL_ParameterNumber => 7;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_LABEL MaxParameterSize]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_LABEL_MaxParameterSize => (uint)129;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_LABEL_MaxParameterSize => 129;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_LABEL PropertyID]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_LABEL_PropertyID => (uint)1687;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_LABEL_PropertyID => 1687;
 		
 		
 		// [TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN ParameterNumber]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber => (uint)5;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber => 5;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN MaxParameterSize]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize => (uint)6;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize => 6;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN PropertyID]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN_PropertyID => (uint)1685;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN_PropertyID => 1685;
 		
 		
 		// [TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN ParameterNumber]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber => (uint)6;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber => 6;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN MaxParameterSize]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize => (uint)6;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize => 6;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN PropertyID]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN_PropertyID => (uint)1686;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN_PropertyID => 1686;
 		
 		
 		// [TIMP018USB_RxLEVEL_LEVEL_MUTE ParameterNumber]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_MUTE_ParameterNumber => (uint)2;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_MUTE_ParameterNumber => 2;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_MUTE MaxParameterSize]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_MUTE_MaxParameterSize => (uint)3;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_MUTE_MaxParameterSize => 3;
 
 		// [TIMP018USB_RxLEVEL_LEVEL_MUTE PropertyID]
-		public static uint TIMP018USB_RxLEVEL_LEVEL_MUTE_PropertyID => (uint)1684;
+		public static uint TIMP018USB_RxLEVEL_LEVEL_MUTE_PropertyID => 1684;
 		
 		
 		// [ID ParameterNumber]
-		public static uint ID_ParameterNumber => (uint)0;
+		public static uint ID_ParameterNumber => 0;
 		// [ID MaxParameterSize]
-		public static uint ID_MaxParameterSize => (uint)0;
+		public static uint ID_MaxParameterSize => 0;
 		// [ID PropertyID]
-		public static uint ID_PropertyID => (uint)5480;
+		public static uint ID_PropertyID => 5480;
 		
 		
 		// [RmrLabel ParameterNumber]
-		public static uint RmrLabel_ParameterNumber => (uint)0;
+		public static uint RmrLabel_ParameterNumber => 0;
 		// [RmrLabel MaxParameterSize]
-		public static uint RmrLabel_MaxParameterSize => (uint)0;
+		public static uint RmrLabel_MaxParameterSize => 0;
 		// [RmrLabel PropertyID]
-		public static uint RmrLabel_PropertyID => (uint)65538;
+		public static uint RmrLabel_PropertyID => 65538;
 		
 		
 		// [RmrType ParameterNumber]
-		public static uint RmrType_ParameterNumber => (uint)0;
+		public static uint RmrType_ParameterNumber => 0;
 		// [RmrType MaxParameterSize]
-		public static uint RmrType_MaxParameterSize => (uint)0;
+		public static uint RmrType_MaxParameterSize => 0;
 		// [RmrType PropertyID]
-		public static uint RmrType_PropertyID => (uint)65539;
+		public static uint RmrType_PropertyID => 65539;
 		
 
 		#endregion // C1 Classes and Constants

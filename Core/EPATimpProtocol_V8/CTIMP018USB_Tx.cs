@@ -82,13 +82,13 @@ namespace EPATimpProtocol_V8
 					UInt32 newval = value;
 					// Values above 0xFFFFFF00 become 0xFFFFFF00, so for example 0xFFFFFFFF is
 					// stored as 0xFFFFFF00.
-					if (newval > (UInt32)0xFFFFFF00)
+					if (newval > 0xFFFFFF00)
 					{
-						newval = (UInt32)0xFFFFFF00;
+						newval = 0xFFFFFF00;
 					}
-					if (newval < (UInt32)0)
+					if (newval < 0)
 					{
-						newval = (UInt32)0;
+						newval = 0;
 					}
 
 					// Ensure that the value satisfies the constraint.
@@ -380,11 +380,11 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidID(UInt32 id)
 		{
 			bool isvalid = true;
-			if ((id < (UInt32)0) || (id > (UInt32)0xFFFFFF00))
+			if ((id < 0) || (id > 0xFFFFFF00))
 			{
 				isvalid = false;
 			}
-			else if (((id - (UInt32)0) % (UInt32)1) != 0 && id != (UInt32)0xFFFFFF00)
+			else if (((id - 0) % 1) != 0 && id != 0xFFFFFF00)
 			{
 				isvalid = false;
 			}

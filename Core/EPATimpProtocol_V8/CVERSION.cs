@@ -319,9 +319,9 @@ namespace EPATimpProtocol_V8
 
                     // Values above 0xFFFFFF00 are clamped down to it, so the top 255 values of
                     // uint are never stored.
-                    if (local_value > (uint)0xFFFFFF00)
+                    if (local_value > 0xFFFFFF00)
                     {
-                        local_value = (uint)0xFFFFFF00;
+                        local_value = 0xFFFFFF00;
                     }
                     if (local_value < 0)
                     {
@@ -393,7 +393,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_BXNL_ParameterNumber 
         {
             get {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -402,7 +402,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_BXNL_MaxParameterSize 
         {
             get {
-                return (uint)4;
+                return 4;
             }
         }
         /// <summary>
@@ -411,7 +411,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_BXNL_PropertyID 
         {
             get {
-                return (uint)4882;
+                return 4882;
             }
         }
         /// <summary>
@@ -420,7 +420,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_BXN_ParameterNumber 
         {
             get {
-                return (uint)1;
+                return 1;
             }
         }
         /// <summary>
@@ -429,7 +429,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_BXN_MaxParameterSize 
         {
             get {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -438,7 +438,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_BXN_PropertyID 
         {
             get {
-                return (uint)4883;
+                return 4883;
             }
         }
         /// <summary>
@@ -447,7 +447,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_DT_ParameterNumber 
         {
             get {
-                return (uint)2;
+                return 2;
             }
         }
         /// <summary>
@@ -456,7 +456,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_DT_MaxParameterSize 
         {
             get {
-                return (uint)2;
+                return 2;
             }
         }
         /// <summary>
@@ -465,7 +465,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_DT_PropertyID 
         {
             get {
-                return (uint)4884;
+                return 4884;
             }
         }
         /// <summary>
@@ -474,7 +474,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_DTN_ParameterNumber 
         {
             get {
-                return (uint)3;
+                return 3;
             }
         }
         /// <summary>
@@ -483,7 +483,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_DTN_MaxParameterSize 
         {
             get {
-                return (uint)2;
+                return 2;
             }
         }
         /// <summary>
@@ -492,7 +492,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_DTN_PropertyID 
         {
             get {
-                return (uint)4885;
+                return 4885;
             }
         }
         /// <summary>
@@ -501,7 +501,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_PVL_ParameterNumber 
         {
             get {
-                return (uint)4;
+                return 4;
             }
         }
         /// <summary>
@@ -510,7 +510,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_PVL_MaxParameterSize 
         {
             get {
-                return (uint)4;
+                return 4;
             }
         }
         /// <summary>
@@ -519,7 +519,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_PVL_PropertyID 
         {
             get {
-                return (uint)4886;
+                return 4886;
             }
         }
         /// <summary>
@@ -528,7 +528,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_PV_ParameterNumber 
         {
             get {
-                return (uint)5;
+                return 5;
             }
         }
         /// <summary>
@@ -537,7 +537,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_PV_MaxParameterSize 
         {
             get {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -546,7 +546,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_PV_PropertyID 
         {
             get {
-                return (uint)4887;
+                return 4887;
             }
         }
         /// <summary>
@@ -555,7 +555,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_MSGL_ParameterNumber 
         {
             get {
-                return (uint)6;
+                return 6;
             }
         }
         /// <summary>
@@ -564,7 +564,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_MSGL_MaxParameterSize 
         {
             get {
-                return (uint)4;
+                return 4;
             }
         }
         /// <summary>
@@ -573,7 +573,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_MSGL_PropertyID 
         {
             get {
-                return (uint)4888;
+                return 4888;
             }
         }
         /// <summary>
@@ -582,7 +582,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_MSG_ParameterNumber 
         {
             get {
-                return (uint)7;
+                return 7;
             }
         }
         /// <summary>
@@ -591,7 +591,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_MSG_MaxParameterSize 
         {
             get {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -600,7 +600,7 @@ namespace EPATimpProtocol_V8
         public static uint VERSION_MSG_PropertyID 
         {
             get {
-                return (uint)4889;
+                return 4889;
             }
         }
         /// <summary>
@@ -609,7 +609,7 @@ namespace EPATimpProtocol_V8
         public static uint ID_ParameterNumber 
         {
             get {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -618,7 +618,7 @@ namespace EPATimpProtocol_V8
         public static uint ID_MaxParameterSize 
         {
             get {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -627,7 +627,7 @@ namespace EPATimpProtocol_V8
         public static uint ID_PropertyID 
         {
             get {
-                return (uint)5480;
+                return 5480;
             }
         }
 
@@ -638,7 +638,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -648,7 +648,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -658,7 +658,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65538;
+                return 65538;
             }
         }
         /// <summary>
@@ -668,7 +668,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -678,7 +678,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         /// <summary>
@@ -688,7 +688,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return (uint)65539;
+                return 65539;
             }
         }
         #endregion
@@ -707,7 +707,7 @@ namespace EPATimpProtocol_V8
             this.VERSION_PV = "";
             this.VERSION_MSGL = 0.000M;
             this.VERSION_MSG = "";
-            this.ID = (uint)0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -1075,11 +1075,11 @@ namespace EPATimpProtocol_V8
         {
             bool result = true; 
 
-            if (id < 0 || id > (uint)0xFFFFFF00)
+            if (id < 0 || id > 0xFFFFFF00)
             {
                result = false;
             }
-            else if (id % 1 != 0 && id != (uint)0xFFFFFF00)
+            else if (id % 1 != 0 && id != 0xFFFFFF00)
             {
                 result = false;
             }

@@ -554,7 +554,7 @@ namespace EPATimpProtocol_V8
             this.VISCA_V4 = "";
             this.VISCA_MSGL = new decimal( 0, 0,  0, false,  3);
             this.VISCA_MSG = "";
-            this.ID = (uint)0;
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }// End of SetDefaultValues

@@ -270,13 +270,13 @@ namespace EPATimpProtocol_V8
 				{
 					uint Candidate = value;
 					// Make sure the candidate value if within bounds to fit in the variable
-					if (Candidate > (uint)4294967040)
+					if (Candidate > 4294967040)
 					{
-						Candidate = (uint)4294967040;
+						Candidate = 4294967040;
 					}
-					if (Candidate < (uint)0)
+					if (Candidate < 0)
 					{
-						Candidate = (uint)0;
+						Candidate = 0;
 					}
 					// See if the candidate value is valid
 					if (this.IsValidID(Candidate))
@@ -351,231 +351,231 @@ namespace EPATimpProtocol_V8
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint VOIPCERT_BXNL_MaxParameterSize
 		{
 			get
 			{
-				return (uint)4;
+				return 4;
 			}
 		}
 		public static uint VOIPCERT_BXNL_PropertyID
 		{
 			get
 			{
-				return (uint)5239;
+				return 5239;
 			}
 		}
 		public static uint VOIPCERT_BXN_ParameterNumber
 		{
 			get
 			{
-				return (uint)1;
+				return 1;
 			}
 		}
 		public static uint VOIPCERT_BXN_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint VOIPCERT_BXN_PropertyID
 		{
 			get
 			{
-				return (uint)5240;
+				return 5240;
 			}
 		}
 		public static uint VOIPCERT_CMDL_ParameterNumber
 		{
 			get
 			{
-				return (uint)2;
+				return 2;
 			}
 		}
 		public static uint VOIPCERT_CMDL_MaxParameterSize
 		{
 			get
 			{
-				return (uint)4;
+				return 4;
 			}
 		}
 		public static uint VOIPCERT_CMDL_PropertyID
 		{
 			get
 			{
-				return (uint)5241;
+				return 5241;
 			}
 		}
 		public static uint VOIPCERT_CMD_ParameterNumber
 		{
 			get
 			{
-				return (uint)3;
+				return 3;
 			}
 		}
 		public static uint VOIPCERT_CMD_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint VOIPCERT_CMD_PropertyID
 		{
 			get
 			{
-				return (uint)5242;
+				return 5242;
 			}
 		}
 		public static uint VOIPCERT_PVL_ParameterNumber
 		{
 			get
 			{
-				return (uint)4;
+				return 4;
 			}
 		}
 		public static uint VOIPCERT_PVL_MaxParameterSize
 		{
 			get
 			{
-				return (uint)4;
+				return 4;
 			}
 		}
 		public static uint VOIPCERT_PVL_PropertyID
 		{
 			get
 			{
-				return (uint)5243;
+				return 5243;
 			}
 		}
 		public static uint VOIPCERT_PV_ParameterNumber
 		{
 			get
 			{
-				return (uint)5;
+				return 5;
 			}
 		}
 		public static uint VOIPCERT_PV_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint VOIPCERT_PV_PropertyID
 		{
 			get
 			{
-				return (uint)5244;
+				return 5244;
 			}
 		}
 		public static uint VOIPCERT_MSGL_ParameterNumber
 		{
 			get
 			{
-				return (uint)6;
+				return 6;
 			}
 		}
 		public static uint VOIPCERT_MSGL_MaxParameterSize
 		{
 			get
 			{
-				return (uint)4;
+				return 4;
 			}
 		}
 		public static uint VOIPCERT_MSGL_PropertyID
 		{
 			get
 			{
-				return (uint)5245;
+				return 5245;
 			}
 		}
 		public static uint VOIPCERT_MSG_ParameterNumber
 		{
 			get
 			{
-				return (uint)7;
+				return 7;
 			}
 		}
 		public static uint VOIPCERT_MSG_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint VOIPCERT_MSG_PropertyID
 		{
 			get
 			{
-				return (uint)5246;
+				return 5246;
 			}
 		}
 		public static uint ID_ParameterNumber
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint ID_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint ID_PropertyID
 		{
 			get
 			{
-				return (uint)5480;
+				return 5480;
 			}
 		}
 		public static uint RmrLabel_ParameterNumber
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrLabel_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrLabel_PropertyID
 		{
 			get
 			{
-				return (uint)65538;
+				return 65538;
 			}
 		}
 		public static uint RmrType_ParameterNumber
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrType_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrType_PropertyID
 		{
 			get
 			{
-				return (uint)65539;
+				return 65539;
 			}
 		}
 		#endregion Accessors
@@ -771,49 +771,49 @@ namespace EPATimpProtocol_V8
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning, 
-				(int)0, 
+				0, 
 				(int)VOIPCERT_BXNL_ParameterNumber, 
 				this.VOIPCERT_BXNL);			 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning, 
-				(int)0, 
+				0, 
 				(int)VOIPCERT_BXN_ParameterNumber, 
 				this.VOIPCERT_BXN);			 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning, 
-				(int)0, 
+				0, 
 				(int)VOIPCERT_CMDL_ParameterNumber, 
 				this.VOIPCERT_CMDL);			 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning, 
-				(int)0, 
+				0, 
 				(int)VOIPCERT_CMD_ParameterNumber, 
 				this.VOIPCERT_CMD);			 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning, 
-				(int)0, 
+				0, 
 				(int)VOIPCERT_PVL_ParameterNumber, 
 				this.VOIPCERT_PVL);			 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning, 
-				(int)0, 
+				0, 
 				(int)VOIPCERT_PV_ParameterNumber, 
 				this.VOIPCERT_PV);			 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning, 
-				(int)0, 
+				0, 
 				(int)VOIPCERT_MSGL_ParameterNumber, 
 				this.VOIPCERT_MSGL);			 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning, 
-				(int)0, 
+				0, 
 				(int)VOIPCERT_MSG_ParameterNumber, 
 				this.VOIPCERT_MSG);			 
 
@@ -957,7 +957,7 @@ namespace EPATimpProtocol_V8
 			// follows.
 			int position = 0;
 			this.VOIPCERT_BXNL = 
-				(decimal)C1Packet.ConvertStringToNumber(payload, ref position, VOIPCERT_BXNL_MaxParameterSize);
+				C1Packet.ConvertStringToNumber(payload, ref position, VOIPCERT_BXNL_MaxParameterSize);
 			int plength = 0;
 			// Convert.ToInt32 rounds a fractional length, and a negative length or one past the
 			// payload end makes Substring throw. Fields read before the throw are already updated.
@@ -966,19 +966,19 @@ namespace EPATimpProtocol_V8
 				(payload.Substring(position, plength)).Trim(new char[] {'\0'});
 			position += plength;			
 			this.VOIPCERT_CMDL = 
-				(decimal)C1Packet.ConvertStringToNumber(payload, ref position, VOIPCERT_CMDL_MaxParameterSize);
+				C1Packet.ConvertStringToNumber(payload, ref position, VOIPCERT_CMDL_MaxParameterSize);
 			plength = Convert.ToInt32(this.VOIPCERT_CMDL);
 			this.VOIPCERT_CMD = 
 				(payload.Substring(position, plength)).Trim(new char[] {'\0'});
 			position += plength;			
 			this.VOIPCERT_PVL = 
-				(decimal)C1Packet.ConvertStringToNumber(payload, ref position, VOIPCERT_PVL_MaxParameterSize);
+				C1Packet.ConvertStringToNumber(payload, ref position, VOIPCERT_PVL_MaxParameterSize);
 			plength = Convert.ToInt32(this.VOIPCERT_PVL);
 			this.VOIPCERT_PV = 
 				(payload.Substring(position, plength)).Trim(new char[] {'\0'});
 			position += plength;			
 			this.VOIPCERT_MSGL = 
-				(decimal)C1Packet.ConvertStringToNumber(payload, ref position, VOIPCERT_MSGL_MaxParameterSize);
+				C1Packet.ConvertStringToNumber(payload, ref position, VOIPCERT_MSGL_MaxParameterSize);
 			plength = Convert.ToInt32(this.VOIPCERT_MSGL);
 			this.VOIPCERT_MSG = 
 				(payload.Substring(position, plength)).Trim(new char[] {'\0'});
@@ -1003,12 +1003,12 @@ namespace EPATimpProtocol_V8
 			// The value is scaled by 1000 to compare in thousandths. It must lie between -999 and
 			// 9999 and be a multiple of 0.01, so 1.25 is valid but 1.255 is not. The upper bound
 			// 9999 is allowed explicitly.
-			if (((Convert.ToInt64((voipcert_bxnl * (decimal)1000))) < (Convert.ToInt64((decimal)-999000.000))) ||
-				((Convert.ToInt64((voipcert_bxnl * (decimal)1000))) > (Convert.ToInt64((decimal)9999000.000))))
+			if (((Convert.ToInt64((voipcert_bxnl * 1000))) < (Convert.ToInt64((decimal)-999000.000))) ||
+				((Convert.ToInt64((voipcert_bxnl * 1000))) > (Convert.ToInt64((decimal)9999000.000))))
 			{
 				isValid = false;		
 			}
-			else if (((Convert.ToInt64((voipcert_bxnl * (decimal)1000))) % (Convert.ToInt64((decimal)10.000)) != 0) &&
+			else if (((Convert.ToInt64((voipcert_bxnl * 1000))) % (Convert.ToInt64((decimal)10.000)) != 0) &&
 				(voipcert_bxnl != (decimal)9999.000))
 			{
 				isValid = false;		
@@ -1036,12 +1036,12 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidVOIPCERT_CMDL(decimal voipcert_cmdl)
 		{
 			bool isValid = true;
-			if (((Convert.ToInt64((voipcert_cmdl * (decimal)1000))) < (Convert.ToInt64((decimal)-999000.000))) ||
-				((Convert.ToInt64((voipcert_cmdl * (decimal)1000))) > (Convert.ToInt64((decimal)9999000.000))))
+			if (((Convert.ToInt64((voipcert_cmdl * 1000))) < (Convert.ToInt64((decimal)-999000.000))) ||
+				((Convert.ToInt64((voipcert_cmdl * 1000))) > (Convert.ToInt64((decimal)9999000.000))))
 			{
 				isValid = false;		
 			}
-			else if (((Convert.ToInt64((voipcert_cmdl * (decimal)1000))) % (Convert.ToInt64((decimal)10.000)) != 0) &&
+			else if (((Convert.ToInt64((voipcert_cmdl * 1000))) % (Convert.ToInt64((decimal)10.000)) != 0) &&
 				(voipcert_cmdl != (decimal)9999.000))
 			{
 				isValid = false;		
@@ -1068,12 +1068,12 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidVOIPCERT_PVL(decimal voipcert_pvl)
 		{
 			bool isValid = true;
-			if (((Convert.ToInt64((voipcert_pvl * (decimal)1000))) < (Convert.ToInt64((decimal)-999000.000))) ||
-				((Convert.ToInt64((voipcert_pvl * (decimal)1000))) > (Convert.ToInt64((decimal)9999000.000))))
+			if (((Convert.ToInt64((voipcert_pvl * 1000))) < (Convert.ToInt64((decimal)-999000.000))) ||
+				((Convert.ToInt64((voipcert_pvl * 1000))) > (Convert.ToInt64((decimal)9999000.000))))
 			{
 				isValid = false;		
 			}
-			else if (((Convert.ToInt64((voipcert_pvl * (decimal)1000))) % (Convert.ToInt64((decimal)10.000)) != 0) &&
+			else if (((Convert.ToInt64((voipcert_pvl * 1000))) % (Convert.ToInt64((decimal)10.000)) != 0) &&
 				(voipcert_pvl != (decimal)9999.000))
 			{
 				isValid = false;		
@@ -1100,12 +1100,12 @@ namespace EPATimpProtocol_V8
 		protected bool IsValidVOIPCERT_MSGL(decimal voipcert_msgl)
 		{
 			bool isValid = true;
-			if (((Convert.ToInt64((voipcert_msgl * (decimal)1000))) < (Convert.ToInt64((decimal)-999000.000))) ||
-				((Convert.ToInt64((voipcert_msgl * (decimal)1000))) > (Convert.ToInt64((decimal)9999000.000))))
+			if (((Convert.ToInt64((voipcert_msgl * 1000))) < (Convert.ToInt64((decimal)-999000.000))) ||
+				((Convert.ToInt64((voipcert_msgl * 1000))) > (Convert.ToInt64((decimal)9999000.000))))
 			{
 				isValid = false;		
 			}
-			else if (((Convert.ToInt64((voipcert_msgl * (decimal)1000))) % (Convert.ToInt64((decimal)10.000)) != 0) &&
+			else if (((Convert.ToInt64((voipcert_msgl * 1000))) % (Convert.ToInt64((decimal)10.000)) != 0) &&
 				(voipcert_msgl != (decimal)9999.000))
 			{
 				isValid = false;		

@@ -835,7 +835,7 @@ namespace EPATimpProtocol_V8
       int successfulBytes = 0;
       // Each length is read first, then used to slice that many characters from the current
       // offset.
-      VOIPCFG_BXNL = (decimal)C1Packet.ConvertStringToNumber(payload, ref successfulBytes, VOIPCFG_BXNL_MaxParameterSize); // convert string to long
+      VOIPCFG_BXNL = C1Packet.ConvertStringToNumber(payload, ref successfulBytes, VOIPCFG_BXNL_MaxParameterSize); // convert string to long
       int paramterLength = 0; // set length to zero
       // Convert.ToInt32 rounds fractional lengths, and a length longer than the remaining payload
       // makes Substring throw partway, after earlier fields are already set.
@@ -844,15 +844,15 @@ namespace EPATimpProtocol_V8
       // length field.
       VOIPCFG_BXN = (payload.Substring(successfulBytes, paramterLength)).Trim('\0');
       successfulBytes += paramterLength;
-      VOIPCFG_PNL = (decimal)C1Packet.ConvertStringToNumber(payload, ref successfulBytes, VOIPCFG_PNL_MaxParameterSize); // convert string to long
+      VOIPCFG_PNL = C1Packet.ConvertStringToNumber(payload, ref successfulBytes, VOIPCFG_PNL_MaxParameterSize); // convert string to long
       paramterLength = Convert.ToInt32(VOIPCFG_PNL); // change length to size of variable
       VOIPCFG_PN = (payload.Substring(successfulBytes, paramterLength)).Trim('\0');
       successfulBytes += paramterLength;
-      VOIPCFG_PVL = (decimal)C1Packet.ConvertStringToNumber(payload, ref successfulBytes, VOIPCFG_PVL_MaxParameterSize); // convert string to long
+      VOIPCFG_PVL = C1Packet.ConvertStringToNumber(payload, ref successfulBytes, VOIPCFG_PVL_MaxParameterSize); // convert string to long
       paramterLength = Convert.ToInt32(VOIPCFG_PVL); // change length to size of variable
       VOIPCFG_PV = (payload.Substring(successfulBytes, paramterLength)).Trim('\0');
       successfulBytes += paramterLength;
-      VOIPCFG_MSGL = (decimal)C1Packet.ConvertStringToNumber(payload, ref successfulBytes, VOIPCFG_MSGL_MaxParameterSize); // convert string to long
+      VOIPCFG_MSGL = C1Packet.ConvertStringToNumber(payload, ref successfulBytes, VOIPCFG_MSGL_MaxParameterSize); // convert string to long
       paramterLength = Convert.ToInt32(VOIPCFG_MSGL); // change length to size of variable
       VOIPCFG_MSG = (payload.Substring(successfulBytes, paramterLength)).Trim('\0');
       successfulBytes += paramterLength;

@@ -948,13 +948,13 @@ namespace EPATimpProtocol_V8
         /// <param name="payload">payload</param>
         public virtual void SetEPACommandPayload(string payload)
         {
-            int charIndex = (int)0;
+            int charIndex = 0;
 
             // Fields must be read in the order GetEPACommandPayload writes them: a number field of
             // at most 4 characters, then that many characters of text, three times over. charIndex
             // is passed by ref so the reader can move it past the number field.
             VPCF_BXNL = C1Packet.ConvertStringToNumber(payload, ref charIndex, CVPCF.VPCF_BXNL_MaxParameterSize);
-            int VPCF_BXNL_length = (int)0;
+            int VPCF_BXNL_length = 0;
             // The length is read back from the property, so it is the value after clamping and
             // validation, not the raw field. Convert.ToInt32 rounds any fraction to the nearest
             // integer.
@@ -967,13 +967,13 @@ namespace EPATimpProtocol_V8
             // skipped.
             charIndex += VPCF_BXNL_length;
             VPCF_PVL = C1Packet.ConvertStringToNumber(payload, ref charIndex, CVPCF.VPCF_PVL_MaxParameterSize);
-            int VPCF_PVL_length = (int)0;
+            int VPCF_PVL_length = 0;
             VPCF_PVL_length = Convert.ToInt32(VPCF_PVL);
             // Same length-then-text step for the PV pair.
             VPCF_PV = payload.Substring(charIndex, VPCF_PVL_length).Trim('\0');
             charIndex += VPCF_PVL_length;
             VPCF_MSGL = C1Packet.ConvertStringToNumber(payload, ref charIndex, CVPCF.VPCF_MSGL_MaxParameterSize);
-            int VPCF_MSGL_length = (int)0;
+            int VPCF_MSGL_length = 0;
             VPCF_MSGL_length = Convert.ToInt32(VPCF_MSGL);
             // Same length-then-text step for the MSG pair.
             VPCF_MSG = payload.Substring(charIndex, VPCF_MSGL_length).Trim('\0');

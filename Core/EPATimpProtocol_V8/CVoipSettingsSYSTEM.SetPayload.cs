@@ -26,9 +26,9 @@ namespace EPATimpProtocol_V8
             // value does not fit the target type (for example 70000 for a UInt16), Convert throws
             // OverflowException. Properties assigned before the failing field keep their new
             // values, so a bad payload can leave the object partly updated.
-            SYSTEM_STACK_TCP_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_STACK_TCP_PORT_MaxParameterSize));
-            SYSTEM_STACK_UDP_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_STACK_UDP_PORT_MaxParameterSize));
-            SYSTEM_STACK_TLS_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_STACK_TLS_PORT_MaxParameterSize));
+            SYSTEM_STACK_TCP_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_STACK_TCP_PORT_MaxParameterSize));
+            SYSTEM_STACK_UDP_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_STACK_UDP_PORT_MaxParameterSize));
+            SYSTEM_STACK_TLS_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_STACK_TLS_PORT_MaxParameterSize));
             // Text fields occupy a fixed 256-character slot padded with NUL characters. Substring
             // throws ArgumentOutOfRangeException if fewer than 256 characters remain. Trim removes
             // NULs from both ends but keeps any in the middle. An all-NUL slot yields an empty
@@ -38,36 +38,36 @@ namespace EPATimpProtocol_V8
             // reads, Substring does not move it. The increment has to match the width used on the
             // line above.
             index = index + 256;
-            SYSTEM_SECONDARY_STACK_TCP_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_STACK_TCP_PORT_MaxParameterSize));
-            SYSTEM_SECONDARY_STACK_UDP_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_STACK_UDP_PORT_MaxParameterSize));
-            SYSTEM_SECONDARY_STACK_TLS_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_STACK_TLS_PORT_MaxParameterSize));
+            SYSTEM_SECONDARY_STACK_TCP_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_STACK_TCP_PORT_MaxParameterSize));
+            SYSTEM_SECONDARY_STACK_UDP_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_STACK_UDP_PORT_MaxParameterSize));
+            SYSTEM_SECONDARY_STACK_TLS_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_STACK_TLS_PORT_MaxParameterSize));
             SYSTEM_SECONDARY_USER_DOMAIN = payload.Substring(index, 256).Trim('\0');
             index = index + 256;
             // After trimming, a 256-character slot can never exceed 256 characters, so every
             // address read here passes the length check in the matching IsValid method.
             SYSTEM_REGISTRAR_ADDRESS = payload.Substring(index, 256).Trim('\0');
             index = index + 256;
-            SYSTEM_REGISTRAR_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_REGISTRAR_PORT_MaxParameterSize));
+            SYSTEM_REGISTRAR_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_REGISTRAR_PORT_MaxParameterSize));
             SYSTEM_OUTBOUND_PROXY_ADDRESS = payload.Substring(index, 256).Trim('\0');
             index = index + 256;
-            SYSTEM_OUTBOUND_PROXY_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_OUTBOUND_PROXY_PORT_MaxParameterSize));
+            SYSTEM_OUTBOUND_PROXY_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_OUTBOUND_PROXY_PORT_MaxParameterSize));
             // Transport type is read as a byte. IsValidSYSTEM_TRANSPORT_TYPE accepts only 0 to 3,
             // but this read does not apply that check.
-            SYSTEM_TRANSPORT_TYPE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_TRANSPORT_TYPE_MaxParameterSize));
-            SYSTEM_SECONDARY_TRANSPORT_TYPE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_TRANSPORT_TYPE_MaxParameterSize));
-            SYSTEM_REGISTRATION_EXPIRE_INSEC = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_REGISTRATION_EXPIRE_INSEC_MaxParameterSize));
-            SYSTEM_REFER_TIMEOUT_INMSEC = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_REFER_TIMEOUT_INMSEC_MaxParameterSize));
+            SYSTEM_TRANSPORT_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_TRANSPORT_TYPE_MaxParameterSize));
+            SYSTEM_SECONDARY_TRANSPORT_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_TRANSPORT_TYPE_MaxParameterSize));
+            SYSTEM_REGISTRATION_EXPIRE_INSEC = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_REGISTRATION_EXPIRE_INSEC_MaxParameterSize));
+            SYSTEM_REFER_TIMEOUT_INMSEC = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_REFER_TIMEOUT_INMSEC_MaxParameterSize));
             // The dial-tone duration is read as UInt32 because its allowed maximum of 120000 ms,
             // two minutes, does not fit a UInt16.
-            SYSTEM_DIALTONE_DURATION_INMSEC = (System.UInt32)Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DIALTONE_DURATION_INMSEC_MaxParameterSize));
-            SYSTEM_DTMF_RELAY = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DTMF_RELAY_MaxParameterSize));
-            SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE_MaxParameterSize));
+            SYSTEM_DIALTONE_DURATION_INMSEC = Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DIALTONE_DURATION_INMSEC_MaxParameterSize));
+            SYSTEM_DTMF_RELAY = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DTMF_RELAY_MaxParameterSize));
+            SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE_MaxParameterSize));
             // Both session timer values are UInt32 because their upper limit of 262140 seconds
             // exceeds 65535.
-            SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED = (System.UInt32)Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED_MaxParameterSize));
-            SYSTEM_SESSION_TIMER_SESSION_EXPIRES = (System.UInt32)Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SESSION_TIMER_SESSION_EXPIRES_MaxParameterSize));
-            SYSTEM_SEND_OLD_HOLD_FORMAT = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SEND_OLD_HOLD_FORMAT_MaxParameterSize));
-            SYSTEM_ADD_UPDATE_SUPPORT = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_ADD_UPDATE_SUPPORT_MaxParameterSize));
+            SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED = Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED_MaxParameterSize));
+            SYSTEM_SESSION_TIMER_SESSION_EXPIRES = Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SESSION_TIMER_SESSION_EXPIRES_MaxParameterSize));
+            SYSTEM_SEND_OLD_HOLD_FORMAT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SEND_OLD_HOLD_FORMAT_MaxParameterSize));
+            SYSTEM_ADD_UPDATE_SUPPORT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_ADD_UPDATE_SUPPORT_MaxParameterSize));
             SYSTEM_SDP_FILENAME = payload.Substring(index, 256).Trim('\0');
             index = index + 256;
             SYSTEM_DIGIT_MAP_FILENAME = payload.Substring(index, 256).Trim('\0');
@@ -75,81 +75,81 @@ namespace EPATimpProtocol_V8
             // This is the start of a long run of single-byte log level fields. Their relative
             // order is part of the layout, so none may be reordered, even though they look
             // interchangeable.
-            SYSTEM_DEBUG_LEVEL = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DEBUG_LEVEL_MaxParameterSize));
-            SYSTEM_LOG_SOCKET = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_SOCKET_MaxParameterSize));
-            SYSTEM_LOG_THREAD = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_THREAD_MaxParameterSize));
-            SYSTEM_LOG_MUTEX = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_MUTEX_MaxParameterSize));
-            SYSTEM_LOG_SEMA4 = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_SEMA4_MaxParameterSize));
-            SYSTEM_LOG_LOCK = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_LOCK_MaxParameterSize));
-            SYSTEM_LOG_MEMORY = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_MEMORY_MaxParameterSize));
-            SYSTEM_LOG_TIMER = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_TIMER_MaxParameterSize));
-            SYSTEM_LOG_QUEUE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_QUEUE_MaxParameterSize));
-            SYSTEM_LOG_SELECT = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_SELECT_MaxParameterSize));
-            SYSTEM_LOG_CLOCK = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_CLOCK_MaxParameterSize));
-            SYSTEM_LOG_TIMESTAMP = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_TIMESTAMP_MaxParameterSize));
-            SYSTEM_LOG_IPP_UTIL = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_UTIL_MaxParameterSize));
-            SYSTEM_LOG_IPP_USERAPP = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_USERAPP_MaxParameterSize));
-            SYSTEM_LOG_IPP_CALLCON = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_CALLCON_MaxParameterSize));
-            SYSTEM_LOG_IPP_MDM = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_MDM_MaxParameterSize));
-            SYSTEM_LOG_IPP_MDMCONT = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_MDMCONT_MaxParameterSize));
-            SYSTEM_LOG_IPP_SIPCONT = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_SIPCONT_MaxParameterSize));
-            SYSTEM_LOG_RPOOL = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RPOOL_MaxParameterSize));
-            SYSTEM_LOG_RA = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RA_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CALL = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CALL_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_TRANSACTION = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_TRANSACTION_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_MESSAGE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_MESSAGE_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_TRANSPORT = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_TRANSPORT_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_PARSER = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_PARSER_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_STACK = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_STACK_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_MSGBUILDER = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_MSGBUILDER_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_AUTHENTICATOR = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_AUTHENTICATOR_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_REGCLIENT = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_REGCLIENT_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_SUBSCRIPTION = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_SUBSCRIPTION_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_COMPARTMENT = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_COMPARTMENT_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_TRANSMITTER = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_TRANSMITTER_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_ADS_RLIST = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_RLIST_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_ADS_RA = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_RA_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_ADS_RPOOL = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_RPOOL_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_ADS_HASH = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_HASH_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_ADS_PQUEUE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_PQUEUE_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_SEMAPHONE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_SEMAPHONE_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_MUTEX = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_MUTEX_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_LOCK = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_LOCK_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_MEMORY = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_MEMORY_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_THREAD = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_THREAD_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_QUEUE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_QUEUE_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_TIMER = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_TIMER_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_TIMESTAMP = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_TIMESTAMP_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_CLOCK = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_CLOCK_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_TM = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_TM_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_SOCKET = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_SOCKET_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_PORTRANGE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_PORTRANGE_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_SELECT = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_SELECT_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_HOST = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_HOST_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_TLS = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_TLS_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE_ARES = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_ARES_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_CORE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_MaxParameterSize));
-            SYSTEM_LOG_RVSIP_ADS = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_MaxParameterSize));
+            SYSTEM_DEBUG_LEVEL = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DEBUG_LEVEL_MaxParameterSize));
+            SYSTEM_LOG_SOCKET = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_SOCKET_MaxParameterSize));
+            SYSTEM_LOG_THREAD = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_THREAD_MaxParameterSize));
+            SYSTEM_LOG_MUTEX = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_MUTEX_MaxParameterSize));
+            SYSTEM_LOG_SEMA4 = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_SEMA4_MaxParameterSize));
+            SYSTEM_LOG_LOCK = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_LOCK_MaxParameterSize));
+            SYSTEM_LOG_MEMORY = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_MEMORY_MaxParameterSize));
+            SYSTEM_LOG_TIMER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_TIMER_MaxParameterSize));
+            SYSTEM_LOG_QUEUE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_QUEUE_MaxParameterSize));
+            SYSTEM_LOG_SELECT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_SELECT_MaxParameterSize));
+            SYSTEM_LOG_CLOCK = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_CLOCK_MaxParameterSize));
+            SYSTEM_LOG_TIMESTAMP = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_TIMESTAMP_MaxParameterSize));
+            SYSTEM_LOG_IPP_UTIL = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_UTIL_MaxParameterSize));
+            SYSTEM_LOG_IPP_USERAPP = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_USERAPP_MaxParameterSize));
+            SYSTEM_LOG_IPP_CALLCON = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_CALLCON_MaxParameterSize));
+            SYSTEM_LOG_IPP_MDM = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_MDM_MaxParameterSize));
+            SYSTEM_LOG_IPP_MDMCONT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_MDMCONT_MaxParameterSize));
+            SYSTEM_LOG_IPP_SIPCONT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_IPP_SIPCONT_MaxParameterSize));
+            SYSTEM_LOG_RPOOL = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RPOOL_MaxParameterSize));
+            SYSTEM_LOG_RA = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RA_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CALL = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CALL_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_TRANSACTION = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_TRANSACTION_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_MESSAGE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_MESSAGE_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_TRANSPORT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_TRANSPORT_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_PARSER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_PARSER_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_STACK = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_STACK_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_MSGBUILDER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_MSGBUILDER_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_AUTHENTICATOR = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_AUTHENTICATOR_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_REGCLIENT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_REGCLIENT_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_SUBSCRIPTION = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_SUBSCRIPTION_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_COMPARTMENT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_COMPARTMENT_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_TRANSMITTER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_TRANSMITTER_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_ADS_RLIST = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_RLIST_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_ADS_RA = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_RA_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_ADS_RPOOL = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_RPOOL_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_ADS_HASH = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_HASH_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_ADS_PQUEUE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_PQUEUE_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_SEMAPHONE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_SEMAPHONE_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_MUTEX = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_MUTEX_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_LOCK = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_LOCK_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_MEMORY = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_MEMORY_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_THREAD = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_THREAD_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_QUEUE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_QUEUE_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_TIMER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_TIMER_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_TIMESTAMP = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_TIMESTAMP_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_CLOCK = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_CLOCK_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_TM = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_TM_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_SOCKET = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_SOCKET_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_PORTRANGE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_PORTRANGE_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_SELECT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_SELECT_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_HOST = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_HOST_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_TLS = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_TLS_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE_ARES = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_ARES_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_CORE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_CORE_MaxParameterSize));
+            SYSTEM_LOG_RVSIP_ADS = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_LOG_RVSIP_ADS_MaxParameterSize));
             // The secondary registrar and proxy are placed after the log levels, not beside their
             // primary counterparts, and must stay here to match the layout.
             SYSTEM_SECONDARY_REGISTRAR_ADDRESS = payload.Substring(index, 256).Trim('\0');
             index = index + 256;
-            SYSTEM_SECONDARY_REGISTRAR_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_REGISTRAR_PORT_MaxParameterSize));
+            SYSTEM_SECONDARY_REGISTRAR_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_REGISTRAR_PORT_MaxParameterSize));
             SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS = payload.Substring(index, 256).Trim('\0');
             index = index + 256;
-            SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT_MaxParameterSize));
-            SYSTEM_DIGIT_MAP_SHORT_TIMER = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DIGIT_MAP_SHORT_TIMER_MaxParameterSize));
-            SYSTEM_DIGIT_MAP_LONGTIMER = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DIGIT_MAP_LONGTIMER_MaxParameterSize));
-            SYSTEM_DIGIT_MAP_START_TIMEOUT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DIGIT_MAP_START_TIMEOUT_MaxParameterSize));
-            SYSTEM_SECONDARY_ENABLE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_ENABLE_MaxParameterSize));
-            SYSTEM_SIP_DSCP_PACKET_TAGGING = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SIP_DSCP_PACKET_TAGGING_MaxParameterSize));
-            SYSTEM_RTP_DSCP_PACKET_TAGGING = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_RTP_DSCP_PACKET_TAGGING_MaxParameterSize));
-            SYSTEM_RTP_START_PORT = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_RTP_START_PORT_MaxParameterSize));
-            SYSTEM_RTP_RANGE = (System.UInt16)Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_RTP_RANGE_MaxParameterSize));
-            SYSTEM_OBP_ENABLE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_OBP_ENABLE_MaxParameterSize));
-            SYSTEM_SECONDARY_OBPENABLE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_OBPENABLE_MaxParameterSize));
-            SYSTEM_ENABLE_SRTP = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_ENABLE_SRTP_MaxParameterSize));
-            SYSTEM_PRINT_SIP_MESSAGES = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_PRINT_SIP_MESSAGES_MaxParameterSize));
+            SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT_MaxParameterSize));
+            SYSTEM_DIGIT_MAP_SHORT_TIMER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DIGIT_MAP_SHORT_TIMER_MaxParameterSize));
+            SYSTEM_DIGIT_MAP_LONGTIMER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DIGIT_MAP_LONGTIMER_MaxParameterSize));
+            SYSTEM_DIGIT_MAP_START_TIMEOUT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DIGIT_MAP_START_TIMEOUT_MaxParameterSize));
+            SYSTEM_SECONDARY_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_ENABLE_MaxParameterSize));
+            SYSTEM_SIP_DSCP_PACKET_TAGGING = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SIP_DSCP_PACKET_TAGGING_MaxParameterSize));
+            SYSTEM_RTP_DSCP_PACKET_TAGGING = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_RTP_DSCP_PACKET_TAGGING_MaxParameterSize));
+            SYSTEM_RTP_START_PORT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_RTP_START_PORT_MaxParameterSize));
+            SYSTEM_RTP_RANGE = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_RTP_RANGE_MaxParameterSize));
+            SYSTEM_OBP_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_OBP_ENABLE_MaxParameterSize));
+            SYSTEM_SECONDARY_OBPENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_SECONDARY_OBPENABLE_MaxParameterSize));
+            SYSTEM_ENABLE_SRTP = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_ENABLE_SRTP_MaxParameterSize));
+            SYSTEM_PRINT_SIP_MESSAGES = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_PRINT_SIP_MESSAGES_MaxParameterSize));
             // From this point, text slots are 270 characters wide instead of 256. Each Substring
             // width and its index increment must use the same number for the slot.
             SYSTEM_DNSSERVER1 = payload.Substring(index, 270).Trim('\0');
@@ -160,9 +160,9 @@ namespace EPATimpProtocol_V8
             index = index + 270;
             SYSTEM_DNSSERVER4 = payload.Substring(index, 270).Trim('\0');
             index = index + 270;
-            VoipSettingsSYSTEM_SYSTEM_IPADDRTYPE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, VoipSettingsSYSTEM_SYSTEM_IPADDRTYPE_MaxParameterSize));
-            SYSTEM_DNS_TRANSPORT_TYPE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DNS_TRANSPORT_TYPE_MaxParameterSize));
-            SYSTEM_TLS_ENABLE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_TLS_ENABLE_MaxParameterSize));
+            VoipSettingsSYSTEM_SYSTEM_IPADDRTYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, VoipSettingsSYSTEM_SYSTEM_IPADDRTYPE_MaxParameterSize));
+            SYSTEM_DNS_TRANSPORT_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_DNS_TRANSPORT_TYPE_MaxParameterSize));
+            SYSTEM_TLS_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_TLS_ENABLE_MaxParameterSize));
             // The TLS entries are read as plain text from 270-character slots. Here they are only
             // stored as strings, and no file or certificate handling happens in this method.
             SYSTEM_TLS_PRIVATE_KEY = payload.Substring(index, 270).Trim('\0');
@@ -179,7 +179,7 @@ namespace EPATimpProtocol_V8
             index = index + 270;
             SYSTEM_TLS_LOCAL_CERT = payload.Substring(index, 270).Trim('\0');
             index = index + 270;
-            SYSTEM_VOIP_CFG_ENABLE = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_VOIP_CFG_ENABLE_MaxParameterSize));
+            SYSTEM_VOIP_CFG_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_VOIP_CFG_ENABLE_MaxParameterSize));
             SYSTEM_VOIP_CFG_URL = payload.Substring(index, 270).Trim('\0');
             index = index + 270;
             SYSTEM_VOIP_CFG_USERNAME = payload.Substring(index, 270).Trim('\0');
@@ -188,7 +188,7 @@ namespace EPATimpProtocol_V8
             SYSTEM_VOIP_CFG_PASSWORD = payload.Substring(index, 270).Trim('\0');
             index = index + 270;
             // This is the last field. Any characters in payload after it are ignored.
-            SYSTEM_VOIP_CFG_AUTO = (System.Byte)Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_VOIP_CFG_AUTO_MaxParameterSize));
+            SYSTEM_VOIP_CFG_AUTO = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, SYSTEM_VOIP_CFG_AUTO_MaxParameterSize));
         }
         /// <summary>
         /// Only stores the flag. The parameter defaults to true, so calling this with no argument
