@@ -298,13 +298,13 @@ namespace DaldaVan
                     uint v = value;
                     // Values above 0xFFFFFF00 are clamped to 0xFFFFFF00. A uint is never below
                     // zero, so the lower check never changes v.
-                    if ( v > (uint)0xFFFFFF00)
+                    if ( v > 0xFFFFFF00)
                     {
-                        v = (uint)0xFFFFFF00;
+                        v = 0xFFFFFF00;
                     }
-                    if ( v < (uint)0x00)
+                    if ( v < 0x00)
                     {
-                        v = (uint)0x00;
+                        v = 0x00;
                     }
                     // validate if we should keep it
                     if ( IsValidID( v ) )
@@ -697,7 +697,7 @@ namespace DaldaVan
             BOXMSG_PV = "";
             BOXMSG_MSGL = 0.000m;
             BOXMSG_MSG = "";
-            ID = (uint)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

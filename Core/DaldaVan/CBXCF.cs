@@ -608,7 +608,7 @@ namespace DaldaVan
             // Only the fixed-size fields are summed: 4 + 0 + 4 + 0 + 0 = 8. The two texts have a
             // MaxParameterSize of 0, so their lengths never enter this figure, and RmrLabel and
             // RmrType are not counted at all.
-            uint length = (uint)0;
+            uint length = 0;
 			length += BXCF_PVL_MaxParameterSize;
 			length += BXCF_PV_MaxParameterSize;
 			length += BXCF_MSGL_MaxParameterSize;
@@ -652,13 +652,13 @@ namespace DaldaVan
 			// if it is negative (a clamped length of -999 gives -999 here). Trailing NUL padding
 			// inside the counted span is removed from the stored text.
 			BXCF_PV = payload.Substring(index, length).Trim('\0');
-            index += (int)length;
+            index += length;
 			
             BXCF_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, BXCF_MSGL_MaxParameterSize);
 			length = 0;
 			length = Convert.ToInt32(BXCF_MSGL);
 			BXCF_MSG = payload.Substring(index, length).Trim('\0');
-            index += (int)length;
+            index += length;
 			
         }
 

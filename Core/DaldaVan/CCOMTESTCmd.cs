@@ -58,7 +58,7 @@ namespace DaldaVan
 			this.COMTEST.SetDefaultValues();			
 			// This runs after COMTEST.SetDefaultValues(), so the command's default ID replaces
 			// whatever ID that call set.
-			this.COMTEST.ID = (uint)1;
+			this.COMTEST.ID = 1;
 		}
 
 		public void SetValues(CCOMTESTCmd comtestcmd)

@@ -461,13 +461,13 @@ namespace DaldaVan
             {
                 switch (parameterNumber)
                 {
-                    case (uint)0:
+                    case 0:
                         macrostring = string.Format(
                             "{0},{1}",
                             prefix,
                             HEARTBEAT_MSGL);
                     break;
-                    case (uint)1:
+                    case 1:
                         macrostring = string.Format(
                             "{0},{1}",
                             prefix,

@@ -510,13 +510,13 @@ namespace DaldaVan
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal) HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE, HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE, HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
             payload += HUD001Beamforming_MicFILTER_3_FILTER_3_FCY;
             payload += HUD001Beamforming_MicFILTER_3_FILTER_3_GAIN;
             payload += HUD001Beamforming_MicFILTER_3_FILTER_3_SLOPE;
             payload += HUD001Beamforming_MicFILTER_3_FILTER_3_SFT;
             payload += HUD001Beamforming_MicFILTER_3_FILTER_3_BW;
-            payload += C1Packet.ConvertNumberToString((decimal) HUD001Beamforming_MicFILTER_3_FILTER_3_ENABLE, HUD001Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, HUD001Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_3_FILTER_3_ENABLE, HUD001Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, HUD001Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
         
         /// <summary>

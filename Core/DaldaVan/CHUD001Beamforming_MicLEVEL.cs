@@ -547,7 +547,7 @@ namespace DaldaVan
 			// SetEPACommandPayload expects. The third argument is the length of the value's
 			// default string form.
 			payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicLEVEL_LEVEL_GAIN, HUD001Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_GAIN.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicLEVEL_LEVEL_MUTE, HUD001Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicLEVEL_LEVEL_MUTE, HUD001Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicLEVEL_LEVEL_MAX_GAIN, HUD001Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicLEVEL_LEVEL_MIN_GAIN, HUD001Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			// The label is padded with NUL characters to the 129 characters the reader takes

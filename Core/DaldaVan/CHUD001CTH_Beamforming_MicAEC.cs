@@ -342,8 +342,8 @@ namespace DaldaVan
         public virtual void SetDefaultValues()
         {
             // The echo-cancellation mode defaults to 0.
-            HUD001CTH_Beamforming_MicAEC_AEC_ENABLE = (byte)0;
-            ID = (uint)0;
+            HUD001CTH_Beamforming_MicAEC_AEC_ENABLE = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

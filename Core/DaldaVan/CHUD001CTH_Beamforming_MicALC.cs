@@ -339,8 +339,8 @@ namespace DaldaVan
         public virtual void SetDefaultValues()
         {
             // Unlike the echo-cancellation block, level control defaults to mode 1.
-            HUD001CTH_Beamforming_MicALC_ALC_ENABLE = (byte)1;
-            ID = (uint)0;
+            HUD001CTH_Beamforming_MicALC_ALC_ENABLE = 1;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }

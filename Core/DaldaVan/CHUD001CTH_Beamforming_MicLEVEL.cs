@@ -701,7 +701,7 @@ namespace DaldaVan
         
             // The case values must match the ParameterNumber properties: gain 1, mute 2, max gain
             // 5, min gain 6 and label 7.
-            if (subBlockNumber == (ushort)1)
+            if (subBlockNumber == 1)
             {
                 switch(parameterNumber)
                 {
@@ -897,7 +897,7 @@ namespace DaldaVan
             // LABEL_MaxParameterSize.
             if( hud001cth_beamforming_miclevel_level_label == null ||
                 hud001cth_beamforming_miclevel_level_label.Length < 0 ||
-                hud001cth_beamforming_miclevel_level_label.Length > (ushort)(129)
+                hud001cth_beamforming_miclevel_level_label.Length > 129
             )
             {
                 valid = false;
@@ -920,7 +920,7 @@ namespace DaldaVan
                valid = false;
             }
             else if(
-                    (id % (ushort) 1 != 0)
+                    (id % 1 != 0)
                     && (id != 0xFFFFFF00)
                   )
             {
@@ -938,7 +938,7 @@ namespace DaldaVan
             bool valid = true;
             if( rmrlabel == null ||
                 rmrlabel.Length < 0 ||
-                rmrlabel.Length > (ushort)(255)
+                rmrlabel.Length > 255
             )
             {
                 valid = false;
@@ -955,7 +955,7 @@ namespace DaldaVan
             bool valid = true;
             if( rmrtype == null ||
                 rmrtype.Length < 0 ||
-                rmrtype.Length > (ushort)(255)
+                rmrtype.Length > 255
             )
             {
                 valid = false;

@@ -96,49 +96,49 @@ namespace DaldaVan
 		/// strings, MaxParameterSize is its width in characters in the command payload, and
 		/// PropertyID is its identifier.
 		/// </summary>
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_ParameterNumber { get { return (uint)1; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize { get { return (uint)3; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_PropertyID { get { return (uint)4165; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_ParameterNumber { get { return 1; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize { get { return 3; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_PropertyID { get { return 4165; } }
 		
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_ParameterNumber { get { return (uint)2; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize { get { return (uint)10; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_PropertyID { get { return (uint)4166; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_ParameterNumber { get { return 2; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize { get { return 10; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_PropertyID { get { return 4166; } }
 		
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_ParameterNumber { get { return (uint)3; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize { get { return (uint)7; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_PropertyID { get { return (uint)4167; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_ParameterNumber { get { return 3; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize { get { return 7; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_PropertyID { get { return 4167; } }
 		
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_ParameterNumber { get { return (uint)4; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize { get { return (uint)7; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_PropertyID { get { return (uint)4168; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_ParameterNumber { get { return 4; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize { get { return 7; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_PropertyID { get { return 4168; } }
 		
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_ParameterNumber { get { return (uint)5; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize { get { return (uint)3; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_PropertyID { get { return (uint)4169; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_ParameterNumber { get { return 5; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize { get { return 3; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_PropertyID { get { return 4169; } }
 		
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW_ParameterNumber { get { return (uint)6; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize { get { return (uint)7; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW_PropertyID { get { return (uint)4170; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW_ParameterNumber { get { return 6; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize { get { return 7; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW_PropertyID { get { return 4170; } }
 		
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_ParameterNumber { get { return (uint)7; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize { get { return (uint)6; } }
-		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_PropertyID { get { return (uint)4171; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_ParameterNumber { get { return 7; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize { get { return 6; } }
+		public static uint HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_PropertyID { get { return 4171; } }
 		
 		/// <summary>
 		/// ID, RmrLabel and RmrType have parameter number 0 and size 0. They never appear in the
 		/// command payload, and ID adds nothing to the payload length.
 		/// </summary>
-		public static uint ID_ParameterNumber { get { return (uint)0; } }
-		public static uint ID_MaxParameterSize { get { return (uint)0; } }
-		public static uint ID_PropertyID { get { return (uint)5480; } }
+		public static uint ID_ParameterNumber { get { return 0; } }
+		public static uint ID_MaxParameterSize { get { return 0; } }
+		public static uint ID_PropertyID { get { return 5480; } }
 		
-		public static uint RmrLabel_ParameterNumber { get { return (uint)0; } }
-		public static uint RmrLabel_MaxParameterSize { get { return (uint)0; } }
-		public static uint RmrLabel_PropertyID { get { return (uint)65538; } }
+		public static uint RmrLabel_ParameterNumber { get { return 0; } }
+		public static uint RmrLabel_MaxParameterSize { get { return 0; } }
+		public static uint RmrLabel_PropertyID { get { return 65538; } }
 		
-		public static uint RmrType_ParameterNumber { get { return (uint)0; } }
-		public static uint RmrType_MaxParameterSize { get { return (uint)0; } }
-		public static uint RmrType_PropertyID { get { return (uint)65539; } }
+		public static uint RmrType_ParameterNumber { get { return 0; } }
+		public static uint RmrType_MaxParameterSize { get { return 0; } }
+		public static uint RmrType_PropertyID { get { return 65539; } }
 		
 		public byte HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE
 		{
@@ -150,9 +150,9 @@ namespace DaldaVan
 				if (value != _HUD001CTH_Beamforming_SpeakerFILTER_3.HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE)
 				{
 					// Min/max range checking for value types
-					if (value > (byte)11)
+					if (value > 11)
 						value = 11;
-					if (value < (byte)0)
+					if (value < 0)
 						value = 0;
 
 					// After the clamp this check always passes for a byte. It remains as the
@@ -279,9 +279,9 @@ namespace DaldaVan
 				if (value != _HUD001CTH_Beamforming_SpeakerFILTER_3.HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE)
 				{
 					// Min/max range checking for value types
-					if (value > (byte)2)
+					if (value > 2)
 						value = 2;
-					if (value < (byte)0)
+					if (value < 0)
 						value = 0;
 
 					if (IsValidHUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE(value))
@@ -305,9 +305,9 @@ namespace DaldaVan
 				if (value != _HUD001CTH_Beamforming_SpeakerFILTER_3.ID)
 				{
 					// Min/max range checking for value types
-					if (value > (UInt32)4294967040)
+					if (value > 4294967040)
 						value = 4294967040;
-					if (value < (UInt32)0)
+					if (value < 0)
 						value = 0;
 
 					if (IsValidID(value))
@@ -368,14 +368,14 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{			
-			HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE = (byte)0;
+			HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE = 0;
 			HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY = "";
 			HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN = "";
 			HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE = "";
 			HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT = "";
 			HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW = "";
-			HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE = (byte)0;
-			ID = (UInt32)0;
+			HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE = 0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}

@@ -773,11 +773,11 @@ namespace DaldaVan
 			// The string fields are fixed-width slots: FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7, so
 			// they end 34 characters after TYPE. Substring throws ArgumentOutOfRangeException if
 			// the payload is shorter than that. Trim('\0') strips NUL padding from both ends.
-			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_FCY = payload.Substring(payloadIndex, (Int32)10).Trim('\0'); payloadIndex += 10;
-			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN = payload.Substring(payloadIndex, (Int32)7).Trim('\0'); payloadIndex += 7;
-			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE = payload.Substring(payloadIndex, (Int32)7).Trim('\0'); payloadIndex += 7;
-			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SFT = payload.Substring(payloadIndex, (Int32)3).Trim('\0'); payloadIndex += 3;
-			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_BW = payload.Substring(payloadIndex, (Int32)7).Trim('\0'); payloadIndex += 7;
+			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_FCY = payload.Substring(payloadIndex, 10).Trim('\0'); payloadIndex += 10;
+			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN = payload.Substring(payloadIndex, 7).Trim('\0'); payloadIndex += 7;
+			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE = payload.Substring(payloadIndex, 7).Trim('\0'); payloadIndex += 7;
+			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SFT = payload.Substring(payloadIndex, 3).Trim('\0'); payloadIndex += 3;
+			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_BW = payload.Substring(payloadIndex, 7).Trim('\0'); payloadIndex += 7;
 			// ENABLE is read from the position left after the 34 string characters.
 			HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadIndex, HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize)); ;
 		}

@@ -348,7 +348,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0xAE2;
+                return 0xAE2;
             }
         }
         public static UInt32 HUD001HProcessingFILTER_11_FILTER_11_FCY_ParameterNumber
@@ -369,7 +369,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0xAE3;
+                return 0xAE3;
             }
         }
         public static UInt32 HUD001HProcessingFILTER_11_FILTER_11_GAIN_ParameterNumber
@@ -390,7 +390,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0xAE4;
+                return 0xAE4;
             }
         }
         public static UInt32 HUD001HProcessingFILTER_11_FILTER_11_SLOPE_ParameterNumber
@@ -411,7 +411,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0xAE5;
+                return 0xAE5;
             }
         }
         public static UInt32 HUD001HProcessingFILTER_11_FILTER_11_SFT_ParameterNumber
@@ -432,7 +432,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0xAE6;
+                return 0xAE6;
             }
         }
         public static UInt32 HUD001HProcessingFILTER_11_FILTER_11_BW_ParameterNumber
@@ -453,7 +453,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0xAE7;
+                return 0xAE7;
             }
         }
         public static UInt32 HUD001HProcessingFILTER_11_FILTER_11_ENABLE_ParameterNumber
@@ -478,7 +478,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0xAE8;
+                return 0xAE8;
             }
         }
         /// <summary>
@@ -503,7 +503,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0x1568;
+                return 0x1568;
             }
         }
         public static UInt32 RmrLabel_ParameterNumber
@@ -524,7 +524,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0x10002;
+                return 0x10002;
             }
         }
         public static UInt32 RmrType_ParameterNumber
@@ -545,7 +545,7 @@ namespace DaldaVan
         {
             get
             {
-                return (UInt32)0x10003;
+                return 0x10003;
             }
         }
 

@@ -586,14 +586,14 @@ namespace DaldaVan
     /// </summary>
     public virtual void SetDefaultValues()
     {
-      HUD001HProcessingFILTER_15_FILTER_15_TYPE = (byte)(0);
+      HUD001HProcessingFILTER_15_FILTER_15_TYPE = 0;
       HUD001HProcessingFILTER_15_FILTER_15_FCY = "";
       HUD001HProcessingFILTER_15_FILTER_15_GAIN = "";
       HUD001HProcessingFILTER_15_FILTER_15_SLOPE = "";
       HUD001HProcessingFILTER_15_FILTER_15_SFT = "";
       HUD001HProcessingFILTER_15_FILTER_15_BW = "";
-      HUD001HProcessingFILTER_15_FILTER_15_ENABLE = (byte)(0);
-      ID = (uint)(0);
+      HUD001HProcessingFILTER_15_FILTER_15_ENABLE = 0;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
 

@@ -77,11 +77,11 @@ public class CHUD002Dialog360_Bma : INotifyPropertyChanged
 			// stores 0xFFFFFF00.
 			if (tmpvalue > 0xFFFFff00)
 				{
-				tmpvalue = (uint)0xFFFFff00;
+				tmpvalue = 0xFFFFff00;
 				}
 			if (tmpvalue < 0)
 				{
-				tmpvalue = (uint)0;
+				tmpvalue = 0;
 				}
 			// A value that fails validation is dropped silently and the previous ID stays.
 			if (IsValidID(tmpvalue)) _HUD002Dialog360_Bma.ID = tmpvalue;
@@ -361,49 +361,49 @@ public class CHUD002Dialog360_Bma : INotifyPropertyChanged
 		// them changes which group answers.
 		switch (subBlockNumber)
 		{
- 			case (uint)1:
+ 			case 1:
  				_HUD002Dialog360_BmaLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)2:
+ 			case 2:
  				_HUD002Dialog360_BmaBEAMS.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)3:
+ 			case 3:
  				_HUD002Dialog360_BmaBF.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)4:
+ 			case 4:
  				_HUD002Dialog360_BmaLED_CONTROL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)5:
+ 			case 5:
  				_HUD002Dialog360_BmaINPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)6:
+ 			case 6:
  				_HUD002Dialog360_BmaOUTPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)7:
+ 			case 7:
  				_HUD002Dialog360_BmaFILTER_1.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)8:
+ 			case 8:
  				_HUD002Dialog360_BmaFILTER_2.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)9:
+ 			case 9:
  				_HUD002Dialog360_BmaFILTER_3.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)10:
+ 			case 10:
  				_HUD002Dialog360_BmaFILTER_4.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)11:
+ 			case 11:
  				_HUD002Dialog360_BmaEBUSS.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)12:
+ 			case 12:
  				_HUD002Dialog360_BmaUNIT.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)13:
+ 			case 13:
  				_HUD002Dialog360_BmaVERSION.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)14:
+ 			case 14:
  				_HUD002Dialog360_BmaLOCATE.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
- 			case (uint)15:
+ 			case 15:
  				_HUD002Dialog360_BmaEXP.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			default:

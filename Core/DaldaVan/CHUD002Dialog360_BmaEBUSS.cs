@@ -385,7 +385,7 @@ namespace DaldaVan
 			
 			// Appended to any text already in payload. The last two arguments are the field width
 			// and the channel's digit count.
-			payload += C1Packet.ConvertNumberToString( (decimal)HUD002Dialog360_BmaEBUSS_EBUSS_CHAN, HUD002Dialog360_BmaEBUSS_EBUSS_CHAN_MaxParameterSize, HUD002Dialog360_BmaEBUSS_EBUSS_CHAN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString( HUD002Dialog360_BmaEBUSS_EBUSS_CHAN, HUD002Dialog360_BmaEBUSS_EBUSS_CHAN_MaxParameterSize, HUD002Dialog360_BmaEBUSS_EBUSS_CHAN.ToString().Length);
 		}
 		
 		public virtual void SetEPACommandPayload(string payload)

@@ -429,9 +429,9 @@ namespace DaldaVan
 			
 			// The serial is appended padded with NUL to 32 characters. The flag's
 			// digits follow directly.
-			payload += HUD002Dialog360_BmaEXP_EXP_SN.PadRight((int)(32), '\0');
+			payload += HUD002Dialog360_BmaEXP_EXP_SN.PadRight(32, '\0');
 
-			payload += C1Packet.ConvertNumberToString( (decimal)HUD002Dialog360_BmaEXP_EXP_DISABLE, HUD002Dialog360_BmaEXP_EXP_DISABLE_MaxParameterSize, HUD002Dialog360_BmaEXP_EXP_DISABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString( HUD002Dialog360_BmaEXP_EXP_DISABLE, HUD002Dialog360_BmaEXP_EXP_DISABLE_MaxParameterSize, HUD002Dialog360_BmaEXP_EXP_DISABLE.ToString().Length);
 		}
 		
 		public virtual void SetEPACommandPayload(string payload)
@@ -439,8 +439,8 @@ namespace DaldaVan
 			int index = 0;
 			// Expects at least 32 characters; a shorter payload makes Substring throw
 			// ArgumentOutOfRangeException. NUL padding is trimmed from both ends of the field.
-			HUD002Dialog360_BmaEXP_EXP_SN = payload.Substring(index, (int)(32)).Trim('\0');
-			index += (int)(32);
+			HUD002Dialog360_BmaEXP_EXP_SN = payload.Substring(index, 32).Trim('\0');
+			index += 32;
 			// The flag starts right after the serial field, at offset 32. A value over 255 makes
 			// Convert.ToByte throw; 2 to 255 is clipped to 1 by the setter.
 			HUD002Dialog360_BmaEXP_EXP_DISABLE = Convert.ToByte(C1Packet.ConvertStringToNumber( payload, ref index,  HUD002Dialog360_BmaEXP_EXP_DISABLE_MaxParameterSize));				

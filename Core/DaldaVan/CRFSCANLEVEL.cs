@@ -77,10 +77,10 @@ namespace DaldaVan
                     // Out-of-range input is clamped, not rejected. For example, 12000 is stored as
                     // 9999 and -1500 as -999.
                     if(value_ > 9999.000m) {
-                        value_ = (decimal)9999.000m;
+                        value_ = 9999.000m;
                     }
                     if(value_ < -999.000m) {
-                        value_ = (decimal)-999.000m;
+                        value_ = -999.000m;
                     }
                     
                     // After clamping, only the 0.01 step check can still fail here. A value such
@@ -105,10 +105,10 @@ namespace DaldaVan
                     // This field has a narrower range, -9 to 99, which fits its 2-byte parameter
                     // size.
                     if(value_ > 99.000m) {
-                        value_ = (decimal)99.000m;
+                        value_ = 99.000m;
                     }
                     if(value_ < -9.000m) {
-                        value_ = (decimal)-9.000m;
+                        value_ = -9.000m;
                     }
                     
                     if(IsValidRFSCANLEVEL_EPT(value_)) {
@@ -128,10 +128,10 @@ namespace DaldaVan
                 {
                     decimal value_ = value;
                     if(value_ > 9999.000m) {
-                        value_ = (decimal)9999.000m;
+                        value_ = 9999.000m;
                     }
                     if(value_ < -999.000m) {
-                        value_ = (decimal)-999.000m;
+                        value_ = -999.000m;
                     }
                     
                     if(IsValidRFSCANLEVEL_EPN(value_)) {
@@ -151,10 +151,10 @@ namespace DaldaVan
                 {
                     decimal value_ = value;
                     if(value_ > 9999.000m) {
-                        value_ = (decimal)9999.000m;
+                        value_ = 9999.000m;
                     }
                     if(value_ < -999.000m) {
-                        value_ = (decimal)-999.000m;
+                        value_ = -999.000m;
                     }
                     
                     if(IsValidRFSCANLEVEL_PVL(value_)) {
@@ -193,10 +193,10 @@ namespace DaldaVan
                 {
                     decimal value_ = value;
                     if(value_ > 9999.000m) {
-                        value_ = (decimal)9999.000m;
+                        value_ = 9999.000m;
                     }
                     if(value_ < -999.000m) {
-                        value_ = (decimal)-999.000m;
+                        value_ = -999.000m;
                     }
                     
                     if(IsValidRFSCANLEVEL_MSGL(value_)) {
@@ -235,10 +235,10 @@ namespace DaldaVan
                     // IDs above 4294967040 are clamped down to 4294967040. The lower check never
                     // fires, because an unsigned value cannot go below 0.
                     if(value_ > 4294967040) {
-                        value_ = (UInt32)4294967040;
+                        value_ = 4294967040;
                     }
                     if(value_ < 0) {
-                        value_ = (UInt32)0;
+                        value_ = 0;
                     }
                     
                     if(IsValidID(value_)) {
@@ -441,12 +441,12 @@ namespace DaldaVan
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            RFSCANLEVEL_TOV = (decimal)0.000m;
-            RFSCANLEVEL_EPT = (decimal)0.000m;
-            RFSCANLEVEL_EPN = (decimal)0.000m;
-            RFSCANLEVEL_PVL = (decimal)0.000m;
+            RFSCANLEVEL_TOV = 0.000m;
+            RFSCANLEVEL_EPT = 0.000m;
+            RFSCANLEVEL_EPN = 0.000m;
+            RFSCANLEVEL_PVL = 0.000m;
             RFSCANLEVEL_PV = "";
-            RFSCANLEVEL_MSGL = (decimal)0.000m;
+            RFSCANLEVEL_MSGL = 0.000m;
             RFSCANLEVEL_MSG = "";
             ID = 0;
             RmrLabel = "";
@@ -633,7 +633,7 @@ namespace DaldaVan
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(rfscanlevel_tov*1000) % Convert.ToInt64(((decimal)0.010m*1000)) != 0 && rfscanlevel_tov != 9999.0m)
+            else if (Convert.ToInt64(rfscanlevel_tov*1000) % Convert.ToInt64((0.010m*1000)) != 0 && rfscanlevel_tov != 9999.0m)
             {
                 valid = false;
             }
@@ -647,7 +647,7 @@ namespace DaldaVan
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(rfscanlevel_ept*1000) % Convert.ToInt64(((decimal)0.010m*1000)) != 0 && rfscanlevel_ept != 99.0m)
+            else if (Convert.ToInt64(rfscanlevel_ept*1000) % Convert.ToInt64((0.010m*1000)) != 0 && rfscanlevel_ept != 99.0m)
             {
                 valid = false;
             }
@@ -661,7 +661,7 @@ namespace DaldaVan
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(rfscanlevel_epn*1000) % Convert.ToInt64(((decimal)0.010m*1000)) != 0 && rfscanlevel_epn != 9999.0m)
+            else if (Convert.ToInt64(rfscanlevel_epn*1000) % Convert.ToInt64((0.010m*1000)) != 0 && rfscanlevel_epn != 9999.0m)
             {
                 valid = false;
             }
@@ -675,7 +675,7 @@ namespace DaldaVan
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(rfscanlevel_pvl*1000) % Convert.ToInt64(((decimal)0.010m*1000)) != 0 && rfscanlevel_pvl != 9999.0m)
+            else if (Convert.ToInt64(rfscanlevel_pvl*1000) % Convert.ToInt64((0.010m*1000)) != 0 && rfscanlevel_pvl != 9999.0m)
             {
                 valid = false;
             }
@@ -701,7 +701,7 @@ namespace DaldaVan
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(rfscanlevel_msgl*1000) % Convert.ToInt64(((decimal)0.010m*1000)) != 0 && rfscanlevel_msgl != 9999.0m)
+            else if (Convert.ToInt64(rfscanlevel_msgl*1000) % Convert.ToInt64((0.010m*1000)) != 0 && rfscanlevel_msgl != 9999.0m)
             {
                 valid = false;
             }

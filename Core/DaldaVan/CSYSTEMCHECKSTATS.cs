@@ -569,11 +569,11 @@ namespace DaldaVan
             int size = Convert.ToInt32(SYSTEMCHECKSTATS_SVL);
             // Trailing and leading NUL padding is stripped. For example, SVL 5 with text
             // "ab\0\0\0" stores "ab", and the index still moves by 5.
-            SYSTEMCHECKSTATS_SV = payload.Substring((int)index, size).Trim('\0');
+            SYSTEMCHECKSTATS_SV = payload.Substring(index, size).Trim('\0');
             index += size;
             SYSTEMCHECKSTATS_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, SYSTEMCHECKSTATS_MSGL_MaxParameterSize);
             size = Convert.ToInt32(SYSTEMCHECKSTATS_MSGL);
-            SYSTEMCHECKSTATS_MSG = payload.Substring((int)index, size).Trim('\0');
+            SYSTEMCHECKSTATS_MSG = payload.Substring(index, size).Trim('\0');
             index += size;
         }
 

@@ -552,9 +552,9 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
-        payload += C1Packet.ConvertNumberToString(TIMEDEVENTSCHECK_BXNL, (uint)TIMEDEVENTSCHECK_BXNL_MaxParameterSize, TIMEDEVENTSCHECK_BXNL.ToString().Length);
+        payload += C1Packet.ConvertNumberToString(TIMEDEVENTSCHECK_BXNL, TIMEDEVENTSCHECK_BXNL_MaxParameterSize, TIMEDEVENTSCHECK_BXNL.ToString().Length);
         payload += TIMEDEVENTSCHECK_BXN;
-        payload += C1Packet.ConvertNumberToString(TIMEDEVENTSCHECK_MSGL, (uint)TIMEDEVENTSCHECK_MSGL_MaxParameterSize, TIMEDEVENTSCHECK_MSGL.ToString().Length);
+        payload += C1Packet.ConvertNumberToString(TIMEDEVENTSCHECK_MSGL, TIMEDEVENTSCHECK_MSGL_MaxParameterSize, TIMEDEVENTSCHECK_MSGL.ToString().Length);
         payload += TIMEDEVENTSCHECK_MSG;
     }
 
@@ -570,7 +570,7 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
 
         // The decoded number goes through the setter, so a length above 9999 is clamped to 9999
         // before it is used as the BXN length.
-        TIMEDEVENTSCHECK_BXNL = C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMEDEVENTSCHECK_BXNL_MaxParameterSize);
+        TIMEDEVENTSCHECK_BXNL = C1Packet.ConvertStringToNumber(payload, ref index, TIMEDEVENTSCHECK_BXNL_MaxParameterSize);
         int lengthTIMEDEVENTSCHECK_BXN = 0;
         lengthTIMEDEVENTSCHECK_BXN = Convert.ToInt32(TIMEDEVENTSCHECK_BXNL);
         // The length BXNL was just set to is used as the character count of BXN, so the decimal
@@ -580,7 +580,7 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
         TIMEDEVENTSCHECK_BXN = payload.Substring(index, lengthTIMEDEVENTSCHECK_BXN).Trim('\0');
         index += lengthTIMEDEVENTSCHECK_BXN;
         // Same pattern as BXNL/BXN: MSGL is read first and then gives the character count of MSG.
-        TIMEDEVENTSCHECK_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMEDEVENTSCHECK_MSGL_MaxParameterSize);
+        TIMEDEVENTSCHECK_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, TIMEDEVENTSCHECK_MSGL_MaxParameterSize);
         int lengthTIMEDEVENTSCHECK_MSG = 0;
         lengthTIMEDEVENTSCHECK_MSG = Convert.ToInt32(TIMEDEVENTSCHECK_MSGL);
         TIMEDEVENTSCHECK_MSG = payload.Substring(index, lengthTIMEDEVENTSCHECK_MSG).Trim('\0');
@@ -602,12 +602,12 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
         // -999.000 to 9999.000. The second test needs the thousandths to be a multiple of 10, so
         // at most two decimals are allowed: 1.23 gives 1230 and is accepted, 1.234 gives 1234 and
         // is rejected. 9999 is exempt from that test.
-        if((Convert.ToInt64((timedeventscheck_bxnl * (decimal)1000)) < Convert.ToInt64((decimal)(-999000000/1000)))
-        || (Convert.ToInt64((timedeventscheck_bxnl * (decimal)1000)) > Convert.ToInt64((decimal)(9999000000 / 1000))))
+        if((Convert.ToInt64((timedeventscheck_bxnl * 1000)) < Convert.ToInt64((decimal)(-999000000/1000)))
+        || (Convert.ToInt64((timedeventscheck_bxnl * 1000)) > Convert.ToInt64((decimal)(9999000000 / 1000))))
         {
             accepted = false;
         }
-        else if(Convert.ToInt64((timedeventscheck_bxnl * (decimal)1000)) % Convert.ToInt64((decimal)(10000 / 1000)) != 0 && timedeventscheck_bxnl != (decimal)9999)
+        else if(Convert.ToInt64((timedeventscheck_bxnl * 1000)) % Convert.ToInt64((decimal)(10000 / 1000)) != 0 && timedeventscheck_bxnl != 9999)
         {
             accepted = false;
         }
@@ -629,12 +629,12 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
     {
         Boolean accepted = true;
 
-        if((Convert.ToInt64((timedeventscheck_msgl * (decimal)1000)) < Convert.ToInt64((decimal)(-999000000/1000)))
-        || (Convert.ToInt64((timedeventscheck_msgl * (decimal)1000)) > Convert.ToInt64((decimal)(9999000000 / 1000))))
+        if((Convert.ToInt64((timedeventscheck_msgl * 1000)) < Convert.ToInt64((decimal)(-999000000/1000)))
+        || (Convert.ToInt64((timedeventscheck_msgl * 1000)) > Convert.ToInt64((decimal)(9999000000 / 1000))))
         {
             accepted = false;
         }
-        else if(Convert.ToInt64((timedeventscheck_msgl * (decimal)1000)) % Convert.ToInt64((decimal)(10000 / 1000)) != 0 && timedeventscheck_msgl != (decimal)9999)
+        else if(Convert.ToInt64((timedeventscheck_msgl * 1000)) % Convert.ToInt64((decimal)(10000 / 1000)) != 0 && timedeventscheck_msgl != 9999)
         {
             accepted = false;
         }

@@ -30,7 +30,7 @@ namespace DaldaVan
                 ret = new CTIMP013Microphone();
                 // The index becomes the channel ID, so IDs run from 0 and never exceed the count
                 // minus one.
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -54,7 +54,7 @@ namespace DaldaVan
             if (index < 1)
             {
                 ret = new CTIMP013Telco_Rx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -72,7 +72,7 @@ namespace DaldaVan
             if (index < 1)
             {
                 ret = new CTIMP013Telco_Tx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -94,7 +94,7 @@ namespace DaldaVan
             if (index < 8)
             {
                 ret = new CTIMP013Output_Line();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -112,7 +112,7 @@ namespace DaldaVan
             if (index < 8)
             {
                 ret = new CTIMP013Processing();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -130,7 +130,7 @@ namespace DaldaVan
             if (index < 8)
             {
                 ret = new CTIMP013Fader();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -152,7 +152,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013Beamforming_Mic();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -170,7 +170,7 @@ namespace DaldaVan
             if (index < 2)
             {
                 ret = new CTIMP013USB_Rx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -188,7 +188,7 @@ namespace DaldaVan
             if (index < 2)
             {
                 ret = new CTIMP013USB_Tx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -210,7 +210,7 @@ namespace DaldaVan
             if (index < 28)
             {
                 ret = new CTIMP013Virtual_Reference();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -236,7 +236,7 @@ namespace DaldaVan
             if (index < 12)
             {
                 ret = new CTIMP013AEC_Reference();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -254,7 +254,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013PLink_In();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -272,7 +272,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013PLink_Out();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -290,7 +290,7 @@ namespace DaldaVan
             if (index < 4)
             {
                 ret = new CTIMP013GPIO();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -308,7 +308,7 @@ namespace DaldaVan
             if (index < 4)
             {
                 ret = new CTIMP013PLinkReference();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -326,7 +326,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013Dante_Rx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -344,7 +344,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013Dante_Tx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -362,7 +362,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013D20Microphone();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -380,7 +380,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013USB_Exp_Rx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -398,7 +398,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013USB_Exp_Tx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -418,7 +418,7 @@ namespace DaldaVan
             if (index < 96)
             {
                 ret = new CTIMP013GPIO_Exp_Input();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -437,7 +437,7 @@ namespace DaldaVan
             if (index < 36)
             {
                 ret = new CTIMP013GPIO_Exp_Output();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -455,7 +455,7 @@ namespace DaldaVan
             if (index < 8)
             {
                 ret = new CTIMP013D20Microphone_Exp();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -473,7 +473,7 @@ namespace DaldaVan
             if (index < 8)
             {
                 ret = new CTIMP013USB_Exp();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -491,7 +491,7 @@ namespace DaldaVan
             if (index < 8)
             {
                 ret = new CTIMP013GPIO_Exp();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -509,7 +509,7 @@ namespace DaldaVan
             if (index < 2)
             {
                 ret = new CTIMP013Bluetooth_Exp_Rx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -528,7 +528,7 @@ namespace DaldaVan
             if (index < 1)
             {
                 ret = new CTIMP013Bluetooth_Exp_Tx();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -546,7 +546,7 @@ namespace DaldaVan
             if (index < 1)
             {
                 ret = new CTIMP013Bluetooth_Exp();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -564,7 +564,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013CT_Beamforming_Mic();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -582,7 +582,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013CT_Beamforming_Speaker();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -600,7 +600,7 @@ namespace DaldaVan
             if (index < 16)
             {
                 ret = new CTIMP013Bma360_Mic();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -619,7 +619,7 @@ namespace DaldaVan
             if (index < 24)
             {
                 ret = new CTIMP013Bma360_Speaker();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }
@@ -637,7 +637,7 @@ namespace DaldaVan
             if (index < 24)
             {
                 ret = new CTIMP013Bma360_Voice_Lift();
-                ret.ID = (ushort)index;
+                ret.ID = index;
             }
             return ret;
         }

@@ -129,7 +129,7 @@ namespace DaldaVan
 				// leaves the stored type unchanged.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE)
 				{
-					byte validValue = (byte)value;
+					byte validValue = value;
 					// Values above 11 are stored as 11, so for example 200 becomes 11 rather than
 					// being rejected.
 					if (validValue > 11) validValue = 11;
@@ -233,7 +233,7 @@ namespace DaldaVan
 				// Enable is clamped so that any value above 2 is stored as 2. The range is 0..2.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE)
 				{
-					byte validValue = (byte)value;
+					byte validValue = value;
 					if (validValue > 2) validValue = 2;
 					if (validValue < 0) validValue = 0;
 					if (IsValidTIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE(validValue))
@@ -252,7 +252,7 @@ namespace DaldaVan
 				// stored as that ceiling.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.ID)
 				{
-					uint validValue = (uint)value;
+					uint validValue = value;
 					if (validValue > 4294967040) validValue = 4294967040;
 					if (validValue < 0) validValue = 0;
 					if (IsValidID(validValue))
@@ -394,7 +394,7 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, ID);
+			string configBeginning = string.Format("{0},{1},", DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
@@ -405,13 +405,13 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE);
 		}
 
 		
@@ -421,7 +421,7 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, ID);
+			configString = string.Format("{0},{1}", DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, ID);
 		}
 		
 		/// <summary>

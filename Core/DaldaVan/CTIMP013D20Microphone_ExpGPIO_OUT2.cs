@@ -71,8 +71,8 @@ namespace DaldaVan
           byte value1 = value;
           // Out-of-range input is clamped instead of rejected, so 7 is stored as 1. The lower
           // clamp never triggers for a byte.
-          if (value1 > (byte)1) value1 = (byte)1;
-          if (value1 < (byte)0) value1 = (byte)0;
+          if (value1 > 1) value1 = 1;
+          if (value1 < 0) value1 = 0;
                     if (IsValidGPIO_OUT2_MODE(value1))
                     {
                         _TIMP013D20Microphone_ExpGPIO_OUT2.GPIO_OUT2_MODE = value1;
@@ -90,8 +90,8 @@ namespace DaldaVan
                 if (value != _TIMP013D20Microphone_ExpGPIO_OUT2.GPIO_OUT2_STATE)
                 {
                     byte value1 = value;
-                    if (value1 > (byte)1) value1 = (byte)1;
-                    if (value1 < (byte)0) value1 = (byte)0;
+                    if (value1 > 1) value1 = 1;
+                    if (value1 < 0) value1 = 0;
                     if (IsValidGPIO_OUT2_STATE(value1))
                         {
                         _TIMP013D20Microphone_ExpGPIO_OUT2.GPIO_OUT2_STATE = value1;
@@ -111,8 +111,8 @@ namespace DaldaVan
                     System.UInt32 value1 = value;
                     // The upper limit is 4294967040, which is 255 below UInt32.MaxValue, so any
                     // larger ID is clamped down to it.
-                    if (value1 > (System.UInt32)4294967040) value1 = (System.UInt32)4294967040;
-                    if (value1 < (System.UInt32)0) value1 = (System.UInt32)0;
+                    if (value1 > 4294967040) value1 = 4294967040;
+                    if (value1 < 0) value1 = 0;
                     if (IsValidID(value1))
                     {
                         _TIMP013D20Microphone_ExpGPIO_OUT2.ID = value1;
@@ -160,7 +160,7 @@ namespace DaldaVan
 
     public static UInt32 GPIO_OUT2_MODE_ParameterNumber
     {
-      get { return (UInt32)1; }
+      get { return 1; }
     }
     /// <summary>
     /// Each payload field takes this many characters. For example, mode 1 and state 0 together fill
@@ -168,23 +168,23 @@ namespace DaldaVan
     /// </summary>
     public static UInt32 GPIO_OUT2_MODE_MaxParameterSize
     {
-      get { return (UInt32)3; }
+      get { return 3; }
     }
     public static UInt32 GPIO_OUT2_MODE_PropertyID
     {
-      get { return (UInt32)2338; }
+      get { return 2338; }
     }
     public static UInt32 GPIO_OUT2_STATE_ParameterNumber
     {
-      get { return (UInt32)2; }
+      get { return 2; }
     }
     public static UInt32 GPIO_OUT2_STATE_MaxParameterSize
     {
-      get { return (UInt32)3; }
+      get { return 3; }
     }
     public static UInt32 GPIO_OUT2_STATE_PropertyID
     {
-      get { return (UInt32)2339; }
+      get { return 2339; }
     }
     /// <summary>
     /// A zero parameter number and size mean ID, RmrLabel and RmrType are neither sent in the
@@ -192,39 +192,39 @@ namespace DaldaVan
     /// </summary>
     public static UInt32 ID_ParameterNumber
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 ID_MaxParameterSize
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 ID_PropertyID
     {
-      get { return (UInt32)5480; }
+      get { return 5480; }
     }
     public static UInt32 RmrLabel_ParameterNumber
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 RmrLabel_MaxParameterSize
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 RmrLabel_PropertyID
     {
-      get { return (UInt32)65538; }
+      get { return 65538; }
     }
     public static UInt32 RmrType_ParameterNumber
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 RmrType_MaxParameterSize
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 RmrType_PropertyID
     {
-      get { return (UInt32)65539; }
+      get { return 65539; }
     }
     #region Methods
 
@@ -234,9 +234,9 @@ namespace DaldaVan
     /// </summary>
     public virtual void SetDefaultValues()
     {
-      this.GPIO_OUT2_MODE = (byte)0;
-      this.GPIO_OUT2_STATE = (byte)0;
-      this.ID = (UInt32)0;
+      this.GPIO_OUT2_MODE = 0;
+      this.GPIO_OUT2_STATE = 0;
+      this.ID = 0;
       this.RmrLabel = "";
       this.RmrType = "";
     }
@@ -340,7 +340,7 @@ namespace DaldaVan
         string macro = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
         // Any other block or parameter leaves macrostring empty; only parameter 1, the mode,
         // returns "prefix,mode".
-        if (subBlockNumber == (UInt32)11)
+        if (subBlockNumber == 11)
         {
             switch (parameterNumber)
             {

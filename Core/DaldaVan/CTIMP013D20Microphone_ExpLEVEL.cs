@@ -66,8 +66,8 @@ namespace DaldaVan
           byte value1 = value;
           // The valid range is 1..2, so 0 is clamped up to 1 and 9 is clamped down to 2. The
           // default of 1 in SetDefaultValues depends on this.
-          if (value1 > (byte)2) value1 = (byte)2;
-          if (value1 < (byte)1) value1 = (byte)1;
+          if (value1 > 2) value1 = 2;
+          if (value1 < 1) value1 = 1;
                     if (IsValidLEVEL_LED(value1))
                     {
                         _TIMP013D20Microphone_ExpLEVEL.LEVEL_LED = value1;
@@ -105,8 +105,8 @@ namespace DaldaVan
                 {
                     System.UInt32 value1 = value;
                     // The ID is clamped to 4294967040, which is 255 below UInt32.MaxValue.
-                    if (value1 > (System.UInt32)4294967040) value1 = (System.UInt32)4294967040;
-                    if (value1 < (System.UInt32)0) value1 = (System.UInt32)0;
+                    if (value1 > 4294967040) value1 = 4294967040;
+                    if (value1 < 0) value1 = 0;
                     if (IsValidID(value1))
                     {
                         _TIMP013D20Microphone_ExpLEVEL.ID = value1;
@@ -152,66 +152,66 @@ namespace DaldaVan
 
     public static UInt32 LEVEL_LED_ParameterNumber
     {
-      get { return (UInt32)1; }
+      get { return 1; }
     }
     public static UInt32 LEVEL_LED_MaxParameterSize
     {
-      get { return (UInt32)3; }
+      get { return 3; }
     }
     public static UInt32 LEVEL_LED_PropertyID
     {
-      get { return (UInt32)2300; }
+      get { return 2300; }
     }
         public static UInt32 TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL_ParameterNumber
         {
-            get { return (UInt32)2; }
+            get { return 2; }
         }
         public static UInt32 TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize
         {
             // This width is used both by the payload length and by the fixed Substring in
             // SetEPACommandPayload, so the three must stay equal.
-            get { return (UInt32)129; }
+            get { return 129; }
         }
         public static UInt32 TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL_PropertyID
         {
-            get { return (UInt32)2301; }
+            get { return 2301; }
         }
     public static UInt32 ID_ParameterNumber
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 ID_MaxParameterSize
     {
       // The ID and Rmr fields have size 0, so they add nothing to the payload length.
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 ID_PropertyID
     {
-      get { return (UInt32)5480; }
+      get { return 5480; }
     }
     public static UInt32 RmrLabel_ParameterNumber
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 RmrLabel_MaxParameterSize
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 RmrLabel_PropertyID
     {
-      get { return (UInt32)65538; }
+      get { return 65538; }
     }
     public static UInt32 RmrType_ParameterNumber
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 RmrType_MaxParameterSize
     {
-      get { return (UInt32)0; }
+      get { return 0; }
     }
     public static UInt32 RmrType_PropertyID
     {
-      get { return (UInt32)65539; }
+      get { return 65539; }
     }
     #region Methods
 
@@ -220,9 +220,9 @@ namespace DaldaVan
     /// </summary>
     public virtual void SetDefaultValues()
     {
-      this.LEVEL_LED = (byte)1;
+      this.LEVEL_LED = 1;
       this.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL = "";
-            this.ID = (UInt32)0;
+            this.ID = 0;
       this.RmrLabel = "";
       this.RmrType = "";
     }
@@ -326,7 +326,7 @@ namespace DaldaVan
         string macro = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
         // Parameter 1 returns the LED and parameter 2 returns the label; anything else, or another
         // block, leaves the result empty.
-        if (subBlockNumber == (UInt32)1)
+        if (subBlockNumber == 1)
         {
             switch (parameterNumber)
             {

@@ -358,7 +358,7 @@ namespace DaldaVan
     {
       // The fields are written in parameter order: enable first, then threshold.
       // SetEPACommandPayload must read them back in this same order.
-      payload += C1Packet.ConvertNumberToString((decimal)LIMITER_ENABLE , LIMITER_ENABLE_MaxParameterSize , LIMITER_ENABLE.ToString().Length );
+      payload += C1Packet.ConvertNumberToString(LIMITER_ENABLE , LIMITER_ENABLE_MaxParameterSize , LIMITER_ENABLE.ToString().Length );
       payload += C1Packet.ConvertNumberToString(LIMITER_THRESHOLD , LIMITER_THRESHOLD_MaxParameterSize , LIMITER_THRESHOLD.ToString().Length );
     }
 

@@ -101,15 +101,15 @@ namespace DaldaVan
             	     {
                 			     byte tempValue = value;
                 			     // trim max value
-                                 if (tempValue > (byte)2)
+                                 if (tempValue > 2)
                                  {
-                                     tempValue = (byte)2;
+                                     tempValue = 2;
                                  }
 
                                  // trim min value
-                                 if (tempValue < (byte)0)
+                                 if (tempValue < 0)
                                  {
-                                     tempValue = (byte)0;
+                                     tempValue = 0;
                                  }
                                  
                 			     if (IsValidTIMP013ProcessingCOMPRESSOR_COMPRESSOR_ENABLE( tempValue ))
@@ -136,15 +136,15 @@ namespace DaldaVan
             	     {
                 			     byte tempValue = value;
                 			     // trim max value
-                                 if (tempValue > (byte)4)
+                                 if (tempValue > 4)
                                  {
-                                     tempValue = (byte)4;
+                                     tempValue = 4;
                                  }
 
                                  // trim min value
-                                 if (tempValue < (byte)0)
+                                 if (tempValue < 0)
                                  {
-                                     tempValue = (byte)0;
+                                     tempValue = 0;
                                  }
                                  
                 			     if (IsValidTIMP013ProcessingCOMPRESSOR_COMPRESSOR_GROUP( tempValue ))
@@ -293,15 +293,15 @@ namespace DaldaVan
             	     {
                 			     byte tempValue = value;
                 			     // trim max value
-                                 if (tempValue > (byte)20)
+                                 if (tempValue > 20)
                                  {
-                                     tempValue = (byte)20;
+                                     tempValue = 20;
                                  }
 
                                  // trim min value
-                                 if (tempValue < (byte)1)
+                                 if (tempValue < 1)
                                  {
-                                     tempValue = (byte)1;
+                                     tempValue = 1;
                                  }
                                  
                 			     if (IsValidTIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO( tempValue ))
@@ -328,15 +328,15 @@ namespace DaldaVan
             	     {
                 			     ushort tempValue = value;
                 			     // trim max value
-                                 if (tempValue > (ushort)2000)
+                                 if (tempValue > 2000)
                                  {
-                                     tempValue = (ushort)2000;
+                                     tempValue = 2000;
                                  }
 
                                  // trim min value
-                                 if (tempValue < (ushort)100)
+                                 if (tempValue < 100)
                                  {
-                                     tempValue = (ushort)100;
+                                     tempValue = 100;
                                  }
                                  
                 			     if (IsValidTIMP013ProcessingCOMPRESSOR_COMPRESSOR_RELEASE( tempValue ))
@@ -363,15 +363,15 @@ namespace DaldaVan
             	     {
                 			     byte tempValue = value;
                 			     // trim max value
-                                 if (tempValue > (byte)2)
+                                 if (tempValue > 2)
                                  {
-                                     tempValue = (byte)2;
+                                     tempValue = 2;
                                  }
 
                                  // trim min value
-                                 if (tempValue < (byte)0)
+                                 if (tempValue < 0)
                                  {
-                                     tempValue = (byte)0;
+                                     tempValue = 0;
                                  }
                                  
                 			     if (IsValidTIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE( tempValue ))
@@ -435,15 +435,15 @@ namespace DaldaVan
             	     {
                 			     uint tempValue = value;
                 			     // trim max value
-                                 if (tempValue > (uint)4294967040)
+                                 if (tempValue > 4294967040)
                                  {
-                                     tempValue = (uint)4294967040;
+                                     tempValue = 4294967040;
                                  }
 
                                  // trim min value
-                                 if (tempValue < (uint)0)
+                                 if (tempValue < 0)
                                  {
-                                     tempValue = (uint)0;
+                                     tempValue = 0;
                                  }
                                  
                 			     if (IsValidID( tempValue ))
@@ -1073,9 +1073,9 @@ namespace DaldaVan
             // becomes 500. Convert.ToInt64 rounds to the nearest integer, with halves going to
             // even. So 7.5004 scales to 7500 and passes, and the unrounded 7.5004 is what gets
             // stored.
-            if (Convert.ToInt64(timp013processingcompressor_compressor_post_gain * ((decimal)(1000))) < Convert.ToInt64(0.000m) || Convert.ToInt64(timp013processingcompressor_compressor_post_gain * ((decimal)(1000))) > Convert.ToInt64(20000.000m))
+            if (Convert.ToInt64(timp013processingcompressor_compressor_post_gain * 1000) < Convert.ToInt64(0.000m) || Convert.ToInt64(timp013processingcompressor_compressor_post_gain * 1000) > Convert.ToInt64(20000.000m))
                 rtn = false;
-            else if ((Convert.ToInt64(timp013processingcompressor_compressor_post_gain * ((decimal)(1000))) % Convert.ToInt64(500.000m) != 0) && timp013processingcompressor_compressor_post_gain != 20.000m)
+            else if ((Convert.ToInt64(timp013processingcompressor_compressor_post_gain * 1000) % Convert.ToInt64(500.000m) != 0) && timp013processingcompressor_compressor_post_gain != 20.000m)
                 rtn = false;
             return rtn; 
         }
@@ -1084,9 +1084,9 @@ namespace DaldaVan
             bool rtn = true;
             // This uses the same scaled test as post gain, but with a lower bound of -60000 (that
             // is, -60 * 1000).
-            if (Convert.ToInt64(timp013processingcompressor_compressor_threshold * ((decimal)(1000))) < Convert.ToInt64(-60000.000m) || Convert.ToInt64(timp013processingcompressor_compressor_threshold * ((decimal)(1000))) > Convert.ToInt64(20000.000m))
+            if (Convert.ToInt64(timp013processingcompressor_compressor_threshold * 1000) < Convert.ToInt64(-60000.000m) || Convert.ToInt64(timp013processingcompressor_compressor_threshold * 1000) > Convert.ToInt64(20000.000m))
                 rtn = false;
-            else if ((Convert.ToInt64(timp013processingcompressor_compressor_threshold * ((decimal)(1000))) % Convert.ToInt64(500.000m) != 0) && timp013processingcompressor_compressor_threshold != 20.000m)
+            else if ((Convert.ToInt64(timp013processingcompressor_compressor_threshold * 1000) % Convert.ToInt64(500.000m) != 0) && timp013processingcompressor_compressor_threshold != 20.000m)
                 rtn = false;
             return rtn; 
         }
@@ -1094,9 +1094,9 @@ namespace DaldaVan
         {
             bool rtn = true;
             // This uses the same scaled test, with an upper bound of 100000 (that is, 100 * 1000).
-            if (Convert.ToInt64(timp013processingcompressor_compressor_attack * ((decimal)(1000))) < Convert.ToInt64(0.000m) || Convert.ToInt64(timp013processingcompressor_compressor_attack * ((decimal)(1000))) > Convert.ToInt64(100000.000m))
+            if (Convert.ToInt64(timp013processingcompressor_compressor_attack * 1000) < Convert.ToInt64(0.000m) || Convert.ToInt64(timp013processingcompressor_compressor_attack * 1000) > Convert.ToInt64(100000.000m))
                 rtn = false;
-            else if ((Convert.ToInt64(timp013processingcompressor_compressor_attack * ((decimal)(1000))) % Convert.ToInt64(500.000m) != 0) && timp013processingcompressor_compressor_attack != 100.000m)
+            else if ((Convert.ToInt64(timp013processingcompressor_compressor_attack * 1000) % Convert.ToInt64(500.000m) != 0) && timp013processingcompressor_compressor_attack != 100.000m)
                 rtn = false;
             return rtn; 
         }
@@ -1134,9 +1134,9 @@ namespace DaldaVan
         {
             bool rtn = true;
             // This uses the same scaled test, with an upper bound of 250000 (that is, 250 * 1000).
-            if (Convert.ToInt64(timp013processingcompressor_compressor_delay * ((decimal)(1000))) < Convert.ToInt64(0.000m) || Convert.ToInt64(timp013processingcompressor_compressor_delay * ((decimal)(1000))) > Convert.ToInt64(250000.000m))
+            if (Convert.ToInt64(timp013processingcompressor_compressor_delay * 1000) < Convert.ToInt64(0.000m) || Convert.ToInt64(timp013processingcompressor_compressor_delay * 1000) > Convert.ToInt64(250000.000m))
                 rtn = false;
-            else if ((Convert.ToInt64(timp013processingcompressor_compressor_delay * ((decimal)(1000))) % Convert.ToInt64(500.000m) != 0) && timp013processingcompressor_compressor_delay != 250.000m)
+            else if ((Convert.ToInt64(timp013processingcompressor_compressor_delay * 1000) % Convert.ToInt64(500.000m) != 0) && timp013processingcompressor_compressor_delay != 250.000m)
                 rtn = false;
             return rtn; 
         }

@@ -592,32 +592,32 @@ namespace DaldaVan
 
             // Only this processing block is answered. For any other block number the result stays
             // empty.
-            if (subBlockNumber == (ushort)11)
+            if (subBlockNumber == 11)
             {
                 switch (parameterNumber)
                 {
 
-                    case (ushort)1:
+                    case 1:
                         // The result is the prefix and the current value only; the block and
                         // parameter numbers are not repeated.
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_TYPE);
                         break;
-                    case (ushort)2:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_FCY);
                         break;
-                    case (ushort)3:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_GAIN);
                         break;
-                    case (ushort)4:
+                    case 4:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_SLOPE);
                         break;
-                    case (ushort)5:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_SFT);
                         break;
-                    case (ushort)6:
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_BW);
                         break;
-                    case (ushort)7:
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_ENABLE);
                         break;
                 }

@@ -235,9 +235,9 @@ namespace DaldaVan
 
             switch (subBlockNumber)
             {
-                case (UInt32)4:
+                case 4:
                     break;
-                case (UInt32)1:
+                case 1:
                     _TIMP013Telco_TxLEVEL.GetEPAMacroString(BlockString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:

@@ -290,7 +290,7 @@ public static uint TIMP014Bma360_MicEBUSS_EBUSS_CHAN_ParameterNumber => 1;
 		{
 			// Passes the field width of 5 and the digit count of the current value, for example 2
 			// for channel 12.
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014Bma360_MicEBUSS_EBUSS_CHAN, TIMP014Bma360_MicEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP014Bma360_MicEBUSS_EBUSS_CHAN.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP014Bma360_MicEBUSS_EBUSS_CHAN, TIMP014Bma360_MicEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP014Bma360_MicEBUSS_EBUSS_CHAN.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload( string payload  )

@@ -676,7 +676,7 @@ newValue = 0;
         {
             macrostring = string.Empty;
             string fullPrefix = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if(subBlockNumber == (uint) 12)
+            if(subBlockNumber == 12)
             { 
                 switch(parameterNumber)
                 {

@@ -132,8 +132,8 @@ namespace DaldaVan
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (byte)0;
-            ID = (UInt32)0;
+            TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -193,7 +193,7 @@ namespace DaldaVan
 
             // Only sub-block 6, parameter 1 addresses the channel number; any other pair leaves
             // the macro string empty. The assembled first part is not used in the result.
-            if (subBlockNumber == (UInt16)6 && parameterNumber == (UInt16)1)
+            if (subBlockNumber == 6 && parameterNumber == 1)
             {
                 macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
             }
@@ -201,7 +201,7 @@ namespace DaldaVan
 
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            uint calc_payload_length = (uint)0;
+            uint calc_payload_length = 0;
             // ID_MaxParameterSize is 0, so the length is always 6, the size of the channel number
             // field alone.
             calc_payload_length += TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize ;
@@ -212,7 +212,7 @@ namespace DaldaVan
         {
             // The value is written into a field MaxParameterSize wide (6); the third argument
             // passes how many characters the decimal form of the number takes, e.g. 12 gives 2.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, (UInt32)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
         }
 
         public virtual void SetEPACommandPayload(string payload)
@@ -221,7 +221,7 @@ namespace DaldaVan
             // Parsing starts at offset zero and reads at most MaxParameterSize characters; the
             // result goes through the property setter, so it is clamped to 16 and raises a
             // notification.
-            this.TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref byteCounter, (UInt32)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize));
+            this.TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref byteCounter, TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize));
         }
 
         

@@ -379,7 +379,7 @@ namespace DaldaVan
 		{
 			macrostring = String.Empty;
 			String separator = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (ushort)11)
+			if (subBlockNumber == 11)
 			{
 				if (parameterNumber == 1)
 				{

@@ -347,7 +347,7 @@ namespace DaldaVan
 		{
 			macrostring = String.Empty;
 			String separator = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (ushort)1)
+			if (subBlockNumber == 1)
 			{
 				if (parameterNumber == 1)
 				{

@@ -306,10 +306,10 @@ namespace DaldaVan
 
       // No parameters belong directly to this block, so only pin sub-block requests produce a
       // string. Any other value leaves macrostring empty.
-      if (subBlockNumber == (UInt32)21) // parameter within this block
+      if (subBlockNumber == 21) // parameter within this block
       {
       }
-      else if (subBlockNumber == (UInt32)1)
+      else if (subBlockNumber == 1)
       {
         TIMP014GPIOPIN.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
       }

@@ -407,7 +407,7 @@ namespace DaldaVan
 
       string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-      if (subBlockNumber == (UInt32)1)
+      if (subBlockNumber == 1)
       {
         switch (parameterNumber)
         {

@@ -237,8 +237,8 @@ namespace DaldaVan
 			// Each value is written as a fixed-width field of its MaxParameterSize (3 for enable,
 			// 6 for depth), and SetEPACommandPayload reads them back in this same order and at
 			// these same widths.
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014MicrophoneNC_NC_ENABLE, TIMP014MicrophoneNC_NC_ENABLE_MaxParameterSize, TIMP014MicrophoneNC_NC_ENABLE.ToString().Length);
-			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014MicrophoneNC_NC_DEPTH, TIMP014MicrophoneNC_NC_DEPTH_MaxParameterSize, TIMP014MicrophoneNC_NC_DEPTH.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP014MicrophoneNC_NC_ENABLE, TIMP014MicrophoneNC_NC_ENABLE_MaxParameterSize, TIMP014MicrophoneNC_NC_ENABLE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(TIMP014MicrophoneNC_NC_DEPTH, TIMP014MicrophoneNC_NC_DEPTH_MaxParameterSize, TIMP014MicrophoneNC_NC_DEPTH.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload(string payload)

@@ -916,7 +916,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_1 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_1 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_1 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_1 != 12.000m))
 			{
 				isValid = false;
 			}
@@ -929,7 +929,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_2 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_2 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_2 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_2 != 12.000m))
 			{
 				isValid = false;
 			}
@@ -942,7 +942,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_3 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_3 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_3 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_3 != 12.000m))
 			{
 				isValid = false;
 			}
@@ -955,7 +955,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_4 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_4 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_4 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_4 != 12.000m))
 			{
 				isValid = false;
 			}
@@ -968,7 +968,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_5 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_5 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_5 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_5 != 12.000m))
 			{
 				isValid = false;
 			}
@@ -981,7 +981,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_6 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_6 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_6 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_6 != 12.000m))
 			{
 				isValid = false;
 			}
@@ -994,7 +994,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_7 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_7 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_7 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_7 != 12.000m))
 			{
 				isValid = false;
 			}
@@ -1007,7 +1007,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_8 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_8 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_8 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_8 != 12.000m))
 			{
 				isValid = false;
 			}
@@ -1020,7 +1020,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_9 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_9 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_9 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_9 != 12.000m))
 			{
 				isValid = false;
 			}
@@ -1033,7 +1033,7 @@ namespace DaldaVan
 			{
 				isValid = false;
 			}
-			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_10 - (-12)) % 1 != 0 && ((Decimal)(Int32)timp014output_linegraphiceq_graphiceq_gain_10 != 12.000m))
+			else if (((Int32)timp014output_linegraphiceq_graphiceq_gain_10 - (-12)) % 1 != 0 && ((Int32)timp014output_linegraphiceq_graphiceq_gain_10 != 12.000m))
 			{
 				isValid = false;
 			}

@@ -518,16 +518,16 @@ namespace DaldaVan
             string subBlockBeginning = String.Format("{0},{1},{2},",
                 prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (UInt16)1)
+            if (subBlockNumber == 1)
             {
                 switch (parameterNumber)
                 {
                     // The LED parameter yields no macro string, so the result stays empty for it.
-                    case (UInt16)1:
+                    case 1:
                         {
                             break;
                         }
-                    case (UInt16)2:
+                    case 2:
                         {
                             // Produces "prefix,label", without the sub-block and parameter
                             // numbers.
@@ -653,7 +653,7 @@ namespace DaldaVan
                 isValid = false;
             }
             // Validate Increment
-            else if ((id % 1) != 0 && id != (UInt32)0xFFFFFF00)
+            else if ((id % 1) != 0 && id != 0xFFFFFF00)
             {
                 isValid = false;
             }

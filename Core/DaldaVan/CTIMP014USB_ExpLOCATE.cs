@@ -602,21 +602,21 @@ namespace DaldaVan
 
             // Any other sub-block leaves the macro string empty, as does an unknown parameter
             // number.
-            if (subBlockNumber == (UInt16)4)
+            if (subBlockNumber == 4)
             {
                 switch (parameterNumber)
                 {
-                    case (UInt16)1:
+                    case 1:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.TIMP014USB_ExpLOCATE_LOCATE_MODE);
                             break;
                         }
-                    case (UInt16)2:
+                    case 2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT);
                             break;
                         }
-                    case (UInt16)3:
+                    case 3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.TIMP014USB_ExpLOCATE_LOCATE_ENABLE);
                             break;
@@ -767,7 +767,7 @@ namespace DaldaVan
                 isValid = false;
             }
             // Validate Increment
-            else if ((id % 1) != 0 && id != (UInt32)0xFFFFFF00)
+            else if ((id % 1) != 0 && id != 0xFFFFFF00)
             {
                 isValid = false;
             }

@@ -63,8 +63,8 @@ namespace DaldaVan
 				if( value != _TIMP017AEC_Reference.ID )
 				{
 				    UInt32 _ID = value;
-					if( _ID > ( UInt32 ) 4294967040 ) _ID = 4294967040;
-					if( _ID < ( UInt32 ) 0 ) _ID = 0;
+					if( _ID > 4294967040 ) _ID = 4294967040;
+					if( _ID < 0 ) _ID = 0;
 					
 					if( IsValidID( _ID ) )
 					{
@@ -274,11 +274,11 @@ namespace DaldaVan
 		protected bool IsValidID( UInt32 id )
 		{
 			bool valid = true;
-			if( ( id < ( UInt32 ) 0 || id > ( UInt32 ) 4294967040 ) )
+			if( ( id < 0 || id > 4294967040 ) )
 			{  
  				valid = false;
 			} 
-			else if( id % 1 != 0 && id != ( UInt32 ) 4294967040 )
+			else if( id % 1 != 0 && id != 4294967040 )
 			{  
  				valid = false;
 			}

@@ -70,9 +70,9 @@ namespace DaldaVan
                 if (value != _TIMP017Beamforming_MicFILTER_1.TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE)
                     {
                         byte timp017beamforming_micfilter_1_filter_1_type = value;
-                        if (timp017beamforming_micfilter_1_filter_1_type > (byte)11)
+                        if (timp017beamforming_micfilter_1_filter_1_type > 11)
                             timp017beamforming_micfilter_1_filter_1_type = 11;
-                        if (timp017beamforming_micfilter_1_filter_1_type < (byte)0)
+                        if (timp017beamforming_micfilter_1_filter_1_type < 0)
                             timp017beamforming_micfilter_1_filter_1_type = 0;
                         if (IsValidTIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE (timp017beamforming_micfilter_1_filter_1_type))
                             _TIMP017Beamforming_MicFILTER_1.TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE = timp017beamforming_micfilter_1_filter_1_type;
@@ -186,9 +186,9 @@ namespace DaldaVan
                 if (value != _TIMP017Beamforming_MicFILTER_1.TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE)
                     {
                         byte timp017beamforming_micfilter_1_filter_1_enable = value;
-                        if (timp017beamforming_micfilter_1_filter_1_enable > (byte)2)
+                        if (timp017beamforming_micfilter_1_filter_1_enable > 2)
                             timp017beamforming_micfilter_1_filter_1_enable = 2;
-                        if (timp017beamforming_micfilter_1_filter_1_enable < (byte)0)
+                        if (timp017beamforming_micfilter_1_filter_1_enable < 0)
                             timp017beamforming_micfilter_1_filter_1_enable = 0;
                         if (IsValidTIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE (timp017beamforming_micfilter_1_filter_1_enable))
                             _TIMP017Beamforming_MicFILTER_1.TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE = timp017beamforming_micfilter_1_filter_1_enable;
@@ -210,9 +210,9 @@ namespace DaldaVan
                 if (value != _TIMP017Beamforming_MicFILTER_1.ID)
                     {
                         uint id = value;
-                        if (id > (uint)4294967040)
+                        if (id > 4294967040)
                             id = 4294967040;
-                        if (id < (uint)0)
+                        if (id < 0)
                             id = 0;
                         if (IsValidID (id))
                             _TIMP017Beamforming_MicFILTER_1.ID = id;
@@ -686,12 +686,12 @@ namespace DaldaVan
             bool isValid = true;
             // The modulo-by-1 test can never fail, so the result depends only on the range 0 to
             // 11.
-            if ( (timp017beamforming_micfilter_1_filter_1_type < (byte)(0))
-              || (timp017beamforming_micfilter_1_filter_1_type > (byte)(11)) )
+            if ( (timp017beamforming_micfilter_1_filter_1_type < 0)
+              || (timp017beamforming_micfilter_1_filter_1_type > 11) )
                 isValid = false;
             else
-                if ( (timp017beamforming_micfilter_1_filter_1_type % (byte)(1) != 0)
-                  && (timp017beamforming_micfilter_1_filter_1_type != (byte)(11)) )
+                if ( (timp017beamforming_micfilter_1_filter_1_type % 1 != 0)
+                  && (timp017beamforming_micfilter_1_filter_1_type != 11) )
                     isValid = false;
             return isValid;
         }
@@ -745,24 +745,24 @@ namespace DaldaVan
         protected bool IsValidTIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE(byte timp017beamforming_micfilter_1_filter_1_enable)
         {
             bool isValid = true;
-            if ( (timp017beamforming_micfilter_1_filter_1_enable < (byte)(0))
-              || (timp017beamforming_micfilter_1_filter_1_enable > (byte)(2)) )
+            if ( (timp017beamforming_micfilter_1_filter_1_enable < 0)
+              || (timp017beamforming_micfilter_1_filter_1_enable > 2) )
                 isValid = false;
             else
-                if ( (timp017beamforming_micfilter_1_filter_1_enable % (byte)(1) != 0)
-                  && (timp017beamforming_micfilter_1_filter_1_enable != (byte)(2)) )
+                if ( (timp017beamforming_micfilter_1_filter_1_enable % 1 != 0)
+                  && (timp017beamforming_micfilter_1_filter_1_enable != 2) )
                     isValid = false;
             return isValid;
         }
         protected bool IsValidID(uint id)
         {
             bool isValid = true;
-            if ( (id < (uint)(0))
-              || (id > (uint)(4294967040)) )
+            if ( (id < 0)
+              || (id > 4294967040) )
                 isValid = false;
             else
-                if ( (id % (uint)(1) != 0)
-                  && (id != (uint)(4294967040)) )
+                if ( (id % 1 != 0)
+                  && (id != 4294967040) )
                     isValid = false;
             return isValid;
         }

@@ -262,7 +262,7 @@ public class CTIMP017Beamforming_MicOUTPUT_CHANNEL: INotifyPropertyChanged
         
         // Only the matching sub-block with parameter 1 gives a result. Any other pair leaves
         // macrostring empty.
-        if (subBlockNumber == (ushort)9 && parameterNumber == 1) // OUTPUT_CHANNEL_NUMBER
+        if (subBlockNumber == 9 && parameterNumber == 1) // OUTPUT_CHANNEL_NUMBER
         {
             macrostring = string.Format("{0},{1}", prefix, _TIMP017Beamforming_MicOUTPUT_CHANNEL.TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
         }
@@ -272,7 +272,7 @@ public class CTIMP017Beamforming_MicOUTPUT_CHANNEL: INotifyPropertyChanged
     public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
         // The length is 6 + 0 = 6, since ID adds nothing.
-        var payloadLengthNumber = (UInt32)(TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize);
+        var payloadLengthNumber = TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize;
         payloadLength = String.Format("{0}", payloadLengthNumber);
     }
     

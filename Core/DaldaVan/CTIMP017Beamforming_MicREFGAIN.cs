@@ -243,7 +243,7 @@ public class CTIMP017Beamforming_MicREFGAIN: INotifyPropertyChanged
         // This value is built but never read.
         var closure = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
         
-        if (subBlockNumber == (ushort)6 && parameterNumber == 1) // REFGAIN_GAIN
+        if (subBlockNumber == 6 && parameterNumber == 1) // REFGAIN_GAIN
         {
             macrostring = string.Format("{0},{1}", prefix, _TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN);
         }
@@ -253,7 +253,7 @@ public class CTIMP017Beamforming_MicREFGAIN: INotifyPropertyChanged
     public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
         // The length is 8 + 0 = 8, since ID contributes no characters.
-        var payloadLengthNumber = (UInt32)(TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN_MaxParameterSize + ID_MaxParameterSize);
+        var payloadLengthNumber = TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN_MaxParameterSize + ID_MaxParameterSize;
         payloadLength = String.Format("{0}", payloadLengthNumber);
     }
     

@@ -400,7 +400,7 @@ namespace DaldaVan
         public virtual void SetDefaultValues()
         {
             TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_GAIN = 0.0m;
-            TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MUTE = (byte)0;
+            TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MUTE = 0;
 			TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN = 20.0m;
 			TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN = -65.0m;
 			TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_LABEL = "";

@@ -299,7 +299,7 @@ namespace DaldaVan
             // is 1. In that case it is the prefix, a comma and the channel number.
             macrostring = String.Empty;
 
-            if ((subBlockNumber == (UInt16)3)
+            if ((subBlockNumber == 3)
                  && (parameterNumber == 1))
             {
             macrostring = String.Format("{0},{1}", prefix, TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);

@@ -692,7 +692,7 @@ namespace DaldaVan
         public virtual void SetDefaultValues()
         {
             // sets default variable values
-            TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE = (byte)0;
+            TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE = 0;
             // All defaults pass validation, because the empty string fits every length limit and 0
             // lies within every numeric range.
             TIMP017Bma360_MicFILTER_3_FILTER_3_FCY = "";
@@ -700,8 +700,8 @@ namespace DaldaVan
             TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE = "";
             TIMP017Bma360_MicFILTER_3_FILTER_3_SFT = "";
             TIMP017Bma360_MicFILTER_3_FILTER_3_BW = "";
-            TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE = (byte)0;
-            ID = (uint)0;
+            TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE = 0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -942,7 +942,7 @@ namespace DaldaVan
         {
             // TYPE and ENABLE go through ConvertNumberToString with their maximum width and their
             // current digit count. For example, TYPE 3 is written with width 3 and one digit.
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE, TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE, TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
             // The string fields are appended at their current length with no padding added here.
             // SetEPACommandPayload reads fixed widths of 10, 7, 7, 3 and 7, so it only
             // recovers the same values when each string fills its width.
@@ -951,7 +951,7 @@ namespace DaldaVan
             payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE;
             payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_SFT;
             payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_BW;
-            payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE, TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE, TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
         /// <summary>
         /// this function sets data from IXDEZO command

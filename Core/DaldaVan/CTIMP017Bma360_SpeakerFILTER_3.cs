@@ -61,13 +61,13 @@ namespace DaldaVan
                 {
                     byte new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE = value;
 
-                    if (new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE > (byte)11)
+                    if (new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE > 11)
                     {
-                        new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE = (byte)11;
+                        new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE = 11;
                     }
-                    else if (new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE < (byte)0)
+                    else if (new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE < 0)
                     {
-                        new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE = (byte)0;
+                        new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE = 0;
                     }
 
                     if (IsValidTIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE(new_TIMP008Tas2559_ReceiverSPK_FILTER_3_TYPE))
@@ -221,13 +221,13 @@ namespace DaldaVan
 
                     // ENABLE is clamped to at most 2 before validation, so a larger value is
                     // stored as 2.
-                    if (new_TIMP008Tas2559_ReceiverSPK_FILTER_3_ENABLE > (byte)2)
+                    if (new_TIMP008Tas2559_ReceiverSPK_FILTER_3_ENABLE > 2)
                     {
-                        new_TIMP008Tas2559_ReceiverSPK_FILTER_3_ENABLE = (byte)2;
+                        new_TIMP008Tas2559_ReceiverSPK_FILTER_3_ENABLE = 2;
                     }
-                    else if (new_TIMP008Tas2559_ReceiverSPK_FILTER_3_ENABLE < (byte)0)
+                    else if (new_TIMP008Tas2559_ReceiverSPK_FILTER_3_ENABLE < 0)
                     {
-                        new_TIMP008Tas2559_ReceiverSPK_FILTER_3_ENABLE = (byte)0;
+                        new_TIMP008Tas2559_ReceiverSPK_FILTER_3_ENABLE = 0;
                     }
 
                     if (IsValidTIMP017Bma360_SpeakerFILTER_3_FILTER_3_ENABLE(new_TIMP008Tas2559_ReceiverSPK_FILTER_3_ENABLE))
@@ -254,13 +254,13 @@ namespace DaldaVan
                     uint new_TIMP017Bma360_SpeakerFILTER_3_ID = value;
 
                     // ID is capped at 4294967040, so anything larger is stored as that value.
-                    if (new_TIMP017Bma360_SpeakerFILTER_3_ID > (uint)4294967040)
+                    if (new_TIMP017Bma360_SpeakerFILTER_3_ID > 4294967040)
                     {
-                        new_TIMP017Bma360_SpeakerFILTER_3_ID = (uint)4294967040;
+                        new_TIMP017Bma360_SpeakerFILTER_3_ID = 4294967040;
                     }
-                    else if (new_TIMP017Bma360_SpeakerFILTER_3_ID < (uint)0)
+                    else if (new_TIMP017Bma360_SpeakerFILTER_3_ID < 0)
                     {
-                        new_TIMP017Bma360_SpeakerFILTER_3_ID = (uint)0;
+                        new_TIMP017Bma360_SpeakerFILTER_3_ID = 0;
                     }
 
                     if (IsValidID(new_TIMP017Bma360_SpeakerFILTER_3_ID))
@@ -570,14 +570,14 @@ namespace DaldaVan
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE = (byte)0;
+            TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE = 0;
             TIMP017Bma360_SpeakerFILTER_3_FILTER_3_FCY = "";
             TIMP017Bma360_SpeakerFILTER_3_FILTER_3_GAIN = "";
             TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SLOPE = "";
             TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SFT = "";
             TIMP017Bma360_SpeakerFILTER_3_FILTER_3_BW = "";
-            TIMP017Bma360_SpeakerFILTER_3_FILTER_3_ENABLE = (byte)0;
-            ID = (uint)0;
+            TIMP017Bma360_SpeakerFILTER_3_FILTER_3_ENABLE = 0;
+            ID = 0;
 
             RmrLabel = "";
             RmrType = "";

@@ -50,9 +50,9 @@ namespace DaldaVan
 					// Values above 0xFFFFFF00 are clamped to 0xFFFFFF00 rather than rejected, so
 					// 0xFFFFFFFF is stored as 0xFFFFFF00. The test below for less than zero can
 					// never be true for a uint.
-					if (tempvalue >(uint)0xFFFFFF00)
+					if (tempvalue >0xFFFFFF00)
 					{
-						tempvalue = (uint)0xFFFFFF00;
+						tempvalue = 0xFFFFFF00;
 					}
 					if (tempvalue < 0)
 					{
@@ -146,63 +146,63 @@ namespace DaldaVan
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint ID_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint ID_PropertyID
 		{
 			get
 			{
-				return (uint)0x1558;
+				return 0x1558;
 			}
 		}
 		public static uint RmrLabel_ParameterNumber
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrLabel_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrLabel_PropertyID
 		{
 			get
 			{
-				return (uint)0x10002;
+				return 0x10002;
 			}
 		}
 		public static uint RmrType_ParameterNumber
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrType_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrType_PropertyID
 		{
 			get
 			{
-				return (uint)0x10003;
+				return 0x10003;
 			}
 		}
 		/// <summary>
@@ -349,11 +349,11 @@ namespace DaldaVan
 		protected bool IsValidID(uint id)
 		{
 			bool valid = true;
-			if (id < 0 || id >(uint)0xFFFFFF00)
+			if (id < 0 || id >0xFFFFFF00)
 			{
 				valid = false;
 			}
-			else if (((id - 0) % 1) != 0 && id != (uint)0xFFFFFF00)
+			else if (((id - 0) % 1) != 0 && id != 0xFFFFFF00)
 			{
 				valid = false;
 			}
@@ -362,7 +362,7 @@ namespace DaldaVan
 		protected bool IsValidRmrLabel(string rmrlabel)
 		{
 			bool valid = true;
-			if (rmrlabel == null ||  rmrlabel.Length < 0 || 	rmrlabel.Length > (int)255 )
+			if (rmrlabel == null ||  rmrlabel.Length < 0 || 	rmrlabel.Length > 255 )
 			{
 				valid = false;
 			}
@@ -371,7 +371,7 @@ namespace DaldaVan
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool valid = true;
-			if (rmrtype == null ||  rmrtype.Length < 0 || 	rmrtype.Length > (int)255 )
+			if (rmrtype == null ||  rmrtype.Length < 0 || 	rmrtype.Length > 255 )
 			{
 				valid = false;
 			}

@@ -66,9 +66,9 @@ namespace DaldaVan
 					uint tempvalue = value;
 					// Values above 0xFFFFFF00 are clamped to that ceiling. The lower-bound check
 					// does nothing for a uint.
-					if (tempvalue >(uint)0xFFFFFF00)
+					if (tempvalue >0xFFFFFF00)
 					{
-						tempvalue = (uint)0xFFFFFF00;
+						tempvalue = 0xFFFFFF00;
 					}
 					if (tempvalue < 0)
 					{
@@ -134,84 +134,84 @@ namespace DaldaVan
 		{
 			get
 			{
-				return (uint)1;
+				return 1;
 			}
 		}
 		public static uint TIMP017GPIO_Exp_InputEXP_EXP_SN_MaxParameterSize
 		{
 			get
 			{
-				return (uint)32;
+				return 32;
 			}
 		}
 		public static uint TIMP017GPIO_Exp_InputEXP_EXP_SN_PropertyID
 		{
 			get
 			{
-				return (uint)0x8ec;
+				return 0x8ec;
 			}
 		}
 		public static uint ID_ParameterNumber
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint ID_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint ID_PropertyID
 		{
 			get
 			{
-				return (uint)0x1558;
+				return 0x1558;
 			}
 		}
 		public static uint RmrLabel_ParameterNumber
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrLabel_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrLabel_PropertyID
 		{
 			get
 			{
-				return (uint)0x10002;
+				return 0x10002;
 			}
 		}
 		public static uint RmrType_ParameterNumber
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrType_MaxParameterSize
 		{
 			get
 			{
-				return (uint)0;
+				return 0;
 			}
 		}
 		public static uint RmrType_PropertyID
 		{
 			get
 			{
-				return (uint)0x10003;
+				return 0x10003;
 			}
 		}
 		/// <summary>
@@ -336,7 +336,7 @@ namespace DaldaVan
 		protected bool IsValidTIMP017GPIO_Exp_InputEXP_EXP_SN(string timp017gpio_exp_inputexp_exp_sn)
 		{
 			bool valid = true;
-			if (timp017gpio_exp_inputexp_exp_sn == null ||  timp017gpio_exp_inputexp_exp_sn.Length < 0 || 	timp017gpio_exp_inputexp_exp_sn.Length > (int)32 )
+			if (timp017gpio_exp_inputexp_exp_sn == null ||  timp017gpio_exp_inputexp_exp_sn.Length < 0 || 	timp017gpio_exp_inputexp_exp_sn.Length > 32 )
 			{
 				valid = false;
 			}
@@ -345,11 +345,11 @@ namespace DaldaVan
 		protected bool IsValidID(uint id)
 		{
 			bool valid = true;
-			if (id < 0 || id >(uint)0xFFFFFF00)
+			if (id < 0 || id >0xFFFFFF00)
 			{
 				valid = false;
 			}
-			else if (((id - 0) % 1) != 0 && id != (uint)0xFFFFFF00)
+			else if (((id - 0) % 1) != 0 && id != 0xFFFFFF00)
 			{
 				valid = false;
 			}
@@ -358,7 +358,7 @@ namespace DaldaVan
 		protected bool IsValidRmrLabel(string rmrlabel)
 		{
 			bool valid = true;
-			if (rmrlabel == null ||  rmrlabel.Length < 0 || 	rmrlabel.Length > (int)255 )
+			if (rmrlabel == null ||  rmrlabel.Length < 0 || 	rmrlabel.Length > 255 )
 			{
 				valid = false;
 			}
@@ -367,7 +367,7 @@ namespace DaldaVan
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool valid = true;
-			if (rmrtype == null ||  rmrtype.Length < 0 || 	rmrtype.Length > (int)255 )
+			if (rmrtype == null ||  rmrtype.Length < 0 || 	rmrtype.Length > 255 )
 			{
 				valid = false;
 			}

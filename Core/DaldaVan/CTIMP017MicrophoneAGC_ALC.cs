@@ -201,8 +201,8 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			this.TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE = (Byte)(0);
-			this.ID = (UInt32)(0);
+			this.TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE = 0;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}
@@ -287,8 +287,8 @@ namespace DaldaVan
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Mode width 3 plus ID width 0 gives "3".
-			uint length = (UInt32) CTIMP017MicrophoneAGC_ALC.TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE_MaxParameterSize
-				+ (UInt32) CTIMP017MicrophoneAGC_ALC.ID_MaxParameterSize;
+			uint length = CTIMP017MicrophoneAGC_ALC.TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE_MaxParameterSize
+				+ CTIMP017MicrophoneAGC_ALC.ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", length);
 		}
 
@@ -298,7 +298,7 @@ namespace DaldaVan
 		{
 			// The mode is written as a fixed-width field of 3, for example 2 is written into 3
 			// characters. The order here must match the read order in SetEPACommandPayload.
-			payload += C1Packet.ConvertNumberToString((Decimal) TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE, CTIMP017MicrophoneAGC_ALC.TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE_MaxParameterSize, TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE, CTIMP017MicrophoneAGC_ALC.TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE_MaxParameterSize, TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE.ToString().Length);
 		}
 
 		// Set the values from a formatted IXDEZO read string payload

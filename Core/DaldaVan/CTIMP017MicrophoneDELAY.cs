@@ -221,9 +221,9 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			this.TIMP017MicrophoneDELAY_DELAY_ENABLE = (Byte)(0);
-			this.TIMP017MicrophoneDELAY_DELAY_VALUE = (Decimal)(0.0m);
-			this.ID = (UInt32)(0);
+			this.TIMP017MicrophoneDELAY_DELAY_ENABLE = 0;
+			this.TIMP017MicrophoneDELAY_DELAY_VALUE = 0.0m;
+			this.ID = 0;
 			this.RmrLabel = "";
 			this.RmrType = "";
 		}
@@ -311,9 +311,9 @@ namespace DaldaVan
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Widths 3 + 6 + 0 give a payload length of "9".
-			uint length = (UInt32) CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_ENABLE_MaxParameterSize
-				+ (UInt32) CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_VALUE_MaxParameterSize
-				+ (UInt32) CTIMP017MicrophoneDELAY.ID_MaxParameterSize;
+			uint length = CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_ENABLE_MaxParameterSize
+				+ CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_VALUE_MaxParameterSize
+				+ CTIMP017MicrophoneDELAY.ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", length);
 		}
 
@@ -324,8 +324,8 @@ namespace DaldaVan
 			// Enable is written first in 3 characters, then the delay in 6.
 			// SetEPACommandPayload reads them back in the same order, so this order must not
 			// change.
-			payload += C1Packet.ConvertNumberToString((Decimal) TIMP017MicrophoneDELAY_DELAY_ENABLE, CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_ENABLE_MaxParameterSize, TIMP017MicrophoneDELAY_DELAY_ENABLE.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((Decimal) TIMP017MicrophoneDELAY_DELAY_VALUE, CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_VALUE_MaxParameterSize, TIMP017MicrophoneDELAY_DELAY_VALUE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneDELAY_DELAY_ENABLE, CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_ENABLE_MaxParameterSize, TIMP017MicrophoneDELAY_DELAY_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneDELAY_DELAY_VALUE, CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_VALUE_MaxParameterSize, TIMP017MicrophoneDELAY_DELAY_VALUE.ToString().Length);
 		}
 
 		// Set the values from a formatted IXDEZO read string payload

@@ -586,7 +586,7 @@ namespace DaldaVan {
 
             string macroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber) {
-                case (UInt16)10: {
+                case 10: {
                         switch(parameterNumber) {
                             case 1: {
                                     // The output is only the prefix and the current value. The
@@ -708,7 +708,7 @@ namespace DaldaVan {
         protected bool IsValidTIMP017MicrophoneFILTER_4_FILTER_4_TYPE(byte timp017microphonefilter_4_filter_4_type) {
             bool valid = true;
         // Check if we are going over the max value for this element
-            if (timp017microphonefilter_4_filter_4_type > 11 || (UInt16)timp017microphonefilter_4_filter_4_type < 0) {
+            if (timp017microphonefilter_4_filter_4_type > 11 || timp017microphonefilter_4_filter_4_type < 0) {
                 valid = false;
             }
 
@@ -773,7 +773,7 @@ namespace DaldaVan {
         protected bool IsValidTIMP017MicrophoneFILTER_4_FILTER_4_ENABLE(byte timp017microphonefilter_4_filter_4_enable) {
             bool valid = true;
         // Check if we are going over the max value for this element
-            if (timp017microphonefilter_4_filter_4_enable > 2 || (UInt16)timp017microphonefilter_4_filter_4_enable < 0) {
+            if (timp017microphonefilter_4_filter_4_enable > 2 || timp017microphonefilter_4_filter_4_enable < 0) {
                 valid = false;
             }
 

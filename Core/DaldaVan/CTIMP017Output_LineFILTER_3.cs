@@ -88,7 +88,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
             		// nothing changed.
             		if (value != _TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_TYPE)
             		{
-                		byte newValue = (byte)value;
+                		byte newValue = value;
                 		// Clamps to the highest type code, so 200 is stored as 11. A byte can
                 		// never be below 0, so the lower clamp has no effect.
                 		if (newValue > 11) 
@@ -247,7 +247,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         	{
             		if (value != _TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_ENABLE)
             		{
-                		byte newValue = (byte)value;
+                		byte newValue = value;
                 		// Clamps to 2, so any value from 3 to 255 is stored as 2.
                 		if (newValue > 2) 
                 		{
@@ -280,7 +280,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         	{
             		if (value != _TIMP017Output_LineFILTER_3.ID)
             		{
-                		uint newValue = (uint)value;
+                		uint newValue = value;
                 		// Clamps to 4294967040, which is 0xFFFFFF00. The topmost 255 UInt32 values
                 		// are never stored and are mapped down to this value.
                 		if (newValue > 4294967040) 
@@ -884,7 +884,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         // Writes TYPE as a number padded to 3 characters so the fixed-width layout parsed by
         // SetEPACommandPayload lines up. The last argument passes the current digit count, so
         // a TYPE of 7 passes length 1.
-        payload += C1Packet.ConvertNumberToString((decimal)TIMP017Output_LineFILTER_3_FILTER_3_TYPE, TIMP017Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length);
+        payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_3_FILTER_3_TYPE, TIMP017Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length);
         // The string fields are appended as they stand, with no padding. SetEPACommandPayload
         // reads them back as fixed blocks of 10, 7, 7, 3 and 7 characters, so the two only line up
         // when each string already fills its full width.
@@ -893,7 +893,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         payload += TIMP017Output_LineFILTER_3_FILTER_3_SLOPE;
         payload += TIMP017Output_LineFILTER_3_FILTER_3_SFT;
         payload += TIMP017Output_LineFILTER_3_FILTER_3_BW;
-        payload += C1Packet.ConvertNumberToString((decimal)TIMP017Output_LineFILTER_3_FILTER_3_ENABLE, TIMP017Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017Output_LineFILTER_3_FILTER_3_ENABLE.ToString().Length);
+        payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_3_FILTER_3_ENABLE, TIMP017Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017Output_LineFILTER_3_FILTER_3_ENABLE.ToString().Length);
 	}
 
 	/// <summary>

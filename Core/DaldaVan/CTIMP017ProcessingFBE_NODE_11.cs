@@ -480,11 +480,11 @@ namespace DaldaVan
         /// </summary>
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            UInt32 PayloadLength = (UInt32)( TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY_MaxParameterSize
+            UInt32 PayloadLength =  TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY_MaxParameterSize
                 + TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q_MaxParameterSize
                 + TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH_MaxParameterSize
                 + ID_MaxParameterSize
-                );
+                ;
             payloadLength = string.Format("{0}", PayloadLength);
         }
 
@@ -495,8 +495,8 @@ namespace DaldaVan
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY_MaxParameterSize, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH.ToString().Length);
         }
 
         /// <summary>
@@ -509,9 +509,9 @@ namespace DaldaVan
         {
             int index=0;
 
-            TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY = C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY_MaxParameterSize);
-            TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q_MaxParameterSize));
-            TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH = System.Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH_MaxParameterSize));
+            TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY = C1Packet.ConvertStringToNumber(payload, ref index, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY_MaxParameterSize);
+            TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q_MaxParameterSize));
+            TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH = System.Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref index, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH_MaxParameterSize));
 
         }
 

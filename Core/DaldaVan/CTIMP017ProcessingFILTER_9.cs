@@ -366,14 +366,14 @@ using PelreTix;
     }
 
     public virtual void SetDefaultValues() {
-      TIMP017ProcessingFILTER_9_FILTER_9_TYPE = (byte)0;
+      TIMP017ProcessingFILTER_9_FILTER_9_TYPE = 0;
       TIMP017ProcessingFILTER_9_FILTER_9_FCY = "";
       TIMP017ProcessingFILTER_9_FILTER_9_GAIN = "";
       TIMP017ProcessingFILTER_9_FILTER_9_SLOPE = "";
       TIMP017ProcessingFILTER_9_FILTER_9_SFT = "";
       TIMP017ProcessingFILTER_9_FILTER_9_BW = "";
-      TIMP017ProcessingFILTER_9_FILTER_9_ENABLE = (byte)0;
-      ID = (uint)0;
+      TIMP017ProcessingFILTER_9_FILTER_9_ENABLE = 0;
+      ID = 0;
       RmrLabel = "";
       RmrType = "";
     }

@@ -783,63 +783,63 @@ namespace DaldaVan
 
             string header = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (uint)6)
+            if (subBlockNumber == 6)
             {
                 switch (parameterNumber)
                 {
-                    case (uint)1:
+                    case 1:
                         {
                             // The macro carries only the prefix and the value. The subblock and
                             // parameter numbers are not included.
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
                         }
                         break;
-                    case (uint)2:
+                    case 2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
                         }
                         break;
-                    case (uint)3:
+                    case 3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
                         }
                         break;
-                    case (uint)4:
+                    case 4:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
                         }
                         break;
-                    case (uint)5:
+                    case 5:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
                         }
                         break;
-                    case (uint)6:
+                    case 6:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
                         }
                         break;
-                    case (uint)7:
+                    case 7:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
                         }
                         break;
-                    case (uint)8:
+                    case 8:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
                         }
                         break;
-                    case (uint)9:
+                    case 9:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
                         }
                         break;
-                    case (uint)10:
+                    case 10:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
                         }
                         break;
-                    case (uint)11:
+                    case 11:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
                         }

@@ -264,7 +264,7 @@ namespace DaldaVan {
 
             switch (subBlockNumber)
             {
-                case (uint)5:
+                case 5:
                     switch (parameterNumber)
                     {
                         case 1:
@@ -294,8 +294,8 @@ namespace DaldaVan {
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Telco_RxNC_NC_ENABLE, TIMP017Telco_RxNC_NC_ENABLE_MaxParameterSize, TIMP017Telco_RxNC_NC_ENABLE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Telco_RxNC_NC_DEPTH, TIMP017Telco_RxNC_NC_DEPTH_MaxParameterSize, TIMP017Telco_RxNC_NC_DEPTH.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxNC_NC_ENABLE, TIMP017Telco_RxNC_NC_ENABLE_MaxParameterSize, TIMP017Telco_RxNC_NC_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxNC_NC_DEPTH, TIMP017Telco_RxNC_NC_DEPTH_MaxParameterSize, TIMP017Telco_RxNC_NC_DEPTH.ToString().Length);
         }
 
         /// <summary>

@@ -270,11 +270,11 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			TIMP017USB_ExpLEVEL_LEVEL_LED = (byte)0;
+			TIMP017USB_ExpLEVEL_LEVEL_LED = 0;
 			
 			TIMP017USB_ExpLEVEL_LEVEL_LABEL = "";
 			
-			ID = (uint)0;
+			ID = 0;
 			
 			RmrLabel = "";
 			

@@ -315,13 +315,13 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			TIMP017USB_ExpLOCATE_LOCATE_MODE = (byte)0;
+			TIMP017USB_ExpLOCATE_LOCATE_MODE = 0;
 			
-			TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT = (byte)30;
+			TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT = 30;
 			
-			TIMP017USB_ExpLOCATE_LOCATE_ENABLE = (byte)0;
+			TIMP017USB_ExpLOCATE_LOCATE_ENABLE = 0;
 			
-			ID = (uint)0;
+			ID = 0;
 			
 			RmrLabel = "";
 			

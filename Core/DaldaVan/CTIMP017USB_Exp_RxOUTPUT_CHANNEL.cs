@@ -97,11 +97,11 @@ namespace DaldaVan
 					// Limits for this value are 0..0, so any incoming byte is forced to 0. For
 					// example, a value of 5 is stored as 0. The lower-bound check never fires on a
 					// byte.
-					if (timp017usb_exp_rxoutput_channel_output_channel_number > (byte)0)
-						timp017usb_exp_rxoutput_channel_output_channel_number = (byte)0;
+					if (timp017usb_exp_rxoutput_channel_output_channel_number > 0)
+						timp017usb_exp_rxoutput_channel_output_channel_number = 0;
 
-					if (timp017usb_exp_rxoutput_channel_output_channel_number < (byte)0)
-						timp017usb_exp_rxoutput_channel_output_channel_number = (byte)0;
+					if (timp017usb_exp_rxoutput_channel_output_channel_number < 0)
+						timp017usb_exp_rxoutput_channel_output_channel_number = 0;
 
                     if (IsValidTIMP017USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER(timp017usb_exp_rxoutput_channel_output_channel_number))
                     {
@@ -127,11 +127,11 @@ namespace DaldaVan
 
 					// The ID is clamped to 4294967040 (0xFFFFFF00). Any larger uint, such as
 					// 4294967295, is stored as 4294967040.
-					if (id > (uint)4294967040)
-						id = (uint)4294967040;
+					if (id > 4294967040)
+						id = 4294967040;
 
-					if (id < (uint)0)
-						id = (uint)0;
+					if (id < 0)
+						id = 0;
 
                     if (IsValidID(id))
                     {
@@ -353,9 +353,9 @@ namespace DaldaVan
         {
             bool valid_timp017usb_exp_rxoutput_channel_output_channel_number = true;
 
-            if ((timp017usb_exp_rxoutput_channel_output_channel_number < (byte)0) || (timp017usb_exp_rxoutput_channel_output_channel_number > (byte)0))
+            if ((timp017usb_exp_rxoutput_channel_output_channel_number < 0) || (timp017usb_exp_rxoutput_channel_output_channel_number > 0))
                 valid_timp017usb_exp_rxoutput_channel_output_channel_number = false;
-            else if ((timp017usb_exp_rxoutput_channel_output_channel_number % (byte)1) != 0 && (timp017usb_exp_rxoutput_channel_output_channel_number != (byte)0))
+            else if ((timp017usb_exp_rxoutput_channel_output_channel_number % 1) != 0 && (timp017usb_exp_rxoutput_channel_output_channel_number != 0))
                 valid_timp017usb_exp_rxoutput_channel_output_channel_number = false;
 
             return valid_timp017usb_exp_rxoutput_channel_output_channel_number;
@@ -369,9 +369,9 @@ namespace DaldaVan
         {
             bool valid_id = true;
 
-            if ((id < (uint)0) || (id > (uint)4294967040))
+            if ((id < 0) || (id > 4294967040))
                 valid_id = false;
-            else if ((id % (uint)1) != 0 && (id != (uint)4294967040))
+            else if ((id % 1) != 0 && (id != 4294967040))
                 valid_id = false;
 
             return valid_id;

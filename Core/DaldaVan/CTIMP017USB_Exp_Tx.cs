@@ -92,11 +92,11 @@ namespace DaldaVan
 
 					// The ID is clamped to 4294967040. Larger values are stored as that maximum,
 					// not rejected.
-					if (id > (uint)4294967040)
-						id = (uint)4294967040;
+					if (id > 4294967040)
+						id = 4294967040;
 
-					if (id < (uint)0)
-						id = (uint)0;
+					if (id < 0)
+						id = 0;
 
                     if (IsValidID(id))
                     {
@@ -376,9 +376,9 @@ namespace DaldaVan
 		{
 			bool valid_id = true;
 
-			if ((id < (uint)0) || (id > (uint)4294967040))
+			if ((id < 0) || (id > 4294967040))
 				valid_id = false;
-			else if ((id % (uint)1) != 0 && (id != (uint)4294967040))
+			else if ((id % 1) != 0 && (id != 4294967040))
 				valid_id = false;
 
 			return valid_id;

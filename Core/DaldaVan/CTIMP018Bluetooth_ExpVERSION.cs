@@ -247,7 +247,7 @@ namespace DaldaVan
         {
             macrostring = string.Empty;
             string baseMacroLine = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if ( subBlockNumber == (uint)4)
+            if ( subBlockNumber == 4)
             {
                 switch (parameterNumber)
                 {

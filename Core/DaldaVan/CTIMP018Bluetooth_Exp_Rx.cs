@@ -213,7 +213,7 @@ namespace DaldaVan
         //
         public virtual void GetEPAConfigString(ref string configString)
         {
-            ushort subBlocknumber = (ushort)0x2a;
+            ushort subBlocknumber = 0x2a;
             string Beginning = string.Format("{0},{1},", subBlocknumber, ID);
             GetEPAConfigString (Beginning, ref configString);
 
@@ -234,7 +234,7 @@ namespace DaldaVan
         //
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            ushort subBlockNumber = (ushort)0x2a;
+            ushort subBlockNumber = 0x2a;
 
             configString = string.Format("{0},{1}", subBlockNumber, ID);
         }

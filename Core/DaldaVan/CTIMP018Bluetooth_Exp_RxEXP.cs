@@ -194,7 +194,7 @@ namespace DaldaVan
         //
         public virtual void GetEPAConfigString(ref string configString)
         {
-            ushort subBlocknumber = (ushort)0x04;
+            ushort subBlocknumber = 0x04;
             string Beginning = string.Format("{0},{1},", subBlocknumber, ID);
             GetEPAConfigString (Beginning, ref configString);
 
@@ -212,7 +212,7 @@ namespace DaldaVan
         //
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            ushort subBlockNumber = (ushort)0x04;
+            ushort subBlockNumber = 0x04;
             
             configString = string.Format("{0},{1}", subBlockNumber, ID);
         }

@@ -303,7 +303,7 @@ namespace DaldaVan
             Int32 index = 0;
 
             //Set Payload
-            TIMP018Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = (System.Byte)(System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize)));
+            TIMP018Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize));
         }
 
         /// <summary>

@@ -474,7 +474,7 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Output_LineDELAY_DELAY_ENABLE, TIMP018Output_LineDELAY_DELAY_ENABLE_MaxParameterSize, TIMP018Output_LineDELAY_DELAY_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018Output_LineDELAY_DELAY_ENABLE, TIMP018Output_LineDELAY_DELAY_ENABLE_MaxParameterSize, TIMP018Output_LineDELAY_DELAY_ENABLE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018Output_LineDELAY_DELAY_VALUE, TIMP018Output_LineDELAY_DELAY_VALUE_MaxParameterSize, TIMP018Output_LineDELAY_DELAY_VALUE.ToString().Length);
 		}
 		/// <summary>
@@ -503,12 +503,12 @@ namespace DaldaVan
         {
 			bool isValid = true;
 
-			if(timp018output_linedelay_delay_enable < (byte)0 ||
-				timp018output_linedelay_delay_enable > (byte)2){
+			if(timp018output_linedelay_delay_enable < 0 ||
+				timp018output_linedelay_delay_enable > 2){
 				isValid = false;
 			}
-			else if(timp018output_linedelay_delay_enable % (byte)1 != 0 &&
-				timp018output_linedelay_delay_enable != (byte)2){
+			else if(timp018output_linedelay_delay_enable % 1 != 0 &&
+				timp018output_linedelay_delay_enable != 2){
 				isValid = false;
 			}
 			return isValid;
@@ -536,11 +536,11 @@ namespace DaldaVan
 			bool isValid = true;
 
 			if(id < 0 ||
-				id > (UInt32)0xFFFFFF00){
+				id > 0xFFFFFF00){
 				isValid = false;
 			}
-			else if(id % (UInt32)1 != 0 &&
-				id != (UInt32)0xFFFFFF00){
+			else if(id % 1 != 0 &&
+				id != 0xFFFFFF00){
 				isValid = false;
 			}
 			return isValid;

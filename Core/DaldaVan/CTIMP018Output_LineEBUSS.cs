@@ -382,7 +382,7 @@ namespace DaldaVan
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Output_LineEBUSS_EBUSS_REF_CHAN, TIMP018Output_LineEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP018Output_LineEBUSS_EBUSS_REF_CHAN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018Output_LineEBUSS_EBUSS_REF_CHAN, TIMP018Output_LineEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP018Output_LineEBUSS_EBUSS_REF_CHAN.ToString().Length);
 		}
 		/// <summary>
 		/// Reads one field of width 5 from the start of the payload. The parsed value goes through
@@ -406,12 +406,12 @@ namespace DaldaVan
         {
 			bool isValid = true;
 
-			if(timp018output_lineebuss_ebuss_ref_chan < (UInt16)0 ||
-				timp018output_lineebuss_ebuss_ref_chan > (UInt16)999){
+			if(timp018output_lineebuss_ebuss_ref_chan < 0 ||
+				timp018output_lineebuss_ebuss_ref_chan > 999){
 				isValid = false;
 			}
-			else if(timp018output_lineebuss_ebuss_ref_chan % (UInt16)1 != 0 &&
-				timp018output_lineebuss_ebuss_ref_chan != (UInt16)999){
+			else if(timp018output_lineebuss_ebuss_ref_chan % 1 != 0 &&
+				timp018output_lineebuss_ebuss_ref_chan != 999){
 				isValid = false;
 			}
 			return isValid;
@@ -422,11 +422,11 @@ namespace DaldaVan
 			bool isValid = true;
 
 			if(id < 0 ||
-				id > (UInt32)0xFFFFFF00){
+				id > 0xFFFFFF00){
 				isValid = false;
 			}
-			else if(id % (UInt32)1 != 0 &&
-				id != (UInt32)0xFFFFFF00){
+			else if(id % 1 != 0 &&
+				id != 0xFFFFFF00){
 				isValid = false;
 			}
 			return isValid;

@@ -966,7 +966,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_1 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_1 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_1 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_1 != 12.000m))
 				{
 					isValid = false;
 				}
@@ -981,7 +981,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_2 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_2 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_2 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_2 != 12.000m))
 				{
 					isValid = false;
 				}
@@ -996,7 +996,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_3 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_3 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_3 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_3 != 12.000m))
 				{
 					isValid = false;
 				}
@@ -1011,7 +1011,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_4 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_4 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_4 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_4 != 12.000m))
 				{
 					isValid = false;
 				}
@@ -1026,7 +1026,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_5 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_5 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_5 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_5 != 12.000m))
 				{
 					isValid = false;
 				}
@@ -1041,7 +1041,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_6 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_6 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_6 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_6 != 12.000m))
 				{
 					isValid = false;
 				}
@@ -1056,7 +1056,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_7 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_7 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_7 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_7 != 12.000m))
 				{
 					isValid = false;
 				}
@@ -1071,7 +1071,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_8 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_8 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_8 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_8 != 12.000m))
 				{
 					isValid = false;
 				}
@@ -1086,7 +1086,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_9 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_9 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_9 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_9 != 12.000m))
 				{
 					isValid = false;
 				}
@@ -1101,7 +1101,7 @@ namespace DaldaVan
 				{
 					isValid = false;
 				}
-				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_10 + 12) % 1) != 0) && ((decimal)(int)timp018output_linegraphiceq_graphiceq_gain_10 != 12.000m))
+				else if (((((int)timp018output_linegraphiceq_graphiceq_gain_10 + 12) % 1) != 0) && ((int)timp018output_linegraphiceq_graphiceq_gain_10 != 12.000m))
 				{
 					isValid = false;
 				}

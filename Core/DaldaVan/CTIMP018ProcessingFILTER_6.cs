@@ -822,7 +822,7 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
             macrostring = string.Empty;  
 
             // Only sub block 9 belongs to this class; any other number gives an empty string.
-            if (subBlockNumber != (uint)9)
+            if (subBlockNumber != 9)
             {
                 return;
             }

@@ -541,15 +541,15 @@ namespace DaldaVan
 			// Each text field is cut at a fixed width and trailing NUL characters are trimmed.
 			// Substring throws ArgumentOutOfRangeException when the payload is shorter than the
 			// next slice.
-			TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY = payload.Substring(curIndex, (int)10).Trim('\0');
+			TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY = payload.Substring(curIndex, 10).Trim('\0');
 			curIndex += 10;
-			TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN = payload.Substring(curIndex, (int)7).Trim('\0');
+			TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN = payload.Substring(curIndex, 7).Trim('\0');
 			curIndex += 7;
-			TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE = payload.Substring(curIndex, (int)7).Trim('\0');
+			TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE = payload.Substring(curIndex, 7).Trim('\0');
 			curIndex += 7;
-			TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT = payload.Substring(curIndex, (int)3).Trim('\0');
+			TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT = payload.Substring(curIndex, 3).Trim('\0');
 			curIndex += 3;
-			TIMP018SRMicrophoneFILTER_1_FILTER_1_BW = payload.Substring(curIndex, (int)7).Trim('\0');
+			TIMP018SRMicrophoneFILTER_1_FILTER_1_BW = payload.Substring(curIndex, 7).Trim('\0');
 			curIndex += 7;
 			// ENABLE goes through the same setter rules as a local change, so any value above 2 is
 			// stored as 2.

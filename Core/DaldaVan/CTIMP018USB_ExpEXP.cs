@@ -493,7 +493,7 @@ namespace DaldaVan
                payload  = payload + TIMP018USB_ExpEXP_EXP_SN;
                // The disable value is formatted using the 3-character maximum size and the number
                // of digits in its current value. For example, 1 has one digit.
-               payload  = payload + C1Packet.ConvertNumberToString((Decimal)TIMP018USB_ExpEXP_EXP_DISABLE, TIMP018USB_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP018USB_ExpEXP_EXP_DISABLE.ToString().Length);
+               payload  = payload + C1Packet.ConvertNumberToString(TIMP018USB_ExpEXP_EXP_DISABLE, TIMP018USB_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP018USB_ExpEXP_EXP_DISABLE.ToString().Length);
         }
 
         /// <summary>

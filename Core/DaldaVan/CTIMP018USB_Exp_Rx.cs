@@ -171,17 +171,17 @@ namespace DaldaVan
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            this.ID = ((uint)(0));
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
             this.TIMP018USB_Exp_RxLEVEL.SetDefaultValues();
-            this.TIMP018USB_Exp_RxLEVEL.ID = ((uint)(1));
+            this.TIMP018USB_Exp_RxLEVEL.ID = 1;
             this.TIMP018USB_Exp_RxINPUT_CHANNEL.SetDefaultValues();
-            this.TIMP018USB_Exp_RxINPUT_CHANNEL.ID = ((uint)(1));
+            this.TIMP018USB_Exp_RxINPUT_CHANNEL.ID = 1;
             this.TIMP018USB_Exp_RxOUTPUT_CHANNEL.SetDefaultValues();
-            this.TIMP018USB_Exp_RxOUTPUT_CHANNEL.ID = ((uint)(1));
+            this.TIMP018USB_Exp_RxOUTPUT_CHANNEL.ID = 1;
             this.TIMP018USB_Exp_RxEXP.SetDefaultValues();
-            this.TIMP018USB_Exp_RxEXP.ID = ((uint)(1));
+            this.TIMP018USB_Exp_RxEXP.ID = 1;
         }
 
         /// <summary>
@@ -265,16 +265,16 @@ namespace DaldaVan
             string beginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case ((uint)(1))           :
+                case 1           :
                     this._TIMP018USB_Exp_RxLEVEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case ((uint)(2))           :
+                case 2           :
                     this._TIMP018USB_Exp_RxINPUT_CHANNEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case ((uint)(3))           :
+                case 3           :
                     this._TIMP018USB_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case ((uint)(4))           :
+                case 4           :
                     this._TIMP018USB_Exp_RxEXP.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }

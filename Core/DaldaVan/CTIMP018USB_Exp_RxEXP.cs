@@ -150,7 +150,7 @@ namespace DaldaVan
         public virtual void SetDefaultValues()
         {
             this.TIMP018USB_Exp_RxEXP_EXP_SN = "";
-            this.ID = ((uint)(0));
+            this.ID = 0;
             this.RmrLabel = "";
             this.RmrType = "";
         }
@@ -209,7 +209,7 @@ namespace DaldaVan
             string beginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case ((uint)(4))           :
+                case 4           :
                     break;
             }
         }

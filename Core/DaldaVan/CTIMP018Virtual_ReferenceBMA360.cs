@@ -408,19 +408,19 @@ namespace DaldaVan
 		{
 			macrostring = string.Empty;
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (uint)4)
+			if (subBlockNumber == 4)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)1:
+					case 1:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL);
 					break;
 
-					case (uint)2:
+					case 2:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL);
 					break;
 
-					case (uint)3:
+					case 3:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER);
 					break;
 				}
@@ -440,9 +440,9 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL.ToString().Length);
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER, TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER_MaxParameterSize, TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER, TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER_MaxParameterSize, TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER.ToString().Length);
 		}
 
 		/// <summary>

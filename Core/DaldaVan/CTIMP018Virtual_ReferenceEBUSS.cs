@@ -283,11 +283,11 @@ namespace DaldaVan
 			// "prefix,value".
 			macrostring = string.Empty;
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (uint)3)
+			if (subBlockNumber == 3)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)2:
+					case 2:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN);
 					break;
 				}
@@ -304,7 +304,7 @@ namespace DaldaVan
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The last argument is the value's digit count, e.g. 42 gives 2.
-			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
