@@ -496,7 +496,7 @@ namespace EPADravetroProtocol_V8
 			macrostring = String.Empty;
 
 			#region BEAM
-			if (subBlockNumber == (ushort)0)
+			if (subBlockNumber == 0)
 			{
 				switch (parameterNumber)
 				{

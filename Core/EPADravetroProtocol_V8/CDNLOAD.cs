@@ -517,7 +517,7 @@ namespace EPADravetroProtocol_V8
 			DNLOAD_PV = "";
 			DNLOAD_MSGL = (decimal)0.0;
 			DNLOAD_MSG = "";
-			ID = (uint)0;
+			ID = 0;
 			RmrLabel = "";
 			RmrType = "";
 		}
@@ -747,12 +747,12 @@ namespace EPADravetroProtocol_V8
 			// The length field is taken from the stored DNLOAD_BXNL, not from the actual
 			// DNLOAD_BXN length, so the caller must keep the two in step or the parser will
 			// misread everything that follows.
-			payload += C1Packet.ConvertNumberToString(DNLOAD_BXNL,CDNLOAD.DNLOAD_BXNL_MaxParameterSize,(Int32)(DNLOAD_BXNL.ToString().Length));
+			payload += C1Packet.ConvertNumberToString(DNLOAD_BXNL,CDNLOAD.DNLOAD_BXNL_MaxParameterSize,DNLOAD_BXNL.ToString().Length);
 			payload += DNLOAD_BXN;
-			payload += C1Packet.ConvertNumberToString(DNLOAD_FT,CDNLOAD.DNLOAD_FT_MaxParameterSize,(Int32)(DNLOAD_FT.ToString().Length));
-			payload += C1Packet.ConvertNumberToString(DNLOAD_PVL,CDNLOAD.DNLOAD_PVL_MaxParameterSize,(Int32)(DNLOAD_PVL.ToString().Length));
+			payload += C1Packet.ConvertNumberToString(DNLOAD_FT,CDNLOAD.DNLOAD_FT_MaxParameterSize,DNLOAD_FT.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(DNLOAD_PVL,CDNLOAD.DNLOAD_PVL_MaxParameterSize,DNLOAD_PVL.ToString().Length);
 			payload += DNLOAD_PV;
-			payload += C1Packet.ConvertNumberToString(DNLOAD_MSGL,CDNLOAD.DNLOAD_MSGL_MaxParameterSize,(Int32)(DNLOAD_MSGL.ToString().Length));
+			payload += C1Packet.ConvertNumberToString(DNLOAD_MSGL,CDNLOAD.DNLOAD_MSGL_MaxParameterSize,DNLOAD_MSGL.ToString().Length);
 			payload += DNLOAD_MSG;
 		}
 
@@ -898,7 +898,7 @@ namespace EPADravetroProtocol_V8
 			{
 				isValid = false;
 			}
-			else if (((id%(uint)1) != 0) && (id != (uint)4294967040.0))
+			else if (((id%1) != 0) && (id != (uint)4294967040.0))
 			{
 				isValid = false;
 			}

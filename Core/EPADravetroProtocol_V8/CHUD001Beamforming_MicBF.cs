@@ -1237,16 +1237,16 @@ switch (subBlockNumber)
             // The ten numeric fields are written in the same order SetEPACommandPayload reads
             // them, each sized by its MaxParameterSize. Changing the order or a size here without
             // changing the reader breaks the round trip.
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_BF_LED, HUD001Beamforming_MicBF_BF_BF_LED_MaxParameterSize, HUD001Beamforming_MicBF_BF_BF_LED.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_DIR, HUD001Beamforming_MicBF_BF_DIR_MaxParameterSize, HUD001Beamforming_MicBF_BF_DIR.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_DIR_ENABLE, HUD001Beamforming_MicBF_BF_DIR_ENABLE_MaxParameterSize, HUD001Beamforming_MicBF_BF_DIR_ENABLE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_BF_MODE, HUD001Beamforming_MicBF_BF_BF_MODE_MaxParameterSize, HUD001Beamforming_MicBF_BF_BF_MODE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_ZONE_1, HUD001Beamforming_MicBF_BF_ZONE_1_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_1.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_ZONE_2, HUD001Beamforming_MicBF_BF_ZONE_2_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_2.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_ZONE_3, HUD001Beamforming_MicBF_BF_ZONE_3_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_3.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_ZONE_4, HUD001Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_4.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_ZONE_5, HUD001Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_5.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_ZONE_6, HUD001Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_6.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_BF_LED, HUD001Beamforming_MicBF_BF_BF_LED_MaxParameterSize, HUD001Beamforming_MicBF_BF_BF_LED.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_DIR, HUD001Beamforming_MicBF_BF_DIR_MaxParameterSize, HUD001Beamforming_MicBF_BF_DIR.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_DIR_ENABLE, HUD001Beamforming_MicBF_BF_DIR_ENABLE_MaxParameterSize, HUD001Beamforming_MicBF_BF_DIR_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_BF_MODE, HUD001Beamforming_MicBF_BF_BF_MODE_MaxParameterSize, HUD001Beamforming_MicBF_BF_BF_MODE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_ZONE_1, HUD001Beamforming_MicBF_BF_ZONE_1_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_1.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_ZONE_2, HUD001Beamforming_MicBF_BF_ZONE_2_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_2.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_ZONE_3, HUD001Beamforming_MicBF_BF_ZONE_3_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_3.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_ZONE_4, HUD001Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_4.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_ZONE_5, HUD001Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_5.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicBF_BF_ZONE_6, HUD001Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_6.ToString().Length);
             // The string fields are padded with NUL to MaxParameterSize, matching the
             // fixed-width slots of 200, 200, 13 and 13 characters that SetEPACommandPayload reads.
             payload += HUD001Beamforming_MicBF_BF_MUTE_ON.PadRight((int)HUD001Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');

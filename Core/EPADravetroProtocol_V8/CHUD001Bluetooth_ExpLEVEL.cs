@@ -57,7 +57,7 @@ namespace EPADravetroProtocol_V8
                 {
                     // The LED accepts only 0 or 1. Larger bytes are clamped rather than rejected,
                     // so assigning 7 stores 1.
-                    byte newLED = (byte)value;
+                    byte newLED = value;
 
                     if (newLED > 1)
                     {
@@ -143,7 +143,7 @@ namespace EPADravetroProtocol_V8
             {
                 if (value != this._HUD001Bluetooth_ExpLEVEL.ID)
                 {
-                    uint newID = (uint)value;
+                    uint newID = value;
 
                     // 4294967040 is the FFFFFF00 legacy value from the list above and is the
                     // largest ID stored. Any uint above it is clamped down to it.

@@ -125,11 +125,11 @@ namespace EPADravetroProtocol_V8 {
                     // Values above 4294967040 are clamped to that limit rather than rejected. For
                     // example, 4294967295 becomes 4294967040. The lower clamp can never trigger
                     // for an unsigned value.
-                    if (newValue > (UInt32)4294967040) {
-                        newValue = (UInt32)4294967040;
+                    if (newValue > 4294967040) {
+                        newValue = 4294967040;
                     }
-                    if (newValue < (UInt32)0) {
-                        newValue = (UInt32)0;
+                    if (newValue < 0) {
+                        newValue = 0;
                     }
                     if (this.IsValidID(newValue))
                     {
@@ -425,11 +425,11 @@ namespace EPADravetroProtocol_V8 {
             // BASE, APP1, APP2, WRAP. A shorter payload makes Substring throw partway through, so
             // earlier fields may already be updated. Each field has its padding NUL characters
             // trimmed from both ends before it is assigned.
-            int payloadIndex = 0;            this.HUD001Bluetooth_ExpVERSION_VERSION_MDO = payload.Substring(payloadIndex, (int)128).Trim('\0');            payloadIndex += 128;
-            this.HUD001Bluetooth_ExpVERSION_VERSION_BASE = payload.Substring(payloadIndex, (int)128).Trim('\0');            payloadIndex += 128;
-            this.HUD001Bluetooth_ExpVERSION_VERSION_APP1 = payload.Substring(payloadIndex, (int)128).Trim('\0');            payloadIndex += 128;
-            this.HUD001Bluetooth_ExpVERSION_VERSION_APP2 = payload.Substring(payloadIndex, (int)128).Trim('\0');            payloadIndex += 128;
-            this.HUD001Bluetooth_ExpVERSION_VERSION_WRAP = payload.Substring(payloadIndex, (int)128).Trim('\0');            payloadIndex += 128;
+            int payloadIndex = 0;            this.HUD001Bluetooth_ExpVERSION_VERSION_MDO = payload.Substring(payloadIndex, 128).Trim('\0');            payloadIndex += 128;
+            this.HUD001Bluetooth_ExpVERSION_VERSION_BASE = payload.Substring(payloadIndex, 128).Trim('\0');            payloadIndex += 128;
+            this.HUD001Bluetooth_ExpVERSION_VERSION_APP1 = payload.Substring(payloadIndex, 128).Trim('\0');            payloadIndex += 128;
+            this.HUD001Bluetooth_ExpVERSION_VERSION_APP2 = payload.Substring(payloadIndex, 128).Trim('\0');            payloadIndex += 128;
+            this.HUD001Bluetooth_ExpVERSION_VERSION_WRAP = payload.Substring(payloadIndex, 128).Trim('\0');            payloadIndex += 128;
         }
 
 		#region ObservableObject

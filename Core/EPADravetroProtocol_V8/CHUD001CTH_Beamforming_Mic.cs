@@ -83,7 +83,7 @@ namespace EPADravetroProtocol_V8
           if (value != _HUD001CTH_Beamforming_Mic.ID) {
             UInt32 val = value;
 //16#FFFFFF00
-            if(val > (UInt32)4294967040) val = (UInt32)4294967040;
+            if(val > 4294967040) val = 4294967040;
             if(val < 0) val = 0;
             // A value that fails IsValidID is dropped silently, and the previous ID stays in
             // place.
@@ -537,10 +537,10 @@ namespace EPADravetroProtocol_V8
     {
       bool result = true;
 
-      if(id < 0 || id > (UInt32)4294967040)
+      if(id < 0 || id > 4294967040)
       {
         result = false;
-      } else if((id % 1) != 0 && id != (UInt32)4294967040)
+      } else if((id % 1) != 0 && id != 4294967040)
       {
         result = false;
       }

@@ -82,13 +82,13 @@ namespace EPADravetroProtocol_V8
                 if ((value != this._HUD001HMicrophoneFILTER_3.HUD001HMicrophoneFILTER_3_FILTER_3_TYPE))
                 {
 byte hud001hmicrophonefilter_3_filter_3_type = value;
-                    if (hud001hmicrophonefilter_3_filter_3_type > (byte)11)
+                    if (hud001hmicrophonefilter_3_filter_3_type > 11)
                     {
-                        hud001hmicrophonefilter_3_filter_3_type = (byte)11;
+                        hud001hmicrophonefilter_3_filter_3_type = 11;
                     }
-                    if (hud001hmicrophonefilter_3_filter_3_type < (byte)0)
+                    if (hud001hmicrophonefilter_3_filter_3_type < 0)
                     {
-                        hud001hmicrophonefilter_3_filter_3_type = (byte)0;
+                        hud001hmicrophonefilter_3_filter_3_type = 0;
                     }
                     // Runs after the clamp, so for a byte this check always passes here. It is
                     // kept so the setter and IsValid share one range rule.
@@ -248,13 +248,13 @@ string hud001hmicrophonefilter_3_filter_3_bw = value;
                 if ((value != this._HUD001HMicrophoneFILTER_3.HUD001HMicrophoneFILTER_3_FILTER_3_ENABLE))
                 {
 byte hud001hmicrophonefilter_3_filter_3_enable = value;
-                    if (hud001hmicrophonefilter_3_filter_3_enable > (byte)2)
+                    if (hud001hmicrophonefilter_3_filter_3_enable > 2)
                     {
-                        hud001hmicrophonefilter_3_filter_3_enable = (byte)2;
+                        hud001hmicrophonefilter_3_filter_3_enable = 2;
                     }
-                    if (hud001hmicrophonefilter_3_filter_3_enable < (byte)0)
+                    if (hud001hmicrophonefilter_3_filter_3_enable < 0)
                     {
-                        hud001hmicrophonefilter_3_filter_3_enable = (byte)0;
+                        hud001hmicrophonefilter_3_filter_3_enable = 0;
                     }
                     if (this.IsValidHUD001HMicrophoneFILTER_3_FILTER_3_ENABLE(hud001hmicrophonefilter_3_filter_3_enable))
                     {
@@ -282,13 +282,13 @@ byte hud001hmicrophonefilter_3_filter_3_enable = value;
                 if ((value != this._HUD001HMicrophoneFILTER_3.ID))
                 {
 uint id = value;
-                    if (id > (uint)4294967040)
+                    if (id > 4294967040)
                     {
-                        id = (uint)4294967040;
+                        id = 4294967040;
                     }
-                    if (id < (uint)0)
+                    if (id < 0)
                     {
-                        id = (uint)0;
+                        id = 0;
                     }
                     if (this.IsValidID(id))
                     {
@@ -361,7 +361,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)1;
+                return 1;
             }
         }
         
@@ -373,7 +373,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)3;
+                return 3;
             }
         }
         
@@ -381,7 +381,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)2683;
+                return 2683;
             }
         }
         
@@ -389,7 +389,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)2;
+                return 2;
             }
         }
         
@@ -400,7 +400,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)10;
+                return 10;
             }
         }
         
@@ -408,7 +408,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)2684;
+                return 2684;
             }
         }
         
@@ -416,7 +416,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)3;
+                return 3;
             }
         }
         
@@ -427,7 +427,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)7;
+                return 7;
             }
         }
         
@@ -435,7 +435,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)2685;
+                return 2685;
             }
         }
         
@@ -443,7 +443,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)4;
+                return 4;
             }
         }
         
@@ -451,7 +451,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)7;
+                return 7;
             }
         }
         
@@ -459,7 +459,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)2686;
+                return 2686;
             }
         }
         
@@ -467,7 +467,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)5;
+                return 5;
             }
         }
         
@@ -478,7 +478,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)3;
+                return 3;
             }
         }
         
@@ -486,7 +486,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)2687;
+                return 2687;
             }
         }
         
@@ -494,7 +494,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)6;
+                return 6;
             }
         }
         
@@ -502,7 +502,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)7;
+                return 7;
             }
         }
         
@@ -510,7 +510,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)2688;
+                return 2688;
             }
         }
         
@@ -518,7 +518,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)7;
+                return 7;
             }
         }
         
@@ -526,7 +526,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)6;
+                return 6;
             }
         }
         
@@ -534,7 +534,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)2689;
+                return 2689;
             }
         }
         
@@ -545,7 +545,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         
@@ -553,7 +553,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         
@@ -561,7 +561,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)5480;
+                return 5480;
             }
         }
         
@@ -569,7 +569,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         
@@ -577,7 +577,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         
@@ -585,7 +585,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)65538;
+                return 65538;
             }
         }
         
@@ -593,7 +593,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         
@@ -601,7 +601,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)0;
+                return 0;
             }
         }
         
@@ -609,7 +609,7 @@ string rmrtype = value;
         {
             get
             {
-                return (uint)65539;
+                return 65539;
             }
         }
         
@@ -619,14 +619,14 @@ string rmrtype = value;
         public virtual void SetDefaultValues()
         {
             // Zero is inside the allowed range, so this is always stored.
-            this.HUD001HMicrophoneFILTER_3_FILTER_3_TYPE = (byte)0;
+            this.HUD001HMicrophoneFILTER_3_FILTER_3_TYPE = 0;
             this.HUD001HMicrophoneFILTER_3_FILTER_3_FCY = @"";
             this.HUD001HMicrophoneFILTER_3_FILTER_3_GAIN = @"";
             this.HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE = @"";
             this.HUD001HMicrophoneFILTER_3_FILTER_3_SFT = @"";
             this.HUD001HMicrophoneFILTER_3_FILTER_3_BW = @"";
-            this.HUD001HMicrophoneFILTER_3_FILTER_3_ENABLE = (byte)0;
-            this.ID = (uint)0;
+            this.HUD001HMicrophoneFILTER_3_FILTER_3_ENABLE = 0;
+            this.ID = 0;
             this.RmrLabel = @"";
             this.RmrType = @"";
         }
@@ -777,7 +777,7 @@ string rmrtype = value;
 			// The result stays empty for any sub-block other than 9, and for parameter numbers
 			// outside 1 to 7.
 			macrostring = string.Empty;
-			if(subBlockNumber == (uint)9) 
+			if(subBlockNumber == 9) 
 			{
 
 				switch(parameterNumber) 
@@ -886,11 +886,11 @@ string rmrtype = value;
 			bool isValid = true;
 			// Range 0 to 11 inclusive. The setter clamps before calling this, so the setter never
 			// sees false from it.
-			if (hud001hmicrophonefilter_3_filter_3_type < (byte)0 || hud001hmicrophonefilter_3_filter_3_type > (byte)11)
+			if (hud001hmicrophonefilter_3_filter_3_type < 0 || hud001hmicrophonefilter_3_filter_3_type > 11)
 			{
 				isValid = false;
 			}
-			else if ((hud001hmicrophonefilter_3_filter_3_type % 1 != 0) && (hud001hmicrophonefilter_3_filter_3_type != (byte)11))
+			else if ((hud001hmicrophonefilter_3_filter_3_type % 1 != 0) && (hud001hmicrophonefilter_3_filter_3_type != 11))
 			{
 				isValid = false;
 			}
@@ -970,11 +970,11 @@ string rmrtype = value;
 		{
 			bool isValid = true;
 			// Range 0 to 2 inclusive.
-			if (hud001hmicrophonefilter_3_filter_3_enable < (byte)0 || hud001hmicrophonefilter_3_filter_3_enable > (byte)2)
+			if (hud001hmicrophonefilter_3_filter_3_enable < 0 || hud001hmicrophonefilter_3_filter_3_enable > 2)
 			{
 				isValid = false;
 			}
-			else if ((hud001hmicrophonefilter_3_filter_3_enable % 1 != 0) && (hud001hmicrophonefilter_3_filter_3_enable != (byte)2))
+			else if ((hud001hmicrophonefilter_3_filter_3_enable % 1 != 0) && (hud001hmicrophonefilter_3_filter_3_enable != 2))
 			{
 				isValid = false;
 			}
@@ -988,11 +988,11 @@ string rmrtype = value;
 		{
 			bool isValid = true;
 			// Upper limit 4294967040, the same limit the ID setter clamps to.
-			if (id < (uint)0 || id > (uint)4294967040)
+			if (id < 0 || id > 4294967040)
 			{
 				isValid = false;
 			}
-			else if ((id % 1 != 0) && (id != (uint)4294967040))
+			else if ((id % 1 != 0) && (id != 4294967040))
 			{
 				isValid = false;
 			}

@@ -503,9 +503,9 @@ public class CHUD001HMicrophoneLEVEL : INotifyPropertyChanged
     public virtual void SetDefaultValues()
     {
         HUD001HMicrophoneLEVEL_LEVEL_GAIN_FINE = (decimal)0.0;
-        HUD001HMicrophoneLEVEL_LEVEL_MUTE = (byte)0;
-        HUD001HMicrophoneLEVEL_LEVEL_PHAN_PWR = (byte)0;
-        HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE = (byte)0;
+        HUD001HMicrophoneLEVEL_LEVEL_MUTE = 0;
+        HUD001HMicrophoneLEVEL_LEVEL_PHAN_PWR = 0;
+        HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE = 0;
         HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN = (decimal)20.0;
         HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN = (decimal)-65.0;
         HUD001HMicrophoneLEVEL_LEVEL_LABEL = "";
@@ -702,7 +702,7 @@ public class CHUD001HMicrophoneLEVEL : INotifyPropertyChanged
             var isValid = true;
             if(hud001hmicrophonelevel_level_mute < 0 || hud001hmicrophonelevel_level_mute > 2)
                 isValid = false;
-            else if(hud001hmicrophonelevel_level_mute % (byte) 1 != 0 && hud001hmicrophonelevel_level_mute != 2)
+            else if(hud001hmicrophonelevel_level_mute % 1 != 0 && hud001hmicrophonelevel_level_mute != 2)
                 isValid = false;
             return isValid;
     }
@@ -711,7 +711,7 @@ public class CHUD001HMicrophoneLEVEL : INotifyPropertyChanged
             var isValid = true;
             if(hud001hmicrophonelevel_level_phan_pwr < 0 || hud001hmicrophonelevel_level_phan_pwr > 2)
                 isValid = false;
-            else if(hud001hmicrophonelevel_level_phan_pwr % (byte) 1 != 0 && hud001hmicrophonelevel_level_phan_pwr != 2)
+            else if(hud001hmicrophonelevel_level_phan_pwr % 1 != 0 && hud001hmicrophonelevel_level_phan_pwr != 2)
                 isValid = false;
             return isValid;
     }
@@ -723,7 +723,7 @@ public class CHUD001HMicrophoneLEVEL : INotifyPropertyChanged
             var isValid = true;
             if(hud001hmicrophonelevel_level_gain_coarse < 0 || hud001hmicrophonelevel_level_gain_coarse > 56)
                 isValid = false;
-            else if(hud001hmicrophonelevel_level_gain_coarse % (byte) 1 != 0 && hud001hmicrophonelevel_level_gain_coarse != 56)
+            else if(hud001hmicrophonelevel_level_gain_coarse % 1 != 0 && hud001hmicrophonelevel_level_gain_coarse != 56)
                 isValid = false;
             return isValid;
     }
@@ -760,7 +760,7 @@ public class CHUD001HMicrophoneLEVEL : INotifyPropertyChanged
             var isValid = true;
             if(id < 0 || id > 4294967040)
                 isValid = false;
-            else if(id % (UInt32) 1 != 0 && id != 4294967040)
+            else if(id % 1 != 0 && id != 4294967040)
                 isValid = false;
             return isValid;
     }

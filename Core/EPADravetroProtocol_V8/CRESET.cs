@@ -375,16 +375,16 @@ namespace EPADravetroProtocol_V8
 
 			switch (parameterNumber)
 			{
-				case (uint)0:
+				case 0:
 					macrostring = string.Format("{0},{1}", prefix, this.RESET_BXNL);
 					break;
-				case (uint)1:
+				case 1:
 					macrostring = string.Format("{0},{1}", prefix, this.RESET_BXN);
 					break;
-				case (uint)2:
+				case 2:
 					macrostring = string.Format("{0},{1}", prefix, this.RESET_MSGL);
 					break;
-				case (uint)3:
+				case 3:
 					macrostring = string.Format("{0},{1}", prefix, this.RESET_MSG);
 					break;
 			}

@@ -248,28 +248,28 @@ namespace EPADravetroProtocol_V8
     {
     	get
     	{
-            return (uint)0;
+            return 0;
         }
     }
     public static UInt32 SFBUPDATE_BXNL_MaxParameterSize
     {
     	get
         {
-            return (uint)4;
+            return 4;
         }
     }
     public static UInt32 SFBUPDATE_BXNL_PropertyID
     {
     	get
         {
-            return (uint)5183;
+            return 5183;
         }
     }
     public static UInt32 SFBUPDATE_BXN_ParameterNumber
     {
     	get
     	{
-            return (uint)1;
+            return 1;
         }
     }
     /// <summary>
@@ -280,63 +280,63 @@ namespace EPADravetroProtocol_V8
     {
     	get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static UInt32 SFBUPDATE_BXN_PropertyID
     {
     	get
         {
-            return (uint)5184;
+            return 5184;
         }
     }
     public static UInt32 SFBUPDATE_MSGL_ParameterNumber
     {
     	get
     	{
-            return (uint)2;
+            return 2;
         }
     }
     public static UInt32 SFBUPDATE_MSGL_MaxParameterSize
     {
     	get
         {
-            return (uint)4;
+            return 4;
         }
     }
     public static UInt32 SFBUPDATE_MSGL_PropertyID
     {
     	get
         {
-            return (uint)5185;
+            return 5185;
         }
     }
     public static UInt32 SFBUPDATE_MSG_ParameterNumber
     {
     	get
     	{
-            return (uint)3;
+            return 3;
         }
     }
     public static UInt32 SFBUPDATE_MSG_MaxParameterSize
     {
     	get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static UInt32 SFBUPDATE_MSG_PropertyID
     {
     	get
         {
-            return (uint)5186;
+            return 5186;
         }
     }
     public static UInt32 ID_ParameterNumber
     {
     	get
     	{
-            return (uint)0;
+            return 0;
         }
     }
     /// <summary>
@@ -347,14 +347,14 @@ namespace EPADravetroProtocol_V8
     {
     	get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static UInt32 ID_PropertyID
     {
     	get
         {
-            return (uint)5480;
+            return 5480;
         }
     }
     public static UInt32 RmrLabel_ParameterNumber
@@ -368,14 +368,14 @@ namespace EPADravetroProtocol_V8
     {
     	get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static UInt32 RmrLabel_PropertyID
     {
     	get
         {
-            return (uint)65538;
+            return 65538;
         }
     }
     public static UInt32 RmrType_ParameterNumber
@@ -389,14 +389,14 @@ namespace EPADravetroProtocol_V8
     {
     	get
         {
-            return (uint)0;
+            return 0;
         }
     }
     public static UInt32 RmrType_PropertyID
     {
     	get
         {
-            return (uint)65539;
+            return 65539;
         }
     }
         /// <summary>
@@ -409,7 +409,7 @@ namespace EPADravetroProtocol_V8
             SFBUPDATE_BXN = "";
             SFBUPDATE_MSGL = 0.000m;
             SFBUPDATE_MSG = "";
-            ID = (UInt32)0;
+            ID = 0;
             RmrLabel = "";
             RmrType = "";
         }
@@ -587,7 +587,7 @@ namespace EPADravetroProtocol_V8
             int len = 0;
             // The index advances past the number, and the decoded value goes through the setter. A
             // length above 9999 or below -999 is clamped before it is used as the block length.
-            SFBUPDATE_BXNL = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, SFBUPDATE_BXNL_MaxParameterSize);
+            SFBUPDATE_BXNL = C1Packet.ConvertStringToNumber(payload, ref index, SFBUPDATE_BXNL_MaxParameterSize);
             // Reads the stored field after the setter, so a length the validator rejected leaves
             // the previous length in use. Convert.ToInt32 rounds fractions to the nearest even
             // integer, e.g. 2.5 becomes 2.
@@ -596,7 +596,7 @@ namespace EPADravetroProtocol_V8
             // Trailing and leading NUL padding is removed from the text.
             SFBUPDATE_BXN = payload.Substring(index, len).Trim((Char)0);
             index += len;
-            SFBUPDATE_MSGL = (decimal)C1Packet.ConvertStringToNumber(payload, ref index, SFBUPDATE_MSGL_MaxParameterSize);
+            SFBUPDATE_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, SFBUPDATE_MSGL_MaxParameterSize);
             len = Convert.ToInt32(_SFBUPDATE.SFBUPDATE_MSGL);
             SFBUPDATE_MSG = payload.Substring(index, len).Trim((Char)0);
             index += len;
@@ -647,7 +647,7 @@ namespace EPADravetroProtocol_V8
 
         protected UInt32 MinID()
         {
-            return (UInt32)0;
+            return 0;
         }
      #endregion
 
@@ -656,7 +656,7 @@ namespace EPADravetroProtocol_V8
         protected UInt32 MaxID()
         {
             // This is the upper clamp for ID. Values above it are lowered to it.
-            return (UInt32)4294967040;
+            return 4294967040;
         }
      #endregion
 
@@ -670,12 +670,12 @@ namespace EPADravetroProtocol_V8
     
 /*    if doesn't conform to increment value .01, then invalidate */
     
-            if((Convert.ToInt64((System.Decimal)((System.Decimal)sfbupdate_bxnl*(System.Decimal)1000)) < Convert.ToInt64((System.Decimal)MinSFBUPDATE_BXNL()*(System.Decimal)1000))
-                || (Convert.ToInt64((System.Decimal)((System.Decimal)sfbupdate_bxnl*(System.Decimal)1000)) > Convert.ToInt64((System.Decimal)MaxSFBUPDATE_BXNL()*(System.Decimal)1000)))
+            if((Convert.ToInt64(sfbupdate_bxnl*1000) < Convert.ToInt64(MinSFBUPDATE_BXNL()*1000))
+                || (Convert.ToInt64(sfbupdate_bxnl*1000) > Convert.ToInt64(MaxSFBUPDATE_BXNL()*1000)))
             {
                isvalid = false;
             }
-            else if(((Convert.ToInt64((System.Decimal)((System.Decimal)sfbupdate_bxnl*(System.Decimal)1000)) % Convert.ToInt64((System.Decimal)0.01*(System.Decimal)1000) != 0) && (sfbupdate_bxnl != (System.Decimal)MaxSFBUPDATE_BXNL())))
+            else if(((Convert.ToInt64(sfbupdate_bxnl*1000) % Convert.ToInt64((System.Decimal)0.01*1000) != 0) && (sfbupdate_bxnl != MaxSFBUPDATE_BXNL())))
             {
                   isvalid = false;
             }
@@ -702,12 +702,12 @@ namespace EPADravetroProtocol_V8
     
 /*    if doesn't conform to increment value .01, then invalidate */
     
-            if((Convert.ToInt64((System.Decimal)((System.Decimal)sfbupdate_msgl*(System.Decimal)1000)) < Convert.ToInt64((System.Decimal)MinSFBUPDATE_MSGL()*(System.Decimal)1000))
-                || (Convert.ToInt64((System.Decimal)((System.Decimal)sfbupdate_msgl*(System.Decimal)1000)) > Convert.ToInt64((System.Decimal)MaxSFBUPDATE_MSGL()*(System.Decimal)1000)))
+            if((Convert.ToInt64(sfbupdate_msgl*1000) < Convert.ToInt64(MinSFBUPDATE_MSGL()*1000))
+                || (Convert.ToInt64(sfbupdate_msgl*1000) > Convert.ToInt64(MaxSFBUPDATE_MSGL()*1000)))
             {
                isvalid = false;
             }
-            else if(((Convert.ToInt64((System.Decimal)((System.Decimal)sfbupdate_msgl*(System.Decimal)1000)) % Convert.ToInt64((System.Decimal)0.01*(System.Decimal)1000) != 0) && (sfbupdate_msgl != (System.Decimal)MaxSFBUPDATE_MSGL())))
+            else if(((Convert.ToInt64(sfbupdate_msgl*1000) % Convert.ToInt64((System.Decimal)0.01*1000) != 0) && (sfbupdate_msgl != MaxSFBUPDATE_MSGL())))
             {
                   isvalid = false;
             }

@@ -815,7 +815,7 @@ namespace EPADravetroProtocol_V8
 		{
 			STACK.SetDefaultValues();
 			// Use the default setting to create a unique id for the STACK
-			STACK.ID = (uint)1;
+			STACK.ID = 1;
 		}
 		
 		public void SetValues(CSTACKCmd stackcmd)

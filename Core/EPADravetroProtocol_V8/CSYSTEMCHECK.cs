@@ -835,7 +835,7 @@ namespace EPADravetroProtocol_V8
 		{
 			bool result = true;
 			// Null is rejected, and up to 65535 characters are accepted. An empty string is valid.
-			if (systemcheck_ml == null || (long)systemcheck_ml.Length < 0L || (long)systemcheck_ml.Length > 65535L)
+			if (systemcheck_ml == null || systemcheck_ml.Length < 0L || systemcheck_ml.Length > 65535L)
 			{
 				result = false;
 			}
@@ -859,7 +859,7 @@ namespace EPADravetroProtocol_V8
 		protected bool IsValidSYSTEMCHECK_MSG(string systemcheck_msg)
 		{
 			bool result = true;
-			if (systemcheck_msg == null || (long)systemcheck_msg.Length < 0L || (long)systemcheck_msg.Length > 65535L)
+			if (systemcheck_msg == null || systemcheck_msg.Length < 0L || systemcheck_msg.Length > 65535L)
 			{
 				result = false;
 			}
@@ -884,7 +884,7 @@ namespace EPADravetroProtocol_V8
 		{
 			bool result = true;
 			// Labels and types are limited to 255 characters.
-			if (rmrlabel == null || (long)rmrlabel.Length < 0L || (long)rmrlabel.Length > 255L)
+			if (rmrlabel == null || rmrlabel.Length < 0L || rmrlabel.Length > 255L)
 			{
 				result = false;
 			}
@@ -894,7 +894,7 @@ namespace EPADravetroProtocol_V8
 		protected bool IsValidRmrType(string rmrtype)
 		{
 			bool result = true;
-			if (rmrtype == null || (long)rmrtype.Length < 0L || (long)rmrtype.Length > 255L)
+			if (rmrtype == null || rmrtype.Length < 0L || rmrtype.Length > 255L)
 			{
 				result = false;
 			}

@@ -91,8 +91,8 @@ namespace EPADravetroProtocol_V8
                 // stored as 11. The byte type already rules out negatives.
                 if (value != this._DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_TYPE) { 
                     byte newValue = value;
-                    if (newValue > (byte)(11)) { newValue = (byte)(11); } 
-                    if (newValue < (byte)(0)) { newValue = (byte)(0); } 
+                    if (newValue > 11) { newValue = 11; } 
+                    if (newValue < 0) { newValue = 0; } 
                     if (this.IsValidDRAVETRO017ProcessingFILTER_12_FILTER_12_TYPE(newValue)) { 
                         this._DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_TYPE = newValue;
                     }
@@ -221,8 +221,8 @@ namespace EPADravetroProtocol_V8
                     byte newValue = value;
                     // Values above 2 are clamped to 2. For example, 5 is stored as 2. The allowed
                     // range is 0 to 2.
-                    if (newValue > (byte)(2)) { newValue = (byte)(2); } 
-                    if (newValue < (byte)(0)) { newValue = (byte)(0); } 
+                    if (newValue > 2) { newValue = 2; } 
+                    if (newValue < 0) { newValue = 0; } 
                     if (this.IsValidDRAVETRO017ProcessingFILTER_12_FILTER_12_ENABLE(newValue)) { 
                         this._DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_ENABLE = newValue;
                     }
@@ -243,8 +243,8 @@ namespace EPADravetroProtocol_V8
                     uint newValue = value;
                     // Clamped to 4294967040, which is 0xFFFFFF00, so the top 255 values of uint
                     // are never stored.
-                    if (newValue > (uint)(4294967040)) { newValue = (uint)(4294967040); } 
-                    if (newValue < (uint)(0)) { newValue = (uint)(0); } 
+                    if (newValue > 4294967040) { newValue = 4294967040; } 
+                    if (newValue < 0) { newValue = 0; } 
                     if (this.IsValidID(newValue)) { 
                         this._DRAVETRO017ProcessingFILTER_12.ID = newValue;
                     }
@@ -321,7 +321,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(1071);
+                return 1071;
             }
         }
 
@@ -345,7 +345,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(1072);
+                return 1072;
             }
         }
 
@@ -369,7 +369,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(1073);
+                return 1073;
             }
         }
 
@@ -393,7 +393,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(1074);
+                return 1074;
             }
         }
 
@@ -417,7 +417,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(1075);
+                return 1075;
             }
         }
 
@@ -441,7 +441,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(1076);
+                return 1076;
             }
         }
 
@@ -465,7 +465,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(1077);
+                return 1077;
             }
         }
 
@@ -493,7 +493,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(5480);
+                return 5480;
             }
         }
 
@@ -517,7 +517,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(65538);
+                return 65538;
             }
         }
 
@@ -541,7 +541,7 @@ namespace EPADravetroProtocol_V8
         {
             get
             {
-                return (uint)(65539);
+                return 65539;
             }
         }
 

@@ -279,9 +279,9 @@ namespace EPADravetroProtocol_V8
             // macrostring empty.
             switch (subBlockNumber)
             {
-                case (uint)3000:
+                case 3000:
                     break;
-                case (uint)1:
+                case 1:
                     this._VoipSettingsSYSTEM.GetEPAMacroString(parameterstring, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:
