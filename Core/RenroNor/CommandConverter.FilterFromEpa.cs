@@ -199,7 +199,7 @@ namespace RenroNor
 			// rejected command carries just the message and any group name.
 			robj.Type = Convert.ToUInt16(eobj.FILTER.FILTER_FT);
 			robj.Frequency = Convert.ToDecimal(eobj.FILTER.FILTER_FCY);
-			robj.Enable = (byte)Convert.ToByte(eobj.FILTER.FILTER_FE);
+			robj.Enable = Convert.ToByte(eobj.FILTER.FILTER_FE);
 			return true;
 		}
 
@@ -248,7 +248,7 @@ namespace RenroNor
 			robj.Slope = Convert.ToDecimal(eobj.FILTER.FILTER_SLOPE);
 			// Crossovers also carry slope and a subtype next to the main filter type.
 			robj.FilterSubType = Convert.ToUInt16(eobj.FILTER.FILTER_SFT);
-			robj.Enable = (byte)Convert.ToByte(eobj.FILTER.FILTER_FE);
+			robj.Enable = Convert.ToByte(eobj.FILTER.FILTER_FE);
 			return true;
 		}
 
@@ -295,7 +295,7 @@ namespace RenroNor
 
 			// Horn commands carry no Type field. Only frequency and enable are copied.
 			robj.Frequency = Convert.ToDecimal(eobj.FILTER.FILTER_FCY);
-			robj.Enable = (byte)Convert.ToByte(eobj.FILTER.FILTER_FE);
+			robj.Enable = Convert.ToByte(eobj.FILTER.FILTER_FE);
 			return true;
 		}
 
@@ -343,7 +343,7 @@ namespace RenroNor
 			robj.Type = Convert.ToUInt16(eobj.FILTER.FILTER_FT);
 			robj.Frequency = Convert.ToDecimal(eobj.FILTER.FILTER_FCY);
 			robj.FilterGain = Convert.ToDecimal(eobj.FILTER.FILTER_GAIN);
-			robj.Enable = (byte)Convert.ToByte(eobj.FILTER.FILTER_FE);
+			robj.Enable = Convert.ToByte(eobj.FILTER.FILTER_FE);
 			return true;
 		}
 
@@ -391,7 +391,7 @@ namespace RenroNor
 			// Notch commands take bandwidth but no gain or Type.
 			robj.Frequency = Convert.ToDecimal(eobj.FILTER.FILTER_FCY);
 			robj.Bandwidth = Convert.ToDecimal(eobj.FILTER.FILTER_BW);
-			robj.Enable = (byte)Convert.ToByte(eobj.FILTER.FILTER_FE);
+			robj.Enable = Convert.ToByte(eobj.FILTER.FILTER_FE);
 			return true;
 		}
 
@@ -440,7 +440,7 @@ namespace RenroNor
 			// PEQ is the only kind that copies both gain and bandwidth.
 			robj.FilterGain = Convert.ToDecimal(eobj.FILTER.FILTER_GAIN);
 			robj.Bandwidth = Convert.ToDecimal(eobj.FILTER.FILTER_BW);
-			robj.Enable = (byte)Convert.ToByte(eobj.FILTER.FILTER_FE);
+			robj.Enable = Convert.ToByte(eobj.FILTER.FILTER_FE);
 			return true;
 		}
 
@@ -526,7 +526,7 @@ namespace RenroNor
 
 			// The endpoint type comes from the group's data-model type, so later lookups treat the
 			// group like a numbered endpoint of that type.
-			eobj.FILTER.FILTER_EPT = (decimal)E2RCommon.GetEPAEndPointTypeFromDms((uint)type);
+			eobj.FILTER.FILTER_EPT = E2RCommon.GetEPAEndPointTypeFromDms((uint)type);
 
 			// A group carries no endpoint number, so a zero is raised to 1, the first 1-based
 			// endpoint. A non-zero number is kept as sent.

@@ -38,7 +38,7 @@ namespace RenroNor
                 CLocationID gatedgrplocid = null;
                 // groupIdx, isGated, gatedgrplocid and isRef are filled by the lookup but not used
                 // here. Only the type number is kept.
-                eobj.EP.EP_EPT = (decimal)E2RCommon.ConvertGroupNameToSystemNumbering(Kernel, vtable, eobj.EP.EP_GN, ref groupIdx, out bool isRef, ref isGated, ref gatedgrplocid, eobj.EP.EP_BN);
+                eobj.EP.EP_EPT = E2RCommon.ConvertGroupNameToSystemNumbering(Kernel, vtable, eobj.EP.EP_GN, ref groupIdx, out bool isRef, ref isGated, ref gatedgrplocid, eobj.EP.EP_BN);
             }
 
             // Convert.ToUInt16 rounds a fractional decimal to the nearest even value and throws
@@ -515,7 +515,7 @@ namespace RenroNor
             eobj.EP.EP_GNL = eobj.EP.EP_GN.Length;    // autoconvert from int to decimal
             // The key is the location's type list together with the property index and property
             // ID. A combination that is not in PropMap cannot be converted.
-            Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint> propMapKey = new(PropertyMap.GetTypeListFromLocationID(robj.LocationID), (uint)robj.PropertyIndex, robj.PropertyID);
+            Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint> propMapKey = new(PropertyMap.GetTypeListFromLocationID(robj.LocationID), robj.PropertyIndex, robj.PropertyID);
             Tuple<uint, uint, uint> epaData = PropertyMap.PropMap[propMapKey];
 
             // Item2 of the map entry is the block number and Item3 is the parameter number. Item1

@@ -453,7 +453,7 @@ namespace RenroNor
                 var eobj = new CRFSCANCmd();
                 eobj.RFSCAN.RFSCAN_TOV = robj.Enable == 1 ? 75 : 0;
                 eobj.RFSCAN.RFSCAN_EPT = (ushort)EPPT2RoomRCommon.EEPT.D20_Microphone_Expander;
-                eobj.RFSCAN.RFSCAN_EPN = EPPT2RoomRCommon.GetSystemNumbering((uint)E2RCommon.GetDeviceFromLocationID(robj.LocationID, Kernel).DID, robj.LocationID.IDNode.Last().ObjectID + 1);
+                eobj.RFSCAN.RFSCAN_EPN = EPPT2RoomRCommon.GetSystemNumbering(E2RCommon.GetDeviceFromLocationID(robj.LocationID, Kernel).DID, robj.LocationID.IDNode.Last().ObjectID + 1);
                 eobj.GetEPACommandPayload(ref payload);
 
                 var pkt = new CommPacketStruct(Kernel)

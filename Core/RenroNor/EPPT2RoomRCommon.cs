@@ -626,7 +626,7 @@ namespace RenroNor
             c.BOX.BOX_BXN = boxName;
             c.BOX.BOX_BXNL = c.BOX.BOX_BXN.Length;
             var locEpa = new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>(
-                PropertyMap.GetTypeListFromLocationID(robj.LocationID),(uint)robj.PropertyIndex,robj.PropertyID);
+                PropertyMap.GetTypeListFromLocationID(robj.LocationID),robj.PropertyIndex,robj.PropertyID);
             Tuple<uint,uint,uint> epa;
             if (!PropertyMap.PropMap.TryGetValue(locEpa, out epa))
             {
@@ -659,7 +659,7 @@ namespace RenroNor
         {
             eobj = new List<CSTACKCmd> { new CSTACKCmd() };
             var locEpa = new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>(
-                PropertyMap.GetTypeListFromLocationID(robj.StackLocationID), (uint)robj.PropertyIndex, robj.PropertyID);
+                PropertyMap.GetTypeListFromLocationID(robj.StackLocationID), robj.PropertyIndex, robj.PropertyID);
             Tuple<uint, uint, uint> epa;
             if (!PropertyMap.PropMap.TryGetValue(locEpa, out epa))
             {
@@ -874,7 +874,7 @@ namespace RenroNor
             }
             else
             {
-                sepn = GetSystemNumbering((uint)deviceProps.DID, deviceLocationID.IDNode[deviceLocationID.IDNode.Length - 1].ObjectID + 1);
+                sepn = GetSystemNumbering(deviceProps.DID, deviceLocationID.IDNode[deviceLocationID.IDNode.Length - 1].ObjectID + 1);
             }
             return sepn;
         }

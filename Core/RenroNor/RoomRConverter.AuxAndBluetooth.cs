@@ -129,7 +129,7 @@ namespace RenroNor
                     // device get that device's next two counter values.
                     var key = new Tuple<uint, ushort, uint>
                     (
-                        (uint)device.DID,
+                        device.DID,
                         28,
                         d20MicInput.ID
                     );
@@ -157,7 +157,7 @@ namespace RenroNor
                     d20MicInput.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_CHAIRMAN = Convert.ToByte(dialogMicrophone.Gate.ChairmanOverrideEnable);
                     d20MicInput.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB = Convert.ToByte(dialogMicrophone.Gate.AdaptiveAmbientEnable);
                     d20MicInput.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN = dialogMicrophone.Gate.OffAttenuation;
-                    d20MicInput.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO = (decimal)dialogMicrophone.Gate.GateRatio;
+                    d20MicInput.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO = dialogMicrophone.Gate.GateRatio;
                     d20MicInput.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME = dialogMicrophone.Gate.GateHold;
                     d20MicInput.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_DECAY_RATE = dialogMicrophone.Gate.DecayRate;
 
@@ -413,13 +413,13 @@ namespace RenroNor
                     //
                     var upKey = new Tuple<uint, ushort, uint>
                     (
-                        (uint)device.DID,
+                        device.DID,
                         42,
                         rx.ID
                     );
                     var downKey = new Tuple<uint, ushort, uint>
                     (
-                        (uint)device.DID,
+                        device.DID,
                         42,
                         rx.ID
                     );
@@ -456,7 +456,7 @@ namespace RenroNor
                     var glinkKey = new Tuple<ushort, uint>//Down key is a system channel that should match up to Up key
                     (
                         19,
-                        Convert.ToUInt32(RenroNor.EPPT2RoomRCommon.GetSystemNumbering((uint)device.DID, _PLinkDownMapping[downKey])) 
+                        Convert.ToUInt32(RenroNor.EPPT2RoomRCommon.GetSystemNumbering(device.DID, _PLinkDownMapping[downKey])) 
                     );
 
                     // When two objects map to the same system number, only the first one reserves
@@ -524,7 +524,7 @@ namespace RenroNor
                     // that hold the same device and ID.
                     var downKey = new Tuple<uint, ushort, uint>
                     (
-                        (uint)device.DID,
+                        device.DID,
                         43,
                         tx.ID
                     );
@@ -552,7 +552,7 @@ namespace RenroNor
                     var glinkKey = new Tuple<ushort, uint>//Down key is a system channel that should match up to Up key
                     (
                         19,
-                        Convert.ToUInt32(RenroNor.EPPT2RoomRCommon.GetSystemNumbering((uint)device.DID, _PLinkDownMapping[downKey]))
+                        Convert.ToUInt32(RenroNor.EPPT2RoomRCommon.GetSystemNumbering(device.DID, _PLinkDownMapping[downKey]))
                     );
 
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkKey))

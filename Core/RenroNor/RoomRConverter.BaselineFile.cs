@@ -51,7 +51,7 @@ namespace RenroNor
                     #region Microphone
                     // The count depends on the device's data type and the endpoint type. A count
                     // of zero skips the loop, so a device writes rows only for the types it has.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013Microphone.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, DaldaVan.CTIMP013Microphone.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -81,7 +81,7 @@ namespace RenroNor
                     #region Input_Line
                     // Line inputs follow the same per-device numbering as microphones, restarting
                     // at 01.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001Input_Line.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001Input_Line.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -97,7 +97,7 @@ namespace RenroNor
                     #endregion
 
                     #region Telco_Rx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Telco_Rx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Telco_Rx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -113,7 +113,7 @@ namespace RenroNor
                     #endregion
 
                     #region Telco_Tx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013Telco_Tx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, DaldaVan.CTIMP013Telco_Tx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -130,7 +130,7 @@ namespace RenroNor
                     #endregion
 
                     #region VoIP_Rx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP014VoIP_Rx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP014VoIP_Rx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -146,7 +146,7 @@ namespace RenroNor
                     #endregion
 
                     #region VoIP_Tx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP014VoIP_Tx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP014VoIP_Tx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -162,7 +162,7 @@ namespace RenroNor
                     #endregion
 
                     #region Output_Line
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Output_Line.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Output_Line.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -178,7 +178,7 @@ namespace RenroNor
                     #endregion
 
                     #region Speaker
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP017Speaker.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP017Speaker.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -194,7 +194,7 @@ namespace RenroNor
                     #endregion
 
                     #region Processing
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Processing.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Processing.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -214,7 +214,7 @@ namespace RenroNor
                     #endregion
 
                     #region Fader
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Fader.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Fader.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -232,7 +232,7 @@ namespace RenroNor
                     #endregion
 
                     #region Beamforming_Mic
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Beamforming_Mic.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Beamforming_Mic.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -248,7 +248,7 @@ namespace RenroNor
                     #endregion
 
                     #region USB_Rx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013USB_Rx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013USB_Rx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -264,7 +264,7 @@ namespace RenroNor
                     #endregion
 
                     #region USB_Tx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013USB_Tx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013USB_Tx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -280,7 +280,7 @@ namespace RenroNor
                     #endregion
 
                     #region Virtual_Reference
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Virtual_Reference.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Virtual_Reference.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -296,7 +296,7 @@ namespace RenroNor
                     #endregion
 
                     #region AEC_Reference
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013AEC_Reference.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, DaldaVan.CTIMP013AEC_Reference.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -312,7 +312,7 @@ namespace RenroNor
                     #endregion
 
                     #region PLink_In
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013PLink_In.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, DaldaVan.CTIMP013PLink_In.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -328,7 +328,7 @@ namespace RenroNor
                     #endregion
 
                     #region PLink_Out
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013PLink_Out.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013PLink_Out.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -345,7 +345,7 @@ namespace RenroNor
 
                     #region User_Agent
                     // User agent endpoints still get a row in the file.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP014User_Agent.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP014User_Agent.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -363,7 +363,7 @@ namespace RenroNor
                     #endregion
 
                     #region PLinkReference
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013PLinkReference.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, DaldaVan.CTIMP013PLinkReference.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -379,7 +379,7 @@ namespace RenroNor
                     #endregion
 
                     #region SRMicrophone
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP018SRMicrophone.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP018SRMicrophone.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -395,7 +395,7 @@ namespace RenroNor
                     #endregion
 
                     #region Dante_Rx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Dante_Rx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Dante_Rx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -413,7 +413,7 @@ namespace RenroNor
                     #endregion
 
                     #region Dante_Tx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Dante_Tx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Dante_Tx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -434,7 +434,7 @@ namespace RenroNor
                     #region SFB_User_Agent
                     // SFB user agents are written to the file and join neither list, as with
                     // User_Agent.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP014SFB_User_Agent.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP014SFB_User_Agent.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -448,7 +448,7 @@ namespace RenroNor
                     #endregion
 
                     #region D20Microphone
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013D20Microphone.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013D20Microphone.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -464,7 +464,7 @@ namespace RenroNor
                     #endregion
 
                     #region USB_Exp_Rx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013USB_Exp_Rx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013USB_Exp_Rx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -480,7 +480,7 @@ namespace RenroNor
                     #endregion
 
                     #region USB_Exp_Tx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013USB_Exp_Tx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013USB_Exp_Tx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -498,7 +498,7 @@ namespace RenroNor
                     #region D20Microphone_Exp
                     // D20 microphone expansion endpoints are written to the file and join neither
                     // list.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013D20Microphone_Exp.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013D20Microphone_Exp.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -513,7 +513,7 @@ namespace RenroNor
 
                     #region USB_Exp
                     // USB expansion endpoints are written to the file and join neither list.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013USB_Exp.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013USB_Exp.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -527,7 +527,7 @@ namespace RenroNor
                     #endregion
 
                     #region Mobile_Rx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001Mobile_Rx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001Mobile_Rx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -543,7 +543,7 @@ namespace RenroNor
                     #endregion
 
                     #region Mobile_Tx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001Mobile_Tx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001Mobile_Tx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -559,7 +559,7 @@ namespace RenroNor
                     #endregion
 
                     #region HMicrophone
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001HMicrophone.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001HMicrophone.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -575,7 +575,7 @@ namespace RenroNor
                     #endregion
 
                     #region HProcessing
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001HProcessing.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001HProcessing.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -593,7 +593,7 @@ namespace RenroNor
                     #endregion
 
                     #region HOutput_Line
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001HOutput_Line.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001HOutput_Line.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -609,7 +609,7 @@ namespace RenroNor
                     #endregion
 
                     #region HSpeaker
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001HSpeaker.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001HSpeaker.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -625,7 +625,7 @@ namespace RenroNor
                     #endregion
 
                     #region Bluetooth_Exp_Rx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001Bluetooth_Exp_Rx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001Bluetooth_Exp_Rx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -642,7 +642,7 @@ namespace RenroNor
                     #endregion
 
                     #region Bluetooth_Exp_Tx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001Bluetooth_Exp_Tx.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001Bluetooth_Exp_Tx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -658,7 +658,7 @@ namespace RenroNor
                     #endregion
 
                     #region Bluetooth_Exp
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CHUD001Bluetooth_Exp.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CHUD001Bluetooth_Exp.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -674,7 +674,7 @@ namespace RenroNor
                     #endregion
 
                     #region CT_Beamforming_Mic
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013CT_Beamforming_Mic.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, DaldaVan.CTIMP013CT_Beamforming_Mic.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -691,7 +691,7 @@ namespace RenroNor
                     #endregion
 
                     #region CT_Beamforming_Speaker
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013CT_Beamforming_Speaker.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013CT_Beamforming_Speaker.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -707,7 +707,7 @@ namespace RenroNor
                     #endregion
 
                     #region Bma360_Mic
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Bma360_Mic.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Bma360_Mic.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -723,7 +723,7 @@ namespace RenroNor
                     #endregion
 
                     #region Bma360_Speaker
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Bma360_Speaker.k_IPID);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, EPATimpProtocol_V8.CTIMP013Bma360_Speaker.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -741,7 +741,7 @@ namespace RenroNor
                     #region CTH_Beamforming_Mic
                     // The count is looked up by the CTH microphone's object type, the same number as
                     // CHUD001CTH_Beamforming_Mic.k_IPID that the list entry and the row use.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)ERoomR_Obj_Type.Bma4CTHMicrophone);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, (UInt16)ERoomR_Obj_Type.Bma4CTHMicrophone);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -760,7 +760,7 @@ namespace RenroNor
                     #region CTH_Beamforming_Speaker
                     // As with the CTH microphone, the count key is the speaker's object type, and
                     // the list and the row use the CHUD001 class.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)ERoomR_Obj_Type.Bma4CTHSpeaker);
+                    unEndpointCount = GetEndpointCount(epProps.DataType, (UInt16)ERoomR_Obj_Type.Bma4CTHSpeaker);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;

@@ -41,8 +41,8 @@ namespace RenroNor
                     }
                     // pLinkUp and pLinkDown hold the same key values. They differ only in which
                     // mapping they index.
-                    var pLinkUp = new Tuple<uint, ushort, uint>((uint)bfmMicDev.DID, (ushort) ERoomR_Obj_Type.Bma2Microphone, bmaD.ID);
-                    var pLinkDown = new Tuple<uint, ushort, uint>((uint)bfmMicDev.DID, (ushort) ERoomR_Obj_Type.Bma2Microphone, bmaD.ID);
+                    var pLinkUp = new Tuple<uint, ushort, uint>(bfmMicDev.DID, (ushort) ERoomR_Obj_Type.Bma2Microphone, bmaD.ID);
+                    var pLinkDown = new Tuple<uint, ushort, uint>(bfmMicDev.DID, (ushort) ERoomR_Obj_Type.Bma2Microphone, bmaD.ID);
 
                     // A key already seen keeps its first channel number, so a repeated device/ID
                     // pair reuses the channel instead of taking a new one.
@@ -131,7 +131,7 @@ namespace RenroNor
                     bmaD.TIMP013Beamforming_MicGATING.TIMP013Beamforming_MicGATING_GATING_ADAPT_AMB = Convert.ToByte(bfmMicrophone.Gate.AdaptiveAmbientEnable);
                     bmaD.TIMP013Beamforming_MicGATING.TIMP013Beamforming_MicGATING_GATING_AMB_LEVEL = bfmMicrophone.Gate.AmbientLevel;
                     bmaD.TIMP013Beamforming_MicGATING.TIMP013Beamforming_MicGATING_GATING_OFF_ATTEN = bfmMicrophone.Gate.OffAttenuation;
-                    bmaD.TIMP013Beamforming_MicGATING.TIMP013Beamforming_MicGATING_GATING_GATE_RATIO = (decimal)bfmMicrophone.Gate.GateRatio;
+                    bmaD.TIMP013Beamforming_MicGATING.TIMP013Beamforming_MicGATING_GATING_GATE_RATIO = bfmMicrophone.Gate.GateRatio;
                     bmaD.TIMP013Beamforming_MicGATING.TIMP013Beamforming_MicGATING_GATING_HOLD_TIME = bfmMicrophone.Gate.GateHold;
                     bmaD.TIMP013Beamforming_MicGATING.TIMP013Beamforming_MicGATING_GATING_DECAY_RATE = bfmMicrophone.Gate.DecayRate;
                     // The mic is added before the glink and group steps. If a later step throws,
@@ -140,7 +140,7 @@ namespace RenroNor
                     // The glink key uses EPpm as its type with the system number of the down
                     // channel, not EBma2. Mics that share a DID and a down channel therefore share
                     // one glink.
-                    var glinkTuple = new Tuple<ushort, UInt32>((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(Converter.GetSystemNumbering((uint)bfmMicDev.DID, _PLinkDownMapping[pLinkDown])));
+                    var glinkTuple = new Tuple<ushort, UInt32>((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(Converter.GetSystemNumbering(bfmMicDev.DID, _PLinkDownMapping[pLinkDown])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkTuple))
                     {
                         E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding glink {_GLinkIndex} for {bfmMicrophone.Name}");

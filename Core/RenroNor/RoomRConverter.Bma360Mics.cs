@@ -42,8 +42,8 @@ namespace RenroNor
                     // BMA_360_LOOP_BACK link type and the record ID, so each key is unique per
                     // device and record. The up and down mappings are kept apart, so the same key
                     // gets its own counter in each.
-                    var plinkUpTuple = new Tuple<uint, ushort, uint>((uint)dev.DID, (UInt16)ERoomR_Obj_Type.Bma360Microphone, newPb.ID);
-                    var plinkDownTuple = new Tuple<uint, ushort, uint>((uint)dev.DID, (UInt16)ERoomR_Obj_Type.Bma360Microphone, newPb.ID);
+                    var plinkUpTuple = new Tuple<uint, ushort, uint>(dev.DID, (UInt16)ERoomR_Obj_Type.Bma360Microphone, newPb.ID);
+                    var plinkDownTuple = new Tuple<uint, ushort, uint>(dev.DID, (UInt16)ERoomR_Obj_Type.Bma360Microphone, newPb.ID);
                     // An index is only assigned the first time a key is seen. A repeated key
                     // reuses the channel number it was given before, and the per-device counter
                     // does not advance.
@@ -158,7 +158,7 @@ namespace RenroNor
                     newPb.TIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_OFF_ATTEN = chan.Gate.OffAttenuation;
                     // The cast to decimal throws an OverflowException for NaN, infinity or a
                     // magnitude beyond the decimal range.
-                    newPb.TIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_GATE_RATIO = (decimal)chan.Gate.GateRatio;
+                    newPb.TIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_GATE_RATIO = chan.Gate.GateRatio;
                     newPb.TIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_HOLD_TIME = chan.Gate.GateHold;
                     newPb.TIMP013Bma360_MicGATING.TIMP013Bma360_MicGATING_GATING_DECAY_RATE = chan.Gate.DecayRate;
                     newPb.TIMP013Bma360_MicUNIT.TIMP013Bma360_MicUNIT_UNIT_SWITCH = chan.PoeSwitchPosition;
@@ -178,7 +178,7 @@ namespace RenroNor
                     // The glink key uses the system number worked out from the device DID and the
                     // output channel index. Microphones that resolve to the same system number
                     // share one glink index.
-                    var glinkTuple = new Tuple<ushort, uint>((UInt16)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(RenroNor.EPPT2RoomRCommon.GetSystemNumbering((uint)dev.DID, _PLinkDownMapping[plinkDownTuple])));
+                    var glinkTuple = new Tuple<ushort, uint>((UInt16)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(RenroNor.EPPT2RoomRCommon.GetSystemNumbering(dev.DID, _PLinkDownMapping[plinkDownTuple])));
                     if (_GLinkAssignmentMapping.ContainsKey(glinkTuple) == false)
                     {
                         E2RCommon.LogAndThrow(ELogLevels.Error, $"adding glink {_GLinkIndex} for {chan.Name}");

@@ -44,8 +44,8 @@ namespace RenroNor
                     // The up and down keys hold the same tuple, but they live in separate maps
                     // with separate per-device counters. The two channel numbers can therefore
                     // differ.
-                    var pLinkUp = new Tuple<uint, ushort, uint>((uint)device.DID, (ushort)ERoomR_Obj_Type.Bma4CTHMicrophone, cth_mic.ID);
-                    var pLinkDown = new Tuple<uint, ushort, uint>((uint)device.DID, (ushort)ERoomR_Obj_Type.Bma4CTHMicrophone, cth_mic.ID);
+                    var pLinkUp = new Tuple<uint, ushort, uint>(device.DID, (ushort)ERoomR_Obj_Type.Bma4CTHMicrophone, cth_mic.ID);
+                    var pLinkDown = new Tuple<uint, ushort, uint>(device.DID, (ushort)ERoomR_Obj_Type.Bma4CTHMicrophone, cth_mic.ID);
 
                     // A key already mapped keeps its first channel, so converting the same mic
                     // again reuses the number and does not consume a new one.
@@ -143,7 +143,7 @@ namespace RenroNor
                     // The G-link is keyed on the system number derived from the device DID and the
                     // down channel. _GLinkIndex is one counter across all devices and element
                     // types, so G-links are numbered in the order they are first seen.
-                    var glinkMic = new Tuple<ushort, uint>((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering((uint)device.DID, _PLinkDownMapping[pLinkDown])));
+                    var glinkMic = new Tuple<ushort, uint>((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(device.DID, _PLinkDownMapping[pLinkDown])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkMic))
                     {
                         E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding glink {_GLinkIndex} for {bfmMic.Name}");
@@ -199,7 +199,7 @@ namespace RenroNor
                     // lookup both depend on it.
                     ushort physid = E2RCommon.GetPlinkSepnFromVTable(ben.LocationID, sn, VTable);
                     CTIMP013CT_Beamforming_Speaker cth_ben = new CTIMP013CT_Beamforming_Speaker() { ID = physid, RmrLabel = ben.Name };
-                    var pLinkDown = new Tuple<uint, ushort, uint>((uint)device.DID, (ushort)ERoomR_Obj_Type.Bma3CTSpeaker, cth_ben.ID);
+                    var pLinkDown = new Tuple<uint, ushort, uint>(device.DID, (ushort)ERoomR_Obj_Type.Bma3CTSpeaker, cth_ben.ID);
 
                     if (!_PLinkDownMapping.ContainsKey(pLinkDown))
                     {
@@ -257,7 +257,7 @@ namespace RenroNor
 
                     // Same G-link rule as for the mics, and the same dictionary and counter are
                     // used. Mics and speakers therefore draw from one numbering sequence.
-                    var glinkMic = new Tuple<ushort, uint>((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering((uint)device.DID, _PLinkDownMapping[pLinkDown])));
+                    var glinkMic = new Tuple<ushort, uint>((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(device.DID, _PLinkDownMapping[pLinkDown])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkMic))
                     {
                         E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding glink {_GLinkIndex} for {ben.Name}");

@@ -44,9 +44,9 @@ namespace RenroNor
 
                     // The key is device DID, link type and record ID. A key seen before reuses its
                     // channel instead of taking a new index.
-                    Tuple<UInt32, UInt16, UInt32> plinkUpMapping = new Tuple<UInt32, UInt16, uint>((uint)matchingDevice.DID, (UInt16)ERoomR_Obj_Type.Bma3CTMicrophone,
+                    Tuple<UInt32, UInt16, UInt32> plinkUpMapping = new Tuple<UInt32, UInt16, uint>(matchingDevice.DID, (UInt16)ERoomR_Obj_Type.Bma3CTMicrophone,
                             bmaframe.ID);
-                    Tuple<UInt32, UInt16, UInt32> plinkDownMapping = new Tuple<UInt32, UInt16, uint>((uint)matchingDevice.DID, (UInt16)ERoomR_Obj_Type.Bma3CTMicrophone,
+                    Tuple<UInt32, UInt16, UInt32> plinkDownMapping = new Tuple<UInt32, UInt16, uint>(matchingDevice.DID, (UInt16)ERoomR_Obj_Type.Bma3CTMicrophone,
                             bmaframe.ID);
                     if (!_PLinkUpMapping.ContainsKey(plinkUpMapping))
                     {
@@ -133,7 +133,7 @@ namespace RenroNor
                     bmaframe.TIMP013CT_Beamforming_MicGATING.TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB = Convert.ToByte(bfmMic.Gate.AdaptiveAmbientEnable);
                     bmaframe.TIMP013CT_Beamforming_MicGATING.TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL = bfmMic.Gate.AmbientLevel;
                     bmaframe.TIMP013CT_Beamforming_MicGATING.TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN = bfmMic.Gate.OffAttenuation;
-                    bmaframe.TIMP013CT_Beamforming_MicGATING.TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO = (decimal)bfmMic.Gate.GateRatio;
+                    bmaframe.TIMP013CT_Beamforming_MicGATING.TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO = bfmMic.Gate.GateRatio;
                     bmaframe.TIMP013CT_Beamforming_MicGATING.TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME = bfmMic.Gate.GateHold;
                     bmaframe.TIMP013CT_Beamforming_MicGATING.TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE = bfmMic.Gate.DecayRate;
                     bmaframe.TIMP013CT_Beamforming_MicUNIT.UNIT_SWITCH = bfmMic.PoeSwitchPosition;
@@ -142,7 +142,7 @@ namespace RenroNor
                     // Keyed on the system-wide number of the down channel. _GLinkIndex is shared
                     // by every device, so the counter rises across the whole design, not per DID.
                     Tuple<UInt16, UInt32> GLinkAssignmentMapping = new Tuple<UInt16, UInt32>((UInt16)ERoomR_Obj_Type.PLink_Out,
-                            Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering((uint)matchingDevice.DID, _PLinkDownMapping[plinkDownMapping])));
+                            Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(matchingDevice.DID, _PLinkDownMapping[plinkDownMapping])));
                     if (!_GLinkAssignmentMapping.ContainsKey(GLinkAssignmentMapping))
                     {
                         E2RCommon.LogAndThrow(ELogLevels.Info, $"adding glink {_GLinkIndex} for {bfmMic.Name}");

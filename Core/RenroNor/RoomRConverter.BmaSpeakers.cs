@@ -36,7 +36,7 @@ namespace RenroNor
                     // keyed on the device, the group type and the speaker sepn. The same speaker
                     // seen again, in this or a later config, reuses its number instead of taking a
                     // new one.
-                    var tuple = Tuple.Create((uint)dmsDevice.DID, (ushort)ERoomR_Obj_Type.Bma360Speaker, timpSpeaker.ID);
+                    var tuple = Tuple.Create(dmsDevice.DID, (ushort)ERoomR_Obj_Type.Bma360Speaker, timpSpeaker.ID);
                     if (!_PLinkDownMapping.ContainsKey(tuple))
                     {
                         // The Debug message is built from the counter value before the Add on the
@@ -45,7 +45,7 @@ namespace RenroNor
                         // The post-increment stores the current index and then advances the
                         // device's counter. For example, three new Bma speakers on DID 2 with a
                         // starting counter of 0 get 0, 1 and 2, and the counter ends at 3.
-                        _PLinkDownMapping.Add(tuple, _PlinkDownIndex[(uint)dmsDevice.DID]++);
+                        _PLinkDownMapping.Add(tuple, _PlinkDownIndex[dmsDevice.DID]++);
                     }
                     timpSpeaker.TIMP013Bma360_SpeakerEXP.TIMP013Bma360_SpeakerEXP_EXP_SN = deviceSerialNumber;
                     // Convert.ToByte throws OverflowException once the mapped value passes 255.
@@ -101,7 +101,7 @@ namespace RenroNor
                     // The GP1 gLink key is built from the system numbering of the device DID and
                     // its output channel. One gLink index is therefore handed out per distinct
                     // physical output across all Bma and CTH speakers.
-                    var gLinkKey = Tuple.Create((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(XmlRoom.GetSystemNumbering((uint)dmsDevice.DID, _PLinkDownMapping[tuple])));
+                    var gLinkKey = Tuple.Create((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(XmlRoom.GetSystemNumbering(dmsDevice.DID, _PLinkDownMapping[tuple])));
                     if (!_GLinkAssignmentMapping.ContainsKey(gLinkKey))
                     {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, $"adding glink {_GLinkIndex} for {dmsSpeaker.Name}");
@@ -162,11 +162,11 @@ namespace RenroNor
                     };
                     // The CTH speaker type keeps CTH keys apart from Bma keys for the same DID and
                     // sepn, but both draw from the one _PlinkDownIndex counter per device.
-                    var tuple = Tuple.Create((uint)dmsDevice.DID, (ushort)ERoomR_Obj_Type.Bma4CTHSpeaker, timpSpeaker.ID);
+                    var tuple = Tuple.Create(dmsDevice.DID, (ushort)ERoomR_Obj_Type.Bma4CTHSpeaker, timpSpeaker.ID);
                     if (!_PLinkDownMapping.ContainsKey(tuple))
                     {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, $"adding plink down {tuple} with value {_PlinkDownIndex[dmsDevice.DID]} for {dmsSpeaker.Name}");
-                        _PLinkDownMapping.Add(tuple, _PlinkDownIndex[(uint)dmsDevice.DID]++);
+                        _PLinkDownMapping.Add(tuple, _PlinkDownIndex[dmsDevice.DID]++);
                     }
                     timpSpeaker.HUD001CTH_Beamforming_SpeakerEXP.HUD001CTH_Beamforming_SpeakerEXP_EXP_SN = deviceSerialNumber;
                     // Same byte limit as for Bma speakers: a channel value above 255 throws, and
@@ -215,7 +215,7 @@ namespace RenroNor
                     bmaCTHSpeakers.Add(timpSpeaker);
                     // This uses the same GP1 key space as Bma speakers, so a CTH output is mapped
                     // into the shared gLink sequence.
-                    var gLinkKey = Tuple.Create((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(XmlRoom.GetSystemNumbering((uint)dmsDevice.DID, _PLinkDownMapping[tuple])));
+                    var gLinkKey = Tuple.Create((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(XmlRoom.GetSystemNumbering(dmsDevice.DID, _PLinkDownMapping[tuple])));
                     if (!_GLinkAssignmentMapping.ContainsKey(gLinkKey))
                     {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, $"adding glink {_GLinkIndex} for {dmsSpeaker.Name}");

@@ -354,7 +354,7 @@ namespace RenroNor
                     // The system ID is derived from the box DID and the one-based phone index, so
                     // each box's phones keep their order within that box's numbering.
                     ushort id = EPPT2RoomRCommon.GetSystemNumbering(
-                        (uint)robj.DID,
+                        robj.DID,
                         phone.ObjectIndex + 1
                         );
                     CTIMP014User_Agent ua = new CTIMP014User_Agent

@@ -47,7 +47,7 @@ namespace RenroNor
                     temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_AMB_LEVEL = voiceLift.Gate.AmbientLevel;
                     temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_CHAIRMAN = Convert.ToByte(voiceLift.Gate.ChairmanOverrideEnable);
                     temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_DECAY_RATE = voiceLift.Gate.DecayRate;
-                    temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_GATE_RATIO = (decimal)voiceLift.Gate.GateRatio;
+                    temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_GATE_RATIO = voiceLift.Gate.GateRatio;
                     temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_GROUP = 0;
                     temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_HOLD_TIME = voiceLift.Gate.GateHold;
                     temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_MODE = voiceLift.Gate.GateMode;

@@ -144,7 +144,7 @@ namespace RenroNor
                     // A decimal cast from a floating value throws OverflowException for NaN,
                     // infinity or out-of-range values. That drops this microphone through the
                     // catch.
-                    tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GATE_RATIO = (decimal)anObj.Gate.GateRatio;
+                    tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GATE_RATIO = anObj.Gate.GateRatio;
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_HOLD_TIME = anObj.Gate.GateHold;
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = anObj.Gate.DecayRate;
 

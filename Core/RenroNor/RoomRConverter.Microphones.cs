@@ -89,7 +89,7 @@ internal partial class RoomRConverter
                 tIMP013Mic.TIMP013MicrophoneGATING.GATING_OFF_ATTEN = micObj.Gate.OffAttenuation;
                 // The gate ratio is cast explicitly to decimal for the record field. A non-finite
                 // floating value would throw OverflowException here.
-                tIMP013Mic.TIMP013MicrophoneGATING.GATING_GATE_RATIO = (decimal)micObj.Gate.GateRatio;
+                tIMP013Mic.TIMP013MicrophoneGATING.GATING_GATE_RATIO = micObj.Gate.GateRatio;
                 tIMP013Mic.TIMP013MicrophoneGATING.GATING_HOLD_TIME = micObj.Gate.GateHold;
                 tIMP013Mic.TIMP013MicrophoneGATING.GATING_DECAY_RATE = micObj.Gate.DecayRate;
 
@@ -241,7 +241,7 @@ internal partial class RoomRConverter
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB = Convert.ToByte(micObj.Gate.AdaptiveAmbientEnable);
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL = micObj.Gate.AmbientLevel;
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN = micObj.Gate.OffAttenuation;
-                tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_GATE_RATIO = (decimal)micObj.Gate.GateRatio;
+                tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_GATE_RATIO = micObj.Gate.GateRatio;
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_HOLD_TIME = micObj.Gate.GateHold;
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = micObj.Gate.DecayRate;
 

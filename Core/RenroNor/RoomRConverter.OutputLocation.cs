@@ -26,7 +26,7 @@ namespace RenroNor
                     ret = dynDev.Outputs [devIndex].LocationID;
                     break;
                 case EDataType.eGAIN:  // 1010
-                    ret = dynDev.Outputs [devIndex].Filter [(uint) key.Item2].LocationID;
+                    ret = dynDev.Outputs [devIndex].Filter [key.Item2].LocationID;
                     break;
                 case EDataType.eCOMPRESSOR: // 1011
                     ret = dynDev.Outputs [devIndex].Compressor.LocationID;

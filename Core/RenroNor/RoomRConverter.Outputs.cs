@@ -101,8 +101,8 @@ namespace RenroNor
                     timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_THRESHOLD = channel.Compressor.Threshold;
                     // Attack and ratio are cast to decimal because the target fields are decimal;
                     // a value outside the decimal range throws OverflowException.
-                    timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_ATTACK = (decimal)channel.Compressor.Attack;
-                    timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_RATIO = (decimal)channel.Compressor.CompressorRatio;
+                    timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_ATTACK = channel.Compressor.Attack;
+                    timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_RATIO = channel.Compressor.CompressorRatio;
                     timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_RELEASE = channel.Compressor.Release;
                     timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_DELAY_ENABLE = channel.Compressor.DelayEnable;
                     timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_DELAY = channel.Compressor.DelayTime;
@@ -112,7 +112,7 @@ namespace RenroNor
                     if (channel.ReferenceUsed)
                     {
                         // The ID is widened to decimal to match the lookup's parameter type.
-                        ushort referenceGLink = GetGLinkForReference((ushort)ERoomR_Obj_Type.Line_Out, (decimal)timpOutput.ID, channel.Name);
+                        ushort referenceGLink = GetGLinkForReference((ushort)ERoomR_Obj_Type.Line_Out, timpOutput.ID, channel.Name);
                         timpOutput.TIMP013Output_LineEBUSS.EBUSS_REF_CHAN = referenceGLink;
                     }
                     outputLines.Add(timpOutput);

@@ -220,7 +220,7 @@ namespace RenroNor
         private static uint GetNextIndexForCrosspoint(CConfig config)
         {
             int startValue = 0;
-            IEnumerable<uint> indexes = from x in config.Crosspoints select (uint)x.ObjectIndex into x orderby x select x;
+            IEnumerable<uint> indexes = from x in config.Crosspoints select x.ObjectIndex into x orderby x select x;
             // On an empty crosspoint list the maximum is 0 and the range is 0..1, so the first
             // free index is 0.
             uint max = indexes.LastOrDefault();
@@ -355,7 +355,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -368,7 +368,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -381,7 +381,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -394,7 +394,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -407,7 +407,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -420,7 +420,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -433,7 +433,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -446,7 +446,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -459,7 +459,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -472,7 +472,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -485,7 +485,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -498,7 +498,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -511,7 +511,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -524,7 +524,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -537,7 +537,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -550,7 +550,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = (uint)deviceProp.DID;
+                        maxDid = deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)

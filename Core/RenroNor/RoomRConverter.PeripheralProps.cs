@@ -81,7 +81,7 @@ internal partial class RoomRConverter
                 BoxDevSERIAL_PORT = new CBoxDevSERIAL_PORT
                 {
                     BoxDevSERIAL_PORT_SERIAL_PORT_BAUD_RATE = GetBaudRateFromDms(tbox.SerialPort.BaudRate),
-                    BoxDevSERIAL_PORT_SERIAL_PORT_DATA_BITS = (byte)tbox.SerialPort.DataBits,
+                    BoxDevSERIAL_PORT_SERIAL_PORT_DATA_BITS = tbox.SerialPort.DataBits,
                     BoxDevSERIAL_PORT_SERIAL_PORT_STOP_BITS = (byte)tbox.SerialPort.StopBits,
                     BoxDevSERIAL_PORT_SERIAL_PORT_PARITY = tbox.SerialPort.Parity,
                     BoxDevSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL = tbox.SerialPort.FlowControl,

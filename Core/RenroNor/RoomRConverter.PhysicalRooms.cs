@@ -221,23 +221,23 @@ namespace RenroNor
         roomAdd.ROOM.ROOM_MSG = string.Empty;
         // Every ROOM value goes with a length field that must match its string, so each length is
         // taken from the value just set.
-        roomAdd.ROOM.ROOM_MSGL = (decimal)roomAdd.ROOM.ROOM_MSG.Length;
+        roomAdd.ROOM.ROOM_MSGL = roomAdd.ROOM.ROOM_MSG.Length;
         roomAdd.ROOM.ROOM_OPT = decimal.One;
-        roomAdd.ROOM.ROOM_RN = (decimal)room.ObjectIndex;
+        roomAdd.ROOM.ROOM_RN = room.ObjectIndex;
         roomAdd.ROOM.ROOM_V1 = "0";
-        roomAdd.ROOM.ROOM_V1L = (decimal)roomAdd.ROOM.ROOM_V1.Length;
+        roomAdd.ROOM.ROOM_V1L = roomAdd.ROOM.ROOM_V1.Length;
         roomAdd.ROOM.ROOM_V2 = string.Empty;
-        roomAdd.ROOM.ROOM_V2L = (decimal)roomAdd.ROOM.ROOM_V2.Length;
+        roomAdd.ROOM.ROOM_V2L = roomAdd.ROOM.ROOM_V2.Length;
         roomAdd.ROOM.ROOM_V3 = string.Empty;
-        roomAdd.ROOM.ROOM_V3L = (decimal)roomAdd.ROOM.ROOM_V3.Length;
+        roomAdd.ROOM.ROOM_V3L = roomAdd.ROOM.ROOM_V3.Length;
         roomAdd.ROOM.ROOM_V4 = string.Empty;
-        roomAdd.ROOM.ROOM_V4L = (decimal)roomAdd.ROOM.ROOM_V4.Length;
+        roomAdd.ROOM.ROOM_V4L = roomAdd.ROOM.ROOM_V4.Length;
 
         // The default room setting has option 1 and value "0". It is added after any divider
         // commands that ParseDividers already stored under this name.
         defaultCommands.Add(roomAdd); // default room setting
 
-        GetDefaultPresets((uint)1, room.Subrooms, ref defaultCommands);
+        GetDefaultPresets(1, room.Subrooms, ref defaultCommands);
 
         if (_RoomProperties.ContainsKey(room.Name))
         {
@@ -290,16 +290,16 @@ namespace RenroNor
 
             roomCmd = new RoomCmd();
 
-            roomCmd.ROOM.ROOM_RN = (decimal)roomNumber;
+            roomCmd.ROOM.ROOM_RN = roomNumber;
             // Option 12 sends the divider number in V1 and, in V2, "1" when DividerOpenOnHigh is
             // set, otherwise "0".
             roomCmd.ROOM.ROOM_OPT = 12;
             roomCmd.ROOM.ROOM_V1 = $"{divNum}";
-            roomCmd.ROOM.ROOM_V1L = (decimal)roomCmd.ROOM.ROOM_V1.Length;
+            roomCmd.ROOM.ROOM_V1L = roomCmd.ROOM.ROOM_V1.Length;
 
             // What is closed signal
             roomCmd.ROOM.ROOM_V2 = divider.DividerOpenOnHigh ? "1" : "0";
-            roomCmd.ROOM.ROOM_V2L = (decimal)roomCmd.ROOM.ROOM_V2.Length;
+            roomCmd.ROOM.ROOM_V2L = roomCmd.ROOM.ROOM_V2.Length;
 
             defaultCommands.Add(roomCmd);
           }
@@ -317,12 +317,12 @@ namespace RenroNor
       // Default Divider State
       roomCmd = new RoomCmd();
 
-      roomCmd.ROOM.ROOM_RN = (decimal)roomNumber;
+      roomCmd.ROOM.ROOM_RN = roomNumber;
       roomCmd.ROOM.ROOM_OPT = 2;
       // The state mask is written as uppercase hex with no leading zeros. The mask 5 becomes "5"
       // and 26 becomes "1A"; with no closed dividers it is "0".
       roomCmd.ROOM.ROOM_V1 = string.Format("{0:X}", dividerStates);
-      roomCmd.ROOM.ROOM_V1L = (decimal)roomCmd.ROOM.ROOM_V1.Length;
+      roomCmd.ROOM.ROOM_V1L = roomCmd.ROOM.ROOM_V1.Length;
 
       defaultCommands.Add(roomCmd);
 
@@ -352,7 +352,7 @@ namespace RenroNor
     {
       ept = 21;  // Local
 
-      var sepn = (decimal)RenroNor.EPPT2RoomRCommon.GetSystemNumbering((uint)E2RCommon.GetDeviceFromLocationID(pin.LocationID, Kernel!).DID, pin.ObjectIndex + 1);
+      var sepn = (decimal)RenroNor.EPPT2RoomRCommon.GetSystemNumbering(E2RCommon.GetDeviceFromLocationID(pin.LocationID, Kernel!).DID, pin.ObjectIndex + 1);
 
       if (E2RCommon.IsPlinkChannel(pin.LocationID))
       {

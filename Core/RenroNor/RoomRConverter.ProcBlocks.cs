@@ -57,7 +57,7 @@ internal partial class RoomRConverter
                 // Attack is the only compressor value given an explicit decimal cast. The other
                 // compressor values are assigned with no cast.
                 timp013.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK =
-                    (decimal)block.Compressor.Attack;
+                    block.Compressor.Attack;
                 timp013.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO =
                     block.Compressor.CompressorRatio;
                 timp013.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RELEASE =

@@ -157,9 +157,9 @@ namespace RenroNor
                     // Attack and ratio are cast to decimal, which throws OverflowException for
                     // values outside decimal range, NaN or infinity.
                     speaker.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK =
-                        (decimal)speakerOutputObj.Compressor.Attack;
+                        speakerOutputObj.Compressor.Attack;
                     speaker.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO =
-                        (decimal)speakerOutputObj.Compressor.CompressorRatio;
+                        speakerOutputObj.Compressor.CompressorRatio;
                     speaker.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE =
                         speakerOutputObj.Compressor
                             .Release;
@@ -173,7 +173,7 @@ namespace RenroNor
                     {
                         // Only outputs flagged as using a reference get a reference channel; the
                         // link is looked up under kind 8 with this speaker's own ID and name.
-                        ushort glinkRefName = GetGLinkForReference(8, (decimal)speaker.ID,
+                        ushort glinkRefName = GetGLinkForReference(8, speaker.ID,
                             speakerOutputObj.Name);
                         speaker.TIMP017SpeakerEBUSS.TIMP017SpeakerEBUSS_EBUSS_REF_CHAN = glinkRefName;
                     }
@@ -317,7 +317,7 @@ namespace RenroNor
             eobj.TIMP013Telco_RxSETTINGS.SETTINGS_AUTO_DISCONNECT_MODE = props.AutoDisconnect;
             eobj.TIMP013Telco_RxSETTINGS.SETTINGS_RING_TYPE = props.RingerSelection;
             eobj.TIMP013Telco_RxSETTINGS.SETTINGS_ADAPT = props.TelcoAdaptMode;
-            eobj.TIMP013Telco_RxSETTINGS.SETTINGS_HOOK_FLASH_DURATION = (decimal)props.HookFlashDuration;
+            eobj.TIMP013Telco_RxSETTINGS.SETTINGS_HOOK_FLASH_DURATION = props.HookFlashDuration;
             eobj.TIMP013Telco_RxSETTINGS.SETTINGS_RING_ENABLE = props.RingerEnable;
             eobj.TIMP013Telco_RxSETTINGS.SETTINGS_RING_LEVEL = props.RingerLevel;
             eobj.TIMP013Telco_RxSETTINGS.SETTINGS_RING_CAD_CUST = props.RingCadence;
@@ -454,7 +454,7 @@ namespace RenroNor
                     // combines the device DID, the channel kind 29 and the channel ID, and the
                     // counter is indexed by DID. _PlinkUpIndex must already hold an entry for
                     // device.DID, or the indexer throws before anything is added.
-                    Tuple<uint,ushort, uint> plinkup = new((uint)device.DID, 29, rx.ID);
+                    Tuple<uint,ushort, uint> plinkup = new(device.DID, 29, rx.ID);
                     if (!_PLinkUpMapping.ContainsKey(plinkup))
                     {
                         E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding plink up {plinkup} with value {_PlinkUpIndex[device.DID]} for {usbReceiveObj.Name}");

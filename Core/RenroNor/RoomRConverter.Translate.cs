@@ -16,53 +16,53 @@ namespace RenroNor
     /// </summary>
     private void InitEPTTextToEPTMapping()
     {
-      this._EPTTextToEPTMapping.Add((ushort) 1, "MIC");
-      this._EPTTextToEPTMapping.Add((ushort) 2, "INPUT");
-      this._EPTTextToEPTMapping.Add((ushort) 3, "TELCO_RX");
-      this._EPTTextToEPTMapping.Add((ushort) 4, "TELCO_TX");
-      this._EPTTextToEPTMapping.Add((ushort) 5, "VOIP_RX");
-      this._EPTTextToEPTMapping.Add((ushort) 6, "VOIP_TX");
-      this._EPTTextToEPTMapping.Add((ushort) 7, "OUTPUT");
-      this._EPTTextToEPTMapping.Add((ushort) 8, "SPEAKER");
-      this._EPTTextToEPTMapping.Add((ushort) 9, "PROC");
-      this._EPTTextToEPTMapping.Add((ushort) 10, "FADER");
-      this._EPTTextToEPTMapping.Add((ushort) 13, "BFM");
-      this._EPTTextToEPTMapping.Add((ushort) 14, "USB_RX");
-      this._EPTTextToEPTMapping.Add((ushort) 15, "USB_TX");
-      this._EPTTextToEPTMapping.Add((ushort) 16, "VIRTUAL_REF");
-      this._EPTTextToEPTMapping.Add((ushort) 17, "AEC_REF");
-      this._EPTTextToEPTMapping.Add((ushort) 18, "PLINKIN");
-      this._EPTTextToEPTMapping.Add((ushort) 19, "PLINKOUT");
-      this._EPTTextToEPTMapping.Add((ushort) 20, "UA");
-      this._EPTTextToEPTMapping.Add((ushort) 21, "GPIO");
-      this._EPTTextToEPTMapping.Add((ushort) 23, "PLINK_REF");
-      this._EPTTextToEPTMapping.Add((ushort) 24, "SRMIC");
-      this._EPTTextToEPTMapping.Add((ushort) 25, "DANTE_RX");
-      this._EPTTextToEPTMapping.Add((ushort) 26, "DANTE_TX");
-      this._EPTTextToEPTMapping.Add((ushort) 27, "SFBUA");
-      this._EPTTextToEPTMapping.Add((ushort) 28, "D20MIC");
-      this._EPTTextToEPTMapping.Add((ushort) 29, "USBE_RX");
-      this._EPTTextToEPTMapping.Add((ushort) 30, "USBE_TX");
-      this._EPTTextToEPTMapping.Add((ushort) 31, "GPIOE_IN");
-      this._EPTTextToEPTMapping.Add((ushort) 32, "GPIOE_OUT");
-      this._EPTTextToEPTMapping.Add((ushort) 33, "EXP_D20MIC");
-      this._EPTTextToEPTMapping.Add((ushort) 34, "EXP_USB");
-      this._EPTTextToEPTMapping.Add((ushort) 35, "EXP_GPIO");
-      this._EPTTextToEPTMapping.Add((ushort) 36, "AUX_RX");
-      this._EPTTextToEPTMapping.Add((ushort) 37, "AUX_TX");
-      this._EPTTextToEPTMapping.Add((ushort) 38, "MIC");
-      this._EPTTextToEPTMapping.Add((ushort) 39, "PROC");
-      this._EPTTextToEPTMapping.Add((ushort) 40, "OUTPUT");
-      this._EPTTextToEPTMapping.Add((ushort) 41, "SPEAKER");
-      this._EPTTextToEPTMapping.Add((ushort) 42, "BT_RX");
-      this._EPTTextToEPTMapping.Add((ushort) 43, "BT_TX");
-      this._EPTTextToEPTMapping.Add((ushort) 44, "EXP_BT");
-      this._EPTTextToEPTMapping.Add((ushort) 45, "CTBFM");
-      this._EPTTextToEPTMapping.Add((ushort) 47, "CTBFM_SPKR");
-      this._EPTTextToEPTMapping.Add((ushort) 50, "CTHBFM");
-      this._EPTTextToEPTMapping.Add((ushort) 51, "CTHBFM_SPKR");
-      this._EPTTextToEPTMapping.Add((ushort) 48, "MOAB");
-      this._EPTTextToEPTMapping.Add((ushort) 49, "MOAB_SPKR");
+      this._EPTTextToEPTMapping.Add(1, "MIC");
+      this._EPTTextToEPTMapping.Add(2, "INPUT");
+      this._EPTTextToEPTMapping.Add(3, "TELCO_RX");
+      this._EPTTextToEPTMapping.Add(4, "TELCO_TX");
+      this._EPTTextToEPTMapping.Add(5, "VOIP_RX");
+      this._EPTTextToEPTMapping.Add(6, "VOIP_TX");
+      this._EPTTextToEPTMapping.Add(7, "OUTPUT");
+      this._EPTTextToEPTMapping.Add(8, "SPEAKER");
+      this._EPTTextToEPTMapping.Add(9, "PROC");
+      this._EPTTextToEPTMapping.Add(10, "FADER");
+      this._EPTTextToEPTMapping.Add(13, "BFM");
+      this._EPTTextToEPTMapping.Add(14, "USB_RX");
+      this._EPTTextToEPTMapping.Add(15, "USB_TX");
+      this._EPTTextToEPTMapping.Add(16, "VIRTUAL_REF");
+      this._EPTTextToEPTMapping.Add(17, "AEC_REF");
+      this._EPTTextToEPTMapping.Add(18, "PLINKIN");
+      this._EPTTextToEPTMapping.Add(19, "PLINKOUT");
+      this._EPTTextToEPTMapping.Add(20, "UA");
+      this._EPTTextToEPTMapping.Add(21, "GPIO");
+      this._EPTTextToEPTMapping.Add(23, "PLINK_REF");
+      this._EPTTextToEPTMapping.Add(24, "SRMIC");
+      this._EPTTextToEPTMapping.Add(25, "DANTE_RX");
+      this._EPTTextToEPTMapping.Add(26, "DANTE_TX");
+      this._EPTTextToEPTMapping.Add(27, "SFBUA");
+      this._EPTTextToEPTMapping.Add(28, "D20MIC");
+      this._EPTTextToEPTMapping.Add(29, "USBE_RX");
+      this._EPTTextToEPTMapping.Add(30, "USBE_TX");
+      this._EPTTextToEPTMapping.Add(31, "GPIOE_IN");
+      this._EPTTextToEPTMapping.Add(32, "GPIOE_OUT");
+      this._EPTTextToEPTMapping.Add(33, "EXP_D20MIC");
+      this._EPTTextToEPTMapping.Add(34, "EXP_USB");
+      this._EPTTextToEPTMapping.Add(35, "EXP_GPIO");
+      this._EPTTextToEPTMapping.Add(36, "AUX_RX");
+      this._EPTTextToEPTMapping.Add(37, "AUX_TX");
+      this._EPTTextToEPTMapping.Add(38, "MIC");
+      this._EPTTextToEPTMapping.Add(39, "PROC");
+      this._EPTTextToEPTMapping.Add(40, "OUTPUT");
+      this._EPTTextToEPTMapping.Add(41, "SPEAKER");
+      this._EPTTextToEPTMapping.Add(42, "BT_RX");
+      this._EPTTextToEPTMapping.Add(43, "BT_TX");
+      this._EPTTextToEPTMapping.Add(44, "EXP_BT");
+      this._EPTTextToEPTMapping.Add(45, "CTBFM");
+      this._EPTTextToEPTMapping.Add(47, "CTBFM_SPKR");
+      this._EPTTextToEPTMapping.Add(50, "CTHBFM");
+      this._EPTTextToEPTMapping.Add(51, "CTHBFM_SPKR");
+      this._EPTTextToEPTMapping.Add(48, "MOAB");
+      this._EPTTextToEPTMapping.Add(49, "MOAB_SPKR");
     }
 
     public bool TranslateVboxData(string fileContents)
@@ -81,7 +81,7 @@ namespace RenroNor
       Common.ProgressEventHandler progress = this.Progress;
       if (progress == null)
         return vboxCommands;
-      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
+      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, 0));
       return vboxCommands;
     }
 
@@ -94,7 +94,7 @@ namespace RenroNor
       Common.ProgressEventHandler progress = this.Progress;
       if (progress == null)
         return networkInfoData;
-      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
+      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, 0));
       return networkInfoData;
     }
 
@@ -107,7 +107,7 @@ namespace RenroNor
       Common.ProgressEventHandler progress = this.Progress;
       if (progress == null)
         return plinkEntries;
-      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
+      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, 0));
       return plinkEntries;
     }
 
@@ -132,7 +132,7 @@ namespace RenroNor
       Common.ProgressEventHandler progress = this.Progress;
       if (progress == null)
         return liveValues;
-      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
+      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, 0));
       return liveValues;
     }
 

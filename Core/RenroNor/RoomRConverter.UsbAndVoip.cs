@@ -31,7 +31,7 @@ namespace RenroNor {
                     usbTxs.Add(timp013UsbTx);
 
                     // add to the glink assignment dictionary if it doesn't already exist
-                    Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>((ushort)15, timp013UsbTx.ID);
+                    Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>(15, timp013UsbTx.ID);
                     // A glink number is handed out only the first time a (type, ID) pair is seen;
                     // later duplicates, even from other configs, keep the first number, and
                     // _GLinkIndex only grows.
@@ -85,8 +85,8 @@ namespace RenroNor {
                     };
 
                     Tuple<uint, ushort, uint> plinkDownMappingKey =
-                        new Tuple<uint, ushort, uint>((uint)device.DID,
-                                                      (ushort)30,
+                        new Tuple<uint, ushort, uint>(device.DID,
+                                                      30,
                                                       timp013UsbExpTx.ID);
                     // Plink down numbers are counted per device: each new (DID, 30, ID) key takes
                     // the device's current counter and advances it, so a device's first key gets
@@ -111,7 +111,7 @@ namespace RenroNor {
                     usbTxs.Add(timp013UsbExpTx);
 
                     // add to the glink assignment dictionary if it doesn't already exist
-                    Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>((ushort)19, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering((uint)device.DID, _PLinkDownMapping[plinkDownMappingKey])));
+                    Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>(19, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(device.DID, _PLinkDownMapping[plinkDownMappingKey])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkAssignmentKey)) {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Info, $"adding glink {_GLinkIndex} for {usbTx.Name}");
                         _GLinkAssignmentMapping.Add(glinkAssignmentKey, _GLinkIndex++);
@@ -216,7 +216,7 @@ namespace RenroNor {
                     voipTx.Add(timp014VoipTx);
 
                     // add to the glink assignment dictionary if it doesn't already exist
-                    Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>((ushort)6, timp014VoipTx.ID);
+                    Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>(6, timp014VoipTx.ID);
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkAssignmentKey)) {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Info, $"adding glink {_GLinkIndex} for {usbTx.Name}");
                         _GLinkAssignmentMapping.Add(glinkAssignmentKey, _GLinkIndex++);
@@ -324,7 +324,7 @@ namespace RenroNor {
                 // add to the glink assignment dictionary if it doesn't already exist
                 Tuple<ushort, uint> glinkAssignmentKey =
                     new Tuple<ushort, uint>(
-                                            (ushort)16,
+                                            16,
                                             timp013VirtualRef.ID);
                 // Uses the same (16, ID) key that GetGLinkForReference is passed, so the
                 // dictionary entry and the number from that call refer to the same reference.
@@ -336,9 +336,9 @@ namespace RenroNor {
                 // One crosspoint per exclusion channel, with this virtual reference (type 16, its
                 // own ID) as the output; the input mode is read from the first physical room only.
                 foreach (CLocationID channelLocationID in virtualRef.ExclusionChannelLocationIDs) {
-                    string channelMode = ((Object)((CPhysicalRoom)Kernel.PhysicalRooms[0]).GetRoomValue(channelLocationID, 0)).ToString();
+                    string channelMode = ((Object)(Kernel.PhysicalRooms[0]).GetRoomValue(channelLocationID, 0)).ToString();
                     CMTX mtx = new CMTX {
-                        MTX_EPTI = (decimal)E2RCommon.GetEPAEndPointTypeFromDms(channelLocationID.IDNode.Last().Type),
+                        MTX_EPTI = E2RCommon.GetEPAEndPointTypeFromDms(channelLocationID.IDNode.Last().Type),
                         MTX_EPNI = E2RCommon.GetSepnFromRoomLocationID(channelLocationID, Kernel, VTable),
                         MTX_IG = channelMode,
                         MTX_EPTO = 16,

@@ -608,7 +608,7 @@ namespace RenroNor
 					byte[] payloadBuffer = new byte[3];
 					// The cast to ushort is taken before the relay option is checked. A value
 					// above 65535 would wrap, and 0 is reserved to mean "no dynamic payload".
-					ushort dtmfRelayDynamicPayload = (ushort)Kernel.StackSettings.VoipSettings.DtmfRelayDynamicPayload;
+					ushort dtmfRelayDynamicPayload = Kernel.StackSettings.VoipSettings.DtmfRelayDynamicPayload;
 					// Each codec is stored at the slot given by its priority minus one, so the
 					// three priorities must be distinct values from 1 to 3. A priority outside
 					// that range throws IndexOutOfRangeException. Two codecs sharing a priority
@@ -626,7 +626,7 @@ namespace RenroNor
 					// other relay option forces it to 0, which takes the reduced branch below even
 					// if a payload number is configured.
 					if (_VoipSettings.VoipSettingsSYSTEM.SYSTEM_DTMF_RELAY != CVoipSettings.DtmfRelayOptions.Dynamic)
-					{ dtmfRelayDynamicPayload = (ushort)0; }
+					{ dtmfRelayDynamicPayload = 0; }
 					// A payload of 0 means no dynamic DTMF. That case drops G.722 in three places:
 					// from this payload list, from the G722 lines of the second block, and by
 					// skipping the whole third block. All three checks must stay in step.
