@@ -562,25 +562,25 @@ namespace EPATimpProtocol_V8
 			{
 				switch (parameterNumber)
 				{
-				case (UInt16)1:
+				case 1:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE);
 					break;
-				case (UInt16)2:
+				case 2:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_FCY);
 					break;
-				case (UInt16)3:
+				case 3:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_GAIN);
 					break;
-				case (UInt16)4:
+				case 4:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_SLOPE);
 					break;
-				case (UInt16)5:
+				case 5:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_SFT);
 					break;
-				case (UInt16)6:
+				case 6:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_BW);
 					break;
-				case (UInt16)7:
+				case 7:
 					macrostring = string.Format("{0},{1}", prefix,  TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE);
 					break;
 				}
