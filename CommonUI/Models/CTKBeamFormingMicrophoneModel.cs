@@ -360,7 +360,7 @@ namespace CommonUI.Models
         }
 
         /// <summary>
-        /// The meter casts require each meter to be a CMeter, otherwise reading the level throws.
+        /// Reading a level throws when the selected channel is no CCTKBeamFormingMicrophone.
         /// </summary>
         public decimal PreGainMeterLevel
         {

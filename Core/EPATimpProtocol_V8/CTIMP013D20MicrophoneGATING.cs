@@ -984,7 +984,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The byte fields are cast to decimal so that one converter handles every numeric
+            // The byte fields convert to decimal, so that one converter handles every numeric
             // field. The third argument is the length of the value's default text.
             payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_GROUP, TIMP013D20MicrophoneGATING_GATING_GROUP_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_GROUP.ToString().Length );
                         payload += C1Packet.ConvertNumberToString( TIMP013D20MicrophoneGATING_GATING_NONE, TIMP013D20MicrophoneGATING_GATING_NONE_MaxParameterSize, TIMP013D20MicrophoneGATING_GATING_NONE.ToString().Length );

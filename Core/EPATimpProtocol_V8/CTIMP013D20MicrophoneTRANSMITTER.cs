@@ -831,7 +831,7 @@ namespace EPATimpProtocol_V8 {
             // match this type or the parameter number has no case.
             macrostring = string.Empty;
             string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            // The cast to ushort matches how the sub-block number is written in
+            // The number 8 matches how the sub-block number is written in
             // GetEPAConfigString.
             if(subBlockNumber == 8) {
                 switch(parameterNumber) {

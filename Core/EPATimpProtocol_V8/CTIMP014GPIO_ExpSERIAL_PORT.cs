@@ -995,7 +995,7 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)							
 		{								
-			// The decimal cast lets every field use the same number-to-text routine. The current
+			// The conversion to decimal lets every field use the same number-to-text routine. The current
 			// value's text length is passed along with the maximum width.
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS.ToString().Length);

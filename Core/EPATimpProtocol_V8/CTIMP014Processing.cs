@@ -912,7 +912,7 @@ namespace EPATimpProtocol_V8
             // block has no macro parameters of its own.
             if (subBlockNumber != 9)
             {
-                // The cases cast the enum to ushort, so subBlockNumber must hold that same numeric
+                // The cases are the sub-block numbers, so subBlockNumber must hold that same numeric
                 // value. A value above ushort range matches no case.
                 switch (subBlockNumber)
                 {

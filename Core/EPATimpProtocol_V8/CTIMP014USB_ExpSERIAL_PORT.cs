@@ -818,7 +818,7 @@ namespace EPATimpProtocol_V8
 			// not fit the type.
 			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE = Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize));
 			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize));
-			// Stop bits are cast to decimal, so a half step such as 1.5 can round-trip if the
+			// Stop bits are kept as a decimal, so a half step such as 1.5 can round-trip if the
 			// payload carries it.
 			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize);
 			TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize));

@@ -96,10 +96,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_12, TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_12_MaxParameterSize, TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_12.ToString().Length);
             //X region_1~12
             payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicBF_BF_X_1, TIMP017Bma360_MicBF_BF_X_1_MaxParameterSize, TIMP017Bma360_MicBF_BF_X_1.ToString().Length);
-            // The X and Y values are passed without the (decimal) cast used above. Whatever
-            // ConvertNumberToString overload matches their declared type is used, and that
-            // overload's output may differ from the decimal path. Their ToString() length comes
-            // from the same culture-dependent text as the other fields.
+            // The X and Y values go through the same ConvertNumberToString as the fields above.
+            // Their ToString() length comes from the same culture-dependent text as the other
+            // fields.
             payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicBF_BF_X_2, TIMP017Bma360_MicBF_BF_X_2_MaxParameterSize, TIMP017Bma360_MicBF_BF_X_2.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicBF_BF_X_3, TIMP017Bma360_MicBF_BF_X_3_MaxParameterSize, TIMP017Bma360_MicBF_BF_X_3.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicBF_BF_X_4, TIMP017Bma360_MicBF_BF_X_4_MaxParameterSize, TIMP017Bma360_MicBF_BF_X_4.ToString().Length);
