@@ -11,7 +11,7 @@ using DmsProtocol_V1;
 namespace CommunicationManager
 {
     /// <summary>
-    /// The rest of CommManager: the handlers of part 005, one per device family.
+    /// The rest of CommManager: the handlers of DeviceManagers, one per device family.
     /// </summary>
     public partial class CommManager
     {

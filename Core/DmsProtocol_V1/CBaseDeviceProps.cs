@@ -4,7 +4,7 @@ namespace DmsProtocol_V1
     /// Base of the device-property objects of the DMS form: the device's number on the stack (DID),
     /// name, serial number, host name, locate time-out, its network (EthernetValues), serial port,
     /// VoIP and Dante properties, the services it runs (SSH, Telnet, FTP) and the Dante custom-event
-    /// settings. The property IDs are those of 009's device properties (Name 0, SerialNumber 108,
+    /// settings. The property IDs are those of the data model's device properties (Name 0, SerialNumber 108,
     /// LocateTimeout 258, Version 166, DID 247).
     /// </summary>
     public abstract class CBaseDeviceProps : CBaseObject, IDeviceProps, IGeneralDeviceProps, IBaseDeviceProps

@@ -3,7 +3,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// Base of the channels that callers handle in the DMS form: a named channel with a gain, a
     /// mute, its gain range, its audio-presence value and where it sits in the flow view. The
-    /// property IDs and limits are those of 009's channels (CProcBlock, CMicrophone).
+    /// property IDs and limits are those of the data model's channels (CProcBlock, CMicrophone).
     /// </summary>
     public abstract class CChannelBase : CBaseObject, IChannel
     {

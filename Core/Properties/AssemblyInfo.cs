@@ -1,4 +1,4 @@
 using System.Runtime.CompilerServices;
 
-// The tests reach the internal device managers of part 005 (handlers, meter managers, agents).
+// The tests reach the internal device managers of DeviceManagers (handlers, meter managers, agents).
 [assembly: InternalsVisibleTo("Core.Tests")]

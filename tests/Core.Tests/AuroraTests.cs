@@ -11,7 +11,7 @@ using Xunit;
 namespace Core.Tests
 {
     /// <summary>
-    /// The shell's (part 003) jobs where they run through Core.
+    /// The shell's (Aurora) jobs where they run through Core.
     /// </summary>
     public class AuroraTests
     {

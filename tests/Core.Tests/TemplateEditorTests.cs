@@ -11,7 +11,7 @@ using Constants = DmsProtocol_V1.Constants;
 namespace Core.Tests
 {
     /// <summary>
-    /// The template library of the template editor (019): DmsProtocol_V1.CTemplateLibrary and
+    /// The template library of the template editor: DmsProtocol_V1.CTemplateLibrary and
     /// CC1Template, saved and loaded as zipped XML by C1Packet as CommonUI's TemplateManager does.
     /// </summary>
     public class TemplateEditorTests
