@@ -11,7 +11,7 @@ namespace CommonUI.Helpers
             return new Point(point.X * extra, point.Y * extra);
         }
 
-        /// <summary>The UTF-8 bytes of the text as Base64 (ConnectionMRU stores passwords so).</summary>
+        /// <summary>The UTF-8 bytes of the text as Base64 (ConnectionMRU stored passwords so before it protected them).</summary>
         public static string Base64Encode(this string plainText)
         {
             return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(plainText));

@@ -1,6 +1,8 @@
 using Common;
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace CommonUI.Helpers
 {
@@ -70,7 +72,7 @@ namespace CommonUI.Helpers
 
         public void InsertDevice(string networkAddress, string deviceName, string deviceType, string serialNumber, string userName, string password)
         {
-            Persister.InsertDevice(networkAddress, deviceName, deviceType, serialNumber, userName, password != null ? password.Base64Encode() : null,
+            Persister.InsertDevice(networkAddress, deviceName, deviceType, serialNumber, userName, password != null ? Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser)) : null,
                 MaxNumberOfDevices);
             Refresh();
         }
@@ -102,9 +104,21 @@ namespace CommonUI.Helpers
             //depending on the number of connected devices and the max nr we need to show
             foreach (var recentConnectedDevice in recentConnectedDevices)
             {
-                result.Add(new RecentConnectedDevice(num++, recentConnectedDevice.Item1, recentConnectedDevice.Item2, recentConnectedDevice.Item3, recentConnectedDevice.Item4, recentConnectedDevice.Item5, recentConnectedDevice.Item6?.Base64Decode()));
+                result.Add(new RecentConnectedDevice(num++, recentConnectedDevice.Item1, recentConnectedDevice.Item2, recentConnectedDevice.Item3, recentConnectedDevice.Item4, recentConnectedDevice.Item5, recentConnectedDevice.Item6 != null ? UnprotectPassword(recentConnectedDevice.Item6) : null));
             }
             return result;
+        }
+
+        private static string UnprotectPassword(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (CryptographicException)
+            {
+                return stored.Base64Decode(); // saved before passwords were protected: Base64 only
+            }
         }
 
         #endregion
