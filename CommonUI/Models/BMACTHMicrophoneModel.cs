@@ -527,7 +527,7 @@ namespace CommonUI.Models
             {
                 for (int channelCntr = 1; channelCntr < Channels.Count; channelCntr++)
                 {
-                    if (!ReferenceEquals((Channels[channelCntr] as CBMACTHMicrophone).BFZone[index], (Channels[0] as CBMACTHMicrophone).BFZone[index]))
+                    if ((Channels[channelCntr] as CBMACTHMicrophone).BFZone[index].Enable != (Channels[0] as CBMACTHMicrophone).BFZone[index].Enable)
                     {
                         return true;
                     }
