@@ -284,9 +284,9 @@ namespace CommonUI.Models
 
 				foreach ( var c in Channels )
 				{
-					// A channel is skipped if either its room location or its location matches the
-					// selected channel.
-					if ( !c.RoomLocationID.Equals(SelectedChannel.RoomLocationID) && !c.LocationID.Equals(SelectedChannel.LocationID) )
+					// A channel whose room location and location both match the selected channel is
+					// the source and is skipped.
+					if ( !c.RoomLocationID.Equals(SelectedChannel.RoomLocationID) || !c.LocationID.Equals(SelectedChannel.LocationID) )
 					{
 						// A new instance of the target filter's own runtime type is built and
 						// sent, so the target's array entry is not replaced here.
