@@ -529,8 +529,8 @@ namespace CommonUI.Models
                     if (currentVersion > this.cp2DialerNewVersion)
                     {
                         NotifyMess("Beginning remove all data of cp2dialer");
-                        result = ExecCommand(_adb, "shell rm -rf /data/data/com.lornedex.convergepro2.sfbdialer*");
-                        result = ExecCommand(_adb, "shell rm -rf /data/app/com.lornedex.convergepro2.sfbdialer*");
+                        result = ExecCommand(_adb, "shell rm -rf /data/data/com.lornedex.telvevan.dialer*");
+                        result = ExecCommand(_adb, "shell rm -rf /data/app/com.lornedex.telvevan.dialer*");
                     }
                 }
             }
