@@ -154,6 +154,7 @@ namespace CommonUI.Models{
     /// </summary>
     public EErrorCode HandleAnalogIOType(IEnumerable<CAnalogIO> analogIOChannels)
     {
+      var result = EErrorCode.INVALID_OBJECT_TYPE;
       foreach (var analogIO in analogIOChannels)
       {
         // IChannel is an interface, so == compares references: only the same channel instance
@@ -199,9 +200,9 @@ namespace CommonUI.Models{
             }
           } 
         }
-        return EErrorCode.NoError;
+        result = EErrorCode.NoError;
       }
-      return EErrorCode.INVALID_OBJECT_TYPE;
+      return result;
     }
 
     #endregion
