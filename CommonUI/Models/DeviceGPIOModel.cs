@@ -49,6 +49,7 @@ namespace CommonUI.Models
         public ExpanderGPIOModel(GPIOExpanderPLinkModel expanderPLinkModel)
         {
             GPIOExpanderPLinkModel = expanderPLinkModel;
+            ConfigModel = ((BaseTimpDeviceModel)expanderPLinkModel.ParentDeviceModel).ConfigModel;
         }
         public GPIOExpanderPLinkModel GPIOExpanderPLinkModel { get; }
 
