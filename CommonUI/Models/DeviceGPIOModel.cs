@@ -71,7 +71,7 @@ namespace CommonUI.Models
                 if (gpioPinsModel == null)
                 {
                     // Built once on first access, like the device pins.
-                    gpioPinsModel = GPIOExpanderPLinkModel.GPIOExpanderDeviceProps.GPIOPin.Select(x => new GPIOPinModel(x, ConfigModel)).ToList();
+                    gpioPinsModel = GPIOExpanderPLinkModel.GPIOExpanderDeviceProps.GPIOPin.Select(x => new GPIOPinModel(x, ConfigModel, true)).ToList();
                 }
 
                 return gpioPinsModel;
