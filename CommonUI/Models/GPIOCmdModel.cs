@@ -16,12 +16,16 @@ public class GPIOCmdModel : SimpleViewModelBase
     {
         this.Model = model;
         this.Config = config;
+        this.HighCommand = new MacroCommandModel(model.GPIOPin.HighCommand);
+        this.LowCommand = new MacroCommandModel(model.GPIOPin.LowCommand);
     }
 
     public GPIOCmdModel(GPIOPinModel model, CDivider divider)
     {
         this.Model = model;
         this.Divider = divider;
+        this.HighCommand = new MacroCommandModel(model.GPIOPin.HighCommand);
+        this.LowCommand = new MacroCommandModel(model.GPIOPin.LowCommand);
     }
 
     internal GPIOPinModel Model { get; }
