@@ -108,8 +108,8 @@ namespace CommonUI.ViewModels
 
         private NamingToolDlg GetNamingToolDlg()
         {
-            // Each dialog gets a new view model over the same BulkNamingModel, so values set in
-            // one dialog stay in the model for the next.
+            // Each dialog gets a new view model over a new BulkNamingModel, built from the
+            // current NameableObjects, so values set in one dialog do not carry to the next.
             var vm = new BulkNamingVM(this.Model.BulkNamingModel);
 
             var diag = new NamingToolDlg()
