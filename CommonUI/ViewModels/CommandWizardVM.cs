@@ -507,28 +507,28 @@ namespace CommonUI.ViewModels
                     break;
                 case EAllocateResource.A_AUDIO_OUTPUT:
                     isKnownType = true;
-                    isInput = true;
-                    isOutput = false;
+                    isInput = false;
+                    isOutput = true;
                     break;
                 case EAllocateResource.A_SIGNAL_UNBAL_LINE_LVL_OUT:
                     isKnownType = true;
-                    isInput = true;
-                    isOutput = false;
+                    isInput = false;
+                    isOutput = true;
                     break;
                 case EAllocateResource.A_SIGNAL_BALANCED_LINE_LVL_OUT:
                     isKnownType = true;
-                    isInput = true;
-                    isOutput = false;
+                    isInput = false;
+                    isOutput = true;
                     break;
                 case EAllocateResource.A_SIGNAL_LINE_OUT:
                     isKnownType = true;
-                    isInput = true;
-                    isOutput = false;
+                    isInput = false;
+                    isOutput = true;
                     break;
                 case EAllocateResource.AA_OUT:
                     isKnownType = true;
-                    isInput = true;
-                    isOutput = false;
+                    isInput = false;
+                    isOutput = true;
                     break;
 
                 case EAllocateResource.A_DIGITAL:
