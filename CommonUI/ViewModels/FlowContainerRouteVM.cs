@@ -159,12 +159,11 @@ namespace CommonUI.ViewModels
                 throw new ArgumentNullException(nameof(route));
             }
 
-            // Style and opacity read the flags left by the last UpdateRouteState. The call at the
-            // end refreshes the flags but does not restyle this line.
+            // Same order as AddChild: flags first, so style and opacity read the current state.
             route.StrokeThickness = 2;
+            UpdateRouteState();
             UpdateFlowLineStyle(route);
             UpdateDefaultOpacity(route);
-            UpdateRouteState();
         }
 
         public override void UpdateDefaultOpacity(FlowLine route)
