@@ -175,7 +175,7 @@ namespace CommonUI.ViewModels
 
                     dlg = new PropertyDialog();
                     dlg.Title = CommonUI.Properties.Resources.DeviceSettings;
-                    dlg.Content = uc;
+                    dlg.presenter.Content = uc;
                 }
             }
 
