@@ -382,18 +382,18 @@ namespace CommonUI.ViewModels
 
         private bool isViewActive;
         /// <summary>
-        /// Handlers are detached first so that repeated calls never subscribe twice. They are
-        /// attached again only when a projection has to be built, either because none exists yet or
-        /// because the model reports changed assets.
+        /// Handlers are detached first so that repeated calls never subscribe twice, then attached
+        /// again. A projection is built only when none exists yet or the model reports changed
+        /// assets.
         /// </summary>
         public void EnterView()
         {
             MatrixModel.PropertyChanged -= MatrixModel_PropertyChanged;
             KernelMgr.BulkOpEvent -= KernelMgr_BulkOpEvent;
+            MatrixModel.PropertyChanged += MatrixModel_PropertyChanged;
+            KernelMgr.BulkOpEvent += KernelMgr_BulkOpEvent;
             if (ProjectionList == null || MatrixModel.AssetsChanged)
             {
-                MatrixModel.PropertyChanged += MatrixModel_PropertyChanged;
-                KernelMgr.BulkOpEvent += KernelMgr_BulkOpEvent;
                 InitCrosspoints();
             }
 
