@@ -556,9 +556,17 @@ namespace CommonUI.ViewModels
             }
             set
             {
+                var switchedToPEAP = value == (byte)EDotOneXAuthType.PEAP && DotOneXAuthType != value;
                 _DotOneXAuthTypeCache = value;
                 _DotOneXAuthTypeCacheInitialized = true;
                 Model.DotOneXAuthType = value;
+
+                // Switching to PEAP filters down the InnerAuthentication list, so the old value
+                // won't be valid anymore; reset it.
+                if (switchedToPEAP)
+                {
+                    InnerAuthentication = 0;
+                }
             }
         }
 
@@ -617,9 +625,8 @@ namespace CommonUI.ViewModels
         }
 
         /// <summary>
-        /// Reading this list while PEAP is selected also sets InnerAuthentication to 0 as a side
-        /// effect. Each time the auth type changes to PEAP and the list is re-read, the inner
-        /// selection resets.
+        /// Reading this list changes nothing; the DotOneXAuthType setter resets InnerAuthentication
+        /// when the auth type is switched to PEAP.
         /// </summary>
         public List<string> InnerAuthenticationList
         {
@@ -635,9 +642,6 @@ namespace CommonUI.ViewModels
                     innerAuthEnumFilterValues.Add(EInnerAuthentication.PAP);
                     innerAuthEnumFilterValues.Add(EInnerAuthentication.GTC);
                     innerAuthEnumFilterValues.Add(EInnerAuthentication.MD5);
-
-                    // The list has changed the value won't be valid anymore, reset it.
-                    InnerAuthentication = 0;
                 }
 
                 // For auth types other than PEAP, an empty filter array is passed.
