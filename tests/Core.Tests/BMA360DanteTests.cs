@@ -150,6 +150,24 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ReportsFirmwareUpdateStartedWithNoUnitConnected()
+        {
+            // The handler queues an update even with no unit connected; it ends as not connected.
+            using var handler = new DeviceManagers.BMA360Dante.BMA360DanteDeviceHandler();
+            var finished = new ManualResetEventSlim();
+            EErrorCode result = EErrorCode.NoError;
+            handler.FirmwareFinishedUpdate += (s, e) => { result = e.EErrorCode; finished.Set(); };
+            string file = Path.Combine(Path.GetTempPath(), $"BMA360D-Firmware-{Guid.NewGuid():N}.bin");
+            File.WriteAllBytes(file, new byte[1300]);
+
+            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file }));
+
+            Assert.True(finished.Wait(5000));
+            Assert.Equal(EErrorCode.NotConnected, result);
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ChangesChannelSettingsLive()
         {
             using var device = new LoopbackDevice();

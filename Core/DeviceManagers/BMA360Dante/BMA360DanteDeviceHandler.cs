@@ -1119,7 +1119,7 @@ namespace DeviceManagers.BMA360Dante
             CFirmwareUpdateCmd cmd = command as CFirmwareUpdateCmd;
 
             FileInfo fi = new FileInfo(cmd.BinaryFilename);
-            if (fi.Exists == true)
+            if (fi.Exists == true && _ConnectedDev != null)
             {
                 // One step per 512-byte TFTP block plus 5 spare steps for the start and finish
                 // events. For example, a 10240-byte file gives 20 + 5 = 25 steps. The long
@@ -1127,9 +1127,8 @@ namespace DeviceManagers.BMA360Dante
                 _FirmwareUpdateMaxSteps = (fi.Length / 512) + 5;
                 _FirmwareUpdateStep = 0;
 
-                // TFTP goes straight to the connected unit's IP address. _ConnectedDev must be set
-                // here, or this line throws. The upload can also be queued while disconnected,
-                // from the else branch of SendCommand, and then this line throws.
+                // TFTP goes straight to the connected unit's IP address. An upload queued while
+                // disconnected, from the else branch of SendCommand, ends below as NotConnected.
                 _Tftpclient.TFTPServer = _ConnectedDev.IPAddress;
                 _Tftpclient.TFTPPort = DeviceAddresses.TftpPort;
                 _Tftpclient.LocalFile = cmd.BinaryFilename;
@@ -1189,7 +1188,7 @@ namespace DeviceManagers.BMA360Dante
             }
             else
             {
-                ret = EErrorCode.FirmwareFileNotFound;
+                ret = fi.Exists ? EErrorCode.NotConnected : EErrorCode.FirmwareFileNotFound;
                 _InFirmwareUpdate = false;
                 Progress?.Invoke(this, new ProgressEventArgs(ret, _FirmwareUpdateStep, _FirmwareUpdateMaxSteps, 100, cmd.PayloadType));
                 FirmwareFinishedUpdate?.Invoke(this, new FirmwareUpdateEventArgs(ret));
