@@ -372,6 +372,27 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ReportsTimpSendQueueEmptyOnlyOnceDrained()
+        {
+            using var device = new LoopbackDevice();
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            using var connection = new DeviceManagers.Timp.TcpConnection { Address = "127.0.0.1" };
+            var connected = new ManualResetEventSlim();
+            connection.DeviceConnected += (s, e) => connected.Set();
+            Assert.True(connection.SendQueueEmpty);
+            Assert.True(connection.Connect());
+            Assert.True(connected.Wait(5000));
+
+            // The link writes one buffer each 50 ms: twenty queued leave some pending, then none.
+            for (int i = 0; i < 20; i++)
+            {
+                connection.SendCommand(new byte[] { 1, 2, 3 });
+            }
+            Assert.False(connection.SendQueueEmpty);
+            Assert.True(SpinWait.SpinUntil(() => connection.SendQueueEmpty, 5000));
+        }
+
+        [Fact]
         public void KeepsAPointInDeviceTextUnderACommaLanguage()
         {
             // French chosen, the screen thread, and the handler threads its connects start, write and read numbers with a comma.

@@ -53,7 +53,7 @@ namespace DeviceManagers.Timp
         {
             get
             {
-                return _SendCommandQueue.Count > 0;
+                return _SendCommandQueue.Count == 0;
             }
         }
 
