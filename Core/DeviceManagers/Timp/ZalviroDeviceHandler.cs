@@ -1717,7 +1717,10 @@ namespace DeviceManagers.Timp
                                     // Translated commands go to a second queue, so the slow
                                     // command handling never holds up reading from the socket.
                                     if (newCmd != null)
-                                        _V9PacketReceiveQueue.Enqueue(newCmd);
+                                        lock (_V9PacketReceiveLockObject)
+                                        {
+                                            _V9PacketReceiveQueue.Enqueue(newCmd);
+                                        }
                                 }
                                 else
                                 {
