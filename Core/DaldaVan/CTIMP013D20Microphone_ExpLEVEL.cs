@@ -363,9 +363,9 @@ namespace DaldaVan
     public virtual void GetEPACommandPayload(ref string payload)
     {
       payload = payload + C1Packet.ConvertNumberToString(LEVEL_LED, CTIMP013D20Microphone_ExpLEVEL.LEVEL_LED_MaxParameterSize, this.LEVEL_LED.ToString().Length);
-      // The label is appended without padding, so a short label makes the payload shorter than the
-      // 132 characters reported by GetEPAPayloadLength.
-      payload = payload + TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL;
+      // The label is padded with NULs to its 129-character slot, so the payload has the 132
+      // characters reported by GetEPAPayloadLength.
+      payload = payload + TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
        }
 
     /// <summary>

@@ -595,5 +595,23 @@ namespace Core.Tests
             Assert.Equal(2u, map.PropMap[gpioBaud].Item2);
             Assert.NotEqual(map.PropMap[usbBaud].Item1, map.PropMap[gpioBaud].Item1);
         }
+
+        [Fact]
+        public void D20MicrophoneLevelPayloadWithAShortLabelReadsBack()
+        {
+            var level = new CTIMP013D20Microphone_ExpLEVEL();
+            level.LEVEL_LED = 2;
+            level.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL = "Mic";
+            string length = string.Empty;
+            level.GetEPAPayloadLength(ref length);
+            string payload = string.Empty;
+            level.GetEPACommandPayload(ref payload);
+            Assert.Equal(int.Parse(length), payload.Length);
+
+            var back = new CTIMP013D20Microphone_ExpLEVEL();
+            back.SetEPACommandPayload(payload);
+            Assert.Equal(2, back.LEVEL_LED);
+            Assert.Equal("Mic", back.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL);
+        }
     }
 }
