@@ -793,16 +793,15 @@ namespace DaldaVan
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The type is written through C1Packet.ConvertNumberToString at its 3-character field
-            // width (TYPE_MaxParameterSize). The string fields that follow are appended exactly as
-            // stored, with no padding. SetEPACommandPayload reads every field back at a fixed
-            // width, so each string must already fill its full width (10, 7, 7, 3, 7) for later
-            // offsets to line up.
+            // width (TYPE_MaxParameterSize). The string fields that follow are padded with NULs to
+            // the fixed widths SetEPACommandPayload reads them at (10, 7, 7, 3, 7), so later
+            // offsets line up.
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_12_FILTER_12_TYPE, TIMP014ProcessingFILTER_12_FILTER_12_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_12_FILTER_12_TYPE.ToString().Length);
-            payload += TIMP014ProcessingFILTER_12_FILTER_12_FCY;
-            payload += TIMP014ProcessingFILTER_12_FILTER_12_GAIN;
-            payload += TIMP014ProcessingFILTER_12_FILTER_12_SLOPE;
-            payload += TIMP014ProcessingFILTER_12_FILTER_12_SFT;
-            payload += TIMP014ProcessingFILTER_12_FILTER_12_BW;
+            payload += TIMP014ProcessingFILTER_12_FILTER_12_FCY.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_FCY_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_12_FILTER_12_GAIN.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_12_FILTER_12_SLOPE.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_12_FILTER_12_SFT.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_SFT_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_12_FILTER_12_BW.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_BW_MaxParameterSize, '\0');
             // The enable value closes the payload in a 6-character field
             // (ENABLE_MaxParameterSize). ID is not written, which matches its size of 0 in
             // GetEPAPayloadLength.

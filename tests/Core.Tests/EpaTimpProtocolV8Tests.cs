@@ -613,5 +613,30 @@ namespace Core.Tests
             Assert.Equal(2, back.LEVEL_LED);
             Assert.Equal("Mic", back.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL);
         }
+
+        [Fact]
+        public void ProcessingFilter12PayloadWithShortValuesReadsBack()
+        {
+            var filter = new CTIMP014ProcessingFILTER_12();
+            filter.TIMP014ProcessingFILTER_12_FILTER_12_TYPE = 3;
+            filter.TIMP014ProcessingFILTER_12_FILTER_12_FCY = "1000";
+            filter.TIMP014ProcessingFILTER_12_FILTER_12_GAIN = "-3.5";
+            filter.TIMP014ProcessingFILTER_12_FILTER_12_BW = "0.7";
+            filter.TIMP014ProcessingFILTER_12_FILTER_12_ENABLE = 1;
+            string length = string.Empty;
+            filter.GetEPAPayloadLength(ref length);
+            string payload = string.Empty;
+            filter.GetEPACommandPayload(ref payload);
+            Assert.Equal(int.Parse(length), payload.Length);
+
+            var back = new CTIMP014ProcessingFILTER_12();
+            back.SetEPACommandPayload(payload);
+            Assert.Equal(3, back.TIMP014ProcessingFILTER_12_FILTER_12_TYPE);
+            Assert.Equal("1000", back.TIMP014ProcessingFILTER_12_FILTER_12_FCY);
+            Assert.Equal("-3.5", back.TIMP014ProcessingFILTER_12_FILTER_12_GAIN);
+            Assert.Equal("", back.TIMP014ProcessingFILTER_12_FILTER_12_SLOPE);
+            Assert.Equal("0.7", back.TIMP014ProcessingFILTER_12_FILTER_12_BW);
+            Assert.Equal(1, back.TIMP014ProcessingFILTER_12_FILTER_12_ENABLE);
+        }
     }
 }
