@@ -439,12 +439,11 @@ namespace DaldaVan
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-			// Appends the three strings unpadded, so this output matches the fixed 32-character
-			// layout read back by SetEPACommandPayload only when the caller pads each field;
-			// a 5-character model shifts the serial to offset 5.
-			payload += TIMP014USB_ExpUNIT_UNIT_MODEL;
-			payload += TIMP014USB_ExpUNIT_UNIT_SN;
-			payload += TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER;
+			// Pads each of the three strings with NULs to its 32-character field, the fixed layout
+			// read back by SetEPACommandPayload.
+			payload += TIMP014USB_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP014USB_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += TIMP014USB_ExpUNIT_UNIT_SN.PadRight((int)TIMP014USB_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -638,5 +638,25 @@ namespace Core.Tests
             Assert.Equal("0.7", back.TIMP014ProcessingFILTER_12_FILTER_12_BW);
             Assert.Equal(1, back.TIMP014ProcessingFILTER_12_FILTER_12_ENABLE);
         }
+
+        [Fact]
+        public void UsbExpanderUnitPayloadWithShortTextsReadsBack()
+        {
+            var unit = new CTIMP014USB_ExpUNIT();
+            unit.TIMP014USB_ExpUNIT_UNIT_MODEL = "USB-X";
+            unit.TIMP014USB_ExpUNIT_UNIT_SN = "A1234";
+            unit.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER = "B7";
+            string length = string.Empty;
+            unit.GetEPAPayloadLength(ref length);
+            string payload = string.Empty;
+            unit.GetEPACommandPayload(ref payload);
+            Assert.Equal(int.Parse(length), payload.Length);
+
+            var back = new CTIMP014USB_ExpUNIT();
+            back.SetEPACommandPayload(payload);
+            Assert.Equal("USB-X", back.TIMP014USB_ExpUNIT_UNIT_MODEL);
+            Assert.Equal("A1234", back.TIMP014USB_ExpUNIT_UNIT_SN);
+            Assert.Equal("B7", back.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER);
+        }
     }
 }
