@@ -44,14 +44,8 @@ namespace Core.Tests
             level.GetEPAMacroString("M", 2, 2, ref macro);
             Assert.Equal(string.Empty, macro);
 
-            string length = string.Empty;
-            level.GetEPAPayloadLength(ref length);
-            string payload = string.Empty;
-            level.GetEPACommandPayload(ref payload);
-            Assert.Equal(int.Parse(length), payload.Length);
-
             var back = new CTIMP013MicrophoneLEVEL();
-            back.SetEPACommandPayload(payload);
+            back.SetEPACommandPayload(PayloadOfReportedLength(level));
             Assert.Equal(20m, back.LEVEL_GAIN_FINE);
             Assert.Equal(-65m, back.LEVEL_MIN_GAIN);
             Assert.Equal(1, back.LEVEL_MUTE);
@@ -109,6 +103,17 @@ namespace Core.Tests
         }
 
         /// <summary>A Timp unit's device props, addressed as the translator's property map addresses them.</summary>
+        /// <summary>The command payload a block writes, checked against the length it reports.</summary>
+        private static string PayloadOfReportedLength(dynamic block)
+        {
+            string length = string.Empty;
+            block.GetEPAPayloadLength(ref length);
+            string payload = string.Empty;
+            block.GetEPACommandPayload(ref payload);
+            Assert.Equal(int.Parse(length), payload.Length);
+            return payload;
+        }
+
         private static CTimp128VTDDeviceProps TimpDevice()
         {
             CTimp128TVD device = new CTimp128TVD();
@@ -602,14 +607,8 @@ namespace Core.Tests
             var level = new CTIMP013D20Microphone_ExpLEVEL();
             level.LEVEL_LED = 2;
             level.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL = "Mic";
-            string length = string.Empty;
-            level.GetEPAPayloadLength(ref length);
-            string payload = string.Empty;
-            level.GetEPACommandPayload(ref payload);
-            Assert.Equal(int.Parse(length), payload.Length);
-
             var back = new CTIMP013D20Microphone_ExpLEVEL();
-            back.SetEPACommandPayload(payload);
+            back.SetEPACommandPayload(PayloadOfReportedLength(level));
             Assert.Equal(2, back.LEVEL_LED);
             Assert.Equal("Mic", back.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL);
         }
@@ -623,14 +622,8 @@ namespace Core.Tests
             filter.TIMP014ProcessingFILTER_12_FILTER_12_GAIN = "-3.5";
             filter.TIMP014ProcessingFILTER_12_FILTER_12_BW = "0.7";
             filter.TIMP014ProcessingFILTER_12_FILTER_12_ENABLE = 1;
-            string length = string.Empty;
-            filter.GetEPAPayloadLength(ref length);
-            string payload = string.Empty;
-            filter.GetEPACommandPayload(ref payload);
-            Assert.Equal(int.Parse(length), payload.Length);
-
             var back = new CTIMP014ProcessingFILTER_12();
-            back.SetEPACommandPayload(payload);
+            back.SetEPACommandPayload(PayloadOfReportedLength(filter));
             Assert.Equal(3, back.TIMP014ProcessingFILTER_12_FILTER_12_TYPE);
             Assert.Equal("1000", back.TIMP014ProcessingFILTER_12_FILTER_12_FCY);
             Assert.Equal("-3.5", back.TIMP014ProcessingFILTER_12_FILTER_12_GAIN);
@@ -646,14 +639,8 @@ namespace Core.Tests
             unit.TIMP014USB_ExpUNIT_UNIT_MODEL = "USB-X";
             unit.TIMP014USB_ExpUNIT_UNIT_SN = "A1234";
             unit.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER = "B7";
-            string length = string.Empty;
-            unit.GetEPAPayloadLength(ref length);
-            string payload = string.Empty;
-            unit.GetEPACommandPayload(ref payload);
-            Assert.Equal(int.Parse(length), payload.Length);
-
             var back = new CTIMP014USB_ExpUNIT();
-            back.SetEPACommandPayload(payload);
+            back.SetEPACommandPayload(PayloadOfReportedLength(unit));
             Assert.Equal("USB-X", back.TIMP014USB_ExpUNIT_UNIT_MODEL);
             Assert.Equal("A1234", back.TIMP014USB_ExpUNIT_UNIT_SN);
             Assert.Equal("B7", back.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER);
