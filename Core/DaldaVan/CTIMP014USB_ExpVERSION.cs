@@ -436,11 +436,11 @@ namespace DaldaVan
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-			// Appends the three strings unpadded, so this output matches the fixed 128-character
-			// layout read back by SetEPACommandPayload only when the caller pads each field.
-			payload += TIMP014USB_ExpVERSION_VERSION_MDO;
-			payload += TIMP014USB_ExpVERSION_VERSION_APP;
-			payload += TIMP014USB_ExpVERSION_VERSION_FPGA;
+			// Pads each of the three strings with NULs to its 128-character field, the fixed layout
+			// read back by SetEPACommandPayload.
+			payload += TIMP014USB_ExpVERSION_VERSION_MDO.PadRight((int)TIMP014USB_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += TIMP014USB_ExpVERSION_VERSION_APP.PadRight((int)TIMP014USB_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+			payload += TIMP014USB_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP014USB_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

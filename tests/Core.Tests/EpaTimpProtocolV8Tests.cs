@@ -614,6 +614,20 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void UsbExpanderVersionPayloadWithShortVersionsReadsBack()
+        {
+            var version = new CTIMP014USB_ExpVERSION();
+            version.TIMP014USB_ExpVERSION_VERSION_MDO = "1.2";
+            version.TIMP014USB_ExpVERSION_VERSION_APP = "3.4.5";
+            version.TIMP014USB_ExpVERSION_VERSION_FPGA = "F6";
+            var back = new CTIMP014USB_ExpVERSION();
+            back.SetEPACommandPayload(PayloadOfReportedLength(version));
+            Assert.Equal("1.2", back.TIMP014USB_ExpVERSION_VERSION_MDO);
+            Assert.Equal("3.4.5", back.TIMP014USB_ExpVERSION_VERSION_APP);
+            Assert.Equal("F6", back.TIMP014USB_ExpVERSION_VERSION_FPGA);
+        }
+
+        [Fact]
         public void ProcessingFilter12PayloadWithShortValuesReadsBack()
         {
             var filter = new CTIMP014ProcessingFILTER_12();
