@@ -301,12 +301,12 @@ namespace DaldaVan
 			payloadLength = string.Format("{0}", length);
 		}
 		/// <summary>
-		/// The serial is appended as it stands, with no padding, so the added length matches the
-		/// serial's length rather than the 32 characters reported.
+		/// The serial is padded with NULs to its 32-character field, the width reported and read
+		/// back by SetEPACommandPayload.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload = payload + TIMP017GPIO_Exp_InputEXP_EXP_SN;
+			payload = payload + TIMP017GPIO_Exp_InputEXP_EXP_SN.PadRight((int)TIMP017GPIO_Exp_InputEXP_EXP_SN_MaxParameterSize, '\0');
 		}
 		/// <summary>
 		/// The payload must have at least 32 characters or Substring throws. Trailing NUL padding

@@ -628,6 +628,16 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void GpioExpanderInputPayloadWithAShortSerialReadsBack()
+        {
+            var exp = new CTIMP017GPIO_Exp_InputEXP();
+            exp.TIMP017GPIO_Exp_InputEXP_EXP_SN = "SN42";
+            var back = new CTIMP017GPIO_Exp_InputEXP();
+            back.SetEPACommandPayload(PayloadOfReportedLength(exp));
+            Assert.Equal("SN42", back.TIMP017GPIO_Exp_InputEXP_EXP_SN);
+        }
+
+        [Fact]
         public void ProcessingFilter12PayloadWithShortValuesReadsBack()
         {
             var filter = new CTIMP014ProcessingFILTER_12();
