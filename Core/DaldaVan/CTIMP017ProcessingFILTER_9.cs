@@ -511,14 +511,14 @@ using PelreTix;
           // TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, so the reader can take a
           // fixed slice.
           payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_9_FILTER_9_TYPE, TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_9_FILTER_9_TYPE.ToString().Length);
-    // String fields are appended as they are, with no padding. A value shorter than its maximum
-    // width makes the payload shorter than GetEPAPayloadLength reports. It also shifts every
-    // later field when SetEPACommandPayload reads the payload back with fixed offsets.
-    payload += TIMP017ProcessingFILTER_9_FILTER_9_FCY;
-    payload += TIMP017ProcessingFILTER_9_FILTER_9_GAIN;
-    payload += TIMP017ProcessingFILTER_9_FILTER_9_SLOPE;
-    payload += TIMP017ProcessingFILTER_9_FILTER_9_SFT;
-    payload += TIMP017ProcessingFILTER_9_FILTER_9_BW;
+    // String fields are padded with NULs to their maximum widths, the fixed widths
+    // SetEPACommandPayload reads them at, so the payload has the length GetEPAPayloadLength
+    // reports and later offsets line up.
+    payload += TIMP017ProcessingFILTER_9_FILTER_9_FCY.PadRight((int)TIMP017ProcessingFILTER_9_FILTER_9_FCY_MaxParameterSize, '\0');
+    payload += TIMP017ProcessingFILTER_9_FILTER_9_GAIN.PadRight((int)TIMP017ProcessingFILTER_9_FILTER_9_GAIN_MaxParameterSize, '\0');
+    payload += TIMP017ProcessingFILTER_9_FILTER_9_SLOPE.PadRight((int)TIMP017ProcessingFILTER_9_FILTER_9_SLOPE_MaxParameterSize, '\0');
+    payload += TIMP017ProcessingFILTER_9_FILTER_9_SFT.PadRight((int)TIMP017ProcessingFILTER_9_FILTER_9_SFT_MaxParameterSize, '\0');
+    payload += TIMP017ProcessingFILTER_9_FILTER_9_BW.PadRight((int)TIMP017ProcessingFILTER_9_FILTER_9_BW_MaxParameterSize, '\0');
     payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_9_FILTER_9_ENABLE, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE.ToString().Length);
     }
 

@@ -638,6 +638,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ProcessingFilter9PayloadWithShortValuesReadsBack()
+        {
+            var filter = new CTIMP017ProcessingFILTER_9();
+            filter.TIMP017ProcessingFILTER_9_FILTER_9_TYPE = 3;
+            filter.TIMP017ProcessingFILTER_9_FILTER_9_FCY = "1000";
+            filter.TIMP017ProcessingFILTER_9_FILTER_9_GAIN = "-3.5";
+            filter.TIMP017ProcessingFILTER_9_FILTER_9_BW = "0.7";
+            filter.TIMP017ProcessingFILTER_9_FILTER_9_ENABLE = 1;
+            var back = new CTIMP017ProcessingFILTER_9();
+            back.SetEPACommandPayload(PayloadOfReportedLength(filter));
+            Assert.Equal(3, back.TIMP017ProcessingFILTER_9_FILTER_9_TYPE);
+            Assert.Equal("1000", back.TIMP017ProcessingFILTER_9_FILTER_9_FCY);
+            Assert.Equal("-3.5", back.TIMP017ProcessingFILTER_9_FILTER_9_GAIN);
+            Assert.Equal("", back.TIMP017ProcessingFILTER_9_FILTER_9_SLOPE);
+            Assert.Equal("0.7", back.TIMP017ProcessingFILTER_9_FILTER_9_BW);
+            Assert.Equal(1, back.TIMP017ProcessingFILTER_9_FILTER_9_ENABLE);
+        }
+
+        [Fact]
         public void ProcessingFilter12PayloadWithShortValuesReadsBack()
         {
             var filter = new CTIMP014ProcessingFILTER_12();
