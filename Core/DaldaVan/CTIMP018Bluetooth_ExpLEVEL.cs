@@ -442,10 +442,10 @@ namespace DaldaVan
             // The LED value is written as a number field at most 3 wide, given its own digit
             // count. For the clamped values 0 and 1 that count is 1.
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED, CTIMP018Bluetooth_ExpLEVEL.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED_MaxParameterSize, this.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED.ToString().Length);
-            // The label is appended as it stands, unpadded. SetEPACommandPayload reads a
-            // fixed 129 characters, so a packet built here only parses back if the label is padded
-            // to that width somewhere else.
-            payload = payload + this.TIMP018Bluetooth_ExpLEVEL_LEVEL_LABEL;
+            // The label is padded with NULs to its 129-character slot, the fixed width
+            // SetEPACommandPayload reads, so the payload has the 132 characters reported by
+            // GetEPAPayloadLength.
+            payload = payload + this.TIMP018Bluetooth_ExpLEVEL_LEVEL_LABEL.PadRight((int)CTIMP018Bluetooth_ExpLEVEL.TIMP018Bluetooth_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>

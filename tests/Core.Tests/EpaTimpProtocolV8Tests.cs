@@ -676,6 +676,18 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void BluetoothExpanderLevelPayloadWithAShortLabelReadsBack()
+        {
+            var level = new CTIMP018Bluetooth_ExpLEVEL();
+            level.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED = 1;
+            level.TIMP018Bluetooth_ExpLEVEL_LEVEL_LABEL = "Phone";
+            var back = new CTIMP018Bluetooth_ExpLEVEL();
+            back.SetEPACommandPayload(PayloadOfReportedLength(level));
+            Assert.Equal(1, back.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED);
+            Assert.Equal("Phone", back.TIMP018Bluetooth_ExpLEVEL_LEVEL_LABEL);
+        }
+
+        [Fact]
         public void UsbExpanderUnitPayloadWithShortTextsReadsBack()
         {
             var unit = new CTIMP014USB_ExpUNIT();
