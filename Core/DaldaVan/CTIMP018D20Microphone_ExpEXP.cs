@@ -289,9 +289,9 @@ namespace DaldaVan
         }
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The serial is appended without padding, so a serial shorter than 32 characters moves
-            // the flag field and the width differs from GetEPAPayloadLength.
-            payload += TIMP018D20Microphone_ExpEXP_EXP_SN;
+            // The serial is padded with NULs to its 32-character field, the fixed width read back by
+            // SetEPACommandPayload, so the flag field follows at offset 32.
+            payload += TIMP018D20Microphone_ExpEXP_EXP_SN.PadRight((int)TIMP018D20Microphone_ExpEXP_EXP_SN_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpEXP_EXP_DISABLE, TIMP018D20Microphone_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP018D20Microphone_ExpEXP_EXP_DISABLE.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)

@@ -688,6 +688,18 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void D20MicrophoneExpansionPayloadWithAShortSerialReadsBack()
+        {
+            var exp = new CTIMP018D20Microphone_ExpEXP();
+            exp.TIMP018D20Microphone_ExpEXP_EXP_SN = "SN42";
+            exp.TIMP018D20Microphone_ExpEXP_EXP_DISABLE = 1;
+            var back = new CTIMP018D20Microphone_ExpEXP();
+            back.SetEPACommandPayload(PayloadOfReportedLength(exp));
+            Assert.Equal("SN42", back.TIMP018D20Microphone_ExpEXP_EXP_SN);
+            Assert.Equal(1, back.TIMP018D20Microphone_ExpEXP_EXP_DISABLE);
+        }
+
+        [Fact]
         public void UsbExpanderUnitPayloadWithShortTextsReadsBack()
         {
             var unit = new CTIMP014USB_ExpUNIT();
