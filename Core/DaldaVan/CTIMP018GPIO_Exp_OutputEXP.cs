@@ -342,9 +342,9 @@ namespace DaldaVan
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Appends the serial as it stands, with no padding to 32 characters, so the appended
-            // text can be shorter than the length GetEPAPayloadLength reports.
-            payload += TIMP018GPIO_Exp_OutputEXP_EXP_SN;
+            // Pads the serial with NULs to its 32-character slot, the fixed width read back by
+            // SetEPACommandPayload, so the appended text has the length GetEPAPayloadLength reports.
+            payload += TIMP018GPIO_Exp_OutputEXP_EXP_SN.PadRight((int)TIMP018GPIO_Exp_OutputEXP_EXP_SN_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -700,6 +700,16 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void GpioExpanderOutputPayloadWithAShortSerialReadsBack()
+        {
+            var exp = new CTIMP018GPIO_Exp_OutputEXP();
+            exp.TIMP018GPIO_Exp_OutputEXP_EXP_SN = "G-17";
+            var back = new CTIMP018GPIO_Exp_OutputEXP();
+            back.SetEPACommandPayload(PayloadOfReportedLength(exp));
+            Assert.Equal("G-17", back.TIMP018GPIO_Exp_OutputEXP_EXP_SN);
+        }
+
+        [Fact]
         public void UsbExpanderUnitPayloadWithShortTextsReadsBack()
         {
             var unit = new CTIMP014USB_ExpUNIT();
