@@ -324,9 +324,9 @@ namespace EPATimpProtocol_V8
 		
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Appended without padding, so the result is 128 characters only when the value
-			// already fills that width.
-			payload += VERSION_APP_TX;
+			// Pads the value with NULs to its 128-character field, the fixed width read back by
+			// SetEPACommandPayload.
+			payload += VERSION_APP_TX.PadRight((int)VERSION_APP_TX_MaxParameterSize, '\0');
 		}
 		
 		public virtual void SetEPACommandPayload(String payload)

@@ -722,5 +722,15 @@ namespace Core.Tests
             Assert.Equal("A1234", back.TIMP014USB_ExpUNIT_UNIT_SN);
             Assert.Equal("B7", back.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER);
         }
+
+        [Fact]
+        public void D20MicrophoneVersionPayloadWithAShortVersionReadsBack()
+        {
+            var version = new CTIMP013D20MicrophoneVERSION();
+            version.VERSION_APP_TX = "1.2.3";
+            var back = new CTIMP013D20MicrophoneVERSION();
+            back.SetEPACommandPayload(PayloadOfReportedLength(version));
+            Assert.Equal("1.2.3", back.VERSION_APP_TX);
+        }
     }
 }
