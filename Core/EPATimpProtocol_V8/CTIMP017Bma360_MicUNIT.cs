@@ -629,14 +629,14 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// This appends the fields in the same order SetEPACommandPayload reads them. The three
-        /// strings are appended as they are, so each takes up its own length. The reader expects
-        /// each one to fill a 32-character slot, padded with '\0'.
+        /// strings are padded with '\0' to fill their 32-character slots, the fixed widths the
+        /// reader expects.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload = payload + this.TIMP017Bma360_MicUNIT_UNIT_MODEL;                               
-            payload = payload + this.TIMP017Bma360_MicUNIT_UNIT_SN;                                  
-            payload = payload + this.TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER;                          
+            payload = payload + this.TIMP017Bma360_MicUNIT_UNIT_MODEL.PadRight((int)TIMP017Bma360_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017Bma360_MicUNIT_UNIT_SN.PadRight((int)TIMP017Bma360_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
             // Each byte is written through C1Packet.ConvertNumberToString with its field's max
             // size. That size is 6 for switch, both errors and power, and 3 for bridge enable.
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicUNIT_UNIT_SWITCH, TIMP017Bma360_MicUNIT_UNIT_SWITCH_MaxParameterSize, this.TIMP017Bma360_MicUNIT_UNIT_SWITCH.ToString().Length);

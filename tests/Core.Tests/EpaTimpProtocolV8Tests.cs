@@ -732,5 +732,21 @@ namespace Core.Tests
             back.SetEPACommandPayload(PayloadOfReportedLength(version));
             Assert.Equal("1.2.3", back.VERSION_APP_TX);
         }
+
+        [Fact]
+        public void Bma360MicUnitPayloadWithShortTextsReadsBack()
+        {
+            var unit = new CTIMP017Bma360_MicUNIT();
+            unit.TIMP017Bma360_MicUNIT_UNIT_MODEL = "BMA360";
+            unit.TIMP017Bma360_MicUNIT_UNIT_SN = "S42";
+            unit.TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER = "P7";
+            unit.TIMP017Bma360_MicUNIT_UNIT_SWITCH = 1;
+            var back = new CTIMP017Bma360_MicUNIT();
+            back.SetEPACommandPayload(PayloadOfReportedLength(unit));
+            Assert.Equal("BMA360", back.TIMP017Bma360_MicUNIT_UNIT_MODEL);
+            Assert.Equal("S42", back.TIMP017Bma360_MicUNIT_UNIT_SN);
+            Assert.Equal("P7", back.TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER);
+            Assert.Equal(1, back.TIMP017Bma360_MicUNIT_UNIT_SWITCH);
+        }
     }
 }
