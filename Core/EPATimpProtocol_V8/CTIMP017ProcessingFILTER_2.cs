@@ -822,17 +822,17 @@ namespace EPATimpProtocol_V8
 			// value's own digit count is passed alongside.
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_2_FILTER_2_TYPE, CTIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
 
-			// The string fields are appended as they stand, with no padding, so their width in the
-			// payload is their current length and not their MaxParameterSize.
-			payload += TIMP017ProcessingFILTER_2_FILTER_2_FCY;
+			// The string fields are padded with NULs to their MaxParameterSize, the fixed widths
+			// SetEPACommandPayload reads.
+			payload += TIMP017ProcessingFILTER_2_FILTER_2_FCY.PadRight((int)CTIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
 
-			payload += TIMP017ProcessingFILTER_2_FILTER_2_GAIN;
+			payload += TIMP017ProcessingFILTER_2_FILTER_2_GAIN.PadRight((int)CTIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
 
-			payload += TIMP017ProcessingFILTER_2_FILTER_2_SLOPE;
+			payload += TIMP017ProcessingFILTER_2_FILTER_2_SLOPE.PadRight((int)CTIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
 
-			payload += TIMP017ProcessingFILTER_2_FILTER_2_SFT;
+			payload += TIMP017ProcessingFILTER_2_FILTER_2_SFT.PadRight((int)CTIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
 
-			payload += TIMP017ProcessingFILTER_2_FILTER_2_BW;
+			payload += TIMP017ProcessingFILTER_2_FILTER_2_BW.PadRight((int)CTIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 
 			// ENABLE is written as a number field sized by its MaxParameterSize of 6.
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_2_FILTER_2_ENABLE, CTIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);

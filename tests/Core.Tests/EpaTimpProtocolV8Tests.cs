@@ -748,5 +748,24 @@ namespace Core.Tests
             Assert.Equal("P7", back.TIMP017Bma360_MicUNIT_UNIT_PCB_NUMBER);
             Assert.Equal(1, back.TIMP017Bma360_MicUNIT_UNIT_SWITCH);
         }
+
+        [Fact]
+        public void ProcessingFilter2PayloadWithShortValuesReadsBack()
+        {
+            var filter = new CTIMP017ProcessingFILTER_2();
+            filter.TIMP017ProcessingFILTER_2_FILTER_2_TYPE = 3;
+            filter.TIMP017ProcessingFILTER_2_FILTER_2_FCY = "1000";
+            filter.TIMP017ProcessingFILTER_2_FILTER_2_GAIN = "-3.5";
+            filter.TIMP017ProcessingFILTER_2_FILTER_2_BW = "0.7";
+            filter.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE = 1;
+            var back = new CTIMP017ProcessingFILTER_2();
+            back.SetEPACommandPayload(PayloadOfReportedLength(filter));
+            Assert.Equal(3, back.TIMP017ProcessingFILTER_2_FILTER_2_TYPE);
+            Assert.Equal("1000", back.TIMP017ProcessingFILTER_2_FILTER_2_FCY);
+            Assert.Equal("-3.5", back.TIMP017ProcessingFILTER_2_FILTER_2_GAIN);
+            Assert.Equal("", back.TIMP017ProcessingFILTER_2_FILTER_2_SLOPE);
+            Assert.Equal("0.7", back.TIMP017ProcessingFILTER_2_FILTER_2_BW);
+            Assert.Equal(1, back.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE);
+        }
     }
 }
