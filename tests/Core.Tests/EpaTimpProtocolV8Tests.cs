@@ -102,6 +102,16 @@ namespace Core.Tests
             Assert.True(back.EPEquals(cmd.EP));
         }
 
+        [Fact]
+        public void VoipSystemSettingsAreValidOnlyOnceTheDefaultDscpTagsAreInRange()
+        {
+            var settings = new CVoipSettingsSYSTEM();
+            Assert.False(settings.IsValid());
+            settings.SYSTEM_SIP_DSCP_PACKET_TAGGING = 24;
+            settings.SYSTEM_RTP_DSCP_PACKET_TAGGING = 46;
+            Assert.True(settings.IsValid());
+        }
+
         /// <summary>A Timp unit's device props, addressed as the translator's property map addresses them.</summary>
         /// <summary>The command payload a block writes, checked against the length it reports.</summary>
         private static string PayloadOfReportedLength(dynamic block)
