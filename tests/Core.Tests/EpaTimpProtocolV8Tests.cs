@@ -112,7 +112,6 @@ namespace Core.Tests
             Assert.True(settings.IsValid());
         }
 
-        /// <summary>A Timp unit's device props, addressed as the translator's property map addresses them.</summary>
         /// <summary>The command payload a block writes, checked against the length it reports.</summary>
         private static string PayloadOfReportedLength(dynamic block)
         {
@@ -124,6 +123,7 @@ namespace Core.Tests
             return payload;
         }
 
+        /// <summary>A Timp unit's device props, addressed as the translator's property map addresses them.</summary>
         private static CTimp128VTDDeviceProps TimpDevice()
         {
             CTimp128TVD device = new CTimp128TVD();
