@@ -852,6 +852,8 @@ namespace RenroNor
                     else
                     {
                         irobj = identifyCommand;
+                        success = true;
+                        commandNotSupported = false;
                     }
                 }
                 else

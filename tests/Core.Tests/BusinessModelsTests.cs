@@ -508,6 +508,33 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void LocateReplyWithoutProjectReadsAsIdentify()
+        {
+            // Before a project is loaded the unit's translator has no kernel; the unit's answer to
+            // locating a mic listed in its table reads as that mic's identify command.
+            var unit = new CVTableDevice { Name = "Room A", SerialNumber = "SN1001" };
+            unit.VTablePlink = new[] { new CVTablePlink { Name = "BMA 1", SerialNumber = "SN2002", Type = (uint)EDataType.ePT_BMA2_MIC } };
+            var reply = new EPATimpProtocol_V8.CEPCmd();
+            reply.EP.EP_EPT = 13;
+            reply.EP.EP_EPN = 101;
+            reply.EP.EP_BN = 18;
+            reply.EP.EP_PN = 3;
+            reply.EP.EP_PV = "1";
+            reply.EP.EP_PVL = reply.EP.EP_PV.Length;
+            reply.EP.EP_GN = "BMA 1";
+            reply.EP.EP_GNL = reply.EP.EP_GN.Length;
+            string payload = string.Empty;
+            reply.GetEPACommandPayload(ref payload);
+            var frame = new EPATimp2RoomR_V9.CommPacketStruct { CommandType = (uint)EPATimpProtocol_V8.Constants.EPayloadType.EPCmd, PayloadData = payload, Status = 1 };
+
+            Assert.True(new RenroNor.EPAT2RoomR().ConvertFromEpa(new CVTable { VTableDevice = new[] { unit } }, frame.GetDataStream(), out ICmd back, out bool notSupported));
+            Assert.False(notSupported);
+            var identify = Assert.IsType<CIdentifyCmd>(back);
+            Assert.Equal("SN2002", identify.SerialNumber);
+            Assert.Equal(1, identify.Enable);
+        }
+
+        [Fact]
         public void AppliesKanabDeviceCommandsToProject()
         {
             // A Kanab unit's lines, read as its handler reads them, carry device addresses; the
