@@ -11,14 +11,13 @@ namespace RenroNor
         /// <summary>
         /// Builds one CBoxDev per TIMP128SR entry and adds it, with its attached Bluetooth, BMA2,
         /// BMA360, BMACT, D20, GPIO and USB expanders, to the converter's shared collections.
-        /// Returns false if a sub-device parser failed for the last box.
+        /// Returns false, and stops at that box, once a sub-device parser fails.
         /// </summary>
         private bool ParseTimp128SRDeviceProps()
         {
             var result = true;
-            // result is reassigned for every box, so the return value and the progress report
-            // reflect only the last box processed. An earlier box's failure is lost when a later
-            // box succeeds. With no boxes, result stays true and NO_ERROR is still reported.
+            // The loop stops at the first box whose parsing fails, so a later box cannot hide
+            // that failure. With no boxes, result stays true and NO_ERROR is still reported.
             foreach (var timp128SRDeviceProps in Kernel.DeviceProperties.Timp128SRDeviceProps)
             {
                 var lBTDevices = new List<CHUD001Bluetooth_Exp>();
@@ -105,6 +104,11 @@ namespace RenroNor
                     _USBDevs.Add(boxdev.RmrLabel, new());
                 }
                 _USBDevs[boxdev.RmrLabel].AddRange(lUsbDevices);
+
+                if (!result)
+                {
+                    break;
+                }
             }
 
             if (result)
@@ -222,6 +226,11 @@ namespace RenroNor
                     _USBDevs.Add(boxdev.RmrLabel, new());
                 }
                 _USBDevs[boxdev.RmrLabel].AddRange(lUsbDevices);
+
+                if (!result)
+                {
+                    break;
+                }
             }
 
             if (result)
@@ -315,6 +324,11 @@ namespace RenroNor
                     _USBDevs.Add(boxdev.RmrLabel, new());
                 }
                 _USBDevs[boxdev.RmrLabel].AddRange(lUsbDevices);
+
+                if (!result)
+                {
+                    break;
+                }
             }
 
             if (result)
