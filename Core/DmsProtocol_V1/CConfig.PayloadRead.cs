@@ -75,11 +75,11 @@ namespace DmsProtocol_V1
                         // stored in the backing field. The same pattern repeats for every section.
                         if (!Inputs[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
-                            // A rejected element marks the whole result false and stops filling
-                            // this section. Entries after it in this array are left null, and
-                            // reading then moves on to the next section.
+                            // A rejected element marks the whole result false. Its payload has
+                            // been stepped over already, so reading goes on with the next element
+                            // and the next section starts where the sender put it.
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -95,7 +95,7 @@ namespace DmsProtocol_V1
                         if (!Microphones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -109,7 +109,7 @@ namespace DmsProtocol_V1
                         if (!Outputs[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -123,7 +123,7 @@ namespace DmsProtocol_V1
                         if (!TelcoReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -137,7 +137,7 @@ namespace DmsProtocol_V1
                         if (!TelcoTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -154,7 +154,7 @@ namespace DmsProtocol_V1
                         if (!SkypeTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -168,7 +168,7 @@ namespace DmsProtocol_V1
                         if (!VoipTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -182,7 +182,7 @@ namespace DmsProtocol_V1
                         if (!TUsbTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -196,7 +196,7 @@ namespace DmsProtocol_V1
                         if (!ProcBlocks[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -210,7 +210,7 @@ namespace DmsProtocol_V1
                         if (!Faders[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -224,7 +224,7 @@ namespace DmsProtocol_V1
                         if (!TUsbReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -240,7 +240,7 @@ namespace DmsProtocol_V1
                         if (!SkypeReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -254,7 +254,7 @@ namespace DmsProtocol_V1
                         if (!VoipReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -268,7 +268,7 @@ namespace DmsProtocol_V1
                         if (!SpeakerOutput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -282,7 +282,7 @@ namespace DmsProtocol_V1
                         if (!BeamFormingMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -296,7 +296,7 @@ namespace DmsProtocol_V1
                         if (!GatingGroupPropsObjs[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -310,7 +310,7 @@ namespace DmsProtocol_V1
                         if (!Crosspoints[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -324,7 +324,7 @@ namespace DmsProtocol_V1
                         if (!BasicMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -349,7 +349,7 @@ namespace DmsProtocol_V1
                         if (!DanteInput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -364,7 +364,7 @@ namespace DmsProtocol_V1
                         if (!AECRefs[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -378,7 +378,7 @@ namespace DmsProtocol_V1
                         if (!EventActions[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -392,7 +392,7 @@ namespace DmsProtocol_V1
                         if (!OutputGRs[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -406,7 +406,7 @@ namespace DmsProtocol_V1
                         if (!ConvergeMatrixEvents[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -420,7 +420,7 @@ namespace DmsProtocol_V1
                         if (!DanteOutput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -434,7 +434,7 @@ namespace DmsProtocol_V1
                         if (!StandardMicrophone[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -450,7 +450,7 @@ namespace DmsProtocol_V1
                         if (!OutputRefCustomPropsArray[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -464,7 +464,7 @@ namespace DmsProtocol_V1
                         if (!OutputRefPropsArray[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -478,7 +478,7 @@ namespace DmsProtocol_V1
                         if (!DialogMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -492,7 +492,7 @@ namespace DmsProtocol_V1
                         if (!UsbReceiveExps[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -506,7 +506,7 @@ namespace DmsProtocol_V1
                         if (!UsbTransmitExps[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -520,7 +520,7 @@ namespace DmsProtocol_V1
                         if (!HuddleAuxReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -534,7 +534,7 @@ namespace DmsProtocol_V1
                         if (!HuddleAuxTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -548,7 +548,7 @@ namespace DmsProtocol_V1
                         if (!HuddleMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -562,7 +562,7 @@ namespace DmsProtocol_V1
                         if (!HuddleOutputs[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -576,7 +576,7 @@ namespace DmsProtocol_V1
                         if (!HuddleLineInputs[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -590,7 +590,7 @@ namespace DmsProtocol_V1
                         if (!HuddleSpeakerOutputs[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -604,7 +604,7 @@ namespace DmsProtocol_V1
                         if (!TBluetoothReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -618,7 +618,7 @@ namespace DmsProtocol_V1
                         if (!TBluetoothTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -632,7 +632,7 @@ namespace DmsProtocol_V1
                         if (!HuddleProcBlocks[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -646,7 +646,7 @@ namespace DmsProtocol_V1
                         if (!CTBeamformingMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -660,7 +660,7 @@ namespace DmsProtocol_V1
                         if (!MixerBlock[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -674,7 +674,7 @@ namespace DmsProtocol_V1
                         if (!CTSpeakerOutput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -688,7 +688,7 @@ namespace DmsProtocol_V1
                         if (!MixerBlockGroup[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -702,7 +702,7 @@ namespace DmsProtocol_V1
                         if (!CTHBeamformingMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -716,7 +716,7 @@ namespace DmsProtocol_V1
                         if (!CTHSpeakerOutput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -730,7 +730,7 @@ namespace DmsProtocol_V1
                         if (!CT2BeamFormingMicrophone[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -744,7 +744,7 @@ namespace DmsProtocol_V1
                         if (!CT2SpeakerOutput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -758,7 +758,7 @@ namespace DmsProtocol_V1
                         if (!VoiceLifts[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -774,7 +774,7 @@ namespace DmsProtocol_V1
                         if (!TruthConfig[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -788,7 +788,7 @@ namespace DmsProtocol_V1
                         if (!Dialog360Microphone[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -802,7 +802,7 @@ namespace DmsProtocol_V1
                         if (!Dialog360SpeakerOutput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 
@@ -819,7 +819,7 @@ namespace DmsProtocol_V1
                         if (!CameraPreset[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
-                            break;
+                            continue;
                         }
                     }
 

@@ -283,6 +283,23 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ConfigPayloadReadsOnPastARejectedElement()
+        {
+            var sent = new CConfig { Inputs = new[] { new CInput(), new CInput() }, Microphones = new[] { new CMicrophone() } };
+            sent.Microphones[0].ChannelName = "Podium";
+            Assert.True(sent.GetPayloadData(out PelreTix.C1Packet.SPayload payload));
+            // The first input comes under another element type, so that input rejects it; the name
+            // payload, ID, active flag and input count stand before it.
+            int firstInput = (int)BitConverter.ToUInt32(payload.Payload, 2) + 4 + 1 + 4;
+            BitConverter.GetBytes((ushort)DmsProtocol_V1.Constants.EDataType.Microphone).CopyTo(payload.Payload, firstInput);
+
+            var read = new CConfig();
+            Assert.False(read.SetPayloadData(payload));
+            Assert.Equal(2, read.Inputs.Length);
+            Assert.Equal("Podium", Assert.Single(read.Microphones).ChannelName);
+        }
+
+        [Fact]
         public void ShowsLocateStateOfDiscoveredUnit()
         {
             using var hall = new LoopbackDevice("Hall-360", "SN0361", mac: "00:11:22:33:44:61") { Locating = true };
