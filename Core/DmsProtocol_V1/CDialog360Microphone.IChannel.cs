@@ -792,8 +792,8 @@ namespace DmsProtocol_V1
         public XElement Serialize()
         {
             XElement root = new XElement("RmRObj",
-                new XAttribute("RmRType", "CBMACTMicrophone"),
-                new XAttribute("ObjectType", "DmsProtocol_V1.CBMACTMicrophone")
+                new XAttribute("RmRType", "CDialog360Microphone"),
+                new XAttribute("ObjectType", "DmsProtocol_V1.CDialog360Microphone")
                 );
 
             root.Add(SerializeHelper.ClrObjToXElementHelper(this));

@@ -53,6 +53,9 @@ public class SerializeHelper
             case "DmsProtocol_V1.CMixerBlock":
                 (inCh as CMixerBlock).GetPayloadData(out sPayload);
                 break;
+            case "DmsProtocol_V1.CDialog360Microphone":
+                (inCh as CDialog360Microphone).GetPayloadData(out sPayload);
+                break;
         }
         // An unlisted type leaves the default payload, whose length is zero, so this check also
         // covers unknown types.
@@ -117,6 +120,10 @@ public class SerializeHelper
                 CTelcoReceive telcoReceive = new CTelcoReceive();
                 telcoReceive.SetPayloadData(sPayload, false, true);
                 return telcoReceive;
+            case "DmsProtocol_V1.CDialog360Microphone":
+                CDialog360Microphone dialog360Microphone = new CDialog360Microphone();
+                dialog360Microphone.SetPayloadData(sPayload, false, true);
+                return dialog360Microphone;
             // Unknown type names return null rather than throwing.
             default:
                 return null;

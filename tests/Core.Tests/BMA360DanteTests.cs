@@ -300,6 +300,15 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void Dialog360MicrophoneLoadsFromItsSerializedElement()
+        {
+            var microphone = new CDialog360Microphone(new CDialog360Microphone()) { ChannelName = "Table", Gain = 6 };
+            var loaded = new CDialog360Microphone(microphone.Serialize());
+            Assert.Equal("Table", loaded.ChannelName);
+            Assert.Equal(6, loaded.Gain);
+        }
+
+        [Fact]
         public void ShowsLocateStateOfDiscoveredUnit()
         {
             using var hall = new LoopbackDevice("Hall-360", "SN0361", mac: "00:11:22:33:44:61") { Locating = true };
