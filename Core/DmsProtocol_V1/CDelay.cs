@@ -285,8 +285,8 @@ namespace DmsProtocol_V1 {
 			bool result = true;
 			if (payload.Header.PayloadType == 1025) {
 				try {
-					// The flag must be restored on every path; if parsing throws before the
-					// restore, notifications stay off for this object.
+					// The flag must be restored on every path, so the catch below turns it back
+					// on as well when parsing throws before the restore.
 					if (!sendNotifications) {
 						_SendNotification = false;
 					}
@@ -319,6 +319,9 @@ namespace DmsProtocol_V1 {
 						OnPropertyChanged("Delay");
 					}
 				} catch {
+					if (!sendNotifications) {
+						_SendNotification = true;
+					}
 					result = false;
 				}
 			} else {

@@ -300,6 +300,19 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void DelayReportsChangesAfterAShortPayload()
+        {
+            var delay = new CDelay();
+            PelreTix.C1Packet.InitPayload(out PelreTix.C1Packet.SPayload shortPayload, 1025, 10);
+            Assert.False(delay.SetPayloadData(shortPayload, false, false));
+
+            var changed = new List<string>();
+            delay.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            delay.Enable = 1;
+            Assert.Contains("Enable", changed);
+        }
+
+        [Fact]
         public void Dialog360MicrophoneLoadsFromItsSerializedElement()
         {
             var microphone = new CDialog360Microphone(new CDialog360Microphone()) { ChannelName = "Table", Gain = 6 };
