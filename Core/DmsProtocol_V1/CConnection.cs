@@ -397,13 +397,13 @@ namespace DmsProtocol_V1
 
         public virtual bool IsValid()
         {
-            return (IsValidSuccessStatus(this._Connection.SuccessStatus) ||
-                    IsValidUsrName(this._Connection.UsrName) ||
-                    IsValidPassword(this._Connection.Password) ||
-                    IsValidCommandPort(this._Connection.CommandPort) ||
-                    IsValidMeterPort(this._Connection.MeterPort) ||
-                    IsValidFirmwarePort(this._Connection.FirmwarePort) ||
-                    IsValidDeviceID(this._Connection.DeviceID) ||
+            return (IsValidSuccessStatus(this._Connection.SuccessStatus) &&
+                    IsValidUsrName(this._Connection.UsrName) &&
+                    IsValidPassword(this._Connection.Password) &&
+                    IsValidCommandPort(this._Connection.CommandPort) &&
+                    IsValidMeterPort(this._Connection.MeterPort) &&
+                    IsValidFirmwarePort(this._Connection.FirmwarePort) &&
+                    IsValidDeviceID(this._Connection.DeviceID) &&
                     IsValidDeviceType(this._Connection.DeviceType));
         }
 

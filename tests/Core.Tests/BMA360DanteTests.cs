@@ -300,6 +300,17 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ConnectionIsValidOnlyOnceUserNameAndPasswordAreSet()
+        {
+            // A new connection keeps the empty user name and password, which their checks refuse.
+            var connection = new CConnection();
+            Assert.False(connection.IsValid());
+            connection.UsrName = "admin";
+            connection.Password = "secret";
+            Assert.True(connection.IsValid());
+        }
+
+        [Fact]
         public void DelayReportsChangesAfterAShortPayload()
         {
             var delay = new CDelay();
