@@ -333,6 +333,16 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void DividerWithAnOutOfRangeSubroomIsNotValid()
+        {
+            var divider = new CDivider();
+            Assert.True(divider.IsValid());
+            // The file's entry reaches the sub-room list without the entry check, which stops at 4000000000.
+            divider.FromXml(new System.Xml.Linq.XElement("Divider", new System.Xml.Linq.XAttribute("SubroomsToLeft_0", "4000000001")));
+            Assert.False(divider.IsValid());
+        }
+
+        [Fact]
         public void ShowsLocateStateOfDiscoveredUnit()
         {
             using var hall = new LoopbackDevice("Hall-360", "SN0361", mac: "00:11:22:33:44:61") { Locating = true };
