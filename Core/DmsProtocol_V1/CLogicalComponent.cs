@@ -939,7 +939,7 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// Returns true as soon as any single field passes its check.
+        /// Returns true only when every field passes its check.
         /// </summary>
         public virtual bool IsValid()
         {
@@ -947,22 +947,22 @@ namespace DmsProtocol_V1
 
             //check for value types
             if (IsValidName(_LogicalComponent.Name)
-                            || IsValidID(_LogicalComponent.ID)
-                            || IsValidIsEnabled(_LogicalComponent.IsEnabled)
-                            || IsValidIsAvailable(_LogicalComponent.IsAvailable)
-                            || IsValidPhysicalComponentID(_LogicalComponent.PhysicalComponentID)
-                            || IsValidDanteConnectorNumber(_LogicalComponent.DanteConnectorNumber)
-                            || IsValidLogicalComponentType(_LogicalComponent.LogicalComponentType)
-                            || IsValidDeviceType(_LogicalComponent.DeviceType)
-                            || IsValidIDofDevice(_LogicalComponent.IDofDevice)
-                            || IsValidDeviceConnectorIndex(_LogicalComponent.DeviceConnectorIndex)
-                            || IsValidDanteIndex(_LogicalComponent.DanteIndex)
-                            || IsValidSecondaryName(_LogicalComponent.SecondaryName)
-                            || IsValidCardID(_LogicalComponent.CardID)
-                            || IsValidCardIndex(_LogicalComponent.CardIndex)
-                            || IsValidPlinkProductID(_LogicalComponent.PlinkProductID)
-                            || IsValidPlinkVirtualConnectorIndex(_LogicalComponent.PlinkVirtualConnectorIndex)
-                            || IsValidPlinkDeviceID(_LogicalComponent.PlinkDeviceID)
+                            && IsValidID(_LogicalComponent.ID)
+                            && IsValidIsEnabled(_LogicalComponent.IsEnabled)
+                            && IsValidIsAvailable(_LogicalComponent.IsAvailable)
+                            && IsValidPhysicalComponentID(_LogicalComponent.PhysicalComponentID)
+                            && IsValidDanteConnectorNumber(_LogicalComponent.DanteConnectorNumber)
+                            && IsValidLogicalComponentType(_LogicalComponent.LogicalComponentType)
+                            && IsValidDeviceType(_LogicalComponent.DeviceType)
+                            && IsValidIDofDevice(_LogicalComponent.IDofDevice)
+                            && IsValidDeviceConnectorIndex(_LogicalComponent.DeviceConnectorIndex)
+                            && IsValidDanteIndex(_LogicalComponent.DanteIndex)
+                            && IsValidSecondaryName(_LogicalComponent.SecondaryName)
+                            && IsValidCardID(_LogicalComponent.CardID)
+                            && IsValidCardIndex(_LogicalComponent.CardIndex)
+                            && IsValidPlinkProductID(_LogicalComponent.PlinkProductID)
+                            && IsValidPlinkVirtualConnectorIndex(_LogicalComponent.PlinkVirtualConnectorIndex)
+                            && IsValidPlinkDeviceID(_LogicalComponent.PlinkDeviceID)
                     ) { rval = true; }
 
 

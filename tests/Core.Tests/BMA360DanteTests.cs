@@ -343,6 +343,16 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void LogicalComponentIsValidOnlyOnceItHasADanteConnector()
+        {
+            // A new component keeps connector number 0, below the check's minimum of 1.
+            var component = new CLogicalComponent();
+            Assert.False(component.IsValid());
+            component.DanteConnectorNumber = 1;
+            Assert.True(component.IsValid());
+        }
+
+        [Fact]
         public void ShowsLocateStateOfDiscoveredUnit()
         {
             using var hall = new LoopbackDevice("Hall-360", "SN0361", mac: "00:11:22:33:44:61") { Locating = true };
