@@ -245,6 +245,18 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void TokenHasOnlyItsOwnFilterType()
+        {
+            BuildProject(out List<IChannel> channels);
+            Processor processor = NewProcessor(channels);
+            processor.GenerateSuggestions(new[] { "set" }).ToList();
+
+            // a token with no filter chosen has the Clear type and no other
+            Assert.True(processor.Root.IsFilterType(Common.FilterTypes.Clear));
+            Assert.False(processor.Root.IsFilterType(Common.FilterTypes.Peq));
+        }
+
+        [Fact]
         public void EditsProjectMacroThroughMacroEditorCommands()
         {
             using BusinessManager manager = new BusinessManager(true);

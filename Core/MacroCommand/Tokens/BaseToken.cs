@@ -284,7 +284,7 @@ namespace MacroCommand.Tokens
 
 		internal bool IsFilterType(FilterTypes ft)
 		{
-			return ft.HasFlag(ft);
+			return _filterType == ft;
 		}
 
 		internal bool HaveFilterLocation(string locationString)
