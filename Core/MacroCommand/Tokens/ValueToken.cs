@@ -344,7 +344,6 @@ namespace MacroCommand.Tokens
             // ones, is treated as input.
             switch (componentType)
             {
-                case EDataType.DEVICE_AUDIO_INPUT_TYPE:
                 case EDataType.DEVICE_AUDIO_OUTPUT_TYPE:
                 case EDataType.DEVICE_VIDEO_OUTPUT_TYPE:
                 case EDataType.DEVICE_INFO_CONNECTION_TYPE:
