@@ -249,9 +249,12 @@ public partial class MainDialer : Window, IDialerView
             else
             {
                 // If the saved setting also fails to parse, TryParse leaves ActiveLanguage at the
-                // enum default, and only this command-line branch skips the Unkwnown check
-                // below.
+                // enum default, Unkwnown, and English is used without saving.
                 Enum.TryParse<ELanguage>(CommonUI.Properties.Settings.Default.ActiveLanguage, out ActiveLanguage);
+                if (ActiveLanguage == ELanguage.Unkwnown)
+                {
+                    ActiveLanguage = ELanguage.English;
+                }
             }
         }
         else
