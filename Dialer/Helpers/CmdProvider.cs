@@ -366,7 +366,7 @@ namespace Dialer.Helpers
 
 
                             break;
-                        case "INCOMING_CALL":
+                        case "INCOMMING_CALL":
                             // With a value, "1" means incoming and anything else clears the call.
                             // With no value the notification toggles between idle and incoming.
                             if (!string.IsNullOrEmpty(sPV))

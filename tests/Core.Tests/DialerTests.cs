@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using Dialer.Helpers;
 using Dialer.Models;
@@ -40,5 +41,18 @@ namespace Core.Tests
             Assert.True(settings.UsePasswordProtectSetting);
             Assert.Equal(EDateFormat.DayOfWeek_DayNum_MonthName_Year, settings.DateFormat);
         }
+
+        [Fact]
+        public void LandlineIncomingCallNotificationMarksTheCallIncoming()
+        {
+            var line = new LineModel();
+            line.AddNewLineParty();
+            var lines = new List<LineModel> { line };
+            var connection = new ConnectionModel { PhoneType = EDialerPhoneType.Telco, IsEPN = true };
+
+            Assert.True(CmdProvider.ParseBoxMessageTelco("EP TELCO_RX 1 NOTIFICATION INCOMMING_CALL 1", lines, connection));
+            Assert.Equal(ELinePartyState.INCOMMING_CALL, line.LstLineParties[0].LinePartyState);
+        }
+
     }
 }
