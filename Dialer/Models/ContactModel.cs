@@ -63,9 +63,8 @@ namespace Dialer.Models
                 // The group letter comes from the first name, before the field is stored. For
                 // example "anna" gives "A", while "9abc" or "" gives "#".
                 DetermineGroupLetter(value);
-                // This also writes _sGroupLetter, not _sGroupLetterPhoneBook, so both calls end
-                // with the same result. A null value throws here, because this method reads Length
-                // without a null check.
+                // The same rule gives the phone-book letter. A null value throws here, because this
+                // method reads Length without a null check.
                 DetermineGroupLetterPhoneBook(value);
 
                 _sFirstName = value;
@@ -328,13 +327,13 @@ namespace Dialer.Models
             if (sValue.Length > 0)
             {
                 if (Char.IsDigit(sValue[0]) || sValue.Length == 0 || !Char.IsLetter(sValue[0]))
-                    _sGroupLetter = "#";
+                    _sGroupLetterPhoneBook = "#";
                 else
-                    _sGroupLetter = sValue[0].ToString().ToUpper();
+                    _sGroupLetterPhoneBook = sValue[0].ToString().ToUpper();
             }
             else
             {
-                _sGroupLetter = "#";
+                _sGroupLetterPhoneBook = "#";
             }
         }
         /// <summary>
@@ -449,7 +448,7 @@ namespace Dialer.Models
                             }
                             // When sorting by company, the group letter comes from the company
                             // name, not the display name. For example "Acme" gives "A".
-                            DetermineGroupLetterPhoneBook(_sCompany);
+                            DetermineGroupLetter(_sCompany);
                         }
                         else
                         {

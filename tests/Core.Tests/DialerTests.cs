@@ -54,5 +54,21 @@ namespace Core.Tests
             Assert.Equal(ELinePartyState.INCOMMING_CALL, line.LstLineParties[0].LinePartyState);
         }
 
+        [Fact]
+        public void PhoneBookGroupLetterIsKeptApartFromTheFavouritesLetter()
+        {
+            var contact = new ContactModel { FirstName = "Anna", LastName = "Zed", Company = "Bolt" };
+            Assert.Equal("A", contact.GroupLetterPhoneBook);
+
+            contact.UpdateContactRepresnting(ESortPhoneBookBy.FirstName, true);
+            contact.UpdateContactRepresnting(ESortPhoneBookBy.LastName, false);
+
+            Assert.Equal("A", contact.GroupLetter);
+            Assert.Equal("Z", contact.GroupLetterPhoneBook);
+
+            // Both lists sort favourites by company under the company's letter.
+            contact.UpdateContactRepresnting(ESortPhoneBookBy.Company, true);
+            Assert.Equal("B", contact.GroupLetter);
+        }
     }
 }
