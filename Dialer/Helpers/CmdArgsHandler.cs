@@ -42,8 +42,8 @@ namespace Dialer.Helpers
             // The parser writes these entries by position, index 0 and index 1, so this list must
             // keep exactly this order and count.
             List<VolumeControlCommand> lstVolumeControlCmd = new List<VolumeControlCommand>();
-            lstVolumeControlCmd.Add(volumeDownCmd);
             lstVolumeControlCmd.Add(volumeUpCmd);
+            lstVolumeControlCmd.Add(volumeDownCmd);
             CustomDialerCommand customCmd1 = new CustomDialerCommand
             {
                 Id = 0,

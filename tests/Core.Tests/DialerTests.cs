@@ -43,6 +43,18 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void CommandLineVolumeCommandsLandInTheEntriesTaggedForThem()
+        {
+            var handler = new CmdArgsHandler();
+
+            Assert.True(handler.ParseCmdArgs(new[] { "Dialer.exe", "-VUPC", "key 4.6", "-VDPC", "key 5.6" }, 1));
+
+            var commands = handler.ConnectionObj.LstVolumeControlCommands;
+            Assert.Equal("key 4.6", commands.Single(c => c.CmdType == EVolumeCommandType.Up).VolumeCommandPress);
+            Assert.Equal("key 5.6", commands.Single(c => c.CmdType == EVolumeCommandType.Down).VolumeCommandPress);
+        }
+
+        [Fact]
         public void LandlineIncomingCallNotificationMarksTheCallIncoming()
         {
             var line = new LineModel();
