@@ -403,6 +403,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void PlacingThenRemovingAChannelLeavesNothingToUndo()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+            manager.HistoryManager.IsStopped = false;
+            CTimp128DeviceProps unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            CLocationID config = manager.KrnlManager.GetActiveConfig().RoomLocationID;
+
+            // the channel is removed as the config page removes it (ConfigModel: its room address and the config's)
+            manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(unit.Microphones[0].LocationID), RoomLocationID = config, Name = "Podium" });
+            IChannel podium = Assert.Single(manager.KrnlManager.GetAllAllocatedChannels());
+            manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = podium.RoomLocationID, RoomLocationID = config });
+
+            Assert.Empty(manager.KrnlManager.GetAllAllocatedChannels());
+            Assert.False(manager.HistoryManager.CanUndo);
+        }
+
+        [Fact]
         public void RollsBackTransaction()
         {
             using var manager = new BusinessManager(true);

@@ -60,10 +60,10 @@ namespace BusinessModels.History
         /// <returns>Whether the two actions can be merged or not</returns>
         public override bool TryToMerge(IAction followingAction)
         {
-            // A following remove merges with this add only when the remove's room location ID
-            // equals this asset's room location.
+            // A following remove merges with this add only when the asset room location ID it
+            // removes equals this asset's room location.
             return followingAction is RemoveAssetAction action
-                && action.AllocateAssetCmd.RoomLocationID.Equals(AssetRoomLocation);
+                && action.DeAllocateAssetCmd.AssetRoomLocationID.Equals(AssetRoomLocation);
         }
 
         /// <summary>
