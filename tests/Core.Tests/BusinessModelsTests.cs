@@ -422,6 +422,27 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void PropertyEditsOfTwoRoomObjectsAreUndoneOneByOne()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            manager.HistoryManager.IsStopped = false;
+            var mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+            var speaker = manager.KrnlManager.GetActiveConfig().BMA360DanteSpeakers[0];
+            var (micName, speakerName) = (mic.Name, speaker.Name);
+
+            // the same property of two channels set in a row by their room addresses (ChannelBaseModel.SetValueObjectProperty)
+            manager.SendCommand(CommandHelpers.CreateRoomSetValueObjectPropertyCmd(mic.RoomLocationID, "Name", "Podium"));
+            manager.SendCommand(CommandHelpers.CreateRoomSetValueObjectPropertyCmd(speaker.RoomLocationID, "Name", "Ceiling"));
+
+            foreach (var (undo, names) in new[] { (true, ("Podium", speakerName)), (true, (micName, speakerName)), (false, ("Podium", speakerName)), (false, ("Podium", "Ceiling")) })
+            {
+                Assert.True(undo ? manager.HistoryManager.Undo() : manager.HistoryManager.Redo());
+                Assert.Equal(names, (mic.Name, speaker.Name));
+            }
+        }
+
+        [Fact]
         public void RollsBackTransaction()
         {
             using var manager = new BusinessManager(true);

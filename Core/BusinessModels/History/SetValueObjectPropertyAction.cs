@@ -53,9 +53,8 @@ namespace BusinessModels.History
         }
 
         /// <summary>
-        /// Only edits of the same property merge. Dimension and elbow arrays merge only when both
-        /// stack and room IDs match; other values merge when either one matches, which lets edits on
-        /// the same stack but different rooms merge.
+        /// Only edits of the same property merge, and only when both stack and room IDs match, for
+        /// dimension and elbow arrays as for other values, so edits in different rooms stay apart.
         /// </summary>
         public override bool TryToMerge(IAction followingAction)
         {
@@ -75,7 +74,7 @@ namespace BusinessModels.History
                 }
                 else
                 {
-                    if (followingSetValueObjectPropAction.ParentObject.StackLocationID.Equals(ParentObject.StackLocationID) ||
+                    if (followingSetValueObjectPropAction.ParentObject.StackLocationID.Equals(ParentObject.StackLocationID) &&
                         followingSetValueObjectPropAction.ParentObject.RoomLocationID.Equals(ParentObject.RoomLocationID))
                     {
                         Value = followingSetValueObjectPropAction.Value;
@@ -112,7 +111,7 @@ namespace BusinessModels.History
                 }
                 else
                 {
-                    if (followingChannelOnAction.ParentObject.StackLocationID.Equals(ParentObject.StackLocationID) ||
+                    if (followingChannelOnAction.ParentObject.StackLocationID.Equals(ParentObject.StackLocationID) &&
                         followingChannelOnAction.ParentObject.RoomLocationID.Equals(ParentObject.RoomLocationID))
                     {
                         return true;
