@@ -217,9 +217,8 @@ namespace BusinessModels
                                 {
                                     if (!string.IsNullOrEmpty(c.GroupName)) // Group clear
                                     {
-                                        // FirstOrDefault returns null when no group has this name,
-                                        // and the next line dereferences the group without a
-                                        // check.
+                                        // FirstOrDefault returns null when no group has this name;
+                                        // such a config is skipped by both branches below.
                                         var group = config.Groups.Where(g => g.Name == c.GroupName).FirstOrDefault();
                                         bool bHistorySetted = false;
 
@@ -227,7 +226,7 @@ namespace BusinessModels
                                         // IDs. Both branches require a non-empty command room ID,
                                         // because each member ID is merged with it to address that
                                         // member's filter.
-                                        if (group.MemberRoomLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
+                                        if (group != null && group.MemberRoomLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
                                         {
                                             // Cycle all members
                                             foreach(var memberLocationId in group.MemberRoomLocationIDs)
@@ -265,7 +264,7 @@ namespace BusinessModels
                                                 }
                                             }
                                         }
-                                        else if (group.MemberLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
+                                        else if (group != null && group.MemberLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
                                         {
                                             // Cycle all members
                                             foreach (var memberLocationId in group.MemberLocationIDs)

@@ -927,6 +927,20 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void GroupFilterCommandForGroupTheActivePresetLacksFindsNothing()
+        {
+            // a group's filter command, as the unit's commands reach the project, naming a group
+            // the active preset has none of
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var mic = (CMicrophone)AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            EErrorCode Handle(ICmd command) => manager.KrnlManager.HandleCommand(this, new CommandReceivedEventArgs(command));
+
+            Assert.Equal(EErrorCode.NotExisting, Handle(new CClearFilterCmd { GroupName = "Mics", RoomLocationID = new CLocationID(mic.Filter[0].RoomLocationID) }));
+        }
+
+        [Fact]
         public void InitialisesDefaultProject()
         {
             BusinessManager manager = BusinessManager.Manager;
