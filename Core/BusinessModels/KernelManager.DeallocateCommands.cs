@@ -350,8 +350,8 @@ namespace BusinessModels
 
         /// <summary>
         /// Sets the type, subtype, frequency, enable and slope of a crossover filter, either on
-        /// every member of a named group or on one channel. The group lookup can yield null and is
-        /// dereferenced without a check.
+        /// every member of a named group or on one channel. A config without the named group is
+        /// skipped.
         /// </summary>
         private EErrorCode HandleCrossoverFilterCmd(CCrossoverFilterCmd c)
         {
@@ -375,7 +375,7 @@ namespace BusinessModels
                                         var group = config.Groups.Where(g => g.Name == c.GroupName).FirstOrDefault();
                                         bool bHistorySetted = false;
 
-                                        if (group.MemberRoomLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
+                                        if (group != null && group.MemberRoomLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
                                         {
                                             // Cycle all members
                                             foreach (var memberLocationId in group.MemberRoomLocationIDs)
@@ -404,7 +404,7 @@ namespace BusinessModels
                                                 }
                                             }
                                         }
-                                        else if (group.MemberLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
+                                        else if (group != null && group.MemberLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
                                         {
                                             // Cycle all members
                                             foreach (var memberLocationId in group.MemberLocationIDs)

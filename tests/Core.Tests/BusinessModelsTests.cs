@@ -938,6 +938,7 @@ namespace Core.Tests
             EErrorCode Handle(ICmd command) => manager.KrnlManager.HandleCommand(this, new CommandReceivedEventArgs(command));
 
             Assert.Equal(EErrorCode.NotExisting, Handle(new CClearFilterCmd { GroupName = "Mics", RoomLocationID = new CLocationID(mic.Filter[0].RoomLocationID) }));
+            Assert.Equal(EErrorCode.NotExisting, Handle(new CCrossoverFilterCmd { GroupName = "Mics", RoomLocationID = new CLocationID(mic.Filter[0].RoomLocationID), Type = (uint)EFilterType.HighPassCrossover, Frequency = 1000m, Enable = 1 }));
         }
 
         [Fact]
