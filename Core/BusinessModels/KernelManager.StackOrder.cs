@@ -387,13 +387,6 @@ namespace BusinessModels
                         connectorCount++;
                     }
 
-                    // This repeats the USB transmit check above, so a device with USB transmit
-                    // channels adds two to the count rather than one.
-                    if (DevChannelHelper.GetUSBTransmitFromCP2DeviceProps(cp2Device).Any())
-                    {
-                        connectorCount++;
-                    }
-
                     if (DevPropsHelper.GetCP2PlinkDeviceProps(cp2Device).Where(x => (x as CBaseDeviceProps)?.DataType == DmsProtocol_V1.Constants.EDataType.AnalogIO).Any())
                     {
                         connectorCount++;
