@@ -145,18 +145,18 @@ namespace ProjectFileConverter
                         else
                         {
                             // When no receive matches the model ID, the first receive is tried and
-                            // then the second. Only the first one that resolves is added, so at
-                            // most one pair goes into the lists.
+                            // then the second, if there is one. Only the first one that resolves
+                            // is added, so at most one pair goes into the lists.
                             if (aconfig.TBluetoothReceives.Length > 0)
                             {
                                 var loc = FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.TBluetoothReceives[0].LocationID));
-                                var locLeft = FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.TBluetoothReceives[1].LocationID));
+                                var locLeft = aconfig.TBluetoothReceives.Length > 1 ? FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.TBluetoothReceives[1].LocationID)) : null;
                                 if (config.GetObject(loc) is CBluetoothReceive bluetoothright)
                                 {
                                     locid.Add(bluetoothright.LocationID);
                                     rmlocid.Add(bluetoothright.RoomLocationID);
                                 }
-                                else if (config.GetObject(locLeft) is CBluetoothReceive bluetoothLeft)
+                                else if (locLeft != null && config.GetObject(locLeft) is CBluetoothReceive bluetoothLeft)
                                 {
                                     locid.Add(bluetoothLeft.LocationID);
                                     rmlocid.Add(bluetoothLeft.RoomLocationID);
@@ -393,17 +393,17 @@ namespace ProjectFileConverter
                         {
                             // This fallback works like the Bluetooth receive one. When no speaker
                             // output matches the model ID, the first entry is tried and then the
-                            // second. Only one of them is added.
+                            // second, if there is one. Only one of them is added.
                             if (aconfig.CTHSpeakerOutput.Length > 0)
                             {
                                 var ch = FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.CTHSpeakerOutput[0].LocationID));
-                                var chLeft = FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.CTHSpeakerOutput[1].LocationID));
+                                var chLeft = aconfig.CTHSpeakerOutput.Length > 1 ? FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.CTHSpeakerOutput[1].LocationID)) : null;
                                 if (config.GetObject(ch) is CBMACTHSpeakerOutput speaker)
                                 {
                                     locid.Add(speaker.LocationID);
                                     rmlocid.Add(speaker.RoomLocationID);
                                 }
-                                else if (config.GetObject(chLeft) is CBMACTHSpeakerOutput speakerLeft)
+                                else if (chLeft != null && config.GetObject(chLeft) is CBMACTHSpeakerOutput speakerLeft)
                                 {
                                     locid.Add(speakerLeft.LocationID);
                                     rmlocid.Add(speakerLeft.RoomLocationID);
