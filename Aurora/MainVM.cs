@@ -1202,8 +1202,6 @@ namespace Aurora
                             programError == Common.EErrorCode.InvalidIpAddressError ||
                             programError == Common.EErrorCode.LiveDatastreamNotFoundError)
             {
-                ConnectionVM.ConnectionModel.LiveFileReadyEvent -= ConnectionModel_LiveFileReadyEvent;
-                ConnectionVM.ConnectionModel.LimitedConnection -= ConnectionModel_LimitedConnection;
                 if (programError == Common.EErrorCode.InvalidIpAddressError)
                 {
                     CommonUI.Helpers.UIServices.DispatcherExecute(() =>
@@ -1224,6 +1222,8 @@ namespace Aurora
             // device that has just failed.
             if (programError != Common.EErrorCode.NoError)
             {
+                ConnectionVM.ConnectionModel.LiveFileReadyEvent -= ConnectionModel_LiveFileReadyEvent;
+                ConnectionVM.ConnectionModel.LimitedConnection -= ConnectionModel_LimitedConnection;
                 ConnectionVM.ConnectionModel.DeviceConnectionLostEvent -= ConnectionModel_DeviceConnectionLostEvent;
                 CommonUI.Properties.Settings.Default.IsOnAutoConnect = false;
                 CommonUI.Properties.Settings.Default.Save();
