@@ -26,8 +26,9 @@ namespace CommonUI.BussinessLogic
 
         /// <summary>
         /// Dispatches on the runtime type of the allocated object. Only the first matching branch
-        /// runs. Any exception thrown outside the queued group delegate is swallowed, so a failed
-        /// allocation leaves the canvas unchanged and shows no error.
+        /// runs. Any exception thrown outside the queued group delegate is logged and not passed on
+        /// to the kernel event that called this, so a failed allocation leaves the canvas unchanged
+        /// and shows the user no error.
         /// </summary>
         public void AssetAllocatedHandler(object obj)
         {
@@ -322,8 +323,9 @@ namespace CommonUI.BussinessLogic
                     });
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                C1Logger.Logger.Log.LogIt(C1Logger.ELogLevels.Error, ex.ToString());
             }
         }
 
