@@ -918,9 +918,10 @@ namespace CommonUI.Models
         {
             var result = false;
 
-            // Only standard output captured by ExecCommand is examined, and only when it begins
-            // with one of these prefixes after trimming. "adb: error:" needs its own test because
-            // it does not begin with "error:".
+            // The error stream ExecCommand captured from the same command is examined ahead of its
+            // standard output, and only when the text begins with one of these prefixes after
+            // trimming. "adb: error:" needs its own test because it does not begin with "error:".
+            output = errorOutput + output;
             if (output.Trim().StartsWith(ERROCLUE_ADBERRO))
             {
                 result = true;
@@ -971,6 +972,7 @@ namespace CommonUI.Models
             {
                 CreateNoWindow = true,
                 RedirectStandardOutput = true,
+                RedirectStandardError = true,
                 RedirectStandardInput = true,
                 UseShellExecute = false,
                 FileName = command,
@@ -992,16 +994,22 @@ namespace CommonUI.Models
                 outputBuilder.Append(e.Data + "\n");
                 NotifyMess(e.Data);
             };
+            // The error stream is kept apart from the returned text, for DetectError only.
+            var errorBuilder = new StringBuilder();
+            process.ErrorDataReceived += (sender, e) => errorBuilder.Append(e.Data + "\n");
 
             process.Start();
 
             process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
 
             // Parameterless WaitForExit also waits for the asynchronous output handlers to finish,
             // so outputBuilder is complete before it is returned.
             process.WaitForExit();
 
             process.CancelOutputRead();
+            process.CancelErrorRead();
+            errorOutput = errorBuilder.ToString();
 
             return outputBuilder.ToString();
         }
@@ -1014,6 +1022,7 @@ namespace CommonUI.Models
 
         private ProcessStartInfo processStartInfo;
         private Process process;
+        private string errorOutput = "";
         private string _adb;
         private string _aapt;
 
