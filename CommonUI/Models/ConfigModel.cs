@@ -1250,7 +1250,7 @@ namespace CommonUI.Models
 
         /// <summary>
         /// The first answer for a room location ID is cached. Later calls return it without asking
-        /// the kernel until the entry is removed on deallocation.
+        /// the kernel until an asset update refreshes the entry or deallocation removes it.
         /// </summary>
         internal bool IsConnectedAndOffline(IChannel channel)
         {
@@ -1291,7 +1291,7 @@ namespace CommonUI.Models
                     IChannel channel = KernelManager.GetChannelFromConfig(Config, e.ObjectLocationID);
 
                     if (channel != null)
-                        IsConnectedAndOffline(channel);
+                        _AssetStatusList[channel.RoomLocationID] = KernelManager.IsConnectedAndOffline(channel);
 
                     break;
 
