@@ -93,7 +93,7 @@ namespace CommonUI.Models{
     }
 
     private void Config_PropertyChanged(object sender, PropertyChangedEventArgs e){
-      this.RaisePropertyChanged(nameof(e.PropertyName));
+      this.RaisePropertyChanged(e.PropertyName);
     }
     #endregion
     #region methods
