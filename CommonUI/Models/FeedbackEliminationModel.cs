@@ -759,7 +759,7 @@ namespace CommonUI.Models
 
     public void ResetDynamicNodes()
     {
-      SendFeedbackCommand(EFeedbackCommand.FEEDBACK_REC_DEFAULT, false);
+      SendFeedbackCommand(EFeedbackCommand.ResetAllDynamicNodesQuery, false);
     }
 		#endregion // Control Functions
 	}
