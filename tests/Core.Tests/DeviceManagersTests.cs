@@ -393,6 +393,29 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void KeepsTimpLinkWhenConnectedAgain()
+        {
+            // A connect to a unit the link is already connected to (the Zalviro handler's
+            // reconnect after a firmware reset) replaces the earlier client; the link stays up.
+            using var device = new LoopbackDevice();
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            using var connection = new DeviceManagers.Timp.TcpConnection { Address = "127.0.0.1" };
+            var connected = new SemaphoreSlim(0);
+            var disconnected = new List<EDisconnectReason>();
+            connection.DeviceConnected += (s, e) => connected.Release();
+            connection.DeviceDisconnected += (s, e) => disconnected.Add(e.Reason);
+            Assert.True(connection.Connect());
+            Assert.True(connected.Wait(5000));
+            Assert.True(connection.Connect());
+            Assert.True(connected.Wait(5000));
+
+            connection.SendCommand(Encoding.ASCII.GetBytes("MUTE 1 V 1" + Environment.NewLine));
+            Assert.True(SpinWait.SpinUntil(() => device.Received.Contains("MUTE 1 V 1"), 5000));
+            Assert.Empty(disconnected);
+            Assert.True(connection.Connected);
+        }
+
+        [Fact]
         public void KeepsAPointInDeviceTextUnderACommaLanguage()
         {
             // French chosen, the screen thread, and the handler threads its connects start, write and read numbers with a comma.

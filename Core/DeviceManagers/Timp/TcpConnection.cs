@@ -374,7 +374,12 @@ namespace DeviceManagers.Timp
                 }
                 catch (Exception)
                 {
-                    Disconnect(EDisconnectReason.DataReceiveFailed);
+                    // The read of a client that a later Connect closed and replaced fails too;
+                    // only a failed read of the current client ends the link.
+                    if (stream.Socket == _TcpClient?.Client)
+                    {
+                        Disconnect(EDisconnectReason.DataReceiveFailed);
+                    }
                 }
             }
         }
