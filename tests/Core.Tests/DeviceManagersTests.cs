@@ -551,6 +551,63 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ReconnectsToZalviroAfterFirmwareReset()
+        {
+            // A Zalviro unit that takes the login and has no project yet; sent a firmware package,
+            // it restarts and is found again by discovery.
+            var v9 = new EPATimp2RoomR_V9.EPAT2DM();
+            var unit = new CVTableDevice { Name = "Zalviro", SerialNumber = "SN0043", MacAddress = "00:11:22:33:44:66", Version = "9.1.0.0", IDNode = new CIDNode { Type = (uint)Constants.EDataType.eZalviroGen3 } };
+            v9.CreateXmlCommand(new CDiscoveryCmd { VTable = new CVTable { VTableDevice = new[] { unit } } }, out List<byte[]> announcement);
+            bool restarted = false;
+            using var device = new LoopbackDevice
+            {
+                Announcements = announcement.ToArray(),
+                AnswerPacket = data =>
+                {
+                    if (!restarted && Encoding.ASCII.GetString(data).Contains("CFirmwareUpdateCmd"))
+                    {
+                        restarted = true;
+                        v9.CreateXmlCommand(new CSystemResetCmd(), out List<byte[]> reset);
+                        return reset[0];
+                    }
+                    v9.CreateCmdFromXmlCmd(data, out ICmd cmd, out string _);
+                    ICmd reply = cmd is CConnectCmd ? new CConnectCmd { SuccessStatus = true } : cmd is CVTableCmd ? new CVTableCmd { SuccessStatus = true, VTable = new CVTable { VTableDevice = new[] { unit } } }
+                        : cmd is CGetSystemFileCmd ? new CGetSystemFileCmd() : null;
+                    return reply != null && v9.CreateXmlCommand(reply, out List<byte[]> answer) ? answer[0] : null;
+                }
+            };
+            DeviceAddresses.DevicePort = device.CommandPort;
+            DeviceAddresses.DiscoverAddress = IPAddress.Loopback;
+            DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
+            string file = Path.Combine(Path.GetTempPath(), $"Zalviro-Firmware-{Guid.NewGuid():N}.bin");
+            File.WriteAllText(file, "ZALVIRO-FIRMWARE-IMAGE");
+            using var handler = new DeviceManagers.Timp.ZalviroDeviceHandler();
+            var ready = new ManualResetEventSlim();
+            var resetting = new ManualResetEventSlim();
+            var rebooted = new ManualResetEventSlim();
+            var disconnected = new List<EDisconnectReason>();
+            handler.LimitedConnection += (s, e) => ready.Set();
+            handler.Progress += (s, e) => { if (e.ProgressReason == Constants.EPayloadType.SystemReset) resetting.Set(); };
+            handler.DeviceDisconnected += (s, e) => disconnected.Add(e.Reason);
+            Assert.Equal(EErrorCode.NoError, handler.ConnectToDevice(new CVTableDevice { Name = "Zalviro", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "9.1.0.0" }, true));
+            Assert.True(ready.Wait(10000));
+
+            // The firmware page's Update, with a callback for the unit's return.
+            handler.RebootCompletedAction = d => rebooted.Set();
+            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file, Version = "2.0" }));
+            Assert.True(resetting.Wait(5000));
+            handler.StartDiscoveringDevices();
+
+            // The unit back on the network: the handler connects to it again.
+            Assert.True(SpinWait.SpinUntil(() => rebooted.IsSet || disconnected.Count > 0, 10000));
+            Assert.Empty(disconnected);
+            Assert.True(rebooted.IsSet);
+            Assert.True(handler.IsConnected);
+            handler.DisconnectFromDevice();
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ReadsTimpUnitsLiveStackValues()
         {
             // The Timp handler's translator.

@@ -759,6 +759,8 @@ namespace DeviceManagers.Timp
                         {
                             SetTransitionStates(EOnlineStateMachine.FirmwareUpload, false, cmd.IsPLink);
                             _StateMachineIndex = 0;
+                            // The reconnect after the reset counts its connection steps afresh.
+                            _ConnectionStep = 0;
                             //Fix to firmware progress bar.
                             _FirmwareUpdateMaxSteps = updateMain.Count * 2;
                             _FirmwareUpdateStep = 0;
