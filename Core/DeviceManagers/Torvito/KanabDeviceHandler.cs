@@ -774,9 +774,8 @@ namespace DeviceManagers.Torvito
                 Progress?.Invoke(this, args);
 
                 List<byte[]> packets = GetFilePacketsFromFile(firmwareUpdateCommand.BinaryFilename, packetSize);
-                // A cancel seen here sets errorCode, which keeps the send branch below from
-                // running, and the code then falls into the packet-count failure branch. That
-                // branch overwrites the error code and raises a second finished event.
+                // A cancel seen here sets errorCode, which keeps both the send branch and the
+                // packet-count failure branch below from running.
                 if (_CancelFirmwareUpdate)
                 {
                     errorCode = EErrorCode.FirmwareUpdateCanceled;
@@ -842,6 +841,13 @@ namespace DeviceManagers.Torvito
 
                     foreach (byte[] packet in packets)
                     {
+                        // A start command that failed or was cancelled has already ended the
+                        // update, so no data packet follows it.
+                        if (errorCode != EErrorCode.NoError)
+                        {
+                            break;
+                        }
+
                         // Data packets use a 1 ms pace instead of the usual 50 ms to keep the
                         // transfer of a large image short.
                         errorCode = SendHidCommand(packet, 1);
@@ -885,7 +891,7 @@ namespace DeviceManagers.Torvito
                         }
                     }
                 }
-                else
+                else if (errorCode == EErrorCode.NoError)
                 {
                     _Logger.Debug($"packets.Count = {packets.Count} : totalPackets = {totalPackets} : errorCode = {errorCode}");
 
