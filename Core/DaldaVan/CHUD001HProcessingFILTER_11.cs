@@ -702,19 +702,19 @@ namespace DaldaVan
 
         /// <summary>
         /// TYPE and ENABLE are written as numbers at fixed widths of 3 and 6. The five string
-        /// fields are appended as-is without padding, so a shorter value shortens the payload and
-        /// shifts every later field compared with what SetEPACommandPayload reads.
+        /// fields are padded with NULs to their MaxParameterSize, the fixed widths
+        /// SetEPACommandPayload reads.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
             // Appends to payload rather than replacing it, so the caller must pass an empty string
             // or an intended prefix.
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_11_FILTER_11_TYPE, HUD001HProcessingFILTER_11_FILTER_11_TYPE_MaxParameterSize, HUD001HProcessingFILTER_11_FILTER_11_TYPE.ToString().Length);
-            payload += HUD001HProcessingFILTER_11_FILTER_11_FCY;
-            payload += HUD001HProcessingFILTER_11_FILTER_11_GAIN;
-            payload += HUD001HProcessingFILTER_11_FILTER_11_SLOPE;
-            payload += HUD001HProcessingFILTER_11_FILTER_11_SFT;
-            payload += HUD001HProcessingFILTER_11_FILTER_11_BW;
+            payload += HUD001HProcessingFILTER_11_FILTER_11_FCY.PadRight((int)HUD001HProcessingFILTER_11_FILTER_11_FCY_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_11_FILTER_11_GAIN.PadRight((int)HUD001HProcessingFILTER_11_FILTER_11_GAIN_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_11_FILTER_11_SLOPE.PadRight((int)HUD001HProcessingFILTER_11_FILTER_11_SLOPE_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_11_FILTER_11_SFT.PadRight((int)HUD001HProcessingFILTER_11_FILTER_11_SFT_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_11_FILTER_11_BW.PadRight((int)HUD001HProcessingFILTER_11_FILTER_11_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_11_FILTER_11_ENABLE, HUD001HProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_11_FILTER_11_ENABLE.ToString().Length);
         }
         /// <summary>

@@ -777,5 +777,24 @@ namespace Core.Tests
             Assert.Equal("0.7", back.TIMP017ProcessingFILTER_2_FILTER_2_BW);
             Assert.Equal(1, back.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE);
         }
+
+        [Fact]
+        public void HudProcessingFilter11PayloadWithShortValuesReadsBack()
+        {
+            var filter = new CHUD001HProcessingFILTER_11();
+            filter.HUD001HProcessingFILTER_11_FILTER_11_TYPE = 3;
+            filter.HUD001HProcessingFILTER_11_FILTER_11_FCY = "1000";
+            filter.HUD001HProcessingFILTER_11_FILTER_11_GAIN = "-3.5";
+            filter.HUD001HProcessingFILTER_11_FILTER_11_BW = "0.7";
+            filter.HUD001HProcessingFILTER_11_FILTER_11_ENABLE = 1;
+            var back = new CHUD001HProcessingFILTER_11();
+            back.SetEPACommandPayload(PayloadOfReportedLength(filter));
+            Assert.Equal(3, back.HUD001HProcessingFILTER_11_FILTER_11_TYPE);
+            Assert.Equal("1000", back.HUD001HProcessingFILTER_11_FILTER_11_FCY);
+            Assert.Equal("-3.5", back.HUD001HProcessingFILTER_11_FILTER_11_GAIN);
+            Assert.Equal("", back.HUD001HProcessingFILTER_11_FILTER_11_SLOPE);
+            Assert.Equal("0.7", back.HUD001HProcessingFILTER_11_FILTER_11_BW);
+            Assert.Equal(1, back.HUD001HProcessingFILTER_11_FILTER_11_ENABLE);
+        }
     }
 }
