@@ -780,14 +780,13 @@ namespace DaldaVan
       // length of the decimal text of the value; for example, type 7 has text length 1 inside a
       // 3-character field.
       payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_15_FILTER_15_TYPE, HUD001HProcessingFILTER_15_FILTER_15_TYPE_MaxParameterSize, HUD001HProcessingFILTER_15_FILTER_15_TYPE.ToString().Length);
-      // String fields are appended as stored, without padding. A value shorter than its
-      // MaxParameterSize gives a shorter payload than the fixed widths that
+      // String fields are padded with NULs to their MaxParameterSize, the fixed widths that
       // SetEPACommandPayload expects to read back.
-      payload += HUD001HProcessingFILTER_15_FILTER_15_FCY;
-      payload += HUD001HProcessingFILTER_15_FILTER_15_GAIN;
-      payload += HUD001HProcessingFILTER_15_FILTER_15_SLOPE;
-      payload += HUD001HProcessingFILTER_15_FILTER_15_SFT;
-      payload += HUD001HProcessingFILTER_15_FILTER_15_BW;
+      payload += HUD001HProcessingFILTER_15_FILTER_15_FCY.PadRight((int)HUD001HProcessingFILTER_15_FILTER_15_FCY_MaxParameterSize, '\0');
+      payload += HUD001HProcessingFILTER_15_FILTER_15_GAIN.PadRight((int)HUD001HProcessingFILTER_15_FILTER_15_GAIN_MaxParameterSize, '\0');
+      payload += HUD001HProcessingFILTER_15_FILTER_15_SLOPE.PadRight((int)HUD001HProcessingFILTER_15_FILTER_15_SLOPE_MaxParameterSize, '\0');
+      payload += HUD001HProcessingFILTER_15_FILTER_15_SFT.PadRight((int)HUD001HProcessingFILTER_15_FILTER_15_SFT_MaxParameterSize, '\0');
+      payload += HUD001HProcessingFILTER_15_FILTER_15_BW.PadRight((int)HUD001HProcessingFILTER_15_FILTER_15_BW_MaxParameterSize, '\0');
       payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_15_FILTER_15_ENABLE, HUD001HProcessingFILTER_15_FILTER_15_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_15_FILTER_15_ENABLE.ToString().Length);
     }// End of GetEPACommandPayload() method.
     public virtual void SetEPACommandPayload(string payload)

@@ -796,5 +796,24 @@ namespace Core.Tests
             Assert.Equal("0.7", back.HUD001HProcessingFILTER_11_FILTER_11_BW);
             Assert.Equal(1, back.HUD001HProcessingFILTER_11_FILTER_11_ENABLE);
         }
+
+        [Fact]
+        public void HudProcessingFilter15PayloadWithShortValuesReadsBack()
+        {
+            var filter = new CHUD001HProcessingFILTER_15();
+            filter.HUD001HProcessingFILTER_15_FILTER_15_TYPE = 3;
+            filter.HUD001HProcessingFILTER_15_FILTER_15_FCY = "1000";
+            filter.HUD001HProcessingFILTER_15_FILTER_15_GAIN = "-3.5";
+            filter.HUD001HProcessingFILTER_15_FILTER_15_BW = "0.7";
+            filter.HUD001HProcessingFILTER_15_FILTER_15_ENABLE = 1;
+            var back = new CHUD001HProcessingFILTER_15();
+            back.SetEPACommandPayload(PayloadOfReportedLength(filter));
+            Assert.Equal(3, back.HUD001HProcessingFILTER_15_FILTER_15_TYPE);
+            Assert.Equal("1000", back.HUD001HProcessingFILTER_15_FILTER_15_FCY);
+            Assert.Equal("-3.5", back.HUD001HProcessingFILTER_15_FILTER_15_GAIN);
+            Assert.Equal("", back.HUD001HProcessingFILTER_15_FILTER_15_SLOPE);
+            Assert.Equal("0.7", back.HUD001HProcessingFILTER_15_FILTER_15_BW);
+            Assert.Equal(1, back.HUD001HProcessingFILTER_15_FILTER_15_ENABLE);
+        }
     }
 }
