@@ -345,10 +345,9 @@ namespace DaldaVan
 			payload += C1Packet.ConvertNumberToString(HUD001HSpeakerLEVEL_LEVEL_POLARITY, (CHUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize), HUD001HSpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN, (CHUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize), HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN, (CHUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize), HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label is appended at its natural length, not padded to 129 characters. If it is
-			// shorter than that, a payload built here will not be long enough for
-			// SetEPACommandPayload to read back without padding.
-			payload += HUD001HSpeakerLEVEL_LEVEL_LABEL;
+			// The label is padded with NULs to its 129 characters, the fixed width
+			// SetEPACommandPayload reads.
+			payload += HUD001HSpeakerLEVEL_LEVEL_LABEL.PadRight((int)HUD001HSpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)

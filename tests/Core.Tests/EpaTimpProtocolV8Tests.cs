@@ -815,5 +815,18 @@ namespace Core.Tests
             Assert.Equal("0.7", back.HUD001HProcessingFILTER_15_FILTER_15_BW);
             Assert.Equal(1, back.HUD001HProcessingFILTER_15_FILTER_15_ENABLE);
         }
+
+        [Fact]
+        public void HudSpeakerLevelPayloadWithAShortLabelReadsBack()
+        {
+            var level = new CHUD001HSpeakerLEVEL();
+            level.HUD001HSpeakerLEVEL_LEVEL_MUTE = 1;
+            level.HUD001HSpeakerLEVEL_LEVEL_LABEL = "Ceiling";
+            var back = new CHUD001HSpeakerLEVEL();
+            back.SetEPACommandPayload(PayloadOfReportedLength(level));
+            Assert.Equal(1, back.HUD001HSpeakerLEVEL_LEVEL_MUTE);
+            Assert.Equal(-65m, back.HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN);
+            Assert.Equal("Ceiling", back.HUD001HSpeakerLEVEL_LEVEL_LABEL);
+        }
     }
 }
