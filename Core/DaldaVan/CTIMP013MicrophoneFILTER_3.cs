@@ -692,14 +692,13 @@ namespace DaldaVan
             // The numeric fields go through C1Packet with their maximum width, 3 for the type and
             // 6 for enable. The current digit count is passed alongside.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-            // The string fields are appended as stored. SetEPACommandPayload reads them back
-            // at fixed widths of 10, 7, 7, 3 and 7, so the fields only line up when each string
-            // fills its width.
-            payload += FILTER_3_FCY;
-            payload += FILTER_3_GAIN;
-            payload += FILTER_3_SLOPE;
-            payload += FILTER_3_SFT;
-            payload += FILTER_3_BW;
+            // The string fields are padded with NULs to their MaxParameterSize, the fixed widths
+            // of 10, 7, 7, 3 and 7 that SetEPACommandPayload reads them back at.
+            payload += FILTER_3_FCY.PadRight((int)FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += FILTER_3_GAIN.PadRight((int)FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_3_SLOPE.PadRight((int)FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_3_SFT.PadRight((int)FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += FILTER_3_BW.PadRight((int)FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
         }
 

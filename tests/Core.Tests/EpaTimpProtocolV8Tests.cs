@@ -828,5 +828,24 @@ namespace Core.Tests
             Assert.Equal(-65m, back.HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN);
             Assert.Equal("Ceiling", back.HUD001HSpeakerLEVEL_LEVEL_LABEL);
         }
+
+        [Fact]
+        public void MicrophoneFilter3PayloadWithShortValuesReadsBack()
+        {
+            var filter = new CTIMP013MicrophoneFILTER_3();
+            filter.FILTER_3_TYPE = 3;
+            filter.FILTER_3_FCY = "1000";
+            filter.FILTER_3_GAIN = "-3.5";
+            filter.FILTER_3_BW = "0.7";
+            filter.FILTER_3_ENABLE = 1;
+            var back = new CTIMP013MicrophoneFILTER_3();
+            back.SetEPACommandPayload(PayloadOfReportedLength(filter));
+            Assert.Equal(3, back.FILTER_3_TYPE);
+            Assert.Equal("1000", back.FILTER_3_FCY);
+            Assert.Equal("-3.5", back.FILTER_3_GAIN);
+            Assert.Equal("", back.FILTER_3_SLOPE);
+            Assert.Equal("0.7", back.FILTER_3_BW);
+            Assert.Equal(1, back.FILTER_3_ENABLE);
+        }
     }
 }
