@@ -370,9 +370,9 @@ namespace DaldaVan
 		public virtual void GetEPACommandPayload(ref String payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpLEVEL_LEVEL_LED, TIMP014D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP014D20Microphone_ExpLEVEL_LEVEL_LED.ToString().Length);
-			// The label is appended without padding to 129 characters. A payload built here is
-			// therefore shorter than the one SetEPACommandPayload expects.
-			payload += TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL;
+			// The label is padded with NULs to its 129 characters, the fixed width
+			// SetEPACommandPayload reads.
+			payload += TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		
 		public virtual void SetEPACommandPayload(String payload)

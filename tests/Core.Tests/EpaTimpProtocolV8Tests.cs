@@ -847,5 +847,17 @@ namespace Core.Tests
             Assert.Equal("0.7", back.FILTER_3_BW);
             Assert.Equal(1, back.FILTER_3_ENABLE);
         }
+
+        [Fact]
+        public void D20MicrophoneExpanderLevelPayloadWithAShortLabelReadsBack()
+        {
+            var level = new CTIMP014D20Microphone_ExpLEVEL();
+            level.TIMP014D20Microphone_ExpLEVEL_LEVEL_LED = 2;
+            level.TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL = "Mic";
+            var back = new CTIMP014D20Microphone_ExpLEVEL();
+            back.SetEPACommandPayload(PayloadOfReportedLength(level));
+            Assert.Equal(2, back.TIMP014D20Microphone_ExpLEVEL_LEVEL_LED);
+            Assert.Equal("Mic", back.TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL);
+        }
     }
 }
