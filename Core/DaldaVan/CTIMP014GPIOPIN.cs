@@ -450,9 +450,9 @@ namespace DaldaVan
     {
       payload += C1Packet.ConvertNumberToString(TIMP014GPIOPIN_PIN_MODE, TIMP014GPIOPIN_PIN_MODE_MaxParameterSize, TIMP014GPIOPIN_PIN_MODE.ToString().Length);
       payload += C1Packet.ConvertNumberToString(TIMP014GPIOPIN_PIN_STATE, TIMP014GPIOPIN_PIN_STATE_MaxParameterSize, TIMP014GPIOPIN_PIN_STATE.ToString().Length);
-      // The label is appended without padding, so the payload can be shorter than the 139
+      // The label is padded with NULs to its 129-character field, so the payload is the 139
       // characters that SetEPACommandPayload reads.
-      payload += TIMP014GPIOPIN_PIN_LABEL;
+      payload += TIMP014GPIOPIN_PIN_LABEL.PadRight((int)TIMP014GPIOPIN_PIN_LABEL_MaxParameterSize, '\0');
     }
 
     /// <summary>

@@ -760,6 +760,20 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void GpioPinPayloadWithAShortLabelReadsBack()
+        {
+            var pin = new CTIMP014GPIOPIN();
+            pin.TIMP014GPIOPIN_PIN_MODE = 2;
+            pin.TIMP014GPIOPIN_PIN_STATE = 1;
+            pin.TIMP014GPIOPIN_PIN_LABEL = "Door";
+            var back = new CTIMP014GPIOPIN();
+            back.SetEPACommandPayload(PayloadOfReportedLength(pin));
+            Assert.Equal(2, back.TIMP014GPIOPIN_PIN_MODE);
+            Assert.Equal(1, back.TIMP014GPIOPIN_PIN_STATE);
+            Assert.Equal("Door", back.TIMP014GPIOPIN_PIN_LABEL);
+        }
+
+        [Fact]
         public void ProcessingFilter2PayloadWithShortValuesReadsBack()
         {
             var filter = new CTIMP017ProcessingFILTER_2();
