@@ -633,16 +633,14 @@ namespace DaldaVan
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The numeric fields are padded to their MaxParameterSize by
-            // C1Packet.ConvertNumberToString. The string fields are appended exactly as stored,
-            // with no padding. A string shorter than its slot therefore shifts every later field,
-            // and the result will not line up with the fixed offsets that
-            // SetEPACommandPayload reads.
+            // C1Packet.ConvertNumberToString. The string fields are padded with NULs to their
+            // MaxParameterSize, the fixed offsets that SetEPACommandPayload reads.
             payload = payload + C1Packet.ConvertNumberToString (TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE, TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_FCY;
-            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_GAIN;
-            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_SLOPE;
-            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_SFT;
-            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_BW;
+            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight ((int)TIMP017Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight ((int)TIMP017Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight ((int)TIMP017Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight ((int)TIMP017Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_BW.PadRight ((int)TIMP017Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString (TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE, TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)

@@ -774,6 +774,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void BeamformingMicFilter1PayloadWithShortValuesReadsBack()
+        {
+            var filter = new CTIMP017Beamforming_MicFILTER_1();
+            filter.TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE = 3;
+            filter.TIMP017Beamforming_MicFILTER_1_FILTER_1_FCY = "1000";
+            filter.TIMP017Beamforming_MicFILTER_1_FILTER_1_GAIN = "-3.5";
+            filter.TIMP017Beamforming_MicFILTER_1_FILTER_1_BW = "0.7";
+            filter.TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE = 1;
+            var back = new CTIMP017Beamforming_MicFILTER_1();
+            back.SetEPACommandPayload(PayloadOfReportedLength(filter));
+            Assert.Equal(3, back.TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE);
+            Assert.Equal("1000", back.TIMP017Beamforming_MicFILTER_1_FILTER_1_FCY);
+            Assert.Equal("-3.5", back.TIMP017Beamforming_MicFILTER_1_FILTER_1_GAIN);
+            Assert.Equal("", back.TIMP017Beamforming_MicFILTER_1_FILTER_1_SLOPE);
+            Assert.Equal("0.7", back.TIMP017Beamforming_MicFILTER_1_FILTER_1_BW);
+            Assert.Equal(1, back.TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE);
+        }
+
+        [Fact]
         public void ProcessingFilter2PayloadWithShortValuesReadsBack()
         {
             var filter = new CTIMP017ProcessingFILTER_2();
