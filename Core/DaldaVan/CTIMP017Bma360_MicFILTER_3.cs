@@ -943,14 +943,13 @@ namespace DaldaVan
             // TYPE and ENABLE go through ConvertNumberToString with their maximum width and their
             // current digit count. For example, TYPE 3 is written with width 3 and one digit.
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE, TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-            // The string fields are appended at their current length with no padding added here.
-            // SetEPACommandPayload reads fixed widths of 10, 7, 7, 3 and 7, so it only
-            // recovers the same values when each string fills its width.
-            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_FCY;
-            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_GAIN;
-            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE;
-            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_SFT;
-            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_BW;
+            // The string fields are padded with NULs to the fixed widths of 10, 7, 7, 3 and 7
+            // that SetEPACommandPayload reads.
+            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP017Bma360_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP017Bma360_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP017Bma360_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP017Bma360_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE, TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017Bma360_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
         /// <summary>
