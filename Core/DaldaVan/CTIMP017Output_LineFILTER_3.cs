@@ -885,14 +885,13 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         // SetEPACommandPayload lines up. The last argument passes the current digit count, so
         // a TYPE of 7 passes length 1.
         payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_3_FILTER_3_TYPE, TIMP017Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length);
-        // The string fields are appended as they stand, with no padding. SetEPACommandPayload
-        // reads them back as fixed blocks of 10, 7, 7, 3 and 7 characters, so the two only line up
-        // when each string already fills its full width.
-        payload += TIMP017Output_LineFILTER_3_FILTER_3_FCY;
-        payload += TIMP017Output_LineFILTER_3_FILTER_3_GAIN;
-        payload += TIMP017Output_LineFILTER_3_FILTER_3_SLOPE;
-        payload += TIMP017Output_LineFILTER_3_FILTER_3_SFT;
-        payload += TIMP017Output_LineFILTER_3_FILTER_3_BW;
+        // The string fields are padded with NULs to the fixed blocks of 10, 7, 7, 3 and 7
+        // characters that SetEPACommandPayload reads them back from.
+        payload += TIMP017Output_LineFILTER_3_FILTER_3_FCY.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+        payload += TIMP017Output_LineFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+        payload += TIMP017Output_LineFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+        payload += TIMP017Output_LineFILTER_3_FILTER_3_SFT.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+        payload += TIMP017Output_LineFILTER_3_FILTER_3_BW.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
         payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_3_FILTER_3_ENABLE, TIMP017Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017Output_LineFILTER_3_FILTER_3_ENABLE.ToString().Length);
 	}
 

@@ -812,6 +812,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void OutputLineFilter3PayloadWithShortValuesReadsBack()
+        {
+            var filter = new CTIMP017Output_LineFILTER_3();
+            filter.TIMP017Output_LineFILTER_3_FILTER_3_TYPE = 3;
+            filter.TIMP017Output_LineFILTER_3_FILTER_3_FCY = "1000";
+            filter.TIMP017Output_LineFILTER_3_FILTER_3_GAIN = "-3.5";
+            filter.TIMP017Output_LineFILTER_3_FILTER_3_BW = "0.7";
+            filter.TIMP017Output_LineFILTER_3_FILTER_3_ENABLE = 1;
+            var back = new CTIMP017Output_LineFILTER_3();
+            back.SetEPACommandPayload(PayloadOfReportedLength(filter));
+            Assert.Equal(3, back.TIMP017Output_LineFILTER_3_FILTER_3_TYPE);
+            Assert.Equal("1000", back.TIMP017Output_LineFILTER_3_FILTER_3_FCY);
+            Assert.Equal("-3.5", back.TIMP017Output_LineFILTER_3_FILTER_3_GAIN);
+            Assert.Equal("", back.TIMP017Output_LineFILTER_3_FILTER_3_SLOPE);
+            Assert.Equal("0.7", back.TIMP017Output_LineFILTER_3_FILTER_3_BW);
+            Assert.Equal(1, back.TIMP017Output_LineFILTER_3_FILTER_3_ENABLE);
+        }
+
+        [Fact]
         public void ProcessingFilter2PayloadWithShortValuesReadsBack()
         {
             var filter = new CTIMP017ProcessingFILTER_2();
