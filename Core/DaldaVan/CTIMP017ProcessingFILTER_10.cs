@@ -538,14 +538,13 @@ namespace DaldaVan {
             // decimal text. For example a TYPE of 7 has a text length of 1 and a maximum size of
             // 3.
             payload = payload + C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_10_FILTER_10_TYPE, TIMP017ProcessingFILTER_10_FILTER_10_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_10_FILTER_10_TYPE.ToString().Length);
-        // Text fields are appended as they are, with no padding to their slot width. A value
-        // shorter than its maximum produces a payload shorter than the length reported by
-        // GetEPAPayloadLength, and the read side's fixed offsets would no longer line up.
-        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_FCY;
-        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_GAIN;
-        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_SLOPE;
-        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_SFT;
-        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_BW;
+        // Text fields are padded with NULs to their slot width, so the payload has the length
+        // reported by GetEPAPayloadLength and lines up with the read side's fixed offsets.
+        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_FCY.PadRight((int)TIMP017ProcessingFILTER_10_FILTER_10_FCY_MaxParameterSize, '\0');
+        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_GAIN.PadRight((int)TIMP017ProcessingFILTER_10_FILTER_10_GAIN_MaxParameterSize, '\0');
+        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_SLOPE.PadRight((int)TIMP017ProcessingFILTER_10_FILTER_10_SLOPE_MaxParameterSize, '\0');
+        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_SFT.PadRight((int)TIMP017ProcessingFILTER_10_FILTER_10_SFT_MaxParameterSize, '\0');
+        payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_BW.PadRight((int)TIMP017ProcessingFILTER_10_FILTER_10_BW_MaxParameterSize, '\0');
         payload = payload + C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_10_FILTER_10_ENABLE, TIMP017ProcessingFILTER_10_FILTER_10_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_10_FILTER_10_ENABLE.ToString().Length);
         }
 

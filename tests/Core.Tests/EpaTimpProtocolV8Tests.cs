@@ -831,6 +831,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ProcessingFilter10PayloadWithShortValuesReadsBack()
+        {
+            var filter = new CTIMP017ProcessingFILTER_10();
+            filter.TIMP017ProcessingFILTER_10_FILTER_10_TYPE = 3;
+            filter.TIMP017ProcessingFILTER_10_FILTER_10_FCY = "1000";
+            filter.TIMP017ProcessingFILTER_10_FILTER_10_GAIN = "-3.5";
+            filter.TIMP017ProcessingFILTER_10_FILTER_10_BW = "0.7";
+            filter.TIMP017ProcessingFILTER_10_FILTER_10_ENABLE = 1;
+            var back = new CTIMP017ProcessingFILTER_10();
+            back.SetEPACommandPayload(PayloadOfReportedLength(filter));
+            Assert.Equal(3, back.TIMP017ProcessingFILTER_10_FILTER_10_TYPE);
+            Assert.Equal("1000", back.TIMP017ProcessingFILTER_10_FILTER_10_FCY);
+            Assert.Equal("-3.5", back.TIMP017ProcessingFILTER_10_FILTER_10_GAIN);
+            Assert.Equal("", back.TIMP017ProcessingFILTER_10_FILTER_10_SLOPE);
+            Assert.Equal("0.7", back.TIMP017ProcessingFILTER_10_FILTER_10_BW);
+            Assert.Equal(1, back.TIMP017ProcessingFILTER_10_FILTER_10_ENABLE);
+        }
+
+        [Fact]
         public void ProcessingFilter2PayloadWithShortValuesReadsBack()
         {
             var filter = new CTIMP017ProcessingFILTER_2();
