@@ -301,12 +301,12 @@ namespace DaldaVan
         }
       
         /// <summary>
-        /// The serial is appended without padding, so the output is shorter than 32 characters
-        /// whenever the serial is shorter.
+        /// The serial is padded with NULs to 32 characters, the fixed slice that
+        /// SetEPACommandPayload reads.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP013Bma360_SpeakerEXP_EXP_SN;
+            payload += TIMP013Bma360_SpeakerEXP_EXP_SN.PadRight((int)TIMP013Bma360_SpeakerEXP_EXP_SN_MaxParameterSize, '\0');
         }
 
         /// <summary>

@@ -850,6 +850,16 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void Bma360SpeakerExpansionPayloadWithAShortSerialReadsBack()
+        {
+            var exp = new CTIMP013Bma360_SpeakerEXP();
+            exp.TIMP013Bma360_SpeakerEXP_EXP_SN = "SP42";
+            var back = new CTIMP013Bma360_SpeakerEXP();
+            back.SetEPACommandPayload(PayloadOfReportedLength(exp));
+            Assert.Equal("SP42", back.TIMP013Bma360_SpeakerEXP_EXP_SN);
+        }
+
+        [Fact]
         public void ProcessingFilter2PayloadWithShortValuesReadsBack()
         {
             var filter = new CTIMP017ProcessingFILTER_2();
