@@ -353,9 +353,18 @@ namespace DaldaVan
          */
         public override int GetHashCode()
         {
-            // Uses the reference-based hash while Equals compares values, so two equal instances
-            // can hash differently; hash-based collections will not treat them as the same key.
-            return base.GetHashCode();
+            // Built from the same six fields that Equals compares, so equal instances hash equal.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_MODEL.GetHashCode();
+                hash = hash * 31 + _TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_SN.GetHashCode();
+                hash = hash * 31 + _TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER.GetHashCode();
+                hash = hash * 31 + _TIMP014USB_ExpUNIT.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014USB_ExpUNIT.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014USB_ExpUNIT.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
 

@@ -744,6 +744,13 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ValueEqualBlocksAreFoundInAHashSet()
+        {
+            var unit = new CTIMP014USB_ExpUNIT { TIMP014USB_ExpUNIT_UNIT_SN = "S42" };
+            Assert.Contains(new CTIMP014USB_ExpUNIT(unit), new HashSet<CTIMP014USB_ExpUNIT> { unit });
+        }
+
+        [Fact]
         public void Bma360MicUnitPayloadWithShortTextsReadsBack()
         {
             var unit = new CTIMP017Bma360_MicUNIT();
