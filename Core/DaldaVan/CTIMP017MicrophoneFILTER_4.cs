@@ -520,7 +520,20 @@ namespace DaldaVan {
                 this._TIMP017MicrophoneFILTER_4.RmrType == ((CTIMP017MicrophoneFILTER_4)other)._TIMP017MicrophoneFILTER_4.RmrType;
         }
         public override int GetHashCode() {
-            return base.GetHashCode();
+            unchecked {
+                int hash = 17;
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_TYPE.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_FCY.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_GAIN.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_SFT.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_BW.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.ID.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.RmrLabel.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneFILTER_4.RmrType.GetHashCode();
+                return hash;
+            }
         }
         public virtual bool IsValid() {
             return

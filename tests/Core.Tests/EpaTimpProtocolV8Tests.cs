@@ -748,6 +748,8 @@ namespace Core.Tests
         {
             var unit = new CTIMP014USB_ExpUNIT { TIMP014USB_ExpUNIT_UNIT_SN = "S42" };
             Assert.Contains(new CTIMP014USB_ExpUNIT(unit), new HashSet<CTIMP014USB_ExpUNIT> { unit });
+            var filter = new CTIMP017MicrophoneFILTER_4 { TIMP017MicrophoneFILTER_4_FILTER_4_GAIN = "6" };
+            Assert.Contains(new CTIMP017MicrophoneFILTER_4(filter), new HashSet<CTIMP017MicrophoneFILTER_4> { filter });
         }
 
         [Fact]
