@@ -273,7 +273,17 @@ namespace DaldaVan
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013CT_Beamforming_MicVERSION.TIMP013CT_Beamforming_MicVERSION_VERSION_MDO.GetHashCode();
+                hash = hash * 31 + _TIMP013CT_Beamforming_MicVERSION.TIMP013CT_Beamforming_MicVERSION_VERSION_APP.GetHashCode();
+                hash = hash * 31 + _TIMP013CT_Beamforming_MicVERSION.TIMP013CT_Beamforming_MicVERSION_VERSION_FPGA.GetHashCode();
+                hash = hash * 31 + _TIMP013CT_Beamforming_MicVERSION.ID.GetHashCode();
+                hash = hash * 31 + _TIMP013CT_Beamforming_MicVERSION.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP013CT_Beamforming_MicVERSION.RmrType.GetHashCode();
+                return hash;
+            }
         }
         public virtual bool IsValid()
         {

@@ -750,6 +750,8 @@ namespace Core.Tests
             Assert.Contains(new CTIMP014USB_ExpUNIT(unit), new HashSet<CTIMP014USB_ExpUNIT> { unit });
             var filter = new CTIMP017MicrophoneFILTER_4 { TIMP017MicrophoneFILTER_4_FILTER_4_GAIN = "6" };
             Assert.Contains(new CTIMP017MicrophoneFILTER_4(filter), new HashSet<CTIMP017MicrophoneFILTER_4> { filter });
+            var version = new CTIMP013CT_Beamforming_MicVERSION { TIMP013CT_Beamforming_MicVERSION_VERSION_APP = "1.2.3" };
+            Assert.Contains(new CTIMP013CT_Beamforming_MicVERSION(version), new HashSet<CTIMP013CT_Beamforming_MicVERSION> { version });
         }
 
         [Fact]
